@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+
+namespace celerity.client.mvcframework.Windows.Controls {
+    public enum NumFormatEnum {
+        /// <summary>
+        /// Underlying integers follow declaration order, so reordering changes their values.
+        /// </summary>
+        INTEGER,
+        LONG,
+        DECIMAL,
+        MONEY
+    }
+
+}

@@ -1,0 +1,601 @@
+using System;
+using System.Data;
+using System.Collections.Generic;
+using Global.Common.Model;
+using Ticket.GateWayClient;
+using Order.Model;
+
+namespace Order.Client.Engine
+{
+    /// <summary>
+    /// 出票推送任务
+    /// </summary>
+    public class Tb_OrderItemPrintTicketPostTask_Engine
+    {
+        #region DataSet
+        /// <summary>
+        /// 获取DataSet
+        /// </summary>
+        /// <returns>传入查询参数及视图名称，返回结果第一个dataTable是单张视图结果集，第二个表是统计结果集</returns>
+        public static DataSet GetDataSet(RequestParameter parameter, string storSeq)
+        {
+            // The status and error code are discarded. A gateway failure returns null here, so
+            // callers cannot tell it from an empty result.
+            bool isSuccess = false;
+            string msgCode = "";
+            return GetDataSet(parameter, storSeq, out isSuccess, out msgCode);
+        }
+
+        /// <summary>
+        /// 获取DataSet
+        /// </summary>
+        /// <returns>传入查询参数及视图名称，返回结果第一个dataTable是单张视图结果集，第二个表是统计结果集</returns>
+        public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
+        {
+            DataSet ds = null;
+            try
+            {
+                isSuccess = false;
+                msgCode = "";
+
+                MessageObject msgSend = new MessageObject();//待发送的消息包
+                MessageObject msgReceive;//接收消息包
+                EnumRequestResult requestResult = EnumRequestResult.fail;
+
+                msgSend.BizObject = parameter;
+                // ActionId get110 routes every call in this class to the print-ticket push task
+                // service. The reprint engine uses get56 for the same operations.
+                msgSend.ActionId = EnumActionId.get110;//110 Services接口获取指定条件的数据集
+                msgSend.FunctionId = EnumFunctionId.GetDataSet;
+                // storSeq travels as FunctionIdCode and names the server-side query or view to
+                // run. This class does not check its value.
+                msgSend.FunctionIdCode = storSeq;
+
+                msgReceive = Ticket.GateWayClient.GateWayClient.Services(msgSend);
+
+                requestResult = msgReceive.EnumResult;
+
+                if (requestResult == EnumRequestResult.success)
+                {
+                    isSuccess = true;
+                    // A success reply must carry a DataSet in BizObject, otherwise the cast throws
+                    // InvalidCastException.
+                    ds = (DataSet)msgReceive.BizObject;
+                }
+                else
+                {
+                    msgCode = msgReceive.Error_Code;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            return ds;
+        }
+
+        #endregion DataSet
+
+        #region 获取列表
+        /// <summary>
+        /// 获取全部对象集合
+        /// </summary>
+        /// <returns></returns>
+        public static List<Tb_OrderItemPrintTicketPostTask> SelectAll()
+        {
+            // An empty RequestParameter with storSeq 0 selects the plain SelectAll function,
+            // meaning no filter.
+            bool isSuccess = false;
+            string msgCode = "";
+            RequestParameter parameter = new RequestParameter();
+            int storSeq = 0;
+            return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
+        }
+
+        /// <summary>
+        /// 获取全部对象集合
+        /// </summary>
+        /// <returns></returns>
+        public static List<Tb_OrderItemPrintTicketPostTask> SelectAll(RequestParameter parameter, int storSeq)
+        {
+            bool isSuccess = false;
+            string msgCode = "";
+            return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
+        }
+
+        /// <summary>
+        /// 获取全部对象集合
+        /// </summary>
+        /// <returns></returns>
+        public static List<Tb_OrderItemPrintTicketPostTask> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
+        {
+            List<Tb_OrderItemPrintTicketPostTask> list = null;
+            try
+            {
+                isSuccess = false;
+                msgCode = "";
+
+                MessageObject msgSend = new MessageObject();//待发送的消息包
+                MessageObject msgReceive;//接收消息包
+                EnumRequestResult requestResult = EnumRequestResult.fail;
+
+                msgSend.BizObject = parameter;
+                msgSend.ActionId = EnumActionId.get110;//110 Services接口根据指定条件获取全部对象集合
+                // A storSeq that matches no case leaves FunctionId at whatever value MessageObject
+                // starts with, and the request is still sent.
+                switch (storSeq)
+                {
+                    case 0:
+                        msgSend.FunctionId = EnumFunctionId.SelectAll;
+                        break;
+                    case (int)EnumStoreMethodType.Select_Sp:
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_Sp;
+                        break;
+                    case (int)EnumStoreMethodType.Select_Int:
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_Int;
+                        break;
+                    case (int)EnumStoreMethodType.Select_String:
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_String;
+                        break;
+                    case (int)EnumStoreMethodType.Select_Bool:
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_Bool;
+                        break;
+                    case (int)EnumStoreMethodType.Select_Decimal:
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_Decimal;
+                        break;
+                    case (int)EnumStoreMethodType.Select_Float:
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_Float;
+                        break;
+                    case (int)EnumStoreMethodType.Select_Char:
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_Char;
+                        break;
+                    case (int)EnumStoreMethodType.Select_Date:
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_Date;
+                        break;
+                    case (int)EnumStoreMethodType.Select_Others:
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_Others;
+                        break;
+                }
+
+                msgReceive = Ticket.GateWayClient.GateWayClient.Services(msgSend);
+
+                requestResult = msgReceive.EnumResult;
+
+                if (requestResult == EnumRequestResult.success)
+                {
+                    isSuccess = true;
+                    // On success, BizObject must be a List of Tb_OrderItemPrintTicketPostTask,
+                    // otherwise the cast throws.
+                    list = (List<Tb_OrderItemPrintTicketPostTask>)msgReceive.BizObject;
+                }
+                else
+                {
+                    msgCode = msgReceive.Error_Code;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+            return list;
+        }
+
+        /// <summary>
+        /// 获取查询列表
+        /// </summary> 
+        public static List<Tb_OrderItemPrintTicketPostTask> SelectList(int pageIndex, int pageSize, RequestParameter parameter, int storSeq, out int totalCount)
+        {
+            bool isSuccess = false;
+            string msgCode = "";
+            return SelectList(pageIndex, pageSize, parameter, storSeq, out totalCount, out isSuccess, out msgCode);
+        }
+
+        /// <summary>
+        /// 获取查询列表
+        /// </summary> 
+        public static List<Tb_OrderItemPrintTicketPostTask> SelectList(int pageIndex, int pageSize, RequestParameter parameter, int storSeq, out int totalCount, out bool isSuccess, out string msgCode)
+        {
+            List<Tb_OrderItemPrintTicketPostTask> list = null;
+            // Assigned before the try so the out parameter is set on every path. It stays 0 when
+            // the request fails.
+            totalCount = 0;
+            try
+            {
+                isSuccess = false;
+                msgCode = "";
+
+                MessageObject msgSend = new MessageObject();//待发送的消息包
+                MessageObject msgReceive;//接收消息包
+                EnumRequestResult requestResult = EnumRequestResult.fail;
+
+                msgSend.BizObject = parameter;
+                msgSend.ActionId = EnumActionId.get110;//110 Services接口根据指定条件获取全部对象集合
+                // This class does not check paging values. Their base (0 or 1) and their limits
+                // are set by the gateway service.
+                msgSend.PageIndex = pageIndex;
+                msgSend.PageSize = pageSize;
+                switch (storSeq)
+                {
+                    case 0:
+                        msgSend.FunctionId = EnumFunctionId.SelectList;
+                        break;
+                    case (int)EnumStoreMethodType.Select_Sp:
+                        msgSend.FunctionId = EnumFunctionId.SelectList_Sp;
+                        break;
+                    case (int)EnumStoreMethodType.Select_Int:
+                        msgSend.FunctionId = EnumFunctionId.SelectList_Int;
+                        break;
+                    case (int)EnumStoreMethodType.Select_String:
+                        msgSend.FunctionId = EnumFunctionId.SelectList_String;
+                        break;
+                    case (int)EnumStoreMethodType.Select_Bool:
+                        msgSend.FunctionId = EnumFunctionId.SelectList_Bool;
+                        break;
+                    case (int)EnumStoreMethodType.Select_Decimal:
+                        msgSend.FunctionId = EnumFunctionId.SelectList_Decimal;
+                        break;
+                    case (int)EnumStoreMethodType.Select_Float:
+                        msgSend.FunctionId = EnumFunctionId.SelectList_Float;
+                        break;
+                    case (int)EnumStoreMethodType.Select_Char:
+                        msgSend.FunctionId = EnumFunctionId.SelectList_Char;
+                        break;
+                    case (int)EnumStoreMethodType.Select_Date:
+                        msgSend.FunctionId = EnumFunctionId.SelectList_Date;
+                        break;
+                    case (int)EnumStoreMethodType.Select_Others:
+                        msgSend.FunctionId = EnumFunctionId.SelectList_Others;
+                        break;
+                }
+
+                msgReceive = Ticket.GateWayClient.GateWayClient.Services(msgSend);
+
+                requestResult = msgReceive.EnumResult;
+
+                if (requestResult == EnumRequestResult.success)
+                {
+                    isSuccess = true;
+                    list = (List<Tb_OrderItemPrintTicketPostTask>)msgReceive.BizObject;
+                    // The total comes from the reply envelope, not from BizObject, so it is read
+                    // only on success.
+                    totalCount = msgReceive.TotalCount;
+                }
+                else
+                {
+                    msgCode = msgReceive.Error_Code;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+            return list;
+        }
+
+        #endregion 获取列表
+
+        #region 获取单条对象
+        /// <summary>
+        /// 获取一个实体对象
+        /// </summary>
+        /// <returns>实体对象</returns>
+        public static Tb_OrderItemPrintTicketPostTask GetSingleObject(int f_Id)
+        {
+            bool isSuccess = false;
+            string msgCode = "";
+            return GetSingleObject(f_Id, out isSuccess, out msgCode);
+        }
+
+        /// <summary>
+        /// 获取一个实体对象
+        /// </summary>
+        /// <returns>实体对象</returns>
+        public static Tb_OrderItemPrintTicketPostTask GetSingleObject(int f_Id, out bool isSuccess, out string msgCode)
+        {
+            Tb_OrderItemPrintTicketPostTask obj = null;
+            try
+            {
+                isSuccess = false;
+                msgCode = "";
+
+                MessageObject msgSend = new MessageObject();//待发送的消息包
+                MessageObject msgReceive;//接收消息包
+                EnumRequestResult requestResult = EnumRequestResult.fail;
+
+                msgSend.BizObject = f_Id;
+                msgSend.ActionId = EnumActionId.get110;//110 Services接口获取实体对象
+                msgSend.FunctionId = EnumFunctionId.GetSingleObject;
+
+                msgReceive = Ticket.GateWayClient.GateWayClient.Services(msgSend);
+
+                requestResult = msgReceive.EnumResult;
+
+                if (requestResult == EnumRequestResult.success)
+                {
+                    isSuccess = true;
+                    obj = (Tb_OrderItemPrintTicketPostTask)msgReceive.BizObject;
+                }
+                else
+                {
+                    msgCode = msgReceive.Error_Code;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+            return obj;
+        }
+        #endregion 获取单条对象
+
+        #region 保存单条
+
+        /// <summary>
+        /// 保存一条数据
+        /// </summary>
+        /// <returns>返回受影响的行数</returns>
+        public static int Save(Tb_OrderItemPrintTicketPostTask obj)
+        {
+            bool isSuccess = false;
+            string msgCode = "";
+            return Save(obj, out isSuccess, out msgCode);
+        }
+
+        /// <summary>
+        /// 保存一条数据
+        /// </summary>
+        /// <returns>返回受影响的行数</returns>
+        public static int Save(Tb_OrderItemPrintTicketPostTask obj, out bool isSuccess, out string msgCode)
+        {
+            int result = 0;
+            try
+            {
+                isSuccess = false;
+                msgCode = "";
+
+                MessageObject msgSend = new MessageObject();//待发送的消息包
+                MessageObject msgReceive;//接收消息包
+                EnumRequestResult requestResult = EnumRequestResult.fail;
+
+                msgSend.BizObject = obj;
+                msgSend.ActionId = EnumActionId.get110;//110
+                msgSend.FunctionId = EnumFunctionId.Save;
+
+                msgReceive = Ticket.GateWayClient.GateWayClient.Services(msgSend);
+
+                requestResult = msgReceive.EnumResult;
+
+                if (requestResult == EnumRequestResult.success)
+                {
+                    isSuccess = true;
+                    // An unboxing cast: the service must return a boxed int, otherwise
+                    // InvalidCastException is thrown.
+                    result = (int)msgReceive.BizObject;
+                }
+                else
+                {
+                    msgCode = msgReceive.Error_Code;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// 批量保存
+        /// </summary>
+        /// <returns></returns>
+        public static object SaveList(object obj, string functionIdCode, out bool isSuccess, out string msgCode)
+        {
+            object result = null;
+            try
+            {
+                isSuccess = false;
+                msgCode = "";
+
+                MessageObject msgSend = new MessageObject();//待发送的消息包
+                MessageObject msgReceive;//接收消息包
+                EnumRequestResult requestResult = EnumRequestResult.fail;
+
+                msgSend.BizObject = obj;
+                msgSend.ActionId = EnumActionId.get110;//110
+                msgSend.FunctionId = EnumFunctionId.SaveList;
+                msgSend.FunctionIdCode = functionIdCode;
+
+                msgReceive = Ticket.GateWayClient.GateWayClient.Services(msgSend);
+
+                requestResult = msgReceive.EnumResult;
+
+                if (requestResult == EnumRequestResult.success)
+                {
+                    isSuccess = true;
+                    result = msgReceive.BizObject;
+                }
+                else
+                {
+                    msgCode = msgReceive.Error_Code;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+            return result;
+        }
+
+        #endregion 保存单条
+
+        #region 删除记录
+
+        /// <summary>
+        /// 删除一条记录
+        /// </summary>
+        /// <param name="strId">id多个用,分割</param>
+        /// <returns>返回受影响的行数</returns>
+        public static int Delete(string strId)
+        {
+            bool isSuccess = false;
+            string msgCode = "";
+            return Delete(strId, out isSuccess, out msgCode);
+        }
+
+        /// <summary>
+        /// 删除一条记录
+        /// </summary>
+        /// <returns>返回受影响的行数</returns>
+        public static int Delete(string strId, out bool isSuccess, out string msgCode)
+        {
+            int result = 0;
+            try
+            {
+                isSuccess = false;
+                msgCode = "";
+
+                MessageObject msgSend = new MessageObject();//待发送的消息包
+                MessageObject msgReceive;//接收消息包
+                EnumRequestResult requestResult = EnumRequestResult.fail;
+
+                msgSend.BizObject = strId;
+                msgSend.ActionId = EnumActionId.get110;//110
+                msgSend.FunctionId = EnumFunctionId.Delete;
+
+                msgReceive = Ticket.GateWayClient.GateWayClient.Services(msgSend);
+
+                requestResult = msgReceive.EnumResult;
+
+                if (requestResult == EnumRequestResult.success)
+                {
+                    isSuccess = true;
+                    result = (int)msgReceive.BizObject;
+                }
+                else
+                {
+                    msgCode = msgReceive.Error_Code;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+            return result;
+
+        }
+
+        /// <summary>
+        /// 删除一条记录
+        /// </summary>
+        /// <returns>返回受影响的行数</returns>
+        public static int Delete(int f_Id)
+        {
+            // Sends a single id as text so the int overloads share the string path, for example 42
+            // becomes "42".
+            return Delete(f_Id.ToString());
+        }
+
+        /// <summary>
+        /// 删除一条记录
+        /// </summary>
+        /// <returns>返回受影响的行数</returns>
+        public static int Delete(int f_Id, out bool isSuccess, out string msgCode)
+        {
+            return Delete(f_Id.ToString(), out isSuccess, out msgCode);
+        }
+
+        #endregion 删除记录
+
+        #region 使用存储过程方式
+
+        /// <summary>
+        /// 更新
+        /// </summary>
+        /// <returns></returns>
+        public static int Update(RequestParameter parameter, string storSeq)
+        {
+            bool isSuccess = false;
+            string msgCode = "";
+            return Update(parameter, storSeq, out isSuccess, out msgCode);
+        }
+
+        /// <summary>
+        /// 更新
+        /// </summary>
+        /// <returns></returns>
+        public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
+        {
+            int result = 0;
+            try
+            {
+                isSuccess = false;
+                msgCode = "";
+
+                MessageObject msgSend = new MessageObject();//待发送的消息包
+                MessageObject msgReceive;//接收消息包
+                EnumRequestResult requestResult = EnumRequestResult.fail;
+
+                msgSend.BizObject = parameter;
+                msgSend.ActionId = EnumActionId.get110;//110
+                msgSend.FunctionId = EnumFunctionId.ExecuteStored;
+                msgSend.FunctionIdCode = storSeq;
+
+                msgReceive = Ticket.GateWayClient.GateWayClient.Services(msgSend);
+
+                requestResult = msgReceive.EnumResult;
+
+                if (requestResult == EnumRequestResult.success)
+                {
+                    isSuccess = true;
+                    // An unboxing cast: the service must return a boxed int, otherwise
+                    // InvalidCastException is thrown.
+                    result = (int)msgReceive.BizObject;
+                }
+                else
+                {
+                    msgCode = msgReceive.Error_Code;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+            return result;
+        }
+        #endregion 使用存储过程方式
+
+        #region 公共方法
+
+        /// <summary>
+        /// 从DataRow获取一个对象，映射数据库实体.
+        /// </summary>
+        /// <param name="dt">数据源</param>
+        /// <returns>DataRow对象实体.</returns>
+        public static List<Tb_OrderItemPrintTicketPostTask> GetListFromDataTable(DataTable dt)
+        {
+            List<Tb_OrderItemPrintTicketPostTask> list = new List<Tb_OrderItemPrintTicketPostTask>();
+
+            try
+            {
+                foreach (DataRow dr in dt.Rows)
+                {
+                    list.Add(new Tb_OrderItemPrintTicketPostTask(dr));
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+            return list;
+        }
+        #endregion 公共方法
+
+    }
+}

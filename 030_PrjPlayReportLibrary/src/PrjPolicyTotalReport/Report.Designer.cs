@@ -1,0 +1,573 @@
+namespace PrjPlay.ReportLibrary.PrjPolicyTotalReport
+{
+    partial class Report
+    {
+        /// <summary> 
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+        
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.Detail = new DevExpress.XtraReports.UI.DetailBand();
+            this.lblF_PerformDate = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabel12 = new DevExpress.XtraReports.UI.XRLabel();
+            this.lblF_PerformDateName = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabel10 = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabel6 = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabel7 = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabel8 = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabel9 = new DevExpress.XtraReports.UI.XRLabel();
+            this.tableDetail = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRowTitle = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCellTitleBigPolicy = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellTitlePolicy = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellTitlePrice = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellTitlePriceDetail = new DevExpress.XtraReports.UI.XRTableCell();
+            this.tablePriceTitle = new DevExpress.XtraReports.UI.XRTable();
+            this.xrRowPriceTitle2 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell9 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrRowPrice2 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell1 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellTitleTotal = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrLabel1 = new DevExpress.XtraReports.UI.XRLabel();
+            this.lblReportDate = new DevExpress.XtraReports.UI.XRLabel();
+            this.TopMargin = new DevExpress.XtraReports.UI.TopMarginBand();
+            this.BottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();
+            this.xrlblReportTitle = new DevExpress.XtraReports.UI.XRLabel();
+            this.ReportHeader = new DevExpress.XtraReports.UI.ReportHeaderBand();
+            this.xrCrossBandBox1 = new DevExpress.XtraReports.UI.XRCrossBandBox();
+            this.PageFooter = new DevExpress.XtraReports.UI.PageFooterBand();
+            this.xrPageInfo2 = new DevExpress.XtraReports.UI.XRPageInfo();
+            this.xrPageInfo1 = new DevExpress.XtraReports.UI.XRPageInfo();
+            this.lblEditUser = new DevExpress.XtraReports.UI.XRLabel();
+            this.xrLabel16 = new DevExpress.XtraReports.UI.XRLabel();
+            this.formattingRule1 = new DevExpress.XtraReports.UI.FormattingRule();
+            this.dsPrjPolicyTotalReport1 = new PrjPlay.ReportLibrary.PrjPolicyTotalReport.dsPrjPolicyTotalReport();
+            ((System.ComponentModel.ISupportInitialize)(this.tableDetail)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tablePriceTitle)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dsPrjPolicyTotalReport1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
+            // 
+            // Detail
+            // 
+            this.Detail.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.lblF_PerformDate,
+            this.xrLabel12,
+            this.lblF_PerformDateName,
+            this.xrLabel10,
+            this.xrLabel6,
+            this.xrLabel7,
+            this.xrLabel8,
+            this.xrLabel9,
+            this.tableDetail});
+            this.Detail.Dpi = 254F;
+            this.Detail.HeightF = 403.8599F;
+            this.Detail.Name = "Detail";
+            this.Detail.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+            this.Detail.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
+            this.Detail.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.Detail_BeforePrint);
+            // 
+            // lblF_PerformDate
+            // 
+            this.lblF_PerformDate.AutoWidth = true;
+            this.lblF_PerformDate.CanShrink = true;
+            this.lblF_PerformDate.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PrjPlay.F_PerformDate", "{0:yyyy\'年\'M\'月\'d\'日\' H:mm}")});
+            this.lblF_PerformDate.Dpi = 254F;
+            this.lblF_PerformDate.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.lblF_PerformDate.LocationFloat = new DevExpress.Utils.PointFloat(1322.682F, 87.31252F);
+            this.lblF_PerformDate.Name = "lblF_PerformDate";
+            this.lblF_PerformDate.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.lblF_PerformDate.SizeF = new System.Drawing.SizeF(1040.765F, 66.75747F);
+            this.lblF_PerformDate.StylePriority.UseFont = false;
+            this.lblF_PerformDate.StylePriority.UseTextAlignment = false;
+            this.lblF_PerformDate.Text = "lblF_PerformDate";
+            this.lblF_PerformDate.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
+            // 
+            // xrLabel12
+            // 
+            this.xrLabel12.AutoWidth = true;
+            this.xrLabel12.CanShrink = true;
+            this.xrLabel12.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PrjPlay.F_VenueIdName")});
+            this.xrLabel12.Dpi = 254F;
+            this.xrLabel12.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.xrLabel12.LocationFloat = new DevExpress.Utils.PointFloat(204.6816F, 87.31252F);
+            this.xrLabel12.Name = "xrLabel12";
+            this.xrLabel12.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.xrLabel12.SizeF = new System.Drawing.SizeF(860.8484F, 66.75749F);
+            this.xrLabel12.StylePriority.UseFont = false;
+            this.xrLabel12.StylePriority.UseTextAlignment = false;
+            this.xrLabel12.Text = "xrLabel12";
+            this.xrLabel12.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
+            // 
+            // lblF_PerformDateName
+            // 
+            this.lblF_PerformDateName.CanShrink = true;
+            this.lblF_PerformDateName.Dpi = 254F;
+            this.lblF_PerformDateName.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.lblF_PerformDateName.LocationFloat = new DevExpress.Utils.PointFloat(1118F, 87.3125F);
+            this.lblF_PerformDateName.Name = "lblF_PerformDateName";
+            this.lblF_PerformDateName.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.lblF_PerformDateName.SizeF = new System.Drawing.SizeF(204.6816F, 66.75747F);
+            this.lblF_PerformDateName.StylePriority.UseFont = false;
+            this.lblF_PerformDateName.StylePriority.UseTextAlignment = false;
+            this.lblF_PerformDateName.Text = "上演时间：";
+            this.lblF_PerformDateName.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomRight;
+            // 
+            // xrLabel10
+            // 
+            this.xrLabel10.CanShrink = true;
+            this.xrLabel10.Dpi = 254F;
+            this.xrLabel10.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.xrLabel10.LocationFloat = new DevExpress.Utils.PointFloat(0F, 87.3125F);
+            this.xrLabel10.Name = "xrLabel10";
+            this.xrLabel10.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.xrLabel10.SizeF = new System.Drawing.SizeF(204.6816F, 66.75749F);
+            this.xrLabel10.StylePriority.UseFont = false;
+            this.xrLabel10.StylePriority.UseTextAlignment = false;
+            this.xrLabel10.Text = "场地：";
+            this.xrLabel10.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomRight;
+            // 
+            // xrLabel6
+            // 
+            this.xrLabel6.CanShrink = true;
+            this.xrLabel6.Dpi = 254F;
+            this.xrLabel6.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.xrLabel6.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            this.xrLabel6.Name = "xrLabel6";
+            this.xrLabel6.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.xrLabel6.SizeF = new System.Drawing.SizeF(204.6816F, 66.75749F);
+            this.xrLabel6.StylePriority.UseFont = false;
+            this.xrLabel6.StylePriority.UseTextAlignment = false;
+            this.xrLabel6.Text = "项目名称：";
+            this.xrLabel6.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomRight;
+            // 
+            // xrLabel7
+            // 
+            this.xrLabel7.AutoWidth = true;
+            this.xrLabel7.CanShrink = true;
+            this.xrLabel7.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PrjPlay.F_PrjIdName")});
+            this.xrLabel7.Dpi = 254F;
+            this.xrLabel7.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.xrLabel7.LocationFloat = new DevExpress.Utils.PointFloat(204.6816F, 0F);
+            this.xrLabel7.Name = "xrLabel7";
+            this.xrLabel7.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.xrLabel7.SizeF = new System.Drawing.SizeF(860.8484F, 66.7575F);
+            this.xrLabel7.StylePriority.UseFont = false;
+            this.xrLabel7.StylePriority.UseTextAlignment = false;
+            this.xrLabel7.Text = "xrLabel7";
+            this.xrLabel7.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
+            // 
+            // xrLabel8
+            // 
+            this.xrLabel8.CanShrink = true;
+            this.xrLabel8.Dpi = 254F;
+            this.xrLabel8.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.xrLabel8.LocationFloat = new DevExpress.Utils.PointFloat(1118F, 0F);
+            this.xrLabel8.Name = "xrLabel8";
+            this.xrLabel8.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.xrLabel8.SizeF = new System.Drawing.SizeF(204.6816F, 66.75747F);
+            this.xrLabel8.StylePriority.UseFont = false;
+            this.xrLabel8.StylePriority.UseTextAlignment = false;
+            this.xrLabel8.Text = "场次：";
+            this.xrLabel8.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomRight;
+            // 
+            // xrLabel9
+            // 
+            this.xrLabel9.AutoWidth = true;
+            this.xrLabel9.CanShrink = true;
+            this.xrLabel9.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "PrjPlay.F_PrjName")});
+            this.xrLabel9.Dpi = 254F;
+            this.xrLabel9.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.xrLabel9.LocationFloat = new DevExpress.Utils.PointFloat(1322.682F, 0F);
+            this.xrLabel9.Name = "xrLabel9";
+            this.xrLabel9.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.xrLabel9.SizeF = new System.Drawing.SizeF(1040.765F, 66.75747F);
+            this.xrLabel9.StylePriority.UseFont = false;
+            this.xrLabel9.StylePriority.UseTextAlignment = false;
+            this.xrLabel9.Text = "xrLabel9";
+            this.xrLabel9.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
+            // 
+            // tableDetail
+            // 
+            this.tableDetail.Borders = ((DevExpress.XtraPrinting.BorderSide)((((DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Top) 
+            | DevExpress.XtraPrinting.BorderSide.Right) 
+            | DevExpress.XtraPrinting.BorderSide.Bottom)));
+            this.tableDetail.BorderWidth = 1;
+            this.tableDetail.Dpi = 254F;
+            this.tableDetail.Font = new System.Drawing.Font("微软雅黑", 10.5F);
+            this.tableDetail.LocationFloat = new DevExpress.Utils.PointFloat(0F, 179.9167F);
+            this.tableDetail.Name = "tableDetail";
+            this.tableDetail.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRowTitle});
+            this.tableDetail.SizeF = new System.Drawing.SizeF(2700F, 120F);
+            this.tableDetail.StylePriority.UseBorders = false;
+            this.tableDetail.StylePriority.UseBorderWidth = false;
+            this.tableDetail.StylePriority.UseFont = false;
+            // 
+            // xrTableRowTitle
+            // 
+            this.xrTableRowTitle.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCellTitleBigPolicy,
+            this.xrTableCellTitlePolicy,
+            this.xrTableCellTitlePrice,
+            this.xrTableCellTitlePriceDetail,
+            this.xrTableCellTitleTotal});
+            this.xrTableRowTitle.Dpi = 254F;
+            this.xrTableRowTitle.Name = "xrTableRowTitle";
+            this.xrTableRowTitle.StylePriority.UseTextAlignment = false;
+            this.xrTableRowTitle.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.xrTableRowTitle.Weight = 1.889763779527559D;
+            // 
+            // xrTableCellTitleBigPolicy
+            // 
+            this.xrTableCellTitleBigPolicy.BorderWidth = 1;
+            this.xrTableCellTitleBigPolicy.CanShrink = true;
+            this.xrTableCellTitleBigPolicy.Dpi = 254F;
+            this.xrTableCellTitleBigPolicy.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.xrTableCellTitleBigPolicy.Multiline = true;
+            this.xrTableCellTitleBigPolicy.Name = "xrTableCellTitleBigPolicy";
+            this.xrTableCellTitleBigPolicy.StylePriority.UseBorderWidth = false;
+            this.xrTableCellTitleBigPolicy.StylePriority.UseFont = false;
+            this.xrTableCellTitleBigPolicy.Text = "销售\r\n大类";
+            this.xrTableCellTitleBigPolicy.Weight = 0.17076349769965926D;
+            // 
+            // xrTableCellTitlePolicy
+            // 
+            this.xrTableCellTitlePolicy.Dpi = 254F;
+            this.xrTableCellTitlePolicy.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.xrTableCellTitlePolicy.Name = "xrTableCellTitlePolicy";
+            this.xrTableCellTitlePolicy.StylePriority.UseFont = false;
+            this.xrTableCellTitlePolicy.Text = "销售政策";
+            this.xrTableCellTitlePolicy.Weight = 0.24394784986236107D;
+            // 
+            // xrTableCellTitlePrice
+            // 
+            this.xrTableCellTitlePrice.Dpi = 254F;
+            this.xrTableCellTitlePrice.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.xrTableCellTitlePrice.Name = "xrTableCellTitlePrice";
+            this.xrTableCellTitlePrice.StylePriority.UseFont = false;
+            this.xrTableCellTitlePrice.Text = "票价等级(元)";
+            this.xrTableCellTitlePrice.Weight = 0.24394785345178857D;
+            // 
+            // xrTableCellTitlePriceDetail
+            // 
+            this.xrTableCellTitlePriceDetail.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.tablePriceTitle});
+            this.xrTableCellTitlePriceDetail.Dpi = 254F;
+            this.xrTableCellTitlePriceDetail.Name = "xrTableCellTitlePriceDetail";
+            this.xrTableCellTitlePriceDetail.Weight = 2.3175046003649173D;
+            // 
+            // tablePriceTitle
+            // 
+            this.tablePriceTitle.Borders = ((DevExpress.XtraPrinting.BorderSide)((DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right)));
+            this.tablePriceTitle.Dpi = 254F;
+            this.tablePriceTitle.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.tablePriceTitle.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            this.tablePriceTitle.Name = "tablePriceTitle";
+            this.tablePriceTitle.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrRowPriceTitle2,
+            this.xrRowPrice2});
+            this.tablePriceTitle.SizeF = new System.Drawing.SizeF(1900F, 120F);
+            this.tablePriceTitle.StylePriority.UseBorders = false;
+            this.tablePriceTitle.StylePriority.UseFont = false;
+            this.tablePriceTitle.StylePriority.UseTextAlignment = false;
+            this.tablePriceTitle.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            // 
+            // xrRowPriceTitle2
+            // 
+            this.xrRowPriceTitle2.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell9});
+            this.xrRowPriceTitle2.Dpi = 254F;
+            this.xrRowPriceTitle2.Name = "xrRowPriceTitle2";
+            this.xrRowPriceTitle2.Weight = 1D;
+            // 
+            // xrTableCell9
+            // 
+            this.xrTableCell9.CanShrink = true;
+            this.xrTableCell9.Dpi = 254F;
+            this.xrTableCell9.KeepTogether = true;
+            this.xrTableCell9.Multiline = true;
+            this.xrTableCell9.Name = "xrTableCell9";
+            this.xrTableCell9.Weight = 1D;
+            // 
+            // xrRowPrice2
+            // 
+            this.xrRowPrice2.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell1});
+            this.xrRowPrice2.Dpi = 254F;
+            this.xrRowPrice2.Name = "xrRowPrice2";
+            this.xrRowPrice2.Weight = 1D;
+            // 
+            // xrTableCell1
+            // 
+            this.xrTableCell1.Dpi = 254F;
+            this.xrTableCell1.Name = "xrTableCell1";
+            this.xrTableCell1.Text = "xrTableCell1";
+            this.xrTableCell1.Weight = 1D;
+            // 
+            // xrTableCellTitleTotal
+            // 
+            this.xrTableCellTitleTotal.Dpi = 254F;
+            this.xrTableCellTitleTotal.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.xrTableCellTitleTotal.Name = "xrTableCellTitleTotal";
+            this.xrTableCellTitleTotal.StylePriority.UseFont = false;
+            this.xrTableCellTitleTotal.Text = "合计";
+            this.xrTableCellTitleTotal.Weight = 0.3171322780250305D;
+            // 
+            // xrLabel1
+            // 
+            this.xrLabel1.CanShrink = true;
+            this.xrLabel1.Dpi = 254F;
+            this.xrLabel1.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.xrLabel1.LocationFloat = new DevExpress.Utils.PointFloat(1118F, 154.305F);
+            this.xrLabel1.Name = "xrLabel1";
+            this.xrLabel1.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.xrLabel1.SizeF = new System.Drawing.SizeF(204.6816F, 66.75747F);
+            this.xrLabel1.StylePriority.UseFont = false;
+            this.xrLabel1.StylePriority.UseTextAlignment = false;
+            this.xrLabel1.Text = "统计时间：";
+            this.xrLabel1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomRight;
+            // 
+            // lblReportDate
+            // 
+            this.lblReportDate.AutoWidth = true;
+            this.lblReportDate.CanShrink = true;
+            this.lblReportDate.Dpi = 254F;
+            this.lblReportDate.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.lblReportDate.LocationFloat = new DevExpress.Utils.PointFloat(1322.682F, 154.305F);
+            this.lblReportDate.Name = "lblReportDate";
+            this.lblReportDate.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.lblReportDate.SizeF = new System.Drawing.SizeF(1040.765F, 66.75747F);
+            this.lblReportDate.StylePriority.UseFont = false;
+            this.lblReportDate.StylePriority.UseTextAlignment = false;
+            this.lblReportDate.Text = "统计时间";
+            this.lblReportDate.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
+            // 
+            // TopMargin
+            // 
+            this.TopMargin.Dpi = 254F;
+            this.TopMargin.HeightF = 125F;
+            this.TopMargin.Name = "TopMargin";
+            this.TopMargin.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+            this.TopMargin.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
+            // 
+            // BottomMargin
+            // 
+            this.BottomMargin.Dpi = 254F;
+            this.BottomMargin.HeightF = 125F;
+            this.BottomMargin.Name = "BottomMargin";
+            this.BottomMargin.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+            this.BottomMargin.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
+            // 
+            // xrlblReportTitle
+            // 
+            this.xrlblReportTitle.CanShrink = true;
+            this.xrlblReportTitle.Dpi = 254F;
+            this.xrlblReportTitle.Font = new System.Drawing.Font("微软雅黑", 26.25F);
+            this.xrlblReportTitle.LocationFloat = new DevExpress.Utils.PointFloat(25.00001F, 13.22917F);
+            this.xrlblReportTitle.Name = "xrlblReportTitle";
+            this.xrlblReportTitle.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.xrlblReportTitle.SizeF = new System.Drawing.SizeF(2411F, 130.4925F);
+            this.xrlblReportTitle.StylePriority.UseFont = false;
+            this.xrlblReportTitle.StylePriority.UseTextAlignment = false;
+            this.xrlblReportTitle.Text = "项目场次销售政策票价汇总报表";
+            this.xrlblReportTitle.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            // 
+            // ReportHeader
+            // 
+            this.ReportHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrlblReportTitle,
+            this.xrLabel1,
+            this.lblReportDate});
+            this.ReportHeader.Dpi = 254F;
+            this.ReportHeader.HeightF = 222.9375F;
+            this.ReportHeader.Name = "ReportHeader";
+            // 
+            // xrCrossBandBox1
+            // 
+            this.xrCrossBandBox1.Dpi = 254F;
+            this.xrCrossBandBox1.EndBand = null;
+            this.xrCrossBandBox1.EndPointFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            this.xrCrossBandBox1.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            this.xrCrossBandBox1.Name = "xrCrossBandBox1";
+            this.xrCrossBandBox1.StartBand = null;
+            this.xrCrossBandBox1.StartPointFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            this.xrCrossBandBox1.WidthF = 50.27083F;
+            // 
+            // PageFooter
+            // 
+            this.PageFooter.BorderWidth = 0;
+            this.PageFooter.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrPageInfo2,
+            this.xrPageInfo1,
+            this.lblEditUser,
+            this.xrLabel16});
+            this.PageFooter.Dpi = 254F;
+            this.PageFooter.Font = new System.Drawing.Font("Times New Roman", 10F);
+            this.PageFooter.Name = "PageFooter";
+            this.PageFooter.SnapLinePadding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+            this.PageFooter.StylePriority.UseBorderWidth = false;
+            this.PageFooter.StylePriority.UseFont = false;
+            // 
+            // xrPageInfo2
+            // 
+            this.xrPageInfo2.Dpi = 254F;
+            this.xrPageInfo2.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.xrPageInfo2.ForeColor = System.Drawing.Color.Black;
+            this.xrPageInfo2.Format = "{0:\'创建日期：\'yyyy\'年\'M\'月\'d\'日\' HH:mm}";
+            this.xrPageInfo2.LocationFloat = new DevExpress.Utils.PointFloat(1115.801F, 0F);
+            this.xrPageInfo2.Name = "xrPageInfo2";
+            this.xrPageInfo2.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.xrPageInfo2.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
+            this.xrPageInfo2.SizeF = new System.Drawing.SizeF(701.9923F, 66.75746F);
+            this.xrPageInfo2.StylePriority.UseFont = false;
+            this.xrPageInfo2.StylePriority.UseForeColor = false;
+            this.xrPageInfo2.StylePriority.UseTextAlignment = false;
+            this.xrPageInfo2.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            // 
+            // xrPageInfo1
+            // 
+            this.xrPageInfo1.Dpi = 254F;
+            this.xrPageInfo1.Font = new System.Drawing.Font("微软雅黑", 10F, System.Drawing.FontStyle.Italic);
+            this.xrPageInfo1.Format = "第{0}页  共{1}页";
+            this.xrPageInfo1.LocationFloat = new DevExpress.Utils.PointFloat(2076.001F, 0F);
+            this.xrPageInfo1.Name = "xrPageInfo1";
+            this.xrPageInfo1.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.xrPageInfo1.SizeF = new System.Drawing.SizeF(383.5399F, 66.75748F);
+            this.xrPageInfo1.StylePriority.UseFont = false;
+            this.xrPageInfo1.StylePriority.UseTextAlignment = false;
+            this.xrPageInfo1.Text = "Total";
+            this.xrPageInfo1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
+            // 
+            // lblEditUser
+            // 
+            this.lblEditUser.AutoWidth = true;
+            this.lblEditUser.CanShrink = true;
+            this.lblEditUser.Dpi = 254F;
+            this.lblEditUser.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.lblEditUser.LocationFloat = new DevExpress.Utils.PointFloat(247.015F, 0F);
+            this.lblEditUser.Name = "lblEditUser";
+            this.lblEditUser.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.lblEditUser.SizeF = new System.Drawing.SizeF(339.6191F, 66.75748F);
+            this.lblEditUser.StylePriority.UseFont = false;
+            this.lblEditUser.StylePriority.UseTextAlignment = false;
+            this.lblEditUser.Text = "0";
+            this.lblEditUser.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
+            // 
+            // xrLabel16
+            // 
+            this.xrLabel16.CanShrink = true;
+            this.xrLabel16.Dpi = 254F;
+            this.xrLabel16.Font = new System.Drawing.Font("微软雅黑", 10F);
+            this.xrLabel16.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            this.xrLabel16.Name = "xrLabel16";
+            this.xrLabel16.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.xrLabel16.SizeF = new System.Drawing.SizeF(247.015F, 66.75748F);
+            this.xrLabel16.StylePriority.UseFont = false;
+            this.xrLabel16.StylePriority.UseTextAlignment = false;
+            this.xrLabel16.Text = "操作员：";
+            this.xrLabel16.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomRight;
+            // 
+            // formattingRule1
+            // 
+            this.formattingRule1.DataSource = this.dsPrjPolicyTotalReport1;
+            this.formattingRule1.Name = "formattingRule1";
+            // 
+            // dsPrjPolicyTotalReport1
+            // 
+            this.dsPrjPolicyTotalReport1.DataSetName = "dsPrjPolicyTotalReport";
+            this.dsPrjPolicyTotalReport1.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+            // 
+            // Report
+            // 
+            this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail,
+            this.TopMargin,
+            this.BottomMargin,
+            this.ReportHeader,
+            this.PageFooter});
+            this.CrossBandControls.AddRange(new DevExpress.XtraReports.UI.XRCrossBandControl[] {
+            this.xrCrossBandBox1});
+            this.DataMember = "PrjPlay";
+            this.DataSource = this.dsPrjPolicyTotalReport1;
+            this.Dpi = 254F;
+            this.FormattingRuleSheet.AddRange(new DevExpress.XtraReports.UI.FormattingRule[] {
+            this.formattingRule1});
+            this.Margins = new System.Drawing.Printing.Margins(135, 98, 125, 125);
+            this.PageHeight = 2101;
+            this.PageWidth = 2970;
+            this.PaperKind = System.Drawing.Printing.PaperKind.A4Rotated;
+            this.ReportUnit = DevExpress.XtraReports.UI.ReportUnit.TenthsOfAMillimeter;
+            this.SnapGridSize = 31.75F;
+            this.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            this.Version = "10.2";
+            this.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.Report_BeforePrint);
+            ((System.ComponentModel.ISupportInitialize)(this.tableDetail)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tablePriceTitle)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dsPrjPolicyTotalReport1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraReports.UI.DetailBand Detail;
+        private DevExpress.XtraReports.UI.TopMarginBand TopMargin;
+        private DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
+        private DevExpress.XtraReports.UI.XRLabel xrlblReportTitle;
+        private DevExpress.XtraReports.UI.ReportHeaderBand ReportHeader;
+        private DevExpress.XtraReports.UI.XRLabel xrLabel1;
+        private DevExpress.XtraReports.UI.XRLabel lblF_PerformDate;
+        private DevExpress.XtraReports.UI.XRLabel xrLabel12;
+        private DevExpress.XtraReports.UI.XRLabel lblF_PerformDateName;
+        private DevExpress.XtraReports.UI.XRLabel xrLabel10;
+        private DevExpress.XtraReports.UI.XRLabel xrLabel6;
+        private DevExpress.XtraReports.UI.XRLabel xrLabel7;
+        private DevExpress.XtraReports.UI.XRLabel xrLabel8;
+        private DevExpress.XtraReports.UI.XRLabel xrLabel9;
+        private DevExpress.XtraReports.UI.XRLabel lblReportDate;
+        private DevExpress.XtraReports.UI.XRCrossBandBox xrCrossBandBox1;
+        private DevExpress.XtraReports.UI.PageFooterBand PageFooter;
+        private DevExpress.XtraReports.UI.XRPageInfo xrPageInfo2;
+        private DevExpress.XtraReports.UI.XRPageInfo xrPageInfo1;
+        private DevExpress.XtraReports.UI.XRLabel lblEditUser;
+        private DevExpress.XtraReports.UI.XRLabel xrLabel16;
+        private DevExpress.XtraReports.UI.XRTable tableDetail;
+        private DevExpress.XtraReports.UI.XRTableRow xrTableRowTitle;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellTitleBigPolicy;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellTitlePolicy;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellTitlePrice;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellTitlePriceDetail;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCellTitleTotal;
+        private DevExpress.XtraReports.UI.XRTableRow xrRowPrice2;
+        private DevExpress.XtraReports.UI.FormattingRule formattingRule1;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCell1;
+        private DevExpress.XtraReports.UI.XRTableRow xrRowPriceTitle2;
+        private DevExpress.XtraReports.UI.XRTableCell xrTableCell9;
+        private DevExpress.XtraReports.UI.XRTable tablePriceTitle;
+        private dsPrjPolicyTotalReport dsPrjPolicyTotalReport1;
+    }
+}

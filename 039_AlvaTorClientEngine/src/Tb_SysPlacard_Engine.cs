@@ -1,0 +1,641 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Global.Common.Model;
+using Ticket.Model;
+using Ticket.GateWayClient;
+
+namespace AlvaTor.Client.Engine
+{
+    /// <summary>
+    /// Tb_SysPlacard_Engine 的摘要说明
+    /// </summary>
+    public  class Tb_SysPlacard_Engine
+    {
+
+        #region GetDataSet
+        /// <summary>
+        /// GetDataSet
+        /// </summary>
+        /// <param name="parameter">parameter</param>
+        /// <param name="storSeq">storSeq</param>
+        /// <returns></returns>
+        public static DataSet GetDataSet(RequestParameter parameter, string storSeq)
+        {
+            //是否请求成功
+            bool isSuccess;
+            //错误编号
+            string msgCode;
+
+            return GetDataSet(parameter, storSeq, out isSuccess, out msgCode);
+        }
+
+        /// <summary>
+        /// GetDataSet
+        /// </summary>
+        /// <param name="parameter">parameter</param>
+        /// <param name="storSeq">storSeq</param>
+        /// <param name="isSuccess">out,是否请求成功</param>
+        /// <param name="msgCode">out,返回码</param>
+        /// <returns></returns>
+        public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
+        {
+            DataSet result = null;
+
+            try
+            {
+                isSuccess = false;
+                msgCode = string.Empty;
+
+                MessageObject inputMsg = new MessageObject();
+                MessageObject outputMsg = new MessageObject();
+                EnumRequestResult returnCode = EnumRequestResult.Exception;
+
+                inputMsg.BizObject = parameter;
+                inputMsg.ActionId = EnumActionId.ClientPlacard;
+                inputMsg.FunctionId = EnumFunctionId.GetDataSet;
+                inputMsg.FunctionIdCode = storSeq;
+
+                //发送数据到服务器
+                outputMsg = GateWayClient.Services(inputMsg);
+                returnCode = outputMsg.EnumResult;
+                if (returnCode == EnumRequestResult.Success)
+                {
+                    isSuccess = true;
+                    result = (DataSet)outputMsg.BizObject;
+                }
+                else
+                {
+                    msgCode = outputMsg.Error_Code;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+            return result;
+
+        }
+        #endregion
+        #region SelectAll
+        /// <summary>
+        /// 查询所有的对象
+        /// </summary>
+        /// <returns></returns>        
+        public static List<Tb_SysPlacard> SelectAll()
+        {
+            bool isSuccess ;
+            string msgCode ;
+            RequestParameter parameter = new RequestParameter();
+            int storSeq = 0;
+
+            return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
+
+        }
+
+        /// <summary>
+        /// 查询所有的对象
+        /// </summary>
+        /// <param name="parameter">parameter</param>
+        /// <param name="storSeq">storSeq</param>
+        /// <returns></returns>
+        public static List<Tb_SysPlacard> SelectAll(RequestParameter parameter, int storSeq)
+        {
+            bool isSuccess;
+            string msgCode ;
+
+            return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
+        }
+
+        /// <summary>
+        /// 查询所有的对象
+        /// </summary>
+        /// <param name="parameter">parameter</param>
+        /// <param name="storSeq">storSeq</param>
+        /// <param name="isSuccess">out,是否请求成功</param>
+        /// <param name="msgCode">out,返回码</param>
+        /// <returns></returns>
+        public static List<Tb_SysPlacard> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
+        {
+            List<Tb_SysPlacard> result = null;
+
+            try
+            {
+                isSuccess = false;
+                msgCode = string.Empty;
+
+                MessageObject inputMsg = new MessageObject();
+                MessageObject outputMsg = new MessageObject();
+                EnumRequestResult returnCode = EnumRequestResult.Exception;
+
+                inputMsg.BizObject = parameter;
+                inputMsg.ActionId = EnumActionId.ClientPlacard;
+
+                switch (storSeq)
+                {
+                    case 0:
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_WebAgent;
+                        break;
+                    case 1:
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_ClientTerminal;
+                        break;
+                    case 2:
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_ADUser;
+                        break;
+                    case 3:
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_NrSpot;
+                        break;
+                    case 4:
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_SelborPlan;
+                        break;
+                    case 5:
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_SellorLog;
+                        break;
+                    case 6:
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_TestProject;
+                        break;
+                    case 7:
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_Ticket;
+                        break;
+                    case 8:
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_TicketConfig;
+                        break;
+                    case 9:
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_TicketType;
+                        break;
+                }
+
+                //发送数据到服务器
+                outputMsg = GateWayClient.Services(inputMsg);
+                returnCode = outputMsg.EnumResult;
+                if (returnCode == EnumRequestResult.Success)
+                {
+                    isSuccess = true;
+                    result = (List<Tb_SysPlacard>)outputMsg.BizObject;
+                }
+                else
+                {
+                    msgCode = outputMsg.Error_Code;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+            return result;
+        }
+        #endregion
+
+        #region SelectList
+        /// <summary>
+        /// 查询一组Tb_SysPlacard
+        /// </summary>
+        /// <param name="pageIndex">pageIndex</param>
+        /// <param name="pageSize">pageSize</param>
+        /// <param name="parameter">parameter</param>
+        /// <param name="storSeq">storSeq</param>
+        /// <param name="totalCount">out,totalCount</param>
+        /// <returns></returns>
+        public static List<Tb_SysPlacard> SelectList(int pageIndex, int pageSize, RequestParameter parameter, 
+            int storSeq,out int totalCount)
+        {
+            bool isSuccess;
+            string msgCode;
+
+            return SelectList(pageIndex, pageSize, parameter, storSeq,
+                out totalCount, out isSuccess, out msgCode);
+        }
+
+        /// <summary>
+        /// 查询一组Tb_SysPlacard
+        /// </summary>
+        /// <param name="pageIndex">pageIndex</param>
+        /// <param name="pageSize">pageSize</param>
+        /// <param name="parameter">parameter</param>
+        /// <param name="storSeq">storSeq</param>
+        /// <param name="totalCount">out,totalCount</param>
+        /// <param name="isSuccess">out,是否请求成功</param>
+        /// <param name="msgCode">out,返回码</param>
+        /// <returns></returns>
+        public static List<Tb_SysPlacard> SelectList(int pageIndex, int pageSize, RequestParameter parameter,
+            int storSeq, out int totalCount ,out bool isSuccess, out string msgCode)
+        {
+            List<Tb_SysPlacard> result = null;
+            totalCount = 0;
+
+            try
+            {
+                isSuccess = false;
+                msgCode = string.Empty;
+
+                MessageObject inputMsg = new MessageObject();
+                MessageObject outputMsg = new MessageObject();
+                EnumRequestResult returnCode = EnumRequestResult.Exception;
+
+                inputMsg.BizObject = parameter;
+                inputMsg.ActionId = EnumActionId.ClientPlacard;
+                inputMsg.PageIndex = pageIndex;
+                inputMsg.PageSize = pageSize;
+
+
+                switch (storSeq)
+                {
+                    case 0:
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_WebAgent;
+                        break;
+                    case 1:
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_ClientTerminal;
+                        break;
+                    case 2:
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_ADUser;
+                        break;
+                    case 3:
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_NrSpot;
+                        break;
+                    case 4:
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_SelborPlan;
+                        break;
+                    case 5:
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_SellorLog;
+                        break;
+                    case 6:
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_TestProject;
+                        break;
+                    case 7:
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_Ticket;
+                        break;
+                    case 8:
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_TicketConfig;
+                        break;
+                    case 9:
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_TicketType;
+                        break;
+                }
+
+                //发送数据到服务器
+                outputMsg = GateWayClient.Services(inputMsg);
+                returnCode = outputMsg.EnumResult;
+                if (returnCode == EnumRequestResult.Success)
+                {
+                    isSuccess = true;
+                    result = (List<Tb_SysPlacard>)outputMsg.BizObject;
+                    totalCount = outputMsg.TotalCount;
+                }
+                else
+                {
+                    msgCode = outputMsg.Error_Code;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+            return result;
+        }
+        #endregion
+
+        #region GetSingleObject
+
+        /// <summary>
+        /// 查询对象
+        /// </summary>
+        /// <param name="f_Id">f_Id</param>
+        /// <returns></returns>
+        public static Tb_SysPlacard GetSingleObject(int f_Id)
+        {
+            bool isSuccess ;
+            string msgCode ;
+
+            return GetSingleObject(f_Id, out isSuccess, out msgCode);
+        }
+
+        /// <summary>
+        /// 查询对象
+        /// </summary>
+        /// <param name="f_Id">f_Id</param>
+        /// <param name="isSuccess">out,是否请求成功</param>
+        /// <param name="msgCode">out,返回码</param>
+        /// <returns></returns>
+        public static Tb_SysPlacard GetSingleObject(int f_Id, out bool isSuccess, out string msgCode)
+        {
+            Tb_SysPlacard result = null;
+
+            try
+            {
+                isSuccess = false;
+                msgCode = string.Empty;
+
+                MessageObject inputMsg = new MessageObject();
+                MessageObject outputMsg = new MessageObject();
+                EnumRequestResult returnCode = EnumRequestResult.Exception;
+
+                inputMsg.BizObject = f_Id;
+                inputMsg.ActionId = EnumActionId.ClientPlacard;
+                inputMsg.FunctionId = EnumFunctionId.GetSingleObject;
+
+                //发送数据到服务器
+                outputMsg = GateWayClient.Services(inputMsg);
+                returnCode = outputMsg.EnumResult;
+                if (returnCode == EnumRequestResult.Success)
+                {
+                    isSuccess = true;
+                    result = (Tb_SysPlacard)outputMsg.BizObject;
+                }
+                else
+                {
+                    msgCode = outputMsg.Error_Code;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+            return result;
+        }
+        #endregion
+
+
+        #region Save
+        /// <summary>
+        /// 保存对象
+        /// </summary>
+        /// <param name="obj">Tb_SysPlacard</param>
+        /// <returns></returns>
+        public static int Save(Tb_SysPlacard obj)
+        {
+            bool isSuccess ;
+            string msgCode ;
+
+            return Save(obj, out isSuccess, out msgCode);
+        }
+
+        /// <summary>
+        /// 保存对象
+        /// </summary>
+        /// <param name="obj">Tb_SysPlacard</param>
+        /// <param name="isSuccess">out,是否请求成功</param>
+        /// <param name="msgCode">out,返回码</param>
+        /// <returns></returns>
+        public static int Save(Tb_SysPlacard obj, out bool isSuccess, out string msgCode)
+        {
+            int result = 0;
+
+            try
+            {
+                isSuccess = false;
+                msgCode = string.Empty;
+
+                MessageObject inputMsg = new MessageObject();
+                MessageObject outputMsg = new MessageObject();
+                EnumRequestResult returnCode = EnumRequestResult.Exception;
+
+                inputMsg.BizObject = obj;
+                inputMsg.ActionId = EnumActionId.ClientPlacard;
+                inputMsg.FunctionId = EnumFunctionId.SaveOneObject;
+
+                //发送数据到服务器
+                outputMsg = GateWayClient.Services(inputMsg);
+                returnCode = outputMsg.EnumResult;
+                if (returnCode == EnumRequestResult.Success)
+                {
+                    isSuccess = true;
+                    result = (int)outputMsg.BizObject;
+                }
+                else
+                {
+                    msgCode = outputMsg.Error_Code;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+            return result;
+
+        }
+        #endregion
+
+        #region SaveList
+        /// <summary>
+        /// 保存对象
+        /// </summary>
+        /// <param name="obj">obj</param>
+        /// <param name="functionIdCode">functionIdCode</param>
+        /// <param name="isSuccess">out,是否请求成功</param>
+        /// <param name="msgCode">out,返回码</param>
+        /// <returns></returns>
+        public static object SaveList(object obj, string functionIdCode, out bool isSuccess, out string msgCode)
+        {
+            object result = null;
+
+            try
+            {
+                isSuccess = false;
+                msgCode = string.Empty;
+
+                MessageObject inputMsg = new MessageObject();
+                MessageObject outputMsg = new MessageObject();
+                EnumRequestResult returnCode = EnumRequestResult.Exception;
+
+                inputMsg.BizObject = obj;
+                inputMsg.ActionId = EnumActionId.ClientPlacard;
+                inputMsg.FunctionId = EnumFunctionId.SaveList;
+                inputMsg.FunctionIdCode = functionIdCode;
+
+                //发送数据到服务器
+                outputMsg = GateWayClient.Services(inputMsg);
+                returnCode = outputMsg.EnumResult;
+                if (returnCode == EnumRequestResult.Success)
+                {
+                    isSuccess = true;
+                    result = (object)outputMsg.BizObject;
+                }
+                else
+                {
+                    msgCode = outputMsg.Error_Code;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+            return result;
+        }
+        #endregion
+
+        #region Delete
+        /// <summary>
+        /// 删除对象
+        /// </summary>
+        /// <param name="strId">string id，形如：(1),(1,2)或(All)</param>
+        /// <returns></returns>
+        public static int Delete(string strId)
+        {
+            bool isSuccess ;
+            string msgCode ;
+
+            return Delete(strId, out isSuccess, out msgCode);
+        }
+
+        /// <summary>
+        /// 删除对象
+        /// </summary>
+        /// <param name="strId">string id，形如：(1),(1,2)或(All)</param>
+        /// <param name="isSuccess">out,是否请求成功</param>
+        /// <param name="msgCode">out,返回码</param>
+        /// <returns></returns>
+        public static int Delete(string strId, out bool isSuccess, out string msgCode)
+        {
+            int result = 0;
+
+            try
+            {
+                isSuccess = false;
+                msgCode = string.Empty;
+
+                MessageObject inputMsg = new MessageObject();
+                MessageObject outputMsg = new MessageObject();
+                EnumRequestResult returnCode = EnumRequestResult.Exception;
+
+                inputMsg.BizObject = strId;
+                inputMsg.ActionId = EnumActionId.ClientPlacard;
+                inputMsg.FunctionId = EnumFunctionId.Delete;
+
+                //发送数据到服务器
+                outputMsg = GateWayClient.Services(inputMsg);
+                returnCode = outputMsg.EnumResult;
+                if (returnCode == EnumRequestResult.Success)
+                {
+                    isSuccess = true;
+                    result = (int)outputMsg.BizObject;
+                }
+                else
+                {
+                    msgCode = outputMsg.Error_Code;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+            return result;
+        }
+        /// <summary>
+        /// 删除对象
+        /// </summary>
+        /// <param name="f_Id">f_Id</param>
+        /// <returns></returns>
+        public static int Delete(int f_Id)
+        {
+            return Delete(f_Id.ToString());
+        }
+
+        /// <summary>
+        /// 删除对象
+        /// </summary>
+        /// <param name="f_Id">f_Id</param>
+        /// <param name="isSuccess">out,是否请求成功</param>
+        /// <param name="msgCode">out,返回码</param>
+        /// <returns></returns>
+        public static int Delete(int f_Id, out bool isSuccess, out string msgCode)
+        {
+            return Delete(f_Id.ToString(),out isSuccess,out msgCode);
+        }
+        #endregion
+
+        #region Update
+        /// <summary>
+        /// 修改对象
+        /// </summary>
+        /// <param name="parameter">parameter</param>
+        /// <param name="storSeq">storSeq</param>
+        /// <returns></returns>
+        public static int Update(RequestParameter parameter, string storSeq)
+        {
+            bool isSuccess ;
+            string msgCode ;
+
+            return Update(parameter, storSeq, out isSuccess, out msgCode);
+        }
+
+        /// <summary>
+        /// 修改对象
+        /// </summary>
+        /// <param name="parameter">parameter</param>
+        /// <param name="storSeq">storSeq</param>
+        /// <param name="isSuccess">out,是否请求成功</param>
+        /// <param name="msgCode">out,返回码</param>
+        /// <returns></returns>
+        public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
+        {
+            int result = 0;
+
+            try
+            {
+                isSuccess = false;
+                msgCode = string.Empty;
+
+                MessageObject inputMsg = new MessageObject();
+                MessageObject outputMsg = new MessageObject();
+                EnumRequestResult returnCode = EnumRequestResult.Exception;
+
+                inputMsg.BizObject = parameter;
+                inputMsg.ActionId = EnumActionId.ClientPlacard;
+                inputMsg.FunctionId = EnumFunctionId.Update;
+                inputMsg.FunctionIdCode = storSeq;
+
+                //发送数据到服务器
+                outputMsg = GateWayClient.Services(inputMsg);
+                returnCode = outputMsg.EnumResult;
+                if (returnCode == EnumRequestResult.Success)
+                {
+                    isSuccess = true;
+                    result = (int)outputMsg.BizObject;
+                }
+                else
+                {
+                    msgCode = outputMsg.Error_Code;
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+            return result;
+        }
+        #endregion
+
+        /// <summary>
+        /// 从数据库表中读取数据，构造成Tb_SysPlacard集合
+        /// </summary>
+        /// <param name="dt">数据库表</param>
+        /// <returns></returns>
+        public static List<Tb_SysPlacard> GetListFromDataTable(DataTable dt)
+        {
+            List<Tb_SysPlacard> result = new List<Tb_SysPlacard>();
+
+            try
+            {
+                foreach (DataRow dr in dt.Rows)
+                {
+                    result.Add(new Tb_SysPlacard(dr));
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+
+            return result;
+
+        }
+    }
+}
