@@ -6,7 +6,6 @@ using System.IO;
 using System.Reflection;
 using Microsoft.Win32;
 using Ticket.Utils;
-using Ticket.Utils.Services;
 using Global.Common.EventHandle;
 using Ticket.Model;
 using Global.Common.Model;
@@ -538,10 +537,10 @@ namespace celerity.client.mvcframework.Windows
                             FwApplication.ShowError("FK0030");
                             break;
                         case EnumRequestResult.OtherError:
-                            FwApplication.ShowError(mo.Result);
+                            FwApplication.ShowError(obj.Result);
                             break;
                         default:
-                            FwApplication.ShowError(mo.Result);
+                            FwApplication.ShowError(obj.Result);
                             break;
                     }
                 }

@@ -16,8 +16,6 @@ using DevExpress.XtraBars;
 using DevExpress.Tutorials;
 using DevExpress.XtraBars.Docking;
 using Ticket.Model;
-using PaymentCenter.Client;
-using POSPrinter;
 using System.Linq;
 using System.Drawing.Printing;
 namespace celerity.client.mvcframework.Windows

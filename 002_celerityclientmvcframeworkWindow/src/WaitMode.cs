@@ -30,6 +30,12 @@ namespace celerity.client.mvcframework.Windows {
         /// <summary>
         /// 正在查询
         /// </summary>
-        ProgressQuery
+        ProgressQuery,
+        ProgressBar,
+        Loading,
+        LoadingData,
+        DeletingData,
+        Search,
+        ImageAndText
     }
 }

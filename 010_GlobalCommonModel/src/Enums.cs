@@ -200,7 +200,13 @@ namespace Global.Common.Model
         OpenModalForm,
         CallNewForm,
         BackToParentForm,
-        OpenNewFormNoMDIForm
+        OpenNewFormNoMDIForm,
+        View,
+        Execute,
+        ASync,
+        Add,
+        Refresh,
+        NewWindowDialog
     }
 
     /// <summary>

@@ -8,7 +8,7 @@ namespace celerity.client.mvcframework.Windows.Controls {
     /// </summary>
     public class DataGridViewNumericUpDownExEditingControl : NumericUpDownEx, IDataGridViewEditingControl {
         protected int rowIndex;
-        protected DataGridView dataGridView;
+        protected System.Windows.Forms.DataGridView dataGridView;
         protected bool valueChanged = false;
 
         public DataGridViewNumericUpDownExEditingControl() {
@@ -54,7 +54,7 @@ namespace celerity.client.mvcframework.Windows.Controls {
             get { return Cursors.IBeam; }
         }
 
-        public DataGridView EditingControlDataGridView {
+        public System.Windows.Forms.DataGridView EditingControlDataGridView {
             get { return dataGridView; }
             set { dataGridView = value; }
         }

@@ -28,7 +28,7 @@ namespace celerity.client.mvcframework.Windows.Controls
         private frmCalendarPopup m_frmPopup;
         private string m_strCustomerDTFormat;
         private System.Windows.Forms.ImageList imgButton;
-        private Button btnShowCalendar;
+        private System.Windows.Forms.Button btnShowCalendar;
         private System.ComponentModel.IContainer components = null;
 
         #endregion

@@ -14,7 +14,7 @@ namespace celerity.client.mvcframework.Windows.Controls
     [
     ToolboxBitmap(typeof(System.Windows.Forms.TextBox))
     ]
-    public class GenericBox : TextBox, IControlIsMatch
+    public class GenericBox : System.Windows.Forms.TextBox, IControlIsMatch
     {
         #region 变量
 

@@ -31,7 +31,7 @@ namespace celerity.client.mvcframework.Windows.Controls {
 
             int nPageSize = 10;
             try{
-                string sPageSize = AppConfig.GetConfig(EnumConfigItem.PageSize);
+                string sPageSize = AppConfig.GetConfig(EnumConfigItem.DataGridPageSize);
                 nPageSize = Int32.Parse(sPageSize);
             }catch{
                 FwApplication.ShowCustError(FwApplication.GetFrameMessage("PleaseCheckPageSize"));

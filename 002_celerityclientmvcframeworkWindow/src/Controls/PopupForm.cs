@@ -9,7 +9,7 @@ namespace celerity.client.mvcframework.Windows.Controls {
     public class PopupForm : Form {
 
         protected Control m_Parent;
-        protected Form m_frmParent;
+        protected System.Windows.Forms.Form m_frmParent;
         public bool Showing = false;
 
         private System.ComponentModel.IContainer components = null;

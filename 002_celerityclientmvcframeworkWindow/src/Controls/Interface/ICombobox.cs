@@ -8,7 +8,7 @@ namespace celerity.client.mvcframework.Windows.Controls.Interface {
         /// <summary>
         /// 获得下拉列表组件
         /// </summary>
-        ComboBox BaseComboBox { get; }
+        System.Windows.Forms.ComboBox BaseComboBox { get; }
 
         /// <summary>
         /// 清楚下拉列表中选项
