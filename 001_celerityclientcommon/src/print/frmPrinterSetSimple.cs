@@ -535,7 +535,7 @@ namespace celerity.client.common.print
             #endregion
             // Gate check settings are applied only when a config exists. Otherwise every gate and
             // RFID setup control keeps its designer default.
-            CheckRfidQrCheckConfig checkRfidQrConfig = FwApplication.ClientCheckRfidQrConfig;
+            CheckRfidQrConfig checkRfidQrConfig = FwApplication.ClientCheckRfidQrConfig;
             if (checkRfidQrConfig != null)
             {
                 checkBoxIsCheckErrorStop.Checked = checkRfidQrConfig.IsCheckErrorStop;
