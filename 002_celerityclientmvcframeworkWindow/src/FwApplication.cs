@@ -606,16 +606,17 @@ namespace celerity.client.mvcframework.Windows
         /// </summary>
         public static void LoadClientSettings(string folder)
         {
-            ClientPrinerts = ReadBinary<UserPrinters>(Path.Combine(folder, AppConfig.PrinterSetFile)) ?? new UserPrinters();
-            ClientTicketPrinterList = ReadBinary<List<PrinterModel>>(Path.Combine(folder, AppConfig.TicketPrinterListFile)) ?? ClientPrinerts.PrinterList ?? new List<PrinterModel>();
-            PayActionBaseCode = ReadBinary<Tb_SysBaseCode>(Path.Combine(folder, AppConfig.PayActionCodeSetFile));
+            // Paths are made as the printer set-up makes them when it saves.
+            ClientPrinerts = ReadBinary<UserPrinters>(folder + "\\" + AppConfig.PrinterSetFile) ?? new UserPrinters();
+            ClientTicketPrinterList = ReadBinary<List<PrinterModel>>(folder + "\\" + AppConfig.TicketPrinterListFile) ?? ClientPrinerts.PrinterList ?? new List<PrinterModel>();
+            PayActionBaseCode = ReadBinary<Tb_SysBaseCode>(folder + "\\" + AppConfig.PayActionCodeSetFile);
             if (PayActionBaseCode == null && Tb_SysBaseCodeList != null)
             {
                 PayActionBaseCode = Tb_SysBaseCodeList.Find(m => m.F_PId == 111);
             }
-            CardReaderTypeIdBaseCode = ReadBinary<Tb_SysBaseCode>(Path.Combine(folder, AppConfig.CardReaderTypeIdSetFile));
+            CardReaderTypeIdBaseCode = ReadBinary<Tb_SysBaseCode>(folder + "\\" + AppConfig.CardReaderTypeIdSetFile);
             ClientCheckRfidQrConfig = null;
-            string path = Path.Combine(folder, AppConfig.CheckRfidQRConfigFile);
+            string path = folder + "\\" + AppConfig.CheckRfidQRConfigFile;
             if (File.Exists(path))
             {
                 try
