@@ -6,7 +6,6 @@ using System.IO;
 using System.Reflection;
 using Microsoft.Win32;
 using Ticket.Utils;
-using Global.Common.EventHandle;
 using Ticket.Model;
 using Global.Common.Model;
 using celerity.client.mvcframework.Windows.Controls;
