@@ -13,7 +13,6 @@ using System.Reflection;
 using Ticket.GateWayClient;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
-using DevExpress.Tutorials;
 using DevExpress.XtraBars.Docking;
 using Ticket.Model;
 using System.Linq;
