@@ -210,6 +210,17 @@ namespace Global.Common.Model
     }
 
     /// <summary>
+    /// The kind of a user account (Tb_SysUser.F_Type): operators, managers and self-service
+    /// terminals, whose logon turns on self-help mode.
+    /// </summary>
+    public enum EnumEmpType
+    {
+        Operator = 1,
+        Manager = 2,
+        SelfHelper = 3
+    }
+
+    /// <summary>
     /// BaseCode is 0 and is the default for an unset field. Add members at the end to keep existing
     /// values.
     /// </summary>
