@@ -6,7 +6,6 @@ using celerity.client.mvcframework.Windows;
 using System.IO.Ports;
 using System.Drawing.Printing;
 using Global.Common.Model;
-using Global.Common.Utility;
 using Ticket.Utils;
 using System.Management;
 using Ticket.Model;

@@ -2,14 +2,10 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using Global.Common.Model;
-using celerity.client.mvcframework.Commands;
 using celerity.client.mvcframework.Windows.Controls;
 using Ticket.Model;
 using celerity.client.mvcframework.Windows;
-using Ticket.Utils.TDataTable;
-using celerity.client.common.Exchange;
 using System.Management;
-using celerity.client.common.UControl;
 
 namespace celerity.client.common.print
 {
