@@ -8,7 +8,9 @@ namespace celerity.client.mvcframework.Windows.Controls {
         INTEGER,
         LONG,
         DECIMAL,
-        MONEY
+        MONEY,
+        Int32,
+        小于1位小数
     }
 
 }

@@ -55,7 +55,7 @@ namespace celerity.client.mvcframework.Windows.Controls
 
         private bool IsWhole
         {
-            get { return m_Format == NumFormatEnum.INTEGER || m_Format == NumFormatEnum.LONG; }
+            get { return m_Format == NumFormatEnum.INTEGER || m_Format == NumFormatEnum.LONG || m_Format == NumFormatEnum.Int32; }
         }
 
         /// <summary>
@@ -75,6 +75,7 @@ namespace celerity.client.mvcframework.Windows.Controls
                 switch (m_Format)
                 {
                     case NumFormatEnum.INTEGER:
+                    case NumFormatEnum.Int32:
                         return (int)d;
                     case NumFormatEnum.LONG:
                         return (long)d;
@@ -128,7 +129,15 @@ namespace celerity.client.mvcframework.Windows.Controls
                 return false;
             }
             int places;
-            if (!string.IsNullOrEmpty(m_Precision) && int.TryParse(m_Precision, out places))
+            if (m_Format == NumFormatEnum.小于1位小数 && string.IsNullOrEmpty(m_Precision))
+            {
+                places = 1;
+            }
+            else if (string.IsNullOrEmpty(m_Precision) || !int.TryParse(m_Precision, out places))
+            {
+                places = -1;
+            }
+            if (places >= 0)
             {
                 int dot = text.IndexOf('.');
                 if (dot >= 0 && text.Length - dot - 1 > places)
