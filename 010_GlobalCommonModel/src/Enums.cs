@@ -186,7 +186,15 @@ namespace Global.Common.Model
         /// <summary>
         /// New action ids go after this member so that existing numbers stay put.
         /// </summary>
-        Tb_ProjectClients
+        Tb_ProjectClients,
+        /// <summary>登录验证</summary>
+        EmpValidate,
+        /// <summary>取登录用户的菜单</summary>
+        EmpGetMenu,
+        /// <summary>取登录用户的功能点</summary>
+        EmpGetFuncPoint,
+        /// <summary>注销</summary>
+        LogOut
     }
 
     /// <summary>

@@ -297,7 +297,32 @@ namespace Global.Common.Model
         /// <summary>
         /// 请求超时
         /// </summary>
-        TimeoutFail
+        TimeoutFail,
+
+        /// <summary>
+        /// 用户不存在
+        /// </summary>
+        InvalidUser,
+
+        /// <summary>
+        /// 密码错误
+        /// </summary>
+        InvalidPassowrd,
+
+        /// <summary>
+        /// 失败, Result holds the reason
+        /// </summary>
+        Failure,
+
+        /// <summary>
+        /// 不允许的IP
+        /// </summary>
+        InvalidIP,
+
+        /// <summary>
+        /// 其他错误, Result holds the reason
+        /// </summary>
+        OtherError
     }
 
     /// <summary>
@@ -335,7 +360,11 @@ namespace Global.Common.Model
         GetDataSet,
         SaveOtherSystemData,
         SaveJson,
-        SaveListJson
+        SaveListJson,
+        /// <summary>
+        /// 登录管理: the log-on, menu, function-point and log-out calls
+        /// </summary>
+        LogonManage
     }
 
     /// <summary>

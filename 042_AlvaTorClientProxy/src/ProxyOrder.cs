@@ -108,7 +108,7 @@ namespace AlvaTor.Client.Proxy
             sbJson.AppendLine("\"currentpage\": \"" + (CurrentPageIndex + 1).ToString() + "\",");
             sbJson.AppendLine("\"pagesize\": \"" + PageSize + "\"");
 
-            Dictionary<string, object> resultDict = GateWayClient.ServicesGetBodyDict(sbJson.ToString(), "GetOrderList", out isSuccess);
+            Dictionary<string, object> resultDict = GateWayClient.ServicesGetBodyDict(sbJson.ToString(), "GetOrderList", ref isSuccess);
 
 
             if (isSuccess)
@@ -237,7 +237,7 @@ namespace AlvaTor.Client.Proxy
             sbJson.AppendLine("\"orderno\": \"" + JsonEscape(F_OrderNo) + "\"");
 
 
-            Dictionary<string, object> resultDict = GateWayClient.ServicesGetBodyDict(sbJson.ToString(), "GetOrderItemList", out isSuccess);
+            Dictionary<string, object> resultDict = GateWayClient.ServicesGetBodyDict(sbJson.ToString(), "GetOrderItemList", ref isSuccess);
 
 
             if (isSuccess)
@@ -314,7 +314,7 @@ namespace AlvaTor.Client.Proxy
             sbJson.AppendLine("\"orderno\": \"" + orderNo + "\"");
 
 
-            Dictionary<string, object> resultDict = GateWayClient.ServicesGetBodyDict(sbJson.ToString(), "GetOrderMinNo", out isSuccess);
+            Dictionary<string, object> resultDict = GateWayClient.ServicesGetBodyDict(sbJson.ToString(), "GetOrderMinNo", ref isSuccess);
 
             if (isSuccess)
             {
@@ -517,7 +517,7 @@ namespace AlvaTor.Client.Proxy
             }
 
             string bookjson = WebOrderProxy.GetBookWebOrderBeforePayBodyJson(mOrder, lockUserNo, CMemberCardTypeId, F_WebPrjPlayId, F_WebProjectId, webOrganId);
-            Dictionary<string, object> resultDict = GateWayClient.ServicesWebGetBodyDict(bookjson, "BookWebOrderBeforePay", out success);
+            Dictionary<string, object> resultDict = GateWayClient.ServicesWebGetBodyDict(bookjson, "BookWebOrderBeforePay", ref success);
             Boolean isbusinesssuccess = false;
             if (resultDict.ContainsKey("status"))
             {
@@ -552,7 +552,7 @@ namespace AlvaTor.Client.Proxy
             bool success = false;
             comment = "";
             string paybookweborderjson = WebOrderProxy.GetPayBookWebOrderBeforePayBodyJson(payOrder, weborganid, webOrderId, webOrderNo, mF_StateId, payTime);
-            Dictionary<string, object> resultDict = GateWayClient.ServicesWebGetBodyDict(paybookweborderjson, "PayNoteWebOrderForBeforePay", out success);
+            Dictionary<string, object> resultDict = GateWayClient.ServicesWebGetBodyDict(paybookweborderjson, "PayNoteWebOrderForBeforePay", ref success);
             if (success)
             {
 
@@ -575,7 +575,7 @@ namespace AlvaTor.Client.Proxy
 
             bool isSendSuccess = false;
             string ewalletpayjson = WebOrderProxy.GetEwalletPayJson(payOrder, weborganid, memberid, membermobile, smscode, webOrderId, webOrderNo, mF_StateId, payTime);
-            Dictionary<string, object> resultDict = GateWayClient.ServicesWebGetBodyDict(ewalletpayjson, "ewalletpay", out isSendSuccess);
+            Dictionary<string, object> resultDict = GateWayClient.ServicesWebGetBodyDict(ewalletpayjson, "ewalletpay", ref isSendSuccess);
             if (!isSendSuccess)
             {
                 // On a transport failure the result is not read at all, so a missing paybody
@@ -628,7 +628,7 @@ namespace AlvaTor.Client.Proxy
             int orderstatus = -1;
             StringBuilder sbJson = new StringBuilder();
             sbJson.AppendLine("\"weborderid\": \"" + webOrderId + "\"");
-            Dictionary<string, object> resultDict = GateWayClient.ServicesWebGetBodyDict(sbJson.ToString(), "CancelNoteWebOrderBeforePay", out success);
+            Dictionary<string, object> resultDict = GateWayClient.ServicesWebGetBodyDict(sbJson.ToString(), "CancelNoteWebOrderBeforePay", ref success);
             if (success)
             {
                 orderstatus = Convert.ToInt32(resultDict["status"]);
@@ -662,7 +662,7 @@ namespace AlvaTor.Client.Proxy
             StringBuilder sbJson = new StringBuilder();
             sbJson.AppendLine("\"weborganid\": \"" + weborganid + "\",");
             sbJson.AppendLine("\"tsordernum\": \"" + JsonEscape(tsordernum) + "\"");
-            Dictionary<string, object> resultDict = GateWayClient.ServicesWebGetBodyDict(sbJson.ToString(), "cancelnoteweborderbeforepaybytsorderno", out success);
+            Dictionary<string, object> resultDict = GateWayClient.ServicesWebGetBodyDict(sbJson.ToString(), "cancelnoteweborderbeforepaybytsorderno", ref success);
             if (success)
             {
                 orderstatus = Convert.ToInt32(resultDict["status"]);
@@ -709,7 +709,7 @@ namespace AlvaTor.Client.Proxy
 
             string jsonstr = sbJson.ToString();
 
-            Dictionary<string, object> resultDict = GateWayClient.ServicesWebGetBodyDict(jsonstr, "getweborderinfo", out isSuccess);
+            Dictionary<string, object> resultDict = GateWayClient.ServicesWebGetBodyDict(jsonstr, "getweborderinfo", ref isSuccess);
             Dictionary<string, object> weborderDic = null;
             if (isSuccess)
             {
@@ -799,7 +799,7 @@ namespace AlvaTor.Client.Proxy
             }
             sbJson.AppendLine("]");
 
-            Dictionary<string, object> resultDict = GateWayClient.ServicesGetBodyDict(sbJson.ToString(), "BookOrderBeforePay", out isSuccess);
+            Dictionary<string, object> resultDict = GateWayClient.ServicesGetBodyDict(sbJson.ToString(), "BookOrderBeforePay", ref isSuccess);
             if (isSuccess)
             {
                 orderId = resultDict["orderid"].ToString();
@@ -839,7 +839,7 @@ namespace AlvaTor.Client.Proxy
                 sbJson.AppendLine("\"isprint\": \"0\"");
             }
 
-            Dictionary<string, object> resultDict = GateWayClient.ServicesGetBodyDict(sbJson.ToString(), "PayBookOrderBeforePay", out isSuccess);
+            Dictionary<string, object> resultDict = GateWayClient.ServicesGetBodyDict(sbJson.ToString(), "PayBookOrderBeforePay", ref isSuccess);
             if (isSuccess)
             {
                 payOrder.F_BarCode = resultDict["orderbarcode"].ToString();
@@ -883,7 +883,7 @@ namespace AlvaTor.Client.Proxy
             sbJson.AppendLine("\"orderid\": \"" + JsonEscape(orderId) + "\",");
             sbJson.AppendLine("\"orderno\": \"" + JsonEscape(orderNo) + "\"");
 
-            Dictionary<string, object> resultDict = GateWayClient.ServicesGetBodyDict(sbJson.ToString(), "PrintBookOrder", out isSuccess);
+            Dictionary<string, object> resultDict = GateWayClient.ServicesGetBodyDict(sbJson.ToString(), "PrintBookOrder", ref isSuccess);
             if (isSuccess)
             {
                 orderNo = resultDict["orderno"].ToString();
@@ -920,7 +920,7 @@ namespace AlvaTor.Client.Proxy
             sbJson.AppendLine("\"orderno\": \"" + JsonEscape(orderNo) + "\",");
             sbJson.AppendLine("\"otheruserid\": \"" + JsonEscape(otherUserId) + "\"");
 
-            Dictionary<string, object> resultDict = GateWayClient.ServicesGetBodyDict(sbJson.ToString(), "CancelOrderBeforePay", out isSuccess);
+            Dictionary<string, object> resultDict = GateWayClient.ServicesGetBodyDict(sbJson.ToString(), "CancelOrderBeforePay", ref isSuccess);
             if (isSuccess)
             {
                 orderNo = resultDict["orderid"].ToString();
@@ -947,7 +947,7 @@ namespace AlvaTor.Client.Proxy
             sbJson.AppendLine("\"orderid\": \"" + JsonEscape(orderId) + "\",");
             sbJson.AppendLine("\"orderno\": \"" + JsonEscape(orderNo) + "\"");
 
-            Dictionary<string, object> resultDict = GateWayClient.ServicesGetBodyDict(sbJson.ToString(), "CancelOrderByAdmin", out isSuccess);
+            Dictionary<string, object> resultDict = GateWayClient.ServicesGetBodyDict(sbJson.ToString(), "CancelOrderByAdmin", ref isSuccess);
             if (isSuccess)
             {
                 orderNo = resultDict["orderid"].ToString();
