@@ -36,10 +36,10 @@ namespace GateWayServer
             json = new JsonServices(store, messages);
         }
 
-        /// <summary>The folder of the seed files next to the server assembly.</summary>
+        /// <summary>The folder of the seed files in the application folder.</summary>
         public static string DefaultDataDir
         {
-            get { return Path.Combine(Path.GetDirectoryName(typeof(GateWayHost).Assembly.Location), "data"); }
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"); }
         }
 
         public TableStore Store
