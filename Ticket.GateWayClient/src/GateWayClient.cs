@@ -14,8 +14,8 @@ namespace Ticket.GateWayClient
     /// 网关客户端: every engine, proxy and the shell reach the gateway server through this class.
     /// MessageObject calls go to the ServiceURI appSetting as an HTTP POST whose body is the
     /// BinaryFormatter form of { UserName, Password, request }; the reply body is the reply
-    /// MessageObject. The JSON services post { service, username, password, body } and read back
-    /// { head: { success, comment }, body }.
+    /// MessageObject. The JSON services post { head: { method, account, password }, body } and
+    /// read back { head: { result, comment }, body }, result "200" meaning success.
     /// </summary>
     public static class GateWayClient
     {
@@ -173,10 +173,10 @@ namespace Ticket.GateWayClient
             try
             {
                 StringBuilder sb = new StringBuilder();
-                sb.Append("{\"service\":").Append(Serializer.Serialize(serviceName));
-                sb.Append(",\"username\":").Append(Serializer.Serialize(UserName));
+                sb.Append("{\"head\":{\"method\":").Append(Serializer.Serialize(serviceName));
+                sb.Append(",\"account\":").Append(Serializer.Serialize(UserName));
                 sb.Append(",\"password\":").Append(Serializer.Serialize(Password));
-                sb.Append(",\"body\":{").Append(bodyMembers).Append("}}");
+                sb.Append("},\"body\":{").Append(bodyMembers).Append("}}");
                 byte[] reply = Post(url, "application/json; charset=utf-8", Encoding.UTF8.GetBytes(sb.ToString()));
                 Dictionary<string, object> dict = JsonToDictionary(Encoding.UTF8.GetString(reply));
                 Dictionary<string, object> head = dict.ContainsKey("head") ? dict["head"] as Dictionary<string, object> : null;
@@ -185,7 +185,7 @@ namespace Ticket.GateWayClient
                 {
                     body = new Dictionary<string, object>();
                 }
-                isSuccess = head != null && Convert.ToString(head["success"]).ToLower() == "true";
+                isSuccess = head != null && Convert.ToString(head["result"]) == "200";
                 if (!isSuccess && !body.ContainsKey("comment"))
                 {
                     body["comment"] = head != null && head.ContainsKey("comment") ? Convert.ToString(head["comment"]) : "";

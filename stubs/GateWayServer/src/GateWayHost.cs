@@ -1,7 +1,7 @@
 // Stand-in for the gateway server that Ticket.GateWayClient talks to. It listens on 127.0.0.1
 // (HttpListener) and answers three kinds of POST:
 //   application/octet-stream  BinaryFormatter { userName, password, MessageObject } -> MessageObject
-//   application/json          { service, username, password, body } -> { head: { success, comment }, body }
+//   application/json          { head: { method, account, password }, body } -> { head: { result, comment }, body }
 //   text/plain                { username, password, hello } -> greeting text (HelloWCF)
 // A GET answers 404 (the answer GetWebRequest reports for a page that is gone).
 // Tables are rows in a TableStore; see MessageHandlers and JsonServices for what each call does.

@@ -1,7 +1,7 @@
 // Stand-in for the gateway's JSON services (ServicesGetBodyDict / ServicesWebGetBodyDict).
-// A request is { service, username, password, body }; the reply is
-// { head: { success, comment }, body }. Services are registered by name (case does not matter);
-// each works on the rows of the TableStore.
+// A request is { head: { method, account, password }, body }; the reply is
+// { head: { result, comment }, body }, result "200" meaning success. Services are registered by
+// name (case does not matter); each works on the rows of the TableStore.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -57,10 +57,11 @@ namespace GateWayServer
                 try
                 {
                     Dictionary<string, object> request = serializer.Deserialize<Dictionary<string, object>>(requestText);
-                    string service = Convert.ToString(request["service"]);
+                    Dictionary<string, object> requestHead = (Dictionary<string, object>)request["head"];
+                    string service = Convert.ToString(requestHead["method"]);
                     call.Body = request["body"] as Dictionary<string, object> ?? new Dictionary<string, object>();
                     EnumRequestResult result;
-                    call.User = users.FindUser(Convert.ToString(request["username"]), Convert.ToString(request["password"]), out result);
+                    call.User = users.FindUser(Convert.ToString(requestHead["account"]), Convert.ToString(requestHead["password"]), out result);
                     Func<JsonCall, bool> handler;
                     if (call.User == null)
                     {
@@ -87,7 +88,7 @@ namespace GateWayServer
                 call.Reply["comment"] = call.Comment;
             }
             Dictionary<string, object> head = new Dictionary<string, object>();
-            head["success"] = success ? "true" : "false";
+            head["result"] = success ? "200" : "500";
             head["comment"] = call.Comment;
             Dictionary<string, object> reply = new Dictionary<string, object>();
             reply["head"] = head;
