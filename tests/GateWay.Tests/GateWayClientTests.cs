@@ -120,6 +120,19 @@ namespace GateWay.Tests
             Assert.Null(gone.BizObject);
         }
 
+        // The base data the main frame loads after the log-on: each seeded row must read into its model.
+        [Theory]
+        [InlineData(EnumActionId.Tb_SysBaseCode)]
+        [InlineData(EnumActionId.Tb_SysOrgan)]
+        [InlineData(EnumActionId.Tb_SysUser)]
+        public void Every_seeded_row_reads_into_its_model(EnumActionId table)
+        {
+            int rows = fixture.Host.Store.Table(table.ToString()).Rows.Count;
+            MessageObject reply = Call(table, EnumFunctionId.SelectAll, new RequestParameter());
+            Assert.True(reply.EnumResult == EnumRequestResult.Success, reply.Result);
+            Assert.Equal(rows, ((IList)reply.BizObject).Count);
+        }
+
         [Fact]
         public void Calls_with_wrong_credentials_or_no_table_are_refused_with_an_error_code()
         {
