@@ -1,5 +1,4 @@
 using System;
-using PrjPlay.Model.Interface;
 using System.Data;
 
 namespace PrjPlay.Model

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Ticket.Model.Transaction;
 namespace Ticket.Model
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Global.Common.Model.Base;
 using System.Data.Common;
 
 namespace Ticket.Model

@@ -1,5 +1,4 @@
 using System;
-using Global.Common.Model.Base;
 using System.Data.Common;
 
 namespace Ticket.Model

@@ -1,5 +1,4 @@
 using System;
-using Ticket.Model.Transaction;
 namespace Ticket.Model
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using PrjPlay.Model.Interface;
 
 namespace PrjPlay.Model.Parameter
 {

@@ -1,4 +1,3 @@
-using Drasatro.Common.DataAccess;
 namespace Ticket.Model.Parameter
 {
 	/// <summary>

@@ -1,4 +1,3 @@
-using Ticket.Model.Transaction;
 namespace Ticket.Model.Parameter
 {
     /// <summary>
