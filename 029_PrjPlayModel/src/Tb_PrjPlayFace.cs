@@ -42,6 +42,7 @@ namespace PrjPlay.Model
             f_OldId = mMode.F_OldId;
             f_ETicketTemplete = mMode.F_ETicketTemplete;
             f_CodeId = mMode.F_CodeId;
+            f_ClientUseId = mMode.F_ClientUseId;
             f_ETicketFormat = mMode.F_ETicketFormat;
         }
         public Tb_PrjPlayFace(int f_Id, string f_Name, int f_PrjPlayId, byte f_Type, string f_BlackGroundPic, byte f_ViceTicketCount, byte f_ViceTicketPosition, byte f_ViceTicketSingleWidth, int f_TicketHeight, int f_TicketWidth, byte[] f_DrawObjects, byte f_EditStateId, string f_EditMan, DateTime f_EditTime, int f_OldId, string f_ETicketTemplete, int f_CodeId)
@@ -105,6 +106,7 @@ namespace PrjPlay.Model
             f_OldId = dr.IsNull("F_OldId") ? (int)0 : (int)dr["F_OldId"];
             f_ETicketTemplete = dr.IsNull("F_ETicketTemplete") ? string.Empty : (string)dr["F_ETicketTemplete"];
             f_CodeId = dr.IsNull("F_CodeId") ? (int)0 : (int)dr["F_CodeId"];
+            f_ClientUseId = dr.IsNull("F_ClientUseId") ? Convert.ToByte(0) : (byte)dr["F_ClientUseId"];
             f_ETicketFormat = dr.IsNull("F_ETicketFormat") ? new byte[0] : (byte[])dr["F_ETicketFormat"];
         }
         #region 属性
@@ -243,6 +245,16 @@ namespace PrjPlay.Model
         {
             get { return f_CodeId; }
             set { f_CodeId = value; }
+        }
+
+        private byte f_ClientUseId;
+        /// <summary>
+        /// 客户端用途（见 Enumerate.Tb_PrjPlayFace_F_ClientUseId）
+        /// </summary>
+        public byte F_ClientUseId
+        {
+            get { return f_ClientUseId; }
+            set { f_ClientUseId = value; }
         }
 
         private byte[] f_ETicketFormat;
