@@ -628,12 +628,12 @@ namespace AlvaTor.T3Client.OrderManage
         }
 
         /// <summary>
-        /// Adds the children of mF_Id by Jg_pid, recursively. The parent links must form a tree,
+        /// Adds the children of mF_Id by Sj_jg, recursively. The parent links must form a tree,
         /// because a cycle would recurse without end.
         /// </summary>
         private void InitcomboBoxTreeF_POrganPathChildNode(string mF_Id, List<Xt_jg> mList, TreeNode pNode)
         {
-            List<Xt_jg> result = mList.FindAll(r => r.Jg_pid == mF_Id);
+            List<Xt_jg> result = mList.FindAll(r => r.Sj_jg == mF_Id);
             OrganUserList.AddRange(result);
             for (int i = 0; i < result.Count; i++)
             {

@@ -122,7 +122,7 @@ namespace AlvaTor.T3Client.OrderManage
             string organId = mNode.Name;
             comList = userList.FindAll(delegate(Xt_yhxx m)
             {
-                return m.Yh_jgm == organId;
+                return m.Jg_id == organId;
             });
 
             for (int j = 0; j < mNode.Nodes.Count; j++)

@@ -5,18 +5,18 @@ namespace CyveVo.Oracle.Model
     /// <summary>
     /// Organisation node in a hierarchy held both by parent link and by stored id lists.
     /// </summary>
-    public class Organization
+    public class Xt_jg
     {
         /// <summary>
-        /// OrganizationId stays null; other strings are empty and CreatedAt is DateTime.MinValue.
+        /// Jg_id stays null; other strings are empty and Cjsj is DateTime.MinValue.
         /// </summary>
-        public Organization()
+        public Xt_jg()
         { }
         /// <summary>
         /// All 25 values are assigned unchanged, so argument order must match the field list
         /// exactly.
         /// </summary>
-        public Organization(string jg_id, string jg_mc, string jg_jc, string chsh, string lxr, string yb, string lxdzh, string lxdh, string shj, string email, string www, string zt, string jg_ms, string jg_jb, string sj_jg, string xj_jgs, string sj_jgs, string jg_lx, string cjr, DateTime cjsj, string jg_nm, string shf, string fxs, string ds, string wddm)
+        public Xt_jg(string jg_id, string jg_mc, string jg_jc, string chsh, string lxr, string yb, string lxdzh, string lxdh, string shj, string email, string www, string zt, string jg_ms, string jg_jb, string sj_jg, string xj_jgs, string sj_jgs, string jg_lx, string cjr, DateTime cjsj, string jg_nm, string shf, string fxs, string ds, string wddm)
         {
             this.jg_id = jg_id;
             this.jg_mc = jg_mc;
@@ -73,7 +73,7 @@ namespace CyveVo.Oracle.Model
         private string fxs=string.Empty;
         private string ds=string.Empty;
         private string wddm=string.Empty;
-        public string OrganizationId
+        public string Jg_id
         {
             set { jg_id = value; }
             get { return jg_id; }
@@ -81,7 +81,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 机构名称
         /// </summary>
-        public string OrganizationName
+        public string Jg_mc
         {
             set { jg_mc = value; }
             get { return jg_mc; }
@@ -89,7 +89,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 机构简称
         /// </summary>
-        public string OrganizationShortName
+        public string Jg_jc
         {
             set { jg_jc = value; }
             get { return jg_jc; }
@@ -97,7 +97,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 城市
         /// </summary>
-        public string City
+        public string Chsh
         {
             set { chsh = value; }
             get { return chsh; }
@@ -105,7 +105,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 联系人
         /// </summary>
-        public string ContactName
+        public string Lxr
         {
             set { lxr = value; }
             get { return lxr; }
@@ -113,7 +113,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 邮编
         /// </summary>
-        public string PostalCode
+        public string Yb
         {
             set { yb = value; }
             get { return yb; }
@@ -121,7 +121,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 联系地址
         /// </summary>
-        public string ContactAddress
+        public string Lxdzh
         {
             set { lxdzh = value; }
             get { return lxdzh; }
@@ -129,7 +129,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 联系电话
         /// </summary>
-        public string ContactPhone
+        public string Lxdh
         {
             set { lxdh = value; }
             get { return lxdh; }
@@ -137,7 +137,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 手机号
         /// </summary>
-        public string MobilePhone
+        public string Shj
         {
             set { shj = value; }
             get { return shj; }
@@ -153,7 +153,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// WWW
         /// </summary>
-        public string Website
+        public string Www
         {
             set { www = value; }
             get { return www; }
@@ -161,7 +161,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 0:有效
         /// </summary>
-        public string Status
+        public string Zt
         {
             set { zt = value; }
             get { return zt; }
@@ -169,7 +169,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 机构描述
         /// </summary>
-        public string OrganizationDescription
+        public string Jg_ms
         {
             set { jg_ms = value; }
             get { return jg_ms; }
@@ -177,7 +177,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 机构级别
         /// </summary>
-        public string OrganizationLevel
+        public string Jg_jb
         {
             set { jg_jb = value; }
             get { return jg_jb; }
@@ -185,7 +185,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 上级机构
         /// </summary>
-        public string ParentOrganizationId
+        public string Sj_jg
         {
             set { sj_jg = value; }
             get { return sj_jg; }
@@ -193,16 +193,16 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// Stored as one string; nothing here splits, parses or syncs it with other records.
         /// </summary>
-        public string ChildOrganizationIds
+        public string Xj_jgs
         {
             set { xj_jgs = value; }
             get { return xj_jgs; }
         }
         /// <summary>
-        /// Kept alongside ParentOrganizationId; a move in the hierarchy must update both, as no
+        /// Kept alongside Sj_jg; a move in the hierarchy must update both, as no
         /// code here does so.
         /// </summary>
-        public string AncestorOrganizationIds
+        public string Sj_jgs
         {
             set { sj_jgs = value; }
             get { return sj_jgs; }
@@ -210,7 +210,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 机构类型
         /// </summary>
-        public string OrganizationType
+        public string Jg_lx
         {
             set { jg_lx = value; }
             get { return jg_lx; }
@@ -218,7 +218,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 创建人
         /// </summary>
-        public string CreatedBy
+        public string Cjr
         {
             set { cjr = value; }
             get { return cjr; }
@@ -226,7 +226,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 创建时间
         /// </summary>
-        public DateTime CreatedAt
+        public DateTime Cjsj
         {
             set { cjsj = value; }
             get { return cjsj; }
@@ -234,12 +234,12 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 机构内码 jg_id + 如果机构级别是0（总部）是空
         /// </summary>
-        public string InternalCode
+        public string Jg_nm
         {
             set { jg_nm = value; }
             get { return jg_nm; }
         }
-        public string ActiveFlag
+        public string Shf
         {
             set { shf = value; }
             get { return shf; }
@@ -247,12 +247,12 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 分销商编号（网点代码）
         /// </summary>
-        public string Distributor
+        public string Fxs
         {
             set { fxs = value; }
             get { return fxs; }
         }
-        public string Agent
+        public string Ds
         {
             set { ds = value; }
             get { return ds; }
@@ -260,7 +260,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 网点代码(atp网点识别代码）
         /// </summary>
-        public string OutletCode
+        public string Wddm
         {
             set { wddm = value; }
             get { return wddm; }

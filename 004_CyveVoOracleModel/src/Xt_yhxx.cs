@@ -5,19 +5,19 @@ namespace CyveVo.Oracle.Model
     /// <summary>
     /// 数据实体类:xt_yhxx
     /// </summary>
-    public class UserInfo
+    public class Xt_yhxx
     {
         /// <summary>
         /// The parameterless constructor leaves every string field at its initializer, so most
         /// strings start empty while the ID starts null and both dates start at DateTime.MinValue.
         /// </summary>
-        public UserInfo() { }
+        public Xt_yhxx() { }
          
         /// <summary>
         /// Arguments are stored exactly as given with no checks, so a null passed here replaces the
         /// empty-string default and the caller must supply every value in this parameter order.
         /// </summary>
-        public UserInfo(string yh_id,
+        public Xt_yhxx(string yh_id,
                        string dl_mc,
                        string yh_mc,
                        string yh_mc_en,
@@ -99,7 +99,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 用户ID
         /// </summary>
-        public string UserId
+        public string Yh_id
         {
             get { return yh_id; }
             set { yh_id = value; }
@@ -108,7 +108,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 登陆账号
         /// </summary>
-        public string LoginName
+        public string Dl_mc
         {
             get { return dl_mc; }
             set { dl_mc = value; }
@@ -117,7 +117,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 用户姓名
         /// </summary>
-        public string UserName
+        public string Yh_mc
         {
             get { return yh_mc; }
             set { yh_mc = value; }
@@ -126,7 +126,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 用户英文名称
         /// </summary>
-        public string UserNameEn
+        public string Yh_mc_en
         {
             get { return yh_mc_en; }
             set { yh_mc_en = value; }
@@ -135,7 +135,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 密码
         /// </summary>
-        public string Password
+        public string Mm
         {
             // The value is held and returned as given; nothing in this class transforms it.
             get { return mm; }
@@ -144,7 +144,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 性别;代码值大类为BASE2101_XB
         /// </summary>
-        public string Gender
+        public string Xb
         {
             get { return xb; }
             set { xb = value; }
@@ -152,7 +152,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 出生日期
         /// </summary>
-        public DateTime BirthDate
+        public DateTime Chshrq
         {
             get { return chshrq; }
             set { chshrq = value; }
@@ -160,7 +160,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 地址
         /// </summary>
-        public string Address
+        public string Dz
         {
             get { return dz; }
             set { dz = value; }
@@ -168,7 +168,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 联系地址
         /// </summary>
-        public string ContactAddress
+        public string Lxdd
         {
             get { return lxdd; }
             set { lxdd = value; }
@@ -176,7 +176,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 手机
         /// </summary>
-        public string Mobile
+        public string Sj
         {
             get { return sj; }
             set { sj = value; }
@@ -184,7 +184,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 邮编
         /// </summary>
-        public string PostCode
+        public string Yb
         {
             get { return yb; }
             set { yb = value; }
@@ -200,7 +200,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 状态;（1.启用 2.冻结）
         /// </summary>
-        public string Status
+        public string Zt
         {
             // Status is kept as a string code, with the documented values "1" for enabled and "2"
             // for frozen; no check limits it to those.
@@ -210,7 +210,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 用户描述
         /// </summary>
-        public string UserDescription
+        public string Yhms
         {
             get { return yhms; }
             set { yhms = value; }
@@ -218,7 +218,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 机构ID
         /// </summary>
-        public string OrganizationId
+        public string Jg_id
         {
             get { return jg_id; }
             set { jg_id = value; }
@@ -226,7 +226,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 用户类型;代码值大类为BASE2541_YHLX
         /// </summary>
-        public string UserType
+        public string Yh_lx
         {
             get { return yh_lx; }
             set { yh_lx = value; }
@@ -234,7 +234,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 创建人
         /// </summary>
-        public string Creator
+        public string Cjr
         {
             get { return cjr; }
             set { cjr = value; }
@@ -242,7 +242,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 创建时间
         /// </summary>
-        public DateTime CreateTime
+        public DateTime Cjsj
         {
             get { return cjsj; }
             set { cjsj = value; }
@@ -250,7 +250,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// usbkey状态
         /// </summary>
-        public string UsbKeyStatus
+        public string Usbkey_zt
         {
             // Stored as a free string with no value range enforced here.
             get { return usbkey_zt; }
@@ -259,7 +259,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// 用户等级
         /// </summary>
-        public string UserLevel
+        public string Yh_jb
         {
             get { return yh_jb; }
             set { yh_jb = value; }
@@ -267,7 +267,7 @@ namespace CyveVo.Oracle.Model
         /// <summary>
         /// USBKEY号
         /// </summary>
-        public string UsbKeyId
+        public string Usbkey_id
         {
             // Kept separately from the key status above; setting one does not change the other.
             get { return usbkey_id; }
