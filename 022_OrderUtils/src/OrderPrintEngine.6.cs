@@ -484,7 +484,7 @@ namespace Order.Utils
                                     // Card types are the base codes whose parent id is 67. When no
                                     // such code matches the item's card type id, the label keeps
                                     // the text it already had.
-                                    var orderf_CardTypeCheck = tb_SysBaseCodeList.FindAll(l => l.F_PId == 67).Find(l => l.F_Id == mItem.F_CardTypeId);
+                                    var orderf_CardTypeCheck = tb_SysBaseCodeList.FindAll(l => l.F_PId == 67).Find(l => l.F_Id == mItem.F_CardType);
                                     if (orderf_CardTypeCheck != null)
                                     {
                                         item.LabelText = orderf_CardTypeCheck.F_Name;

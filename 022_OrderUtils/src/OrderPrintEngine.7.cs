@@ -493,7 +493,7 @@ namespace Order.Utils
                                     // item's card type id matches none of them, the label keeps
                                     // the layout text.
                                     var d = tb_SysBaseCodeList.FindAll(l => l.F_PId == 67);
-                                    var n = d.Find(l => l.F_Id == mItem.F_CardTypeId);
+                                    var n = d.Find(l => l.F_Id == mItem.F_CardType);
                                     if (n != null)
                                     {
                                         o.LabelText = n.F_Name;

@@ -640,7 +640,7 @@ namespace Order.Utils
                 }
                 // The ID type name is looked up in the base code list by this parent id and the
                 // order's card type code. If there is no match, CardType stays empty.
-                Tb_SysBaseCode mSysBaseCodeModel = tb_SysBaseCodeList.Find(l => l.F_PId == 67 && l.F_No == orderMode.F_CardTypeCode);
+                Tb_SysBaseCode mSysBaseCodeModel = tb_SysBaseCodeList.Find(l => l.F_PId == 67 && l.F_CodeId == orderMode.F_CardType);
                 if (mSysBaseCodeModel != null)
                 {
                     CardType = mSysBaseCodeModel.F_Name;
@@ -665,7 +665,7 @@ namespace Order.Utils
                 }
                 else
                 {
-                    Tb_SysBaseCode mSysBaseCodeModel2 = tb_SysBaseCodeList.Find(l => l.F_PId == 67 && l.F_No == oitemMode.F_CardTypeCode);
+                    Tb_SysBaseCode mSysBaseCodeModel2 = tb_SysBaseCodeList.Find(l => l.F_PId == 67 && l.F_CodeId == oitemMode.F_CardType);
                     if (mSysBaseCodeModel2 != null)
                     {
                         TicketCardType = mSysBaseCodeModel2.F_Name;

@@ -43,6 +43,7 @@ namespace PrjPlay.Model
             f_ETicketTemplete = mMode.F_ETicketTemplete;
             f_CodeId = mMode.F_CodeId;
             f_ClientUseId = mMode.F_ClientUseId;
+            f_PrintDriveId = mMode.F_PrintDriveId;
             f_ETicketFormat = mMode.F_ETicketFormat;
         }
         public Tb_PrjPlayFace(int f_Id, string f_Name, int f_PrjPlayId, byte f_Type, string f_BlackGroundPic, byte f_ViceTicketCount, byte f_ViceTicketPosition, byte f_ViceTicketSingleWidth, int f_TicketHeight, int f_TicketWidth, byte[] f_DrawObjects, byte f_EditStateId, string f_EditMan, DateTime f_EditTime, int f_OldId, string f_ETicketTemplete, int f_CodeId)
@@ -107,6 +108,7 @@ namespace PrjPlay.Model
             f_ETicketTemplete = dr.IsNull("F_ETicketTemplete") ? string.Empty : (string)dr["F_ETicketTemplete"];
             f_CodeId = dr.IsNull("F_CodeId") ? (int)0 : (int)dr["F_CodeId"];
             f_ClientUseId = dr.IsNull("F_ClientUseId") ? Convert.ToByte(0) : (byte)dr["F_ClientUseId"];
+            f_PrintDriveId = dr.IsNull("F_PrintDriveId") ? 0 : (int)dr["F_PrintDriveId"];
             f_ETicketFormat = dr.IsNull("F_ETicketFormat") ? new byte[0] : (byte[])dr["F_ETicketFormat"];
         }
         #region 属性
@@ -255,6 +257,16 @@ namespace PrjPlay.Model
         {
             get { return f_ClientUseId; }
             set { f_ClientUseId = value; }
+        }
+
+        private int f_PrintDriveId;
+        /// <summary>
+        /// 票面的打印驱动类型（与客户端打印机的 F_TypeId 对应）
+        /// </summary>
+        public int F_PrintDriveId
+        {
+            get { return f_PrintDriveId; }
+            set { f_PrintDriveId = value; }
         }
 
         private byte[] f_ETicketFormat;

@@ -52,6 +52,7 @@ namespace PrjPlay.Model
             f_OtherSystemApiUser = mMode.F_OtherSystemApiUser;
             f_OtherProjectCode = mMode.F_OtherProjectCode;
             f_PayApiId = mMode.F_PayApiId;
+            f_PrinterID = mMode.F_PrinterID;
             f_IsOrderCheck = mMode.F_IsOrderCheck;
         }
 
@@ -161,6 +162,7 @@ namespace PrjPlay.Model
             f_OtherSystemApiUser = dr.IsNull("F_OtherSystemApiUser") ? string.Empty : (string)dr["F_OtherSystemApiUser"];
             f_OtherProjectCode = dr.IsNull("F_OtherProjectCode") ? string.Empty : (string)dr["F_OtherProjectCode"];
             f_PayApiId = dr.IsNull("F_PayApiId") ? 0 : (int)dr["F_PayApiId"];
+            f_PrinterID = dr.IsNull("F_PrinterID") ? 0 : (int)dr["F_PrinterID"];
             f_IsOrderCheck = dr.IsNull("F_IsOrderCheck") ? 0 : (int)dr["F_IsOrderCheck"];
         }
 
@@ -525,6 +527,16 @@ namespace PrjPlay.Model
         {
             get { return f_OtherProjectCode; }
             set { f_OtherProjectCode = value; }
+        }
+
+        private int f_PrinterID;
+        /// <summary>
+        /// 出票打印机（与客户端打印机的 F_PrinterID 对应）
+        /// </summary>
+        public int F_PrinterID
+        {
+            get { return f_PrinterID; }
+            set { f_PrinterID = value; }
         }
 
         private int f_PayApiId;

@@ -150,7 +150,7 @@ namespace AlvaTor.T3Client.OrderManage
                 // The cast assumes the invoice content combo's selected value is a boxed byte.
                 order.F_InvoiceContentId = (byte)this.cbF_InvoiceContentId2.SelectedValue;
                 order.F_InvoiceTitle = this.txtF_InvoiceTitle2.Text;
-                order.F_taxpayerno = this.txtF_taxpayerno.Text.Trim();
+                order.F_Taxpayerno = this.txtF_taxpayerno.Text.Trim();
 
                 order.F_CName = this.txtF_CName2.Text.Trim();
                 order.F_Phone = this.txtF_Mobile2.Text.Trim();

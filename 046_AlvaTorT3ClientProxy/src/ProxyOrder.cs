@@ -187,7 +187,7 @@ namespace AlvaTor.T3Client.Proxy
                     mOrderItem.F_TwoDimensionalCode = itemDict["F_TwoDimensionalCode"].ToString();
                     mOrderItem.F_TypeID = Convert.ToByte(itemDict["F_TypeID"]);
                     mOrderItem.F_UseAdvance = Convert.ToDecimal(itemDict["F_UseAdvance"]);
-                    mOrderItem.F_taxpayerno = itemDict["F_taxpayerno"].ToString();
+                    mOrderItem.F_Taxpayerno = itemDict["F_taxpayerno"].ToString();
                     mOrderItem.F_Email= itemDict["F_Email"].ToString(); 
                     mOrderItem.F_Pay_status= Convert.ToInt32(itemDict["F_Pay_status"]);
                     mOutOrderList.Add(mOrderItem);
@@ -356,7 +356,7 @@ namespace AlvaTor.T3Client.Proxy
             sb.AppendLine("\"invoicephone\": \"" + "" + "\",");
             sb.AppendLine("\"invoicetitle\": \"" + JsonText(mOrder.F_InvoiceTitle) + "\",");
             sb.AppendLine("\"invoicetype\": \"" +"0"+ "\",");
-            sb.AppendLine("\"taxpayerno\": \"" + JsonText(mOrder.F_taxpayerno) + "\",");
+            sb.AppendLine("\"taxpayerno\": \"" + JsonText(mOrder.F_Taxpayerno) + "\",");
             // The item array must be the last member, since it closes without a trailing comma and
             // the gateway call receives the body as built here.
             sb.AppendLine("\"orderitem\": [");
@@ -533,7 +533,7 @@ namespace AlvaTor.T3Client.Proxy
             sb.AppendLine("\"userlockno\": \"" + JsonText(lockUserNo) + "\",");
             sb.AppendLine("\"otheruserid\": \"" + JsonText(otherUserId) + "\",");
             sb.AppendLine("\"sourcecode\": \"" + JsonText(mOrder.F_SourceCode) + "\",");
-            sb.AppendLine("\"taxpayerno\": \"" + JsonText(mOrder.F_taxpayerno) + "\",");
+            sb.AppendLine("\"taxpayerno\": \"" + JsonText(mOrder.F_Taxpayerno) + "\",");
             sb.AppendLine("\"islocalsystemorder\": \"" + "1" + "\",");
             sb.AppendLine("\"orderitem\": [");
             List<Tb_OrderItem> itemList =mOrder.OrderItemList ;

@@ -115,7 +115,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
 
             //项目价格作为区域的一部分的座位数和价定/预占状态且为可售集合
             var qpqGetWhenIsSale =
-                psaQuery.Where(m=>saleF_ReserveIdList.FindIndex(n=>n.F_ItemValue == m.F_ReserveId)>=0)
+                psaQuery.Where(m=>saleF_ReserveIdList.FindIndex(n=>n.F_CodeId == m.F_ReserveId)>=0)
                     .GroupBy(seats => new { F_PrjPlaySeatPicAreaId = seats.F_PrjPlaySeatPicAreaId, F_PriceGradeId = seats.F_PriceGradeId })
                     .Select(groupedTable =>
                         new
@@ -128,7 +128,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
 
             //项目价格作为区域的一部分的座位数和价定/预占状态且不为可售集合
             var qpqGetWhenIsNoSale =
-                psaQuery.Where(m => noSaleF_ReserveIdList.FindIndex(n => n.F_ItemValue == m.F_ReserveId) >= 0)
+                psaQuery.Where(m => noSaleF_ReserveIdList.FindIndex(n => n.F_CodeId == m.F_ReserveId) >= 0)
                     .GroupBy(seats => new { F_PrjPlaySeatPicAreaId = seats.F_PrjPlaySeatPicAreaId, F_PriceGradeId = seats.F_PriceGradeId })
                     .Select(groupedTable =>
                         new
@@ -140,7 +140,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
 
             //项目价格作为区域的一部分的座位数和价定/预占状态且编辑状态为已售集合
             var qpqGetWhenSaled =
-                psaQuery.Where(m => saledSeatF_EditStateIdList.FindIndex(n => n.F_ItemValue == m.F_EditStateId) >= 0)
+                psaQuery.Where(m => saledSeatF_EditStateIdList.FindIndex(n => n.F_CodeId == m.F_EditStateId) >= 0)
                     .GroupBy(seats => new { F_PrjPlaySeatPicAreaId = seats.F_PrjPlaySeatPicAreaId, F_PriceGradeId = seats.F_PriceGradeId })
                     .Select(groupedTable =>
                         new
@@ -152,8 +152,8 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
 
             //项目价格作为区域的一部分的座位数和价定/预占状态为可售或不可售集合
             var qpqGetWhenIsAll =
-                psaQuery.Where(m => saleF_ReserveIdList.FindIndex(n => n.F_ItemValue == m.F_ReserveId) >= 0
-                                    || noSaleF_ReserveIdList.FindIndex(n => n.F_ItemValue == m.F_ReserveId) >= 0)
+                psaQuery.Where(m => saleF_ReserveIdList.FindIndex(n => n.F_CodeId == m.F_ReserveId) >= 0
+                                    || noSaleF_ReserveIdList.FindIndex(n => n.F_CodeId == m.F_ReserveId) >= 0)
                     .GroupBy(seats => new { F_PrjPlaySeatPicAreaId = seats.F_PrjPlaySeatPicAreaId, F_PriceGradeId = seats.F_PriceGradeId })
                     .Select(groupedTable =>
                         new

@@ -229,7 +229,7 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
                 XRTableCell xrTableCellTitle = new XRTableCell();
                 // The heading is the F_Name whose F_CodeValue equals the grade id as a string.
                 // priceLayerList must contain every grade in the seat table.
-                xrTableCellTitle.Text = priceLayerList.Find(m => m.F_CodeValue == vPrice.Key.F_PriceGradeId.ToString()).F_Name;
+                xrTableCellTitle.Text = priceLayerList.Find(m => m.F_CodeId.ToString() == vPrice.Key.F_PriceGradeId.ToString()).F_Name;
                 xrTableCellTitle.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomCenter;
                 xrTableCellTitle.WidthF = columWidth;
                 xrTableRowTitle.Cells.Add(xrTableCellTitle);

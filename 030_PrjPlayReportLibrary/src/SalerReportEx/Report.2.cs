@@ -799,7 +799,7 @@ namespace PrjPlay.ReportLibrary.SalerReportEx
 						if (isNeedSpecialDeal)
 						{
 							//2个以上网站需要进行特殊处理，分离不同网站
-							var tb_SysOrganPayGroupName = tb_SysOrganPayGroupNameList.Find(p => p.F_PaymentId == paymnetVar1.F_PaymentId && p.F_OrganId == paymnetVar1.F_WebOrganId);
+							var tb_SysOrganPayGroupName = tb_SysOrganPayGroupNameList.Find(p => p.F_PayTypeId == paymnetVar1.F_PaymentId && p.F_Id == paymnetVar1.F_WebOrganId);
 							if (tb_SysOrganPayGroupName != null)
 							{
 								//对应的网站付款组存在，直接使用
