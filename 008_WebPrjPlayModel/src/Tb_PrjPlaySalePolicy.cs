@@ -66,6 +66,7 @@ namespace Web.PrjPlay.Model
             this.f_InvalidDate = mMode.F_InvalidDate;
             this.f_ValidDate = mMode.F_ValidDate;
             this.f_SalePolicyId = mMode.F_SalePolicyId;
+            this.f_CustomizationId = mMode.F_CustomizationId;
             this.f_WebProjectId = mMode.F_WebProjectId;
             this.f_WebPrjPlayId = mMode.F_WebPrjPlayId;
             this.f_WebSaleTypeId = mMode.F_WebSaleTypeId;
@@ -207,6 +208,15 @@ namespace Web.PrjPlay.Model
         /// through their setters.
         /// </summary>
         private int f_SalePolicyId; //加入跨项目的销售政策ID
+        /// <summary>
+        /// 定制政策Id：网站会员政策与本地政策按 F_CodeId 与此值对应
+        /// </summary>
+        private int f_CustomizationId;
+        public int F_CustomizationId
+        {
+            get { return this.f_CustomizationId; }
+            set { this.f_CustomizationId = value; }
+        }
         private int f_WebProjectId; //前台跨项目ID
         private int f_WebPrjPlayId; //前台跨项目预售计划ID
         private byte f_WebSaleTypeId; //前台跨项目销售方式

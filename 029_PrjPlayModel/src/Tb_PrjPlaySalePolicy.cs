@@ -76,6 +76,15 @@ namespace PrjPlay.Model
         private String f_ValidDate = String.Empty;
         private decimal f_SaleDiscount;
         private String f_OtherCode = String.Empty;
+        /// <summary>
+        /// 定制政策Id：网站会员政策与本地政策按 F_CodeId 与此值对应
+        /// </summary>
+        private int f_CustomizationId;
+        public int F_CustomizationId
+        {
+            get { return this.f_CustomizationId; }
+            set { this.f_CustomizationId = value; }
+        }
         private int f_PayApiId;
 
         #endregion
@@ -152,6 +161,7 @@ namespace PrjPlay.Model
             this.f_ValidDate = mMode.F_ValidDate;
             this.f_SaleDiscount = mMode.F_SaleDiscount;
             this.f_OtherCode = mMode.F_OtherCode;
+            this.f_CustomizationId = mMode.F_CustomizationId;
             this.f_PayApiId = mMode.F_PayApiId;
         }
 
@@ -529,6 +539,7 @@ namespace PrjPlay.Model
             f_ValidDate = dr.IsNull("F_ValidDate") ? String.Empty : (String)dr["F_ValidDate"];
             f_SaleDiscount = dr.IsNull("F_SaleDiscount") ? (Decimal)0.0 : (Decimal)dr["F_SaleDiscount"];
             f_OtherCode = dr.IsNull("F_OtherCode") ? String.Empty : (String)dr["F_OtherCode"];
+            f_CustomizationId = dr.IsNull("F_CustomizationId") ? 0 : (int)dr["F_CustomizationId"];
             f_PayApiId = dr.IsNull("F_PayApiId") ? 0 : (Int32)dr["F_PayApiId"];
         }
 

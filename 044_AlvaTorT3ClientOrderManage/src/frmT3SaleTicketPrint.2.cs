@@ -277,7 +277,7 @@ namespace AlvaTor.T3Client.OrderManage
                     {
 
                         Tb_PrjPlaySalePolicyItem mTb_PrjPlaySalePolicyItem =
-                            mTb_PrjPlaySalePolicyItemList.Find(m => m.F_PriceId == mPrice.F_PriceId);
+                            mTb_PrjPlaySalePolicyItemList.Find(m => m.F_PriceGradeId == mPrice.F_PriceId);
 
 
                         // A StandardPrice policy item is priced for a bundle of F_Count tickets,
@@ -299,7 +299,7 @@ namespace AlvaTor.T3Client.OrderManage
                     foreach (var mPrice in mSeatPriceList)
                     {
                         Tb_PrjPlaySalePolicyItem mTb_PrjPlaySalePolicyItem =
-                            mTb_PrjPlaySalePolicyItemList.Find(m => m.F_PriceId == mPrice.F_PriceId);
+                            mTb_PrjPlaySalePolicyItemList.Find(m => m.F_PriceGradeId == mPrice.F_PriceId);
 
                         mF_SourcePercentage += mTb_PrjPlaySalePolicyItem.F_SourcePercentage * mPrice.F_Count / mTb_PrjPlaySalePolicy.F_Count;
                     }
@@ -312,7 +312,7 @@ namespace AlvaTor.T3Client.OrderManage
                     foreach (var mPrice in mSeatPriceList)
                     {
                         Tb_PrjPlaySalePolicyItem mTb_PrjPlaySalePolicyItem =
-                            mTb_PrjPlaySalePolicyItemList.Find(m => m.F_PriceId == mPrice.F_PriceId);
+                            mTb_PrjPlaySalePolicyItemList.Find(m => m.F_PriceGradeId == mPrice.F_PriceId);
 
                         mF_SourcePercentage += mTb_PrjPlaySalePolicyItem.F_SourcePercentage * mPrice.F_Count / mTb_PrjPlaySalePolicy.F_Count;
                     }
@@ -367,7 +367,7 @@ namespace AlvaTor.T3Client.OrderManage
                 && m.F_PriceId == F_PriceId);
 
 
-            mmTb_PrjPlayFace = mTb_PrjPlayFaceList.Find(m => m.F_CodeId == mItem.F_FaceId);
+            mmTb_PrjPlayFace = mTb_PrjPlayFaceList.Find(m => m.F_CodeId == mItem.F_PrjPlayFaceCodeId);
 
             if (mmTb_PrjPlayFace == null)
             {
@@ -409,7 +409,7 @@ namespace AlvaTor.T3Client.OrderManage
             {
                 case (int)global::PrjPlay.Model.Enumerate.Tb_PrjPlaySalePolicy_F_StateId.StandardPrice:
 
-                    Tb_PrjPlaySalePolicyItem mItem = mTb_PrjPlaySalePolicy.PolicyItemList.Find(m => m.F_PriceId == F_PriceId);
+                    Tb_PrjPlaySalePolicyItem mItem = mTb_PrjPlaySalePolicy.PolicyItemList.Find(m => m.F_PriceGradeId == F_PriceId);
 
 
                     // The item total is split per ticket across the bundle size F_Count and
@@ -471,7 +471,7 @@ namespace AlvaTor.T3Client.OrderManage
             {
                 case (int)global::PrjPlay.Model.Enumerate.Tb_PrjPlaySalePolicy_F_StateId.StandardPrice:
 
-                    Tb_PrjPlaySalePolicyItem mItem = mTb_PrjPlaySalePolicy.PolicyItemList.Find(m => m.F_PriceId == F_PriceId);
+                    Tb_PrjPlaySalePolicyItem mItem = mTb_PrjPlaySalePolicy.PolicyItemList.Find(m => m.F_PriceGradeId == F_PriceId);
 
 
                     mF_SaleMoney = mItem.F_SaleTotalMoney / mTb_PrjPlaySalePolicy.F_Count;
@@ -518,7 +518,7 @@ namespace AlvaTor.T3Client.OrderManage
         {
             decimal F_SourcePercentage = 0;
 
-            Tb_PrjPlaySalePolicyItem mItem = mSalePolicyItmeList.Find(m => m.F_CodeId == mTb_PrjPlaySalePolicy.F_CodeId && m.F_PriceId == F_PriceId);
+            Tb_PrjPlaySalePolicyItem mItem = mSalePolicyItmeList.Find(m => m.F_CodeId == mTb_PrjPlaySalePolicy.F_CodeId && m.F_PriceGradeId == F_PriceId);
             // The share is divided by the bundle size with no remainder correction, so the rounded
             // shares may not add back up to F_SourcePercentage.
             F_SourcePercentage = mItem.F_SourcePercentage / mTb_PrjPlaySalePolicy.F_Count;
