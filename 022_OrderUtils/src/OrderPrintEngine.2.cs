@@ -120,7 +120,7 @@ namespace Order.Utils
                 }
 
                 Tb_PrjPlayPrice priceMode;
-                priceMode = mPriceList.Find(c => c.F_Id == orderItem.F_PrjPlayPriceId);
+                priceMode = mPriceList.Find(c => c.F_PriceGradeId == orderItem.F_PriceId);
 
                 PrinterModel printModel = clientTicketPrinterList.Find(c => c.PrinterIP == userPrinters.PrinterA);
                 string printerName = "";
@@ -132,7 +132,7 @@ namespace Order.Utils
                 // OrderPrintNo is the 1-based position of this ticket in print order. ketCount
                 // only advances after the ticket's retry loop ends.
                 orderItem.OrderPrintNo = ketCount;
-                Tb_PrjPlaySalePolicy salePolicyMode = new Tb_PrjPlaySalePolicy(mSalePolicyList.Find(c => c.F_Id == orderItem.F_PrjPlaySalePolicyId));
+                Tb_PrjPlaySalePolicy salePolicyMode = new Tb_PrjPlaySalePolicy(mSalePolicyList.Find(c => c.F_CodeId == orderItem.F_SalePolicyId));
                 Tb_PrjPlayFace faceMode = mTb_PrjPlayFaceList.Find(c => c.F_Id == salePolicyMode.F_PrjPlayFaceId);
                 Tb_SysBaseCode baseCode = printTypeCodeList.Find(l => l.F_Id == salePolicyMode.F_PrintTypeId);
 

@@ -87,7 +87,7 @@ namespace Order.Utils
                     {
                         // Find returns null when no order item uses this seat, and that null is
                         // still added to the print list.
-                        Tb_OrderItem oitem = order.OrderItemList.Find(c => c.F_SeatId == s.F_Id);
+                        Tb_OrderItem oitem = order.OrderItemList.Find(c => c.F_PrjPlaySeatId == s.F_Id);
                         orderItemList.Add(oitem);
                     }
                 }
@@ -98,7 +98,7 @@ namespace Order.Utils
                         List<Tb_PrjPlaySeatPicAreaSeat> mTbList = mSeatList.Where(c => c.F_Y == row.rowid).OrderBy(c => c.F_PrjPlaySeatPicAreaId).ThenBy(c => c.F_Y).ThenBy(c => c.F_X).ThenBy(c => c.F_Id).ToList();
                         foreach (Tb_PrjPlaySeatPicAreaSeat s in mTbList)
                         {
-                            Tb_OrderItem oitem = order.OrderItemList.Find(c => c.F_SeatId == s.F_Id);
+                            Tb_OrderItem oitem = order.OrderItemList.Find(c => c.F_PrjPlaySeatId == s.F_Id);
                             orderItemList.Add(oitem);
                         }
                     }
@@ -131,7 +131,7 @@ namespace Order.Utils
                 if (prjPlayMode.F_IsNoSeat == false)
                 {
                     seatPicArea = seatPicAreaList.Find(c => c.F_Id == oitem.F_PrjPlaySeatPicAreaId);
-                    seat = mSeatList.Find(c => c.F_Id == oitem.F_SeatId);
+                    seat = mSeatList.Find(c => c.F_Id == oitem.F_PrjPlaySeatId);
                     // The area-change prompt is checked only from the second ticket on. It fires
                     // when the reserve id, area description or area id differs from the previous
                     // ticket, and the dialog appears before that ticket is printed.
@@ -155,7 +155,7 @@ namespace Order.Utils
                     }
                 }
 
-                Tb_PrjPlayPrice priceMode = mPriceList.Find(c => c.F_Id == oitem.F_PrjPlayPriceId);
+                Tb_PrjPlayPrice priceMode = mPriceList.Find(c => c.F_PriceGradeId == oitem.F_PriceId);
                 PrinterModel printModel = clientTicketPrinterList.Find(m => m.PrinterCtrlType == userPrinters.PrinterCtrlType);
                 string printName = "";
                 if (printModel != null)

@@ -457,7 +457,7 @@ namespace AlvaTor.T3Client.OrderManage
         private bool Print(PrjPlay.Model.Tb_PrjPlaySeatPicAreaSeat mSeat, Order.Model.Tb_Order morder, Order.Model.Tb_OrderItem mItem, PrjPlay.Model.Tb_PrjPlaySalePolicy salePolicy, Venue.Model.Tb_Venue venue, PrjPlay.Model.Tb_PrjPlayFace mFace)
         {
             bool isOk = true;
-            Tb_PrjPlayPrice priceMode = mPriceList.Find(delegate(Tb_PrjPlayPrice s) { return s.F_PriceId == mSeat.F_PriceId; });
+            Tb_PrjPlayPrice priceMode = mPriceList.Find(delegate(Tb_PrjPlayPrice s) { return s.F_PriceGradeId == mSeat.F_PriceId; });
             // If no client printer matches the face's print driver, an empty printer name is
             // passed on.
             PrinterModel modl = FwApplication.ClientTicketPrinterList.Find(delegate(PrinterModel m) { return m.F_TypeId == mFace.F_PrintDriveId; });
