@@ -255,11 +255,11 @@ namespace AlvaTor.T3Client.OrderManage
                     }
 
                     Tb_PrjPlayPrice mPrice = mSeatPriceList.Find(
-                             delegate(Tb_PrjPlayPrice s) { return s.F_PriceId == oitme.F_PriceId; }
+                             delegate(Tb_PrjPlayPrice s) { return s.F_Id == oitme.F_PriceId; }
                             );
                     // priceModeLIst holds each price once, whatever the number of seats at that
                     // price. mPrice must be found in mSeatPriceList, or the lookup here fails.
-                    if (priceModeLIst.FindIndex(delegate(Tb_PrjPlayPrice s) { return s.F_PriceId == mPrice.F_PriceId; }) < 0)
+                    if (priceModeLIst.FindIndex(delegate(Tb_PrjPlayPrice s) { return s.F_Id == mPrice.F_Id; }) < 0)
                     {
                         priceModeLIst.Add(mPrice);
                     }
@@ -457,7 +457,7 @@ namespace AlvaTor.T3Client.OrderManage
         private bool Print(PrjPlay.Model.Tb_PrjPlaySeatPicAreaSeat mSeat, Order.Model.Tb_Order morder, Order.Model.Tb_OrderItem mItem, PrjPlay.Model.Tb_PrjPlaySalePolicy salePolicy, Venue.Model.Tb_Venue venue, PrjPlay.Model.Tb_PrjPlayFace mFace)
         {
             bool isOk = true;
-            Tb_PrjPlayPrice priceMode = mPriceList.Find(delegate(Tb_PrjPlayPrice s) { return s.F_PriceGradeId == mSeat.F_PriceId; });
+            Tb_PrjPlayPrice priceMode = mPriceList.Find(delegate(Tb_PrjPlayPrice s) { return s.F_Id == mSeat.F_PriceId; });
             // If no client printer matches the face's print driver, an empty printer name is
             // passed on.
             PrinterModel modl = FwApplication.ClientTicketPrinterList.Find(delegate(PrinterModel m) { return m.F_TypeId == mFace.F_PrintDriveId; });
