@@ -5,7 +5,6 @@ using System.Linq;
 using Global.Common;
 using Global.Common.Model;
 using Ticket.Model;
-using Ticket.Model.Request;
 using Ticket.Model.Parameter;
 using Ticket.GateWayClient;
 using Ticket.ExceptionUtil;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 
 using Global.Common.Model;
-using PrjPlay.Model.Interface;
 using Ticket.GateWayClient;
 using Ticket.ExceptionUtil;
 using PrjPlay.Model;
