@@ -13,7 +13,7 @@ namespace MapDraw.Tools
     /// narrows the selection to an object whose handle was hit, and hovering sets the cursor.
     /// </summary>
     [ComVisible(true)]
-    [ToolAtribute("Pointer", "Resources.cursor.png", Order = 0)]
+    [ToolAtribute("Pointer", "Resources.cursor.png", Order = 1)]
     public class ToolSelectedPointer : Tool 
     {    
         public delegate void OnClickHandler(DrawObject drawObjectClicked, EventArgs e);
