@@ -18,7 +18,7 @@ namespace MapDrawFonts
         {
             privatefontCollection = new PrivateFontCollection();
 
-            string antifontpath = AppDomain.CurrentDomain.BaseDirectory + "\\Antis\\";
+            string antifontpath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Antis");
             if (Directory.Exists(antifontpath))
             {
                 DirectoryInfo TheFolder = new DirectoryInfo(antifontpath);
@@ -40,7 +40,7 @@ namespace MapDrawFonts
                 }
             }
 
-            string fontspath = AppDomain.CurrentDomain.BaseDirectory + "\\Fonts\\";
+            string fontspath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Fonts");
             if (Directory.Exists(fontspath))
             {
                 DirectoryInfo TheFolder = new DirectoryInfo(fontspath);

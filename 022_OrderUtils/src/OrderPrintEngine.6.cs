@@ -41,13 +41,13 @@ namespace Order.Utils
                 #region
                 switch (item.TypeEnum)
                 {
-                    case DrawObjectTypeEnum.DrawDBText:
+                    case DrawObjectTypeEnum.DrawRectangleDBTextRegex:
                         // Database-bound text is resolved from the label's format and its regex
                         // format and sample dictionaries. No card type is passed here.
                         item.LabelText = GetDBTextRegex(item.LabelTextFormat, item.LabelTextRegexFormatDict, item.LabelTextRegexSampleDict, false, saleOrgan, printOrgan, tb_SysBaseCodeList, null, prjPlayMode, venueMode, seatPicAreaMode, priceMode, salePolicy, mSeat, morder, mItem);
                         break;
 
-                    case DrawObjectTypeEnum.Draw128:
+                    case DrawObjectTypeEnum.Draw128Code:
                         {
                             AlvaTor.BarCode.BarcodeDraw barcode128 = AlvaTor.BarCode.BarcodeDrawFactory.GetSymbology(AlvaTor.BarCode.BarcodeSymbology.Code128);
                             string barCodeValue = mItem.F_BarCode;
@@ -71,7 +71,7 @@ namespace Order.Utils
                             drawObj.Value = value;
                             break;
                         }
-                    case DrawObjectTypeEnum.Draw2D:
+                    case DrawObjectTypeEnum.DrawQRCode:
                         {
                             MapDraw.Objects.DrawQRCode drawObj = ((MapDraw.Objects.DrawQRCode)item);
                             String newTwoDimensional = "";
@@ -104,10 +104,10 @@ namespace Order.Utils
                             break;
                         }
                     // The additional image is left exactly as the template defines it.
-                    case DrawObjectTypeEnum.Draw2D_AdditionalImage:
+                    case DrawObjectTypeEnum.DrawQRCodeImage:
                         break;
 
-                    case DrawObjectTypeEnum.DrawLabel:
+                    case DrawObjectTypeEnum.DrawRectangleDBText:
                         // The property name is upper-cased, so template names match whatever their
                         // case. Names not listed fall to default and leave the label as laid out.
                         switch (item.DataPropertyName.ToUpper())

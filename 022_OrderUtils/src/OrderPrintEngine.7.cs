@@ -28,14 +28,14 @@ namespace Order.Utils
             {
                 switch (o.TypeEnum)
                 {
-                    case DrawObjectTypeEnum.DBTextObject:
+                    case DrawObjectTypeEnum.DrawRectangleDBTextRegex:
                         // Formatted database text is built by GetDBTextRegex from all the models.
                         // The null argument takes the place of the card-type entry, which is only
                         // used by the CARDTYPE case below.
                         o.LabelText = GetDBTextRegex(o.LabelTextFormat, o.LabelTextRegexFormatDict, o.LabelTextRegexSampleDict, false, saleOrgan, printOrgan, tb_SysBaseCodeList, null, prjPlayMode, venueMode, seatPicAreaMode, priceMode, salePolicy, mSeat, morder, mItem);
                         break;
 
-                    case DrawObjectTypeEnum.Draw128code:
+                    case DrawObjectTypeEnum.Draw128Code:
 
                         BarcodeDraw barcodeDraw = BarcodeDrawFactory.GetSymbology(BarcodeSymbology.Code128B);
                         Image image;
@@ -56,7 +56,7 @@ namespace Order.Utils
                         code128.Value = barCodeText;
                         break;
 
-                    case DrawObjectTypeEnum.DrawQRcode:
+                    case DrawObjectTypeEnum.DrawQRCode:
                         DrawQRCode qrcode = (DrawQRCode)o;
                         string QRUrl = "";
                         // Default QR link has the form "<OrderQRUrl>/<play id>?<trimmed ticket
@@ -85,10 +85,10 @@ namespace Order.Utils
                         qrcode.Value = QRUrl;
                         break;
 
-                    case DrawObjectTypeEnum.DrawImageObject:
+                    case DrawObjectTypeEnum.DrawImage:
                         break;
 
-                    case DrawObjectTypeEnum.DBTextRegex:
+                    case DrawObjectTypeEnum.DrawRectangleDBText:
                         // Keys are matched case-insensitively. A key not listed here leaves the
                         // label as the layout defined it.
                         switch (o.DataPropertyName.ToUpper())

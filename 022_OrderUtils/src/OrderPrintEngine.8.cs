@@ -32,7 +32,7 @@ namespace Order.Utils
             // their existing label text.
             switch (drawObj.TypeEnum)
             {
-                case DrawObjectTypeEnum.Property:
+                case DrawObjectTypeEnum.DrawRectangleDBText:
                     // Property names are matched in upper case, so the casing in the layout does
                     // not matter.
                     switch (drawObj.DataPropertyName.ToUpper())
@@ -77,7 +77,7 @@ namespace Order.Utils
                     }
                     break;
 
-                case DrawObjectTypeEnum.Text:
+                case DrawObjectTypeEnum.DrawRectangleDBTextRegex:
                     // A dummy sale policy with print mark 2 stands in for real policy data when
                     // formatting text during preview.
                     Tb_PrjPlaySalePolicy mSalePolicy = new Tb_PrjPlaySalePolicy();
@@ -122,7 +122,7 @@ namespace Order.Utils
             {
                 switch (drawObj.TypeEnum)
                 {
-                    case DrawObjectTypeEnum.Property:
+                    case DrawObjectTypeEnum.DrawRectangleDBText:
                         // Property items named TICKETNO receive the number.
                         switch (drawObj.DataPropertyName.ToUpper())
                         {
@@ -131,7 +131,7 @@ namespace Order.Utils
                                 break;
                         }
                         break;
-                    case DrawObjectTypeEnum.Text:
+                    case DrawObjectTypeEnum.DrawRectangleDBTextRegex:
                         // Text items are rebuilt from their format, with [TICKETNO] replaced. This
                         // overwrites any label text they held before, including items that contain
                         // no placeholder.

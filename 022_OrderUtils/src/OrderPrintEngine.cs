@@ -317,7 +317,7 @@ namespace Order.Utils
                 List<MapDraw.Objects.DrawObject> mDrawObjectList = new List<MapDraw.Objects.DrawObject>();
                 foreach (DrawObject drawObject in document.Items)
                 {//删除二维码
-                    if (drawObject.TypeEnum == DrawObjectTypeEnum.BarCodeObject)
+                    if (drawObject.TypeEnum == DrawObjectTypeEnum.DrawBarCode)
                         mDrawObjectList.Add(drawObject);
                 }
                 foreach (var mDrawObject in mDrawObjectList)

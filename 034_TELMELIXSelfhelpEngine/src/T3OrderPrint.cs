@@ -90,7 +90,7 @@ namespace TELMELIX.Selfhelp.Engine
                         break;
                     case "3"://数据库字段
                         drawObject = new MapDraw.Objects.DrawRectangleDBText();
-                        drawObject.TypeEnum = MapDraw.Objects.DrawObjectTypeEnum.RectangleDBText;
+                        drawObject.TypeEnum = MapDraw.Objects.DrawObjectTypeEnum.DrawRectangleDBText;
                         // The order of these replacements matters. "[mm]" becomes "[MM]" before
                         // "[mi]" is turned into "[mm]", so a template minute token is never
                         // rewritten a second time into the month token.

@@ -250,7 +250,7 @@ namespace MapDraw.Controls
         private bool SaveDocumentAs()
         {
             SaveFileDialog sfd = new SaveFileDialog();
-            sfd.Filter = "Fichiers MapDraw (*.bzw)|*.bzw";
+            sfd.Filter = "票务示例 票面文件 (*.tic)|*.tic";
             sfd.InitialDirectory = Application.StartupPath + "\\Documents";
             if (sfd.ShowDialog() != DialogResult.OK) { return false; }
             MapDraw.IO.DocumentManager.Save(currentDocument, sfd.FileName);

@@ -944,8 +944,8 @@ namespace MapDraw.Core
 		}
 
 		/// <summary>
-		/// Defaults() is not called here, so the selection-changed forwarding is not set up for a
-		/// loaded document.
+		/// Defaults() is not called here; the selection-changed forwarding is set up below so a
+		/// loaded document reports selection changes like a new one.
 		/// </summary>
 		public Document(SerializationInfo info, StreamingContext context)
 		{
@@ -956,6 +956,7 @@ namespace MapDraw.Core
 			// The back-reference is restored after loading. Without it, items in a loaded document
 			// have no parent. A missing "Items" entry leaves _items null and throws here.
 			_items.parentDocument = this;		
+			_items.SelectedObjectChanged += _items_SelectedObjectChanged;
 
 			_dataSource = info.GetValue("DataSource",typeof(DataSource)) as DataSource;
 		}

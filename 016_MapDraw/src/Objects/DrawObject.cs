@@ -97,6 +97,7 @@ namespace MapDraw.Objects
         /// <summary>
         /// 标签文本,主要用在复杂标签中[变量名,替换文本后重组值]
         /// </summary>
+        [XmlIgnore]
         public Dictionary<string, string> LabelTextRegexFormatDict
         {
             get { return _LabelTextRegexFormatDict; }
@@ -107,6 +108,7 @@ namespace MapDraw.Objects
         /// <summary>
         /// 标签文本,主要用在复杂标签中[变量名,替换示例]
         /// </summary>
+        [XmlIgnore]
         public Dictionary<string, string> LabelTextRegexSampleDict
         {
             get { return _LabelTextRegexSampleDict; }
