@@ -1,0 +1,138 @@
+using System.Drawing;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Xml.Serialization;
+using MapDraw.Core;
+using MapDraw.Objects;
+using Xunit;
+
+namespace MapDraw.Tests
+{
+    public class DocumentTests
+    {
+        /// <summary>
+        /// A face as the print chain fills it: text, DB text, a 128 bar code and a QR code, in
+        /// separate places on an 80 x 50 mm ticket.
+        /// </summary>
+        internal static Document MakeFace()
+        {
+            Document doc = new Document("face");
+            doc.Width = 80;
+            doc.Height = 50;
+            DrawRectangleText text = new DrawRectangleText(10, 10, 120, 30);
+            text.LabelText = "HELLO";
+            doc.Items.Add(text);
+            DrawRectangleDBText db = new DrawRectangleDBText(10, 60, 120, 30);
+            db.DataPropertyName = "PRJNAME";
+            db.LabelText = "SHOW 1";
+            doc.Items.Add(db);
+            Draw128Code code = new Draw128Code(10, 120, 150, 40);
+            code.Value = "TK0001#";
+            doc.Items.Add(code);
+            DrawQRCode qr = new DrawQRCode(200, 10, 90, 90);
+            qr.Value = "http://127.0.0.1/1024?12345";
+            doc.Items.Add(qr);
+            return doc;
+        }
+
+        internal static Bitmap Render(Document doc)
+        {
+            Bitmap bmp = new Bitmap(320, 200);
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.White);
+                doc.Items.Draw(g);
+            }
+            return bmp;
+        }
+
+        internal static int DarkPixels(Bitmap bmp, Rectangle r)
+        {
+            int n = 0;
+            for (int x = r.Left; x < r.Right; x++)
+                for (int y = r.Top; y < r.Bottom; y++)
+                    if (bmp.GetPixel(x, y).GetBrightness() < 0.5f) n++;
+            return n;
+        }
+
+        private static Document BinaryRoundTrip(Document doc)
+        {
+            MemoryStream ms = new MemoryStream();
+            new BinaryFormatter().Serialize(ms, doc);
+            ms.Position = 0;
+            return (Document)new BinaryFormatter().Deserialize(ms);
+        }
+
+        [Fact]
+        public void A_face_saved_and_loaded_with_BinaryFormatter_draws_each_object_where_it_stands()
+        {
+            Document loaded = BinaryRoundTrip(MakeFace());
+
+            Assert.Equal("face", loaded.Name);
+            Assert.Equal(80, loaded.Width);
+            Assert.Equal(4, loaded.Items.Count);
+            Assert.Equal("TK0001#", ((Draw128Code)loaded.Items[1]).Value);
+            Assert.Equal("PRJNAME", loaded.Items[2].DataPropertyName);
+
+            using (Bitmap bmp = Render(loaded))
+            {
+                Assert.True(DarkPixels(bmp, new Rectangle(10, 10, 120, 30)) > 20, "text");
+                Assert.True(DarkPixels(bmp, new Rectangle(10, 60, 120, 30)) > 20, "db text");
+                int bars = DarkPixels(bmp, new Rectangle(10, 120, 150, 40));
+                Assert.True(bars > 1000 && bars < 150 * 40 - 1000, "bar code has bars and gaps");
+                int modules = DarkPixels(bmp, new Rectangle(200, 10, 90, 90));
+                Assert.True(modules > 1000 && modules < 90 * 90 - 1000, "qr code has modules");
+                Assert.Equal(0, DarkPixels(bmp, new Rectangle(180, 120, 130, 70)));
+            }
+        }
+
+        [Fact]
+        public void A_new_value_redraws_the_code_from_that_value()
+        {
+            Document doc = MakeFace();
+            Draw128Code code = (Draw128Code)doc.Items[1];
+            Bitmap first = Render(doc);
+            code.Value = "ANOTHER-VALUE-99";
+            Bitmap second = Render(doc);
+            bool differ = false;
+            for (int x = 10; x < 160 && !differ; x++)
+                if (first.GetPixel(x, 140) != second.GetPixel(x, 140)) differ = true;
+            Assert.True(differ);
+        }
+
+        [Fact]
+        public void The_xml_form_of_a_face_reads_back_and_draws()
+        {
+            XmlSerializer serializer = new XmlSerializer(typeof(Document));
+            StringWriter writer = new StringWriter();
+            serializer.Serialize(writer, MakeFace());
+
+            Document back = (Document)serializer.Deserialize(new StringReader(writer.ToString()));
+
+            Assert.Equal(4, back.Items.Count);
+            DrawQRCode qr = null;
+            foreach (DrawObject o in back.Items)
+                if (o is DrawQRCode) qr = (DrawQRCode)o;
+            Assert.NotNull(qr);
+            Assert.Equal("http://127.0.0.1/1024?12345", qr.Value);
+            Assert.Equal(new Rectangle(200, 10, 90, 90), qr.Rectangle);
+            using (Bitmap bmp = Render(back))
+            {
+                Assert.True(DarkPixels(bmp, new Rectangle(200, 10, 90, 90)) > 1000);
+                Assert.True(DarkPixels(bmp, new Rectangle(10, 10, 120, 30)) > 20);
+            }
+        }
+
+        [Fact]
+        public void A_loaded_document_reports_selection_changes()
+        {
+            Document loaded = BinaryRoundTrip(MakeFace());
+            int changes = 0;
+            loaded.SelectedObjectChanged += delegate { changes++; };
+
+            loaded.Items[0].SetSelectedState(true);
+
+            Assert.Equal(1, changes);
+        }
+    }
+}
