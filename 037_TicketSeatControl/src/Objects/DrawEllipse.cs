@@ -26,12 +26,11 @@ namespace TicketSeatControl.Objects
             return new FrmRectangleEditor { Text = "圆" };
         }
 
-        public DrawEllipse(int x, int y, int width, int height)
-            : base()
+        public DrawEllipse(int x, int y, int width, int height, Size cellSize)
+            : base(x, y, width, height, cellSize)
         {
             TypeEnum = DrawObjectTypeEnum.DrawEllipse;
             Text = "圆标注";
-            this.Rectangle = new Rectangle(x, y, width, height);
             Initialize();
         }
 

@@ -56,7 +56,7 @@ namespace TicketSeatControl.Tools
 
         public override void OnMouseDown(SeatGrid drawArea, System.Windows.Forms.MouseEventArgs e)
         {
-            AddNewObject(drawArea, new DrawEllipse(e.X, e.Y, 1, 1));
+            AddNewObject(drawArea, new DrawEllipse(e.X, e.Y, 1, 1, drawArea.CellSize));
         }
     }
 }

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 
 namespace TicketSeatControl.Tools
 {
-    [ToolAtribute("Pointer", "Resources.cursor.png", Order=0)]
+    [ToolAtribute("Pointer", "Resources.cursor.png", Order=1)]
     [ComVisible(true)]
     public class ToolSelectedPointer : Tool
     {
