@@ -217,6 +217,8 @@ namespace Venue.Draw
                     // follows the parent's display offset.
                     Point ptSeatLocation = new Point(ptLocation.X + seatStartX, ptLocation.Y + seatStartY);
                     this.Location = ptSeatLocation;
+                    // Reflash sizes the control from Rect, so Rect takes the snapped size first.
+                    _darwStage.Rect = new Rectangle(_darwStage.Rect.X, _darwStage.Rect.Y, this.Width, this.Height);
                     Reflash();
                 }
             }
