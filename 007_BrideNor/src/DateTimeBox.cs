@@ -557,8 +557,8 @@ namespace BrideNor
                     // Clears the highlight but keeps the caret where it was.
                     this.SelectionLength = 0;                   //为了只显示一个选中的,将这个文本框所有其它冒白的全"去掉"
                     this.SelectionStart = iSelectedStart;       //将其还原为光标所指的位置
-                    // 4 is SW_SHOWNOACTIVATE, so the popup appears without being activated.
-                    ShowWindow(m_frmPopup.Handle, 4); //显示窗口
+                    // Shown without being activated (PopupForm.ShowWithoutActivation), as SW_SHOWNOACTIVATE did.
+                    m_frmPopup.Show(); //显示窗口
                     // OnLostFocus reads this flag to decide whether to close the popup.
                     m_frmPopup.Showing = true;
         }

@@ -36,6 +36,13 @@ namespace BrideNor
                 m_frmParent.Move += new EventHandler(m_frmParent_Move);
             }
         }
+        /// <summary>
+        /// Showing the pop-up leaves the input control's form active.
+        /// </summary>
+        protected override bool ShowWithoutActivation
+        {
+            get { return true; }
+        }
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

@@ -68,6 +68,13 @@ namespace BrideNor
 		#endregion
 
         private IContainer components = null;
+        protected override void Dispose(bool disposing)
+        {
+            // The handlers InitEvent attached to the input control go with the pop-up, so they no
+            // longer swallow its typing once the pop-up is closed and disposed.
+            if (disposing) FinalizeEvent();
+            base.Dispose(disposing);
+        }
         public frmCalendarPopup()
         {
             InitializeComponent();
@@ -242,7 +249,7 @@ namespace BrideNor
                 m_Parent.KeyPress += new KeyPressEventHandler(m_Parent_KeyPress);
         }
         /// <summary>
-        /// Undoes InitEvent; the handlers attached there stay in place until this is called.
+        /// Undoes InitEvent; called when the pop-up is disposed.
         /// </summary>
         private void FinalizeEvent()
         {
