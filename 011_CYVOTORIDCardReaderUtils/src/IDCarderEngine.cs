@@ -119,9 +119,9 @@ namespace CYVOTOR.IDCardReader.Utils
                 return;
             }
             this.iDCarderTypeId = carderTypeId;
-            // Port names are upper-cased because CheckCom matches them against GetPortNames with a
-            // case-sensitive Contains. For example, "com3" becomes "COM3".
-            this.comName = comName.ToUpper();
+            // COM names are upper-cased because CheckCom matches them against GetPortNames with a
+            // case-sensitive Contains. For example, "com3" becomes "COM3"; a /dev/ path stays as given.
+            this.comName = comName.StartsWith("/") ? comName : comName.ToUpper();
             this.authKey = cardKey;
             this.IsOpen = false;
             this.identityCardStarted = false;
@@ -221,7 +221,7 @@ namespace CYVOTOR.IDCardReader.Utils
                 case 1:
                     if (!identityCardStarted)
                     {
-                        identityCardStarted = ChinaVision.MCardHelper.OpenUsb(actionLog);
+                        identityCardStarted = CalvaTra.MCardHelper.OpenCom(actionLog);
                         isOpen = identityCardStarted;
                     }
                     break;
@@ -301,7 +301,7 @@ namespace CYVOTOR.IDCardReader.Utils
             {
                 //CPVC-1C读取身份证
                 // 识读证设备不存在
-                identityCardStarted = ChinaVision.MCardHelper.OpenUsb(actionLog);
+                identityCardStarted = CalvaTra.MCardHelper.OpenCom(actionLog);
                 if (identityCardStarted)
                 {
 
@@ -445,7 +445,7 @@ namespace CYVOTOR.IDCardReader.Utils
             {
                 // 华视 机械封印 读卡器CPVC-1C
                 case 1:
-                    closed = ChinaVision.MCardHelper.CloseUsb();
+                    closed = CalvaTra.MCardHelper.CloseCom();
                     break;
                 // 众智身份证读卡器 
                 case 2:
@@ -498,11 +498,11 @@ namespace CYVOTOR.IDCardReader.Utils
             {
                 case 1:
 
-                    isSuccess = ChinaVision.MCardHelper.ReadIdentityCard(ref idCard, actionLog);
+                    isSuccess = CalvaTra.MCardHelper.ReadIdentityCard(out idCard, actionLog);
                     break;
                 case 2:
 
-                    isSuccess = CalvaTra.MCardHelper.ReadIdentityCard(ref idCard, actionLog);
+                    isSuccess = CalvaTra.MCardHelper.ReadIdentityCard(out idCard, actionLog);
                     break;
                 case 3:
                     isSuccess = UsbProxy.MCardHelper.ReadIdentityCard(out idCard, actionLog);
@@ -860,23 +860,20 @@ namespace CYVOTOR.IDCardReader.Utils
         }
         protected virtual void Dispose(bool disposing)
         {
+            bool result = false;
+            // The devices are closed only from Dispose: the reader helpers are static and shared
+            // by every engine, so a finalized engine must not close them under another one.
             if (disposing)
             {
-
+                result = this.CloseCarder();
             }
-            bool result = false;
-            // The devices are closed on both paths, from Dispose and from the finalizer. Dispose()
-            // suppresses finalization, so a disposed engine does not close a second time from the
-            // finalizer.
-            result = this.CloseCarder();
         }
         /// <summary>
         /// 析构函数
         /// </summary>
         ~IDCarderEngine()
         {
-            // Finalizer path: disposing is false, and CloseCarder still runs for whichever type is
-            // current at that moment, including a type set by auto-detection.
+            // Finalizer path: disposing is false, so no device is closed here.
             Dispose(false);
         }
         #endregion
