@@ -616,8 +616,8 @@ namespace AlvaTor.T3Client.OrderManage
 
         public void FillDataICard()
         {
-            UsbProxy.IdentityCard identityCard = new UsbProxy.IdentityCard();
-            bool rel = UsbProxy.MCardHelper.ReadIdentityCard(ref identityCard, ShowRFIDMsg);
+            CardCommon.IdentityCard identityCard;
+            bool rel = UsbProxy.MCardHelper.ReadIdentityCard(out identityCard, ShowRFIDMsg);
             if (!rel)
             {
                 lblPrintMsg.Text = "身份证读取失败！";

@@ -180,10 +180,10 @@ namespace CalvaTra
             else
             {
                 MCardPortName = mCardPortName;
-                // Fallback when detection gave no usable port: the name must start with three
-                // characters followed by digits, so "COM7" gives ComPort 7. A name like "COMx"
+                // Fallback when detection gave no usable port: the digits that end the name are the
+                // port number, so "COM7" gives 7 and "/dev/ttyS2" gives 2. A name like "COMx"
                 // makes int.Parse throw.
-                ComPort = int.Parse(MCardPortName.Substring(3));
+                ComPort = int.Parse(System.Text.RegularExpressions.Regex.Match(MCardPortName, @"\d+$").Value);
             }
 
             log("OpenCom", "MCARD串口号：" + MCardPortName);
