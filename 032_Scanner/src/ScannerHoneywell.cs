@@ -4,7 +4,7 @@ using System.IO.Ports;
 namespace Scanner
 {
     /// <summary>
-    /// Driver with binary alive and manual-mode frames but text scan commands, and no suffix or
+    /// Driver with binary alive, manual-mode and scan frames, and no suffix or
     /// factory commands.
     /// </summary>
     public class ScannerHoneywell : IScanner
@@ -29,9 +29,9 @@ namespace Scanner
         //手动模式
         byte[] manualModelCommand = { 0x02, 0xF0, 0x03, 0x30, 0x39, 0x31, 0x41, 0x30, 0x30, 0x2E };
         //读码
-        string scanCommand = "16540D";
+        byte[] scanCommand = { 0x16, 0x54, 0x0D };
         //停止读码
-        string scanStopCommand = "7E000801000200ABCD";
+        byte[] scanStopCommand = { 0x7E, 0x00, 0x08, 0x01, 0x00, 0x02, 0x00, 0xAB, 0xCD };
 
         public bool Open(SerialPort seriaPost, Action<string, string> action)
         {
@@ -151,12 +151,10 @@ namespace Scanner
             string code = string.Empty;
             bool result = false;
 
-            string hexString = scanCommand;
+            string hexString = BitConverter.ToString(scanCommand);
             try
             {
-                // The command goes out as the text characters of this string, encoded by the
-                // port's Encoding, not as the bytes the hex digits spell.
-                sp.Write(scanCommand);
+                sp.Write(scanCommand, 0, scanCommand.Length);
                 sp.ReadTimeout = 500;
               
                 // Success only means the write did not throw; no reply is read, and the scanned
@@ -184,11 +182,10 @@ namespace Scanner
             string code = string.Empty;
             bool result = false;
 
-            string hexString = scanStopCommand;
+            string hexString = BitConverter.ToString(scanStopCommand);
             try
             {
-                // Also sent as text characters, not decoded hex bytes.
-                sp.Write(scanStopCommand);
+                sp.Write(scanStopCommand, 0, scanStopCommand.Length);
                 sp.ReadTimeout = 500;
               
                 // Reported as success as soon as the write completes.

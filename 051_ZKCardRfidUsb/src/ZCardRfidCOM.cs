@@ -202,6 +202,19 @@ namespace ZKCardRfidUsb
             authKeyArray = StrUtils.FromHexString(authKey);
             lastCardNoTime = DateTime.Now;
 
+            // The reader port is opened once; every block call below takes its handle.
+            if (!isComOpen)
+            {
+                var comm = Encoding.Default.GetBytes(MCardPortName + "\0");
+                hComm = (int)Commmon.OpenComm(ref comm[0], 9600);
+                isComOpen = hComm > 0;
+                if (!isComOpen)
+                {
+                    log("中控RFID设置失败", "OpenCom 打开读卡器端口失败：" + MCardPortName);
+                    return false;
+                }
+            }
+
             var errMsg = "";
             var isEmptyCard = false;
             //使用 验证秘钥 正确与否
@@ -247,12 +260,12 @@ namespace ZKCardRfidUsb
         public static bool CloseCom()
         {
             var ret = false;
-            // Only clears the flag; no native CloseComm call is made and the result is always
-            // false.
+            // Closes the reader port opened by OpenMCARDCom and clears the flag.
             lock (Locker1)
             {
                 if (isComOpen)
                 {
+                    ret = Commmon.CloseComm(hComm) == 0;
                 }
                 isComOpen = false;
             }
@@ -422,10 +435,8 @@ namespace ZKCardRfidUsb
                     byte[] snr = new byte[20];
                     // The card key goes into the first 6 bytes of snr; the rest stays zero.
                     Buffer.BlockCopy(authKeyArray, 0, snr, 0, 6);
-                    // The payload goes out as one 16-byte block, but the byte array is sized by
-                    // the text. Content should encode to exactly 16 bytes, and an empty string
-                    // leaves bufContent[0] out of range.
-                    var bufContent = System.Text.Encoding.Default.GetBytes(writeContent);
+                    // The payload goes out as one 16-byte block: the text zero-padded (or cut) to 16 bytes.
+                    var bufContent = ToBlock(writeContent);
                     var status1 = Commmon.API_PCDWrite(hComm, devAddr, mode, blk_Addr, num_blk, ref snr[0], ref bufContent[0]);
                     if (status1 == 0)
                     {
@@ -444,7 +455,7 @@ namespace ZKCardRfidUsb
                         if (isUpdateSuccess)
                         {
                              Buffer.BlockCopy(authKeyArray, 0, snr, 0, 6);
-                            bufContent = System.Text.Encoding.Default.GetBytes(writeContent);
+                            bufContent = ToBlock(writeContent);
                             var result = Commmon.API_PCDWrite(hComm, devAddr, mode, blk_Addr, num_blk, ref snr[0], ref bufContent[0]);
                             if (result == 0)
                             {
@@ -945,6 +956,14 @@ namespace ZKCardRfidUsb
             return str;
         }
 
+
+        static byte[] ToBlock(string text)
+        {
+            var block = new byte[16];
+            var bytes = System.Text.Encoding.Default.GetBytes(text);
+            Buffer.BlockCopy(bytes, 0, block, 0, Math.Min(bytes.Length, 16));
+            return block;
+        }
 
         static string ConvertToString(byte[] thebyte)
         {
