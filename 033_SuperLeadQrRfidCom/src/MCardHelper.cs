@@ -306,7 +306,7 @@ namespace SuperLeadQrRfidCom
             {
                 // Stale scanner output is drained before triggering, so only the code from this
                 // trigger is parsed.
-                string readAll = serialPort.ReadExisting();
+                string readAll = serialPort.BytesToRead > 0 ? serialPort.ReadExisting() : "";
 
                 serialPort.Write(triger_command, 0, 3);
 
@@ -650,7 +650,7 @@ namespace SuperLeadQrRfidCom
             {
                 // Bytes left in the input buffer are discarded first, so an old reply cannot be
                 // mistaken for the one to this request.
-                string readAll = serialPort.ReadExisting();
+                string readAll = serialPort.BytesToRead > 0 ? serialPort.ReadExisting() : "";
 
                 string errDetail = string.Empty;
                 byte blockAddr = Convert.ToByte(sector * 4);

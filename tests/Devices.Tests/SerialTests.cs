@@ -1,0 +1,44 @@
+using System.IO.Ports;
+using OneCardPass;
+using Scanner;
+using Xunit;
+
+namespace Devices.Tests
+{
+    public class SerialTests
+    {
+        [Fact]
+        public void ScannerProxy_superlead_checks_the_reader_and_reads_a_scanned_code()
+        {
+            using (var log = new CardFile())
+            using (var device = new SerialDevice("scanner"))
+            {
+                IScanner scanner = ScannerProxy.Get("superlead", out bool needBaud);
+                Assert.False(needBaud);
+                Assert.True(scanner.Open(new SerialPort(device.PortName), log.Action), string.Join("\n", log.Log));
+                Assert.True(scanner.IsAlive(log.Action));
+                Assert.True(((ScannerSuperLead)scanner).ManualModel(log.Action));
+
+                device.Present("QR-0002");
+                scanner.ReadCode(log.Action);
+                Assert.Equal("QR-0002", scanner.Read());
+            }
+        }
+
+        [Fact]
+        public void OneCardPass_reads_the_card_number_of_a_swiped_card()
+        {
+            using (var log = new CardFile())
+            using (var device = new SerialDevice("onecard"))
+            using (var sp = new SerialPort(device.PortName, 9600))
+            {
+                sp.Open();
+                // body bytes 9..18 carry the card number; 0x10 in it travels doubled
+                device.Present("0102030405060708091010203040506070809A0B");
+                Assert.True(OneCardHelper.ReadOneCardPass(sp, out bool isError, out string data, out string cardno, log.Action));
+                Assert.False(isError);
+                Assert.Equal("1010203040506070809A", cardno);
+            }
+        }
+    }
+}
