@@ -26,6 +26,21 @@ namespace Devices.Tests
         }
 
         [Fact]
+        public void Honeywell_trigger_reaches_the_reader_as_bytes()
+        {
+            using (var log = new CardFile())
+            using (var device = new SerialDevice("scanner"))
+            {
+                var scanner = new ScannerHoneywell();
+                Assert.True(scanner.Open(new SerialPort(device.PortName), log.Action));
+                device.Present("QR-0003");
+                scanner.ReadCode(log.Action);
+                System.Threading.Thread.Sleep(300);
+                Assert.Equal("QR-0003\n", scanner.Read());
+            }
+        }
+
+        [Fact]
         public void OneCardPass_reads_the_card_number_of_a_swiped_card()
         {
             using (var log = new CardFile())

@@ -19,9 +19,19 @@ namespace Devices.Tests
 
         public CardFile(params string[] lines)
         {
-            var sample = File.ReadAllLines(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "card.txt"));
-            File.WriteAllLines(Path, sample.Concat(lines));
+            File.Copy(System.IO.Path.Combine(RepoRoot, "stubs", "native", "card.txt"), Path);
+            foreach (var line in lines) Write(line.Substring(0, line.IndexOf('=')), line.Substring(line.IndexOf('=') + 1));
             Environment.SetEnvironmentVariable("STANDIN_CARD_FILE", Path);
+        }
+
+        public static string RepoRoot
+        {
+            get
+            {
+                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(System.IO.Path.Combine(dir.FullName, "stubs", "serial", "serialdev.py"))) dir = dir.Parent;
+                return dir.FullName;
+            }
         }
 
         public void Write(string key, string value)
@@ -33,7 +43,7 @@ namespace Devices.Tests
 
         public string Read(string key)
         {
-            return File.ReadAllLines(Path).Where(l => l.StartsWith(key + "=")).Select(l => l.Substring(key.Length + 1)).LastOrDefault();
+            return File.ReadAllLines(Path).Where(l => l.StartsWith(key + "=")).Select(l => l.Substring(key.Length + 1)).FirstOrDefault();
         }
 
         /// <summary>A 16-byte block holding the text, zero-padded, as the file keeps it.</summary>
@@ -61,9 +71,7 @@ namespace Devices.Tests
 
         public SerialDevice(string kind, CardFile card = null)
         {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(System.IO.Path.Combine(dir.FullName, "stubs", "serial", "serialdev.py"))) dir = dir.Parent;
-            var psi = new ProcessStartInfo("python3", "\"" + System.IO.Path.Combine(dir.FullName, "stubs", "serial", "serialdev.py") + "\" " + kind
+            var psi = new ProcessStartInfo("python3", "\"" + System.IO.Path.Combine(CardFile.RepoRoot, "stubs", "serial", "serialdev.py") + "\" " + kind
                 + (card != null ? " --card \"" + card.Path + "\"" : ""))
             {
                 UseShellExecute = false,
