@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using celerity.client.common.Pay;
+using celerity.client.mvcframework.Windows;
+using Global.Common.Model;
+using Ticket.GateWayClient;
+using Xunit;
+
+namespace Start.Tests
+{
+    [Collection("start")]
+    public class LogonTests
+    {
+        private static LogonForm NewLogon(string user, string password)
+        {
+            LogonForm logon = new LogonForm();
+            Ui.Field<System.Windows.Forms.ComboBox>(logon, "cbUserName").Text = user;
+            logon.txtPassword.Text = password;
+            logon.cbRemember.Checked = false;
+            return logon;
+        }
+
+        [Fact]
+        public void The_seeded_administrator_logs_on_and_gets_a_session_with_menus()
+        {
+            FwApplication.AppInstance.SessionContext = null;
+            using (LogonForm logon = NewLogon("admin", "admin123"))
+            {
+                List<string> modals = Ui.CloseModals(() => Ui.Invoke(logon, "btnOK_Click"));
+
+                Assert.Empty(modals);
+                Assert.Equal(DialogResult.OK, logon.DialogResult);
+            }
+            Assert.NotNull(FwApplication.AppInstance.SessionContext);
+            Assert.Equal("admin", FwApplication.AppInstance.SessionContext.UserInfo.F_UserName);
+            Assert.NotEmpty(FwApplication.AppInstance.SessionContext.UserMenu);
+            Assert.Same(FwApplication.AppInstance.SessionContext.UserInfo, GateWayClient.SysUser);
+        }
+
+        [Fact]
+        public void A_wrong_password_is_refused_with_the_password_message_and_no_session()
+        {
+            FwApplication.AppInstance.SessionContext = null;
+            using (LogonForm logon = NewLogon("admin", "not-the-password"))
+            {
+                List<string> modals = Ui.CloseModals(() => Ui.Invoke(logon, "btnOK_Click"));
+
+                Assert.Equal(new[] { FwApplication.GetMessage("FK0008") }, modals);
+                Assert.NotEqual(DialogResult.OK, logon.DialogResult);
+            }
+            Assert.Null(FwApplication.AppInstance.SessionContext);
+        }
+
+        [Fact]
+        public void An_empty_password_is_refused_before_the_server_is_asked()
+        {
+            using (LogonForm logon = NewLogon("admin", "  "))
+            {
+                List<string> modals = Ui.CloseModals(() => Ui.Invoke(logon, "btnOK_Click"));
+
+                Assert.Equal(new[] { FwApplication.GetMessage("FK2006") }, modals);
+            }
+        }
+    }
+
+    [Collection("start")]
+    public class SendCommandTests
+    {
+        [Fact]
+        public void An_action_of_AppConfig_xml_opens_its_form_as_a_dialog()
+        {
+            List<string> modals = Ui.CloseModals(() => FwApplication.SendCommand("common.unionpayposset", null, EnumActionMode.Execute));
+
+            Assert.Equal(new[] { typeof(frmUnionPaySet).Name }, modals);
+        }
+
+        [Fact]
+        public void An_action_with_no_form_answers_NotFoundAction()
+        {
+            object result = null;
+            List<string> modals = Ui.CloseModals(() => result = FwApplication.SendCommand("common.homepage", null, EnumActionMode.View));
+
+            Assert.Null(result);
+            Assert.Equal(new[] { string.Format(FwApplication.GetFrameMessage("NotFoundAction"), "common.homepage") }, modals);
+        }
+
+        [Fact]
+        public void A_system_code_gives_the_assembly_AppConfig_xml_names()
+        {
+            Assert.Equal("celerity.client.common", FwApplication.GetAssembly("celerity.client.common").GetName().Name);
+            Assert.Null(FwApplication.GetAssembly("no.such.system"));
+        }
+    }
+
+    [Collection("start")]
+    public class UnionPaySettingsTests
+    {
+        [Fact]
+        public void The_UnionPay_POS_settings_are_saved_and_read_back()
+        {
+            string x64 = Application.StartupPath + @"\UnionPay\x64\Pos.Ini";
+            string x86 = Application.StartupPath + @"\UnionPay\x86\Pos.Ini";
+            string saved = File.Exists(x64) ? File.ReadAllText(x64) : null;
+            try
+            {
+                using (frmUnionPaySet form = new frmUnionPaySet())
+                {
+                    form.Show();
+                    Ui.Field<System.Windows.Forms.ComboBox>(form, "comboxConnect").SelectedValue = "1";
+                    Ui.Field<System.Windows.Forms.TextBox>(form, "textBoxIP").Text = "10.1.2.3";
+                    Ui.Field<System.Windows.Forms.TextBox>(form, "textBoxTIMEOUT").Text = "45";
+                    List<string> modals = Ui.CloseModals(() => Ui.Invoke(form, "btnOk_Click"));
+                    Assert.Equal(new[] { FwApplication.GetFrameMessage("SubmitSuccess") }, modals);
+                }
+
+                using (frmUnionPaySet form = new frmUnionPaySet())
+                {
+                    form.Show();
+                    Assert.Equal("1", Ui.Field<System.Windows.Forms.ComboBox>(form, "comboxConnect").SelectedValue);
+                    Assert.Equal("10.1.2.3", Ui.Field<System.Windows.Forms.TextBox>(form, "textBoxIP").Text);
+                    Assert.Equal("45", Ui.Field<System.Windows.Forms.TextBox>(form, "textBoxTIMEOUT").Text);
+                    form.Close();
+                }
+                Assert.Equal(File.ReadAllText(x64), File.ReadAllText(x86));
+            }
+            finally
+            {
+                if (saved != null)
+                {
+                    File.WriteAllText(x64, saved);
+                }
+            }
+        }
+    }
+}
