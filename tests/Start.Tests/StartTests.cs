@@ -17,8 +17,8 @@ namespace Start.Tests
         {
             LogonForm logon = new LogonForm();
             Ui.Field<System.Windows.Forms.ComboBox>(logon, "cbUserName").Text = user;
-            logon.txtPassword.Text = password;
-            logon.cbRemember.Checked = false;
+            Ui.Field<System.Windows.Forms.TextBox>(logon, "txtPassword").Text = password;
+            Ui.Field<System.Windows.Forms.CheckBox>(logon, "cbRemember").Checked = false;
             return logon;
         }
 
