@@ -97,12 +97,27 @@ namespace Start.Tests
     [Collection("start")]
     public class UnionPaySettingsTests
     {
+        /// <summary>
+        /// The form keeps its file beside the program (Application.StartupPath, the test host's
+        /// folder here): the test lays the file there first and takes it away after.
+        /// </summary>
         [Fact]
         public void The_UnionPay_POS_settings_are_saved_and_read_back()
         {
             string x64 = Application.StartupPath + @"\UnionPay\x64\Pos.Ini";
             string x86 = Application.StartupPath + @"\UnionPay\x86\Pos.Ini";
-            string saved = File.Exists(x64) ? File.ReadAllText(x64) : null;
+            List<string> made = new List<string>();
+            foreach (string path in new[] { x64, x86 })
+            {
+                string dir = Path.GetDirectoryName(path);
+                for (string d = dir; !Directory.Exists(d); d = Path.GetDirectoryName(d))
+                {
+                    made.Insert(0, d);
+                }
+                Directory.CreateDirectory(dir);
+                Assert.False(File.Exists(path));
+                File.WriteAllText(path, "[TERMINF]\r\nCONNTYPE=2\r\nIP=127.0.0.1\r\nTIMEOUT=60\r\n");
+            }
             try
             {
                 using (frmUnionPaySet form = new frmUnionPaySet())
@@ -127,9 +142,12 @@ namespace Start.Tests
             }
             finally
             {
-                if (saved != null)
+                File.Delete(x64);
+                File.Delete(x86);
+                made.Reverse();
+                foreach (string d in made)
                 {
-                    File.WriteAllText(x64, saved);
+                    Directory.Delete(d);
                 }
             }
         }
