@@ -97,7 +97,6 @@ namespace Start.Tests
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     seen.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
                     f.DialogResult = DialogResult.Cancel;
-                    f.Close();
                 }
             };
             timer.Start();
