@@ -71,9 +71,12 @@ namespace Start.Tests
         [Fact]
         public void An_action_of_AppConfig_xml_opens_its_form_as_a_dialog()
         {
-            List<string> modals = Ui.CloseModals(() => FwApplication.SendCommand("common.unionpayposset", null, EnumActionMode.Execute));
+            using (new PosIni())
+            {
+                List<string> modals = Ui.CloseModals(() => FwApplication.SendCommand("common.unionpayposset", null, EnumActionMode.Execute));
 
-            Assert.Equal(new[] { typeof(frmUnionPaySet).Name }, modals);
+                Assert.Equal(new[] { typeof(frmUnionPaySet).Name }, modals);
+            }
         }
 
         [Fact]
@@ -97,28 +100,10 @@ namespace Start.Tests
     [Collection("start")]
     public class UnionPaySettingsTests
     {
-        /// <summary>
-        /// The form keeps its file beside the program (Application.StartupPath, the test host's
-        /// folder here): the test lays the file there first and takes it away after.
-        /// </summary>
         [Fact]
         public void The_UnionPay_POS_settings_are_saved_and_read_back()
         {
-            string x64 = Application.StartupPath + @"\UnionPay\x64\Pos.Ini";
-            string x86 = Application.StartupPath + @"\UnionPay\x86\Pos.Ini";
-            List<string> made = new List<string>();
-            foreach (string path in new[] { x64, x86 })
-            {
-                string dir = Path.GetDirectoryName(path);
-                for (string d = dir; !Directory.Exists(d); d = Path.GetDirectoryName(d))
-                {
-                    made.Insert(0, d);
-                }
-                Directory.CreateDirectory(dir);
-                Assert.False(File.Exists(path));
-                File.WriteAllText(path, "[TERMINF]\r\nCONNTYPE=2\r\nIP=127.0.0.1\r\nTIMEOUT=60\r\n");
-            }
-            try
+            using (PosIni ini = new PosIni())
             {
                 using (frmUnionPaySet form = new frmUnionPaySet())
                 {
@@ -138,17 +123,44 @@ namespace Start.Tests
                     Assert.Equal("45", Ui.Field<System.Windows.Forms.TextBox>(form, "textBoxTIMEOUT").Text);
                     form.Close();
                 }
-                Assert.Equal(File.ReadAllText(x64), File.ReadAllText(x86));
+                Assert.Equal(File.ReadAllText(ini.X64), File.ReadAllText(ini.X86));
             }
-            finally
+        }
+    }
+
+    /// <summary>
+    /// The UnionPay POS form keeps its file beside the program (Application.StartupPath, the
+    /// test host's folder here): laid there with CONNTYPE=2 for a test and taken away after.
+    /// </summary>
+    internal sealed class PosIni : IDisposable
+    {
+        public readonly string X64 = Application.StartupPath + @"\UnionPay\x64\Pos.Ini";
+        public readonly string X86 = Application.StartupPath + @"\UnionPay\x86\Pos.Ini";
+        private readonly List<string> made = new List<string>();
+
+        public PosIni()
+        {
+            foreach (string path in new[] { X64, X86 })
             {
-                File.Delete(x64);
-                File.Delete(x86);
-                made.Reverse();
-                foreach (string d in made)
+                string dir = Path.GetDirectoryName(path);
+                for (string d = dir; !Directory.Exists(d); d = Path.GetDirectoryName(d))
                 {
-                    Directory.Delete(d);
+                    made.Insert(0, d);
                 }
+                Directory.CreateDirectory(dir);
+                Assert.False(File.Exists(path));
+                File.WriteAllText(path, "[TERMINF]\r\nCONNTYPE=2\r\nIP=127.0.0.1\r\nTIMEOUT=60\r\n");
+            }
+        }
+
+        public void Dispose()
+        {
+            File.Delete(X64);
+            File.Delete(X86);
+            made.Reverse();
+            foreach (string d in made)
+            {
+                Directory.Delete(d);
             }
         }
     }
