@@ -41,9 +41,9 @@ public class Tb_DepotGoods_Engine
          msgCode = "";
          MessageObject messageObject = new MessageObject();
          MessageObject ret = new MessageObject();
-         EnumRequestResult enumResult = EnumRequestResult.Faild;
+         EnumRequestResult enumResult = EnumRequestResult.None;
          messageObject.BizObject = parameter;
-         messageObject.ActionId = EnumActionId.QueryTb_DepotGoods;
+         messageObject.ActionId = EnumActionId.Tb_DepotGoods;
          messageObject.FunctionId = EnumFunctionId.GetDataSet;
          // For GetDataSet the string storSeq goes through FunctionIdCode rather than FunctionId.
          // This lets the gateway pick the stored procedure by code instead of by a fixed enum
@@ -96,9 +96,9 @@ public class Tb_DepotGoods_Engine
          msgCode = "";
          MessageObject messageObject = new MessageObject();
          MessageObject ret = new MessageObject();
-         EnumRequestResult enumResult = EnumRequestResult.Faild;
+         EnumRequestResult enumResult = EnumRequestResult.None;
          messageObject.BizObject = parameter;
-         messageObject.ActionId = EnumActionId.QueryTb_DepotGoods;
+         messageObject.ActionId = EnumActionId.Tb_DepotGoods;
          // storSeq picks which numbered SelectAll variant the gateway runs: 0 maps to SelectAll
          // and 1 to 9 map to SelectAll1 to SelectAll9. Any other value hits the default branch, so
          // FunctionId keeps whatever the new MessageObject set and the request still goes out.
@@ -108,31 +108,31 @@ public class Tb_DepotGoods_Engine
                  messageObject.FunctionId = EnumFunctionId.SelectAll;
                  break;
              case 1:
-                 messageObject.FunctionId = EnumFunctionId.SelectAll1;
+                 messageObject.FunctionId = EnumFunctionId.SelectAll_1;
                  break;
              case 2:
-                 messageObject.FunctionId = EnumFunctionId.SelectAll2;
+                 messageObject.FunctionId = EnumFunctionId.SelectAll_2;
                  break;
              case 3:
-                 messageObject.FunctionId = EnumFunctionId.SelectAll3;
+                 messageObject.FunctionId = EnumFunctionId.SelectAll_3;
                  break;
              case 4:
-                 messageObject.FunctionId = EnumFunctionId.SelectAll4;
+                 messageObject.FunctionId = EnumFunctionId.SelectAll_4;
                  break;
              case 5:
-                 messageObject.FunctionId = EnumFunctionId.SelectAll5;
+                 messageObject.FunctionId = EnumFunctionId.SelectAll_5;
                  break;
              case 6:
-                 messageObject.FunctionId = EnumFunctionId.SelectAll6;
+                 messageObject.FunctionId = EnumFunctionId.SelectAll_6;
                  break;
              case 7:
-                 messageObject.FunctionId = EnumFunctionId.SelectAll7;
+                 messageObject.FunctionId = EnumFunctionId.SelectAll_7;
                  break;
              case 8:
-                 messageObject.FunctionId = EnumFunctionId.SelectAll8;
+                 messageObject.FunctionId = EnumFunctionId.SelectAll_8;
                  break;
              case 9:
-                 messageObject.FunctionId = EnumFunctionId.SelectAll9;
+                 messageObject.FunctionId = EnumFunctionId.SelectAll_9;
                  break;
              default:
                  break;
@@ -177,9 +177,9 @@ public class Tb_DepotGoods_Engine
          msgCode = "";
          MessageObject messageObject = new MessageObject();
          MessageObject ret = new MessageObject();
-         EnumRequestResult enumResult = EnumRequestResult.Faild;
+         EnumRequestResult enumResult = EnumRequestResult.None;
          messageObject.BizObject = parameter;
-         messageObject.ActionId = EnumActionId.QueryTb_DepotGoods;
+         messageObject.ActionId = EnumActionId.Tb_DepotGoods;
          messageObject.PageIndex = pageIndex;
          messageObject.PageSize = pageSize;
          // storSeq is mapped the same way as in SelectAll: 0 gives SelectList and 1 to 9 give
@@ -191,31 +191,31 @@ public class Tb_DepotGoods_Engine
                  messageObject.FunctionId = EnumFunctionId.SelectList;
                  break;
              case 1:
-                 messageObject.FunctionId = EnumFunctionId.SelectList1;
+                 messageObject.FunctionId = EnumFunctionId.SelectList_1;
                  break;
              case 2:
-                 messageObject.FunctionId = EnumFunctionId.SelectList2;
+                 messageObject.FunctionId = EnumFunctionId.SelectList_2;
                  break;
              case 3:
-                 messageObject.FunctionId = EnumFunctionId.SelectList3;
+                 messageObject.FunctionId = EnumFunctionId.SelectList_3;
                  break;
              case 4:
-                 messageObject.FunctionId = EnumFunctionId.SelectList4;
+                 messageObject.FunctionId = EnumFunctionId.SelectList_4;
                  break;
              case 5:
-                 messageObject.FunctionId = EnumFunctionId.SelectList5;
+                 messageObject.FunctionId = EnumFunctionId.SelectList_5;
                  break;
              case 6:
-                 messageObject.FunctionId = EnumFunctionId.SelectList6;
+                 messageObject.FunctionId = EnumFunctionId.SelectList_6;
                  break;
              case 7:
-                 messageObject.FunctionId = EnumFunctionId.SelectList7;
+                 messageObject.FunctionId = EnumFunctionId.SelectList_7;
                  break;
              case 8:
-                 messageObject.FunctionId = EnumFunctionId.SelectList8;
+                 messageObject.FunctionId = EnumFunctionId.SelectList_8;
                  break;
              case 9:
-                 messageObject.FunctionId = EnumFunctionId.SelectList9;
+                 messageObject.FunctionId = EnumFunctionId.SelectList_9;
                  break;
              default:
                  break;
@@ -259,11 +259,11 @@ public class Tb_DepotGoods_Engine
          msgCode = "";
          MessageObject messageObject = new MessageObject();
          MessageObject ret = new MessageObject();
-         EnumRequestResult enumResult = EnumRequestResult.Faild;
+         EnumRequestResult enumResult = EnumRequestResult.None;
          // The id is sent as a boxed int, while Delete sends its id as a string. Each function
          // expects its own payload type.
          messageObject.BizObject = f_Id;
-         messageObject.ActionId = EnumActionId.QueryTb_DepotGoods;
+         messageObject.ActionId = EnumActionId.Tb_DepotGoods;
          messageObject.FunctionId = EnumFunctionId.GetSingleObject;
          ret = Ticket.GateWayClient.GateWayClient.Services(messageObject);
          //调用Engine失败，返回明确提示！
@@ -300,11 +300,11 @@ public class Tb_DepotGoods_Engine
          msgCode = "";
          MessageObject messageObject = new MessageObject();
          MessageObject ret = new MessageObject();
-         EnumRequestResult enumResult = EnumRequestResult.Faild;
+         EnumRequestResult enumResult = EnumRequestResult.None;
          messageObject.BizObject = obj;
          // The save, delete and update calls all reuse the QueryTb_DepotGoods action, and only
          // FunctionId tells them apart.
-         messageObject.ActionId = EnumActionId.QueryTb_DepotGoods;
+         messageObject.ActionId = EnumActionId.Tb_DepotGoods;
          messageObject.FunctionId = EnumFunctionId.Save;
          ret = Ticket.GateWayClient.GateWayClient.Services(messageObject);
          //调用Engine失败，返回明确提示！
@@ -342,9 +342,9 @@ public class Tb_DepotGoods_Engine
          msgCode = "";
          MessageObject messageObject = new MessageObject();
          MessageObject ret = new MessageObject();
-         EnumRequestResult enumResult = EnumRequestResult.Faild;
+         EnumRequestResult enumResult = EnumRequestResult.None;
          messageObject.BizObject = obj;
-         messageObject.ActionId = EnumActionId.QueryTb_DepotGoods;
+         messageObject.ActionId = EnumActionId.Tb_DepotGoods;
          messageObject.FunctionId = EnumFunctionId.SaveList;
          messageObject.FunctionIdCode = functionIdCode;
          ret = Ticket.GateWayClient.GateWayClient.Services(messageObject);
@@ -382,11 +382,11 @@ public class Tb_DepotGoods_Engine
          msgCode = "";
          MessageObject messageObject = new MessageObject();
          MessageObject ret = new MessageObject();
-         EnumRequestResult enumResult = EnumRequestResult.Faild;
+         EnumRequestResult enumResult = EnumRequestResult.None;
          // The id travels as a string, so the int overloads below convert with ToString. For
          // example, 42 is sent as "42".
          messageObject.BizObject = strId;
-         messageObject.ActionId = EnumActionId.QueryTb_DepotGoods;
+         messageObject.ActionId = EnumActionId.Tb_DepotGoods;
          messageObject.FunctionId = EnumFunctionId.Delete;
          ret = Ticket.GateWayClient.GateWayClient.Services(messageObject);
          //调用Engine失败，返回明确提示！
@@ -445,9 +445,9 @@ public class Tb_DepotGoods_Engine
          msgCode = "";
          MessageObject messageObject = new MessageObject();
          MessageObject ret = new MessageObject();
-         EnumRequestResult enumResult = EnumRequestResult.Faild;
+         EnumRequestResult enumResult = EnumRequestResult.None;
          messageObject.BizObject = parameter;
-         messageObject.ActionId = EnumActionId.QueryTb_DepotGoods;
+         messageObject.ActionId = EnumActionId.Tb_DepotGoods;
          messageObject.FunctionId = EnumFunctionId.Update;
          // Update is chosen by the string code in FunctionIdCode, like GetDataSet, not by a
          // numbered FunctionId.

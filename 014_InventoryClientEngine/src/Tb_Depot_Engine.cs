@@ -39,13 +39,13 @@ namespace Inventory.Client.Engine
                 //查询指定格式的DataSet
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = parameter;
                 // This action id routes all Tb_Depot operations. The function ids are the same
                 // ones the receipt engine uses, so only this value separates the two tables on the
                 // gateway.
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Category;
-                myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelGetDS;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_Depot;
+                myGatewayMesageObjSend.FunctionId = EnumFunctionId.GetDataSet;
                 myGatewayMesageObjSend.FunctionIdCode = storSeq;
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
                 result = myGatewayMesageObjReceive.EnumResult;
@@ -113,43 +113,43 @@ namespace Inventory.Client.Engine
                 //查询List<Tb_Depot>格式数据
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = parameter;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Category;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_Depot;
                 // storSeq selects among ten queries: 0 for ModelSelectAll and 1–9 for the numbered
                 // variants. Other values match no case and leave FunctionId unset. Adding a
                 // variant needs a new case and a new enum member.
                 switch (storSeq)
                 {
                     case 0:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_1;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_2;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_3;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_4;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_5;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_6;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_7;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_8;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_9;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
@@ -205,9 +205,9 @@ namespace Inventory.Client.Engine
                 //查询List<Tb_Depot>格式数据
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = parameter;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Category;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_Depot;
                 myGatewayMesageObjSend.PageIndex = pageIndex;
                 myGatewayMesageObjSend.PageSize = pageSize;
                 // Uses the same 0–9 selector scheme with the ModelSelectList function ids.
@@ -215,34 +215,34 @@ namespace Inventory.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_1;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_2;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_3;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_4;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_5;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_6;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_7;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_8;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_9;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
@@ -290,11 +290,11 @@ namespace Inventory.Client.Engine
                 //查询表Tb_Depot的单个对象
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 // The id is sent boxed as an int in BizObject.
                 myGatewayMesageObjSend.BizObject = f_Id;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Category;
-                myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelGetSingleObject;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_Depot;
+                myGatewayMesageObjSend.FunctionId = EnumFunctionId.GetSingleObject;
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
                 result=myGatewayMesageObjReceive.EnumResult;
                 if (result == EnumRequestResult.Success)
@@ -346,10 +346,10 @@ namespace Inventory.Client.Engine
                 msgCode = "";
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = obj;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Category;
-                myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSave;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_Depot;
+                myGatewayMesageObjSend.FunctionId = EnumFunctionId.Save;
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
                 result = myGatewayMesageObjReceive.EnumResult;
                 if (result == EnumRequestResult.Success)
@@ -388,10 +388,10 @@ namespace Inventory.Client.Engine
                 msgCode = "";
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = obj;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Category;
-                myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSaveList;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_Depot;
+                myGatewayMesageObjSend.FunctionId = EnumFunctionId.SaveList;
                 myGatewayMesageObjSend.FunctionIdCode = functionIdCode;
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
                 result = myGatewayMesageObjReceive.EnumResult;
@@ -435,10 +435,10 @@ namespace Inventory.Client.Engine
                 msgCode="";
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = strId;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Category;
-                myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelDelete;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_Depot;
+                myGatewayMesageObjSend.FunctionId = EnumFunctionId.Delete;
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
                 result = myGatewayMesageObjReceive.EnumResult;
                 if (result == EnumRequestResult.Success)
@@ -505,10 +505,10 @@ namespace Inventory.Client.Engine
                 msgCode = "";
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = parameter;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Category;
-                myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelUpdate;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_Depot;
+                myGatewayMesageObjSend.FunctionId = EnumFunctionId.Update;
                 myGatewayMesageObjSend.FunctionIdCode = storSeq;
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
                 result = myGatewayMesageObjReceive.EnumResult;

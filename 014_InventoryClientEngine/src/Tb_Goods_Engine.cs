@@ -40,9 +40,9 @@ public class Tb_Goods_Engine
          msgCode = "";
          MessageObject messageObject = new MessageObject();
          MessageObject ret = new MessageObject();
-         EnumRequestResult enumResult = EnumRequestResult.Faild;
+         EnumRequestResult enumResult = EnumRequestResult.None;
          messageObject.BizObject = parameter;
-         messageObject.ActionId = EnumActionId.QueryTb_Goods;
+         messageObject.ActionId = EnumActionId.Tb_Goods;
          messageObject.FunctionId = EnumFunctionId.GetDataSet;
          // The string storSeq travels in FunctionIdCode, which selects the stored procedure by
          // code. FunctionId stays fixed at GetDataSet.
@@ -94,9 +94,9 @@ public class Tb_Goods_Engine
          msgCode = "";
          MessageObject messageObject = new MessageObject();
          MessageObject ret = new MessageObject();
-         EnumRequestResult enumResult = EnumRequestResult.Faild;
+         EnumRequestResult enumResult = EnumRequestResult.None;
          messageObject.BizObject = parameter;
-         messageObject.ActionId = EnumActionId.QueryTb_Goods;
+         messageObject.ActionId = EnumActionId.Tb_Goods;
          // storSeq 0 sends SelectAll and 1 to 9 send SelectAll1 to SelectAll9. Any other number
          // skips every case and leaves FunctionId as the new MessageObject set it.
          switch (storSeq)
@@ -105,31 +105,31 @@ public class Tb_Goods_Engine
                  messageObject.FunctionId = EnumFunctionId.SelectAll;
                  break;
              case 1:
-                 messageObject.FunctionId = EnumFunctionId.SelectAll1;
+                 messageObject.FunctionId = EnumFunctionId.SelectAll_1;
                  break;
              case 2:
-                 messageObject.FunctionId = EnumFunctionId.SelectAll2;
+                 messageObject.FunctionId = EnumFunctionId.SelectAll_2;
                  break;
              case 3:
-                 messageObject.FunctionId = EnumFunctionId.SelectAll3;
+                 messageObject.FunctionId = EnumFunctionId.SelectAll_3;
                  break;
              case 4:
-                 messageObject.FunctionId = EnumFunctionId.SelectAll4;
+                 messageObject.FunctionId = EnumFunctionId.SelectAll_4;
                  break;
              case 5:
-                 messageObject.FunctionId = EnumFunctionId.SelectAll5;
+                 messageObject.FunctionId = EnumFunctionId.SelectAll_5;
                  break;
              case 6:
-                 messageObject.FunctionId = EnumFunctionId.SelectAll6;
+                 messageObject.FunctionId = EnumFunctionId.SelectAll_6;
                  break;
              case 7:
-                 messageObject.FunctionId = EnumFunctionId.SelectAll7;
+                 messageObject.FunctionId = EnumFunctionId.SelectAll_7;
                  break;
              case 8:
-                 messageObject.FunctionId = EnumFunctionId.SelectAll8;
+                 messageObject.FunctionId = EnumFunctionId.SelectAll_8;
                  break;
              case 9:
-                 messageObject.FunctionId = EnumFunctionId.SelectAll9;
+                 messageObject.FunctionId = EnumFunctionId.SelectAll_9;
                  break;
              default:
                  break;
@@ -174,9 +174,9 @@ public class Tb_Goods_Engine
          msgCode = "";
          MessageObject messageObject = new MessageObject();
          MessageObject ret = new MessageObject();
-         EnumRequestResult enumResult = EnumRequestResult.Faild;
+         EnumRequestResult enumResult = EnumRequestResult.None;
          messageObject.BizObject = parameter;
-         messageObject.ActionId = EnumActionId.QueryTb_Goods;
+         messageObject.ActionId = EnumActionId.Tb_Goods;
          messageObject.PageIndex = pageIndex;
          messageObject.PageSize = pageSize;
          // Same mapping for paging: 0 gives SelectList and 1 to 9 give SelectList1 to SelectList9.
@@ -187,31 +187,31 @@ public class Tb_Goods_Engine
                  messageObject.FunctionId = EnumFunctionId.SelectList;
                  break;
              case 1:
-                 messageObject.FunctionId = EnumFunctionId.SelectList1;
+                 messageObject.FunctionId = EnumFunctionId.SelectList_1;
                  break;
              case 2:
-                 messageObject.FunctionId = EnumFunctionId.SelectList2;
+                 messageObject.FunctionId = EnumFunctionId.SelectList_2;
                  break;
              case 3:
-                 messageObject.FunctionId = EnumFunctionId.SelectList3;
+                 messageObject.FunctionId = EnumFunctionId.SelectList_3;
                  break;
              case 4:
-                 messageObject.FunctionId = EnumFunctionId.SelectList4;
+                 messageObject.FunctionId = EnumFunctionId.SelectList_4;
                  break;
              case 5:
-                 messageObject.FunctionId = EnumFunctionId.SelectList5;
+                 messageObject.FunctionId = EnumFunctionId.SelectList_5;
                  break;
              case 6:
-                 messageObject.FunctionId = EnumFunctionId.SelectList6;
+                 messageObject.FunctionId = EnumFunctionId.SelectList_6;
                  break;
              case 7:
-                 messageObject.FunctionId = EnumFunctionId.SelectList7;
+                 messageObject.FunctionId = EnumFunctionId.SelectList_7;
                  break;
              case 8:
-                 messageObject.FunctionId = EnumFunctionId.SelectList8;
+                 messageObject.FunctionId = EnumFunctionId.SelectList_8;
                  break;
              case 9:
-                 messageObject.FunctionId = EnumFunctionId.SelectList9;
+                 messageObject.FunctionId = EnumFunctionId.SelectList_9;
                  break;
              default:
                  break;
@@ -254,11 +254,11 @@ public class Tb_Goods_Engine
          msgCode = "";
          MessageObject messageObject = new MessageObject();
          MessageObject ret = new MessageObject();
-         EnumRequestResult enumResult = EnumRequestResult.Faild;
+         EnumRequestResult enumResult = EnumRequestResult.None;
          // The id goes out as a boxed int, while Delete sends a string id. Each function has its
          // own payload type.
          messageObject.BizObject = f_Id;
-         messageObject.ActionId = EnumActionId.QueryTb_Goods;
+         messageObject.ActionId = EnumActionId.Tb_Goods;
          messageObject.FunctionId = EnumFunctionId.GetSingleObject;
          ret = Ticket.GateWayClient.GateWayClient.Services(messageObject);
          //调用Engine失败，返回明确提示！
@@ -295,11 +295,11 @@ public class Tb_Goods_Engine
          msgCode = "";
          MessageObject messageObject = new MessageObject();
          MessageObject ret = new MessageObject();
-         EnumRequestResult enumResult = EnumRequestResult.Faild;
+         EnumRequestResult enumResult = EnumRequestResult.None;
          messageObject.BizObject = obj;
          // Writes reuse the QueryTb_Goods action as well, and FunctionId alone separates save,
          // delete and update.
-         messageObject.ActionId = EnumActionId.QueryTb_Goods;
+         messageObject.ActionId = EnumActionId.Tb_Goods;
          messageObject.FunctionId = EnumFunctionId.Save;
          ret = Ticket.GateWayClient.GateWayClient.Services(messageObject);
          //调用Engine失败，返回明确提示！
@@ -337,9 +337,9 @@ public class Tb_Goods_Engine
          msgCode = "";
          MessageObject messageObject = new MessageObject();
          MessageObject ret = new MessageObject();
-         EnumRequestResult enumResult = EnumRequestResult.Faild;
+         EnumRequestResult enumResult = EnumRequestResult.None;
          messageObject.BizObject = obj;
-         messageObject.ActionId = EnumActionId.QueryTb_Goods;
+         messageObject.ActionId = EnumActionId.Tb_Goods;
          messageObject.FunctionId = EnumFunctionId.SaveList;
          messageObject.FunctionIdCode = functionIdCode;
          ret = Ticket.GateWayClient.GateWayClient.Services(messageObject);
@@ -377,11 +377,11 @@ public class Tb_Goods_Engine
          msgCode = "";
          MessageObject messageObject = new MessageObject();
          MessageObject ret = new MessageObject();
-         EnumRequestResult enumResult = EnumRequestResult.Faild;
+         EnumRequestResult enumResult = EnumRequestResult.None;
          // The id is sent as a string, and the int overloads convert it with ToString. For
          // example, 7 becomes "7".
          messageObject.BizObject = strId;
-         messageObject.ActionId = EnumActionId.QueryTb_Goods;
+         messageObject.ActionId = EnumActionId.Tb_Goods;
          messageObject.FunctionId = EnumFunctionId.Delete;
          ret = Ticket.GateWayClient.GateWayClient.Services(messageObject);
          //调用Engine失败，返回明确提示！
@@ -439,9 +439,9 @@ public class Tb_Goods_Engine
          msgCode = "";
          MessageObject messageObject = new MessageObject();
          MessageObject ret = new MessageObject();
-         EnumRequestResult enumResult = EnumRequestResult.Faild;
+         EnumRequestResult enumResult = EnumRequestResult.None;
          messageObject.BizObject = parameter;
-         messageObject.ActionId = EnumActionId.QueryTb_Goods;
+         messageObject.ActionId = EnumActionId.Tb_Goods;
          messageObject.FunctionId = EnumFunctionId.Update;
          // Like GetDataSet, the update to run is chosen by the string code in FunctionIdCode.
          messageObject.FunctionIdCode = storSeq; //调用明细信息

@@ -144,34 +144,34 @@ namespace Inventory.Client.Engine
                 switch(storSeq)
 	           {
                 case 0:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll0;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll;
                            break;
                 case 1:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll1;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll_1;
                            break;
                 case 2:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll2;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll_2;
                            break;
                 case 3:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll3;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll_3;
                            break;
                 case 4:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll4;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll_4;
                            break;
                 case 5:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll5;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll_5;
                            break;
                 case 6:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll6;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll_6;
                            break;
                 case 7:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll7;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll_7;
                            break;
                 case 8:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll8;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll_8;
                            break;
                 case 9:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll9;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll_9;
                            break;
 	           }
                 
@@ -250,34 +250,34 @@ namespace Inventory.Client.Engine
                 switch(storSeq)
 	           {
                 case 0:
-                           messageObject.FunctionId = EnumFunctionId.GetList0;
+                           messageObject.FunctionId = EnumFunctionId.SelectList;
                            break;
                 case 1:
-                           messageObject.FunctionId = EnumFunctionId.GetList1;
+                           messageObject.FunctionId = EnumFunctionId.SelectList_1;
                            break;
                 case 2:
-                           messageObject.FunctionId = EnumFunctionId.GetList2;
+                           messageObject.FunctionId = EnumFunctionId.SelectList_2;
                            break;
                 case 3:
-                           messageObject.FunctionId = EnumFunctionId.GetList3;
+                           messageObject.FunctionId = EnumFunctionId.SelectList_3;
                            break;
                 case 4:
-                           messageObject.FunctionId = EnumFunctionId.GetList4;
+                           messageObject.FunctionId = EnumFunctionId.SelectList_4;
                            break;
                 case 5:
-                           messageObject.FunctionId = EnumFunctionId.GetList5;
+                           messageObject.FunctionId = EnumFunctionId.SelectList_5;
                            break;
                 case 6:
-                           messageObject.FunctionId = EnumFunctionId.GetList6;
+                           messageObject.FunctionId = EnumFunctionId.SelectList_6;
                            break;
                 case 7:
-                           messageObject.FunctionId = EnumFunctionId.GetList7;
+                           messageObject.FunctionId = EnumFunctionId.SelectList_7;
                            break;
                 case 8:
-                           messageObject.FunctionId = EnumFunctionId.GetList8;
+                           messageObject.FunctionId = EnumFunctionId.SelectList_8;
                            break;
                 case 9:
-                           messageObject.FunctionId = EnumFunctionId.GetList9;
+                           messageObject.FunctionId = EnumFunctionId.SelectList_9;
                            break;
 	           }
                 rtnMessageObject = GateWayClient.Services(messageObject);
@@ -339,7 +339,7 @@ namespace Inventory.Client.Engine
                 // GetSingle.
                 messageObject.BizObject = f_Id;
                 messageObject.ActionId = EnumActionId.Tb_StorageOrder;
-                messageObject.FunctionId = EnumFunctionId.GetSingle;
+                messageObject.FunctionId = EnumFunctionId.GetSingleObject;
                 rtnMessageObject = GateWayClient.Services(messageObject);
                 enumRequestResult = rtnMessageObject.EnumResult;
                 if (enumRequestResult == EnumRequestResult.Success)
@@ -500,7 +500,7 @@ namespace Inventory.Client.Engine
                 // forwarded too.
                 messageObject.BizObject = strId;
                 messageObject.ActionId = EnumActionId.Tb_StorageOrder;
-                messageObject.FunctionId = EnumFunctionId.Remove;
+                messageObject.FunctionId = EnumFunctionId.Delete;
                 rtnMessageObject = GateWayClient.Services(messageObject);
                 enumRequestResult = rtnMessageObject.EnumResult;
                 if (enumRequestResult == EnumRequestResult.Success)

@@ -54,11 +54,11 @@ namespace Inventory.Client.Engine
 
                 MessageObject messageObject = new MessageObject();
                 MessageObject resMessageObject = new MessageObject();
-                EnumRequestResult enumRequestResult = EnumRequestResult.Error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.DML;
-                messageObject.FunctionId = EnumFunctionId.T_Supplier_GetDataSet_StorSeq;
+                messageObject.ActionId = EnumActionId.Tb_Supplier;
+                messageObject.FunctionId = EnumFunctionId.GetDataSet;
                 // The procedure is named by storSeq through FunctionIdCode, and FunctionId stays
                 // fixed. This differs from SelectAll and SelectList, which choose among numbered
                 // function ids instead.
@@ -137,10 +137,10 @@ namespace Inventory.Client.Engine
 
                 MessageObject messageObject = new MessageObject();
                 MessageObject resMessageObject = new MessageObject();
-                EnumRequestResult enumRequestResult = EnumRequestResult.Error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.DML;
+                messageObject.ActionId = EnumActionId.Tb_Supplier;
 
                 // Only storSeq values 0 to 9 pick a function id. Any other value matches no case,
                 // so FunctionId keeps whatever a new MessageObject starts with, and the request is
@@ -148,34 +148,34 @@ namespace Inventory.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectAll_Stor0;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectAll_Stor1;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectAll_Stor2;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectAll_Stor3;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectAll_Stor4;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectAll_Stor5;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectAll_Stor6;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectAll_Stor7;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectAll_Stor8;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectAll_Stor9;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -247,10 +247,10 @@ namespace Inventory.Client.Engine
 
                 MessageObject messageObject = new MessageObject();
                 MessageObject resMessageObject = new MessageObject();
-                EnumRequestResult enumRequestResult = EnumRequestResult.Error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.DML;
+                messageObject.ActionId = EnumActionId.Tb_Supplier;
                 messageObject.PageIndex = pageIndex;
                 messageObject.PageSize = pageSize;
 
@@ -260,34 +260,34 @@ namespace Inventory.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectList_Stor0;
+                        messageObject.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectList_Stor1;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectList_Stor2;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectList_Stor3;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectList_Stor4;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectList_Stor5;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectList_Stor6;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectList_Stor7;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectList_Stor8;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        messageObject.FunctionId = EnumFunctionId.T_Supplier_SelectList_Stor9;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -349,12 +349,12 @@ namespace Inventory.Client.Engine
 
                 MessageObject messageObject = new MessageObject();
                 MessageObject resMessageObject = new MessageObject();
-                EnumRequestResult enumRequestResult = EnumRequestResult.Error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 // The id is sent as a boxed int. Delete sends its id as a string instead.
                 messageObject.BizObject = f_Id;
-                messageObject.ActionId = EnumActionId.DML;
-                messageObject.FunctionId = EnumFunctionId.T_Supplier_GetSingleObject;
+                messageObject.ActionId = EnumActionId.Tb_Supplier;
+                messageObject.FunctionId = EnumFunctionId.GetSingleObject;
 
                 resMessageObject = Ticket.GateWayClient.GateWayClient.Services(messageObject);
 
@@ -411,11 +411,11 @@ namespace Inventory.Client.Engine
 
                 MessageObject messageObject = new MessageObject();
                 MessageObject resMessageObject = new MessageObject();
-                EnumRequestResult enumRequestResult = EnumRequestResult.Error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 messageObject.BizObject = obj;
-                messageObject.ActionId = EnumActionId.DML;
-                messageObject.FunctionId = EnumFunctionId.T_Supplier_Save;
+                messageObject.ActionId = EnumActionId.Tb_Supplier;
+                messageObject.FunctionId = EnumFunctionId.Save;
 
                 resMessageObject = Ticket.GateWayClient.GateWayClient.Services(messageObject);
 
@@ -459,11 +459,11 @@ namespace Inventory.Client.Engine
 
                 MessageObject messageObject = new MessageObject();
                 MessageObject resMessageObject = new MessageObject();
-                EnumRequestResult enumRequestResult = EnumRequestResult.Error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 messageObject.BizObject = obj;
-                messageObject.ActionId = EnumActionId.DML;
-                messageObject.FunctionId = EnumFunctionId.T_Supplier_SaveList;
+                messageObject.ActionId = EnumActionId.Tb_Supplier;
+                messageObject.FunctionId = EnumFunctionId.SaveList;
                 // functionIdCode goes to the gateway with the batch. The summary above describes
                 // it as the code for the transaction.
                 messageObject.FunctionIdCode = functionIdCode;
@@ -521,13 +521,13 @@ namespace Inventory.Client.Engine
 
                 MessageObject messageObject = new MessageObject();
                 MessageObject resMessageObject = new MessageObject();
-                EnumRequestResult enumRequestResult = EnumRequestResult.Error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 // The id is sent as a string, so a non-numeric or empty value reaches the gateway
                 // unchanged.
                 messageObject.BizObject = strId;
-                messageObject.ActionId = EnumActionId.DML;
-                messageObject.FunctionId = EnumFunctionId.T_Supplier_Delete;
+                messageObject.ActionId = EnumActionId.Tb_Supplier;
+                messageObject.FunctionId = EnumFunctionId.Delete;
 
                 resMessageObject = Ticket.GateWayClient.GateWayClient.Services(messageObject);
 
@@ -606,11 +606,11 @@ namespace Inventory.Client.Engine
 
                 MessageObject messageObject = new MessageObject();
                 MessageObject resMessageObject = new MessageObject();
-                EnumRequestResult enumRequestResult = EnumRequestResult.Error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.DML;
-                messageObject.FunctionId = EnumFunctionId.T_Supplier_Update;
+                messageObject.ActionId = EnumActionId.Tb_Supplier;
+                messageObject.FunctionId = EnumFunctionId.Update;
                 // The string storSeq goes through FunctionIdCode. Unlike SelectAll and SelectList,
                 // it is not mapped to a numbered function id.
                 messageObject.FunctionIdCode = storSeq;

@@ -42,12 +42,12 @@ namespace Inventory.Client.Engine
                 //查询指定格式的DataSet
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = parameter;
                 // Every receipt request uses the Inventory_Service action. Changing it here alone
                 // would send only this operation to a different handler.
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Service;
-                myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelGetDS;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_TicketPaperReceipt;
+                myGatewayMesageObjSend.FunctionId = EnumFunctionId.GetDataSet;
                 // Unlike SelectAll, this overload does no mapping. Any string is sent as it is.
                 myGatewayMesageObjSend.FunctionIdCode = storSeq;
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
@@ -121,9 +121,9 @@ namespace Inventory.Client.Engine
                 //查询List<Tb_TicketPaperReceipt>格式数据
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = parameter;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Service;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_TicketPaperReceipt;
                 // storSeq picks one of ten server-side queries: 0 is the plain ModelSelectAll and
                 // 1–9 are the numbered variants. Any value outside 0–9 matches no case, so
                 // FunctionId is never set here and keeps whatever MessageObject was constructed
@@ -132,34 +132,34 @@ namespace Inventory.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_1;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_2;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_3;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_4;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_5;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_6;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_7;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_8;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_9;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
@@ -217,9 +217,9 @@ namespace Inventory.Client.Engine
                 //查询List<Tb_TicketPaperReceipt>格式数据
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = parameter;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Service;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_TicketPaperReceipt;
                 // The paging values are set before FunctionId. Only the SelectList family reads
                 // them, and the other operations leave them unset.
                 myGatewayMesageObjSend.PageIndex = pageIndex;
@@ -229,34 +229,34 @@ namespace Inventory.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_1;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_2;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_3;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_4;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_5;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_6;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_7;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_8;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_9;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
@@ -307,10 +307,10 @@ namespace Inventory.Client.Engine
                 //查询表Tb_TicketPaperReceipt的单个对象
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = f_Id;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Service;
-                myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelGetSingleObject;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_TicketPaperReceipt;
+                myGatewayMesageObjSend.FunctionId = EnumFunctionId.GetSingleObject;
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
                 result=myGatewayMesageObjReceive.EnumResult;
                 if (result == EnumRequestResult.Success)
@@ -364,10 +364,10 @@ namespace Inventory.Client.Engine
                 msgCode = "";
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = obj;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Service;
-                myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSave;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_TicketPaperReceipt;
+                myGatewayMesageObjSend.FunctionId = EnumFunctionId.Save;
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
                 result = myGatewayMesageObjReceive.EnumResult;
                 if (result == EnumRequestResult.Success)
@@ -408,10 +408,10 @@ namespace Inventory.Client.Engine
                 msgCode = "";
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = obj;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Service;
-                myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSaveList;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_TicketPaperReceipt;
+                myGatewayMesageObjSend.FunctionId = EnumFunctionId.SaveList;
                 myGatewayMesageObjSend.FunctionIdCode = functionIdCode;
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
                 result = myGatewayMesageObjReceive.EnumResult;
@@ -459,10 +459,10 @@ namespace Inventory.Client.Engine
                 msgCode="";
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = strId;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Service;
-                myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelDelete;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_TicketPaperReceipt;
+                myGatewayMesageObjSend.FunctionId = EnumFunctionId.Delete;
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
                 result = myGatewayMesageObjReceive.EnumResult;
                 if (result == EnumRequestResult.Success)
@@ -534,10 +534,10 @@ namespace Inventory.Client.Engine
                 msgCode = "";
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = parameter;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Service;
-                myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelUpdate;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_TicketPaperReceipt;
+                myGatewayMesageObjSend.FunctionId = EnumFunctionId.Update;
                 myGatewayMesageObjSend.FunctionIdCode = storSeq;
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
                 result = myGatewayMesageObjReceive.EnumResult;

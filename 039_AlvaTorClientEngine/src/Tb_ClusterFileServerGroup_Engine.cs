@@ -44,18 +44,18 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendMsgObj = new MessageObject();
                 MessageObject receiveMsgObj = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Failed;
+                EnumRequestResult eResult = EnumRequestResult.None;
                 //message object start
                 sendMsgObj.BizObject = parameter;
-                sendMsgObj.ActionId = EnumActionId.ACTION_Tb_ClusterFileServerGroup;
-                sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_DataSet;
+                sendMsgObj.ActionId = EnumActionId.Tb_ClusterFileServerGroup;
+                sendMsgObj.FunctionId = EnumFunctionId.GetDataSet;
                 // storSeq is sent as a string in FunctionIdCode, without the switch used by the
                 // list methods.
                 sendMsgObj.FunctionIdCode = storSeq;
                 receiveMsgObj = GateWayClient.Services(sendMsgObj);
                 //message object end
                 eResult = receiveMsgObj.EnumResult;
-                if (eResult == EnumRequestResult.Succeed)
+                if (eResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The cast assumes the gateway returned a DataSet. A different type throws
@@ -115,50 +115,50 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendMsgObj = new MessageObject();
                 MessageObject receiveMsgObj = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Failed;
+                EnumRequestResult eResult = EnumRequestResult.None;
                 //message object start
                 sendMsgObj.BizObject = parameter;
-                sendMsgObj.ActionId = EnumActionId.ACTION_Tb_ClusterFileServerGroup;
+                sendMsgObj.ActionId = EnumActionId.Tb_ClusterFileServerGroup;
                 // storSeq chooses PROC_Select_All_0 through PROC_Select_All_9. A value outside 0
                 // to 9 matches no case, so FunctionId keeps the initial value of a new
                 // MessageObject, and the call is still sent.
                 switch (storSeq)
                 {
                     case 0:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_0;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_1;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_2;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_3;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_4;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_5;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_6;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_7;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_8;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_9;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 receiveMsgObj = GateWayClient.Services(sendMsgObj);
                 //message object end
                 eResult = receiveMsgObj.EnumResult;
-                if (eResult == EnumRequestResult.Succeed)
+                if (eResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The cast requires a List of Tb_ClusterFileServerGroup. A different payload
@@ -204,10 +204,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendMsgObj = new MessageObject();
                 MessageObject receiveMsgObj = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Failed;
+                EnumRequestResult eResult = EnumRequestResult.None;
                 //message object start
                 sendMsgObj.BizObject = parameter;
-                sendMsgObj.ActionId = EnumActionId.ACTION_Tb_ClusterFileServerGroup;
+                sendMsgObj.ActionId = EnumActionId.Tb_ClusterFileServerGroup;
                 sendMsgObj.PageIndex = pageIndex;
                 sendMsgObj.PageSize = pageSize;
                 // storSeq chooses UP_Select_List_0 through UP_Select_List_9. Values outside 0 to 9
@@ -216,40 +216,40 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_0;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_1;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_2;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_3;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_4;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_5;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_6;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_7;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_8;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_9;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 receiveMsgObj = GateWayClient.Services(sendMsgObj);
                 //message object end
                 eResult = receiveMsgObj.EnumResult;
-                if (eResult == EnumRequestResult.Succeed)
+                if (eResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     list = (List<Tb_ClusterFileServerGroup>)receiveMsgObj.BizObject;
@@ -294,15 +294,15 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendMsgObj = new MessageObject();
                 MessageObject receiveMsgObj = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Failed;
+                EnumRequestResult eResult = EnumRequestResult.None;
                 //message object start
                 sendMsgObj.BizObject = f_Id;
-                sendMsgObj.ActionId = EnumActionId.ACTION_Tb_ClusterFileServerGroup;
-                sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_Single_Object;
+                sendMsgObj.ActionId = EnumActionId.Tb_ClusterFileServerGroup;
+                sendMsgObj.FunctionId = EnumFunctionId.GetSingleObject;
                 receiveMsgObj = GateWayClient.Services(sendMsgObj);
                 //message object end
                 eResult = receiveMsgObj.EnumResult;
-                if (eResult == EnumRequestResult.Succeed)
+                if (eResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A succeeded call with a null BizObject produces a null obj while isSuccess
@@ -347,15 +347,15 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendMsgObj = new MessageObject();
                 MessageObject receiveMsgObj = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Failed;
+                EnumRequestResult eResult = EnumRequestResult.None;
                 //message object start
                 sendMsgObj.BizObject = obj;
-                sendMsgObj.ActionId = EnumActionId.ACTION_Tb_ClusterFileServerGroup;
-                sendMsgObj.FunctionId = EnumFunctionId.PROC_Save;
+                sendMsgObj.ActionId = EnumActionId.Tb_ClusterFileServerGroup;
+                sendMsgObj.FunctionId = EnumFunctionId.Save;
                 receiveMsgObj = GateWayClient.Services(sendMsgObj);
                 //message object end
                 eResult = receiveMsgObj.EnumResult;
-                if (eResult == EnumRequestResult.Succeed)
+                if (eResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Unboxing requires BizObject to be a boxed int. null or any other type throws
@@ -388,16 +388,16 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendMsgObj = new MessageObject();
                 MessageObject receiveMsgObj = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Failed;
+                EnumRequestResult eResult = EnumRequestResult.None;
                 //message object start
                 sendMsgObj.BizObject = obj;
-                sendMsgObj.ActionId = EnumActionId.ACTION_Tb_ClusterFileServerGroup;
-                sendMsgObj.FunctionId = EnumFunctionId.UP_Save;
+                sendMsgObj.ActionId = EnumActionId.Tb_ClusterFileServerGroup;
+                sendMsgObj.FunctionId = EnumFunctionId.SaveList;
                 sendMsgObj.FunctionIdCode = functionIdCode;
                 receiveMsgObj = GateWayClient.Services(sendMsgObj);
                 //message object end
                 eResult = receiveMsgObj.EnumResult;
-                if (eResult == EnumRequestResult.Succeed)
+                if (eResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The returned object is untyped, and its shape depends on what the gateway
@@ -442,15 +442,15 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendMsgObj = new MessageObject();
                 MessageObject receiveMsgObj = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Failed;
+                EnumRequestResult eResult = EnumRequestResult.None;
                 //message object start
                 sendMsgObj.BizObject = strId;
-                sendMsgObj.ActionId = EnumActionId.ACTION_Tb_ClusterFileServerGroup;
-                sendMsgObj.FunctionId = EnumFunctionId.PROC_Delete;
+                sendMsgObj.ActionId = EnumActionId.Tb_ClusterFileServerGroup;
+                sendMsgObj.FunctionId = EnumFunctionId.Delete;
                 receiveMsgObj = GateWayClient.Services(sendMsgObj);
                 //message object end
                 eResult = receiveMsgObj.EnumResult;
-                if (eResult == EnumRequestResult.Succeed)
+                if (eResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // On failure, 0 is returned, just as it is when no row matched. Only isSuccess
@@ -517,18 +517,18 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendMsgObj = new MessageObject();
                 MessageObject receiveMsgObj = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Failed;
+                EnumRequestResult eResult = EnumRequestResult.None;
                 //message object start
                 sendMsgObj.BizObject = parameter;
-                sendMsgObj.ActionId = EnumActionId.ACTION_Tb_ClusterFileServerGroup;
-                sendMsgObj.FunctionId = EnumFunctionId.PROC_Update;
+                sendMsgObj.ActionId = EnumActionId.Tb_ClusterFileServerGroup;
+                sendMsgObj.FunctionId = EnumFunctionId.Update;
                 // storSeq goes through FunctionIdCode as a string here, rather than being mapped
                 // to a numbered FunctionId as in SelectAll.
                 sendMsgObj.FunctionIdCode = storSeq;
                 receiveMsgObj = GateWayClient.Services(sendMsgObj);
                 //message object end
                 eResult = receiveMsgObj.EnumResult;
-                if (eResult == EnumRequestResult.Succeed)
+                if (eResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     rowsAffected = (int)receiveMsgObj.BizObject;

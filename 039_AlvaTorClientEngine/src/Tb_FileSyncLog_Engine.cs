@@ -45,18 +45,18 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendMsgObj = new MessageObject();
                 MessageObject receiveMsgObj = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Failed;
+                EnumRequestResult eResult = EnumRequestResult.None;
                 //message object start
                 sendMsgObj.BizObject = parameter;
-                sendMsgObj.ActionId = EnumActionId.ACTION_Tb_FileSyncLog;
-                sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_DataSet;
+                sendMsgObj.ActionId = EnumActionId.Tb_FileSyncLog;
+                sendMsgObj.FunctionId = EnumFunctionId.GetDataSet;
                 // Here storSeq goes through FunctionIdCode as a string, unlike the integer switch
                 // used by SelectAll and SelectList.
                 sendMsgObj.FunctionIdCode = storSeq;
                 receiveMsgObj = GateWayClient.Services(sendMsgObj);
                 //message object end
                 eResult = receiveMsgObj.EnumResult;
-                if (eResult == EnumRequestResult.Succeed)
+                if (eResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The gateway returns BizObject as object, and this cast assumes a DataSet for
@@ -117,50 +117,50 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendMsgObj = new MessageObject();
                 MessageObject receiveMsgObj = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Failed;
+                EnumRequestResult eResult = EnumRequestResult.None;
                 //message object start
                 sendMsgObj.BizObject = parameter;
-                sendMsgObj.ActionId = EnumActionId.ACTION_Tb_FileSyncLog;
+                sendMsgObj.ActionId = EnumActionId.Tb_FileSyncLog;
                 // storSeq selects one of ten numbered select-all functions, 0 to 9. Any other
                 // value matches no case, so FunctionId keeps whatever value a new MessageObject
                 // starts with, and the request is still sent.
                 switch (storSeq)
                 {
                     case 0:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_0;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_1;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_2;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_3;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_4;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_5;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_6;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_7;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_8;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_All_9;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 receiveMsgObj = GateWayClient.Services(sendMsgObj);
                 //message object end
                 eResult = receiveMsgObj.EnumResult;
-                if (eResult == EnumRequestResult.Succeed)
+                if (eResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The cast assumes the gateway returned a List of Tb_FileSyncLog. Any other
@@ -207,10 +207,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendMsgObj = new MessageObject();
                 MessageObject receiveMsgObj = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Failed;
+                EnumRequestResult eResult = EnumRequestResult.None;
                 //message object start
                 sendMsgObj.BizObject = parameter;
-                sendMsgObj.ActionId = EnumActionId.ACTION_Tb_FileSyncLog;
+                sendMsgObj.ActionId = EnumActionId.Tb_FileSyncLog;
                 sendMsgObj.PageIndex = pageIndex;
                 sendMsgObj.PageSize = pageSize;
                 // storSeq picks one of ten numbered paged-list functions, 0 to 9. A value outside
@@ -219,40 +219,40 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_0;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_1;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_2;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_3;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_4;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_5;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_6;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_7;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_8;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        sendMsgObj.FunctionId = EnumFunctionId.UP_Select_List_9;
+                        sendMsgObj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 receiveMsgObj = GateWayClient.Services(sendMsgObj);
                 //message object end
                 eResult = receiveMsgObj.EnumResult;
-                if (eResult == EnumRequestResult.Succeed)
+                if (eResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // TotalCount is read only on success, so on failure totalCount stays 0 from
@@ -298,15 +298,15 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendMsgObj = new MessageObject();
                 MessageObject receiveMsgObj = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Failed;
+                EnumRequestResult eResult = EnumRequestResult.None;
                 //message object start
                 sendMsgObj.BizObject = f_Id;
-                sendMsgObj.ActionId = EnumActionId.ACTION_Tb_FileSyncLog;
-                sendMsgObj.FunctionId = EnumFunctionId.PROC_Select_Single_Object;
+                sendMsgObj.ActionId = EnumActionId.Tb_FileSyncLog;
+                sendMsgObj.FunctionId = EnumFunctionId.GetSingleObject;
                 receiveMsgObj = GateWayClient.Services(sendMsgObj);
                 //message object end
                 eResult = receiveMsgObj.EnumResult;
-                if (eResult == EnumRequestResult.Succeed)
+                if (eResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // If the gateway succeeds but finds no record, BizObject may be null, and a
@@ -352,15 +352,15 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendMsgObj = new MessageObject();
                 MessageObject receiveMsgObj = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Failed;
+                EnumRequestResult eResult = EnumRequestResult.None;
                 //message object start
                 sendMsgObj.BizObject = obj;
-                sendMsgObj.ActionId = EnumActionId.ACTION_Tb_FileSyncLog;
-                sendMsgObj.FunctionId = EnumFunctionId.PROC_Save;
+                sendMsgObj.ActionId = EnumActionId.Tb_FileSyncLog;
+                sendMsgObj.FunctionId = EnumFunctionId.Save;
                 receiveMsgObj = GateWayClient.Services(sendMsgObj);
                 //message object end
                 eResult = receiveMsgObj.EnumResult;
-                if (eResult == EnumRequestResult.Succeed)
+                if (eResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Unboxing requires BizObject to be a boxed int. Any other type, including
@@ -393,16 +393,16 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendMsgObj = new MessageObject();
                 MessageObject receiveMsgObj = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Failed;
+                EnumRequestResult eResult = EnumRequestResult.None;
                 //message object start
                 sendMsgObj.BizObject = obj;
-                sendMsgObj.ActionId = EnumActionId.ACTION_Tb_FileSyncLog;
-                sendMsgObj.FunctionId = EnumFunctionId.UP_Save;
+                sendMsgObj.ActionId = EnumActionId.Tb_FileSyncLog;
+                sendMsgObj.FunctionId = EnumFunctionId.SaveList;
                 sendMsgObj.FunctionIdCode = functionIdCode;
                 receiveMsgObj = GateWayClient.Services(sendMsgObj);
                 //message object end
                 eResult = receiveMsgObj.EnumResult;
-                if (eResult == EnumRequestResult.Succeed)
+                if (eResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The result is passed back untyped because SaveList takes any object, and
@@ -448,15 +448,15 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendMsgObj = new MessageObject();
                 MessageObject receiveMsgObj = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Failed;
+                EnumRequestResult eResult = EnumRequestResult.None;
                 //message object start
                 sendMsgObj.BizObject = strId;
-                sendMsgObj.ActionId = EnumActionId.ACTION_Tb_FileSyncLog;
-                sendMsgObj.FunctionId = EnumFunctionId.PROC_Delete;
+                sendMsgObj.ActionId = EnumActionId.Tb_FileSyncLog;
+                sendMsgObj.FunctionId = EnumFunctionId.Delete;
                 receiveMsgObj = GateWayClient.Services(sendMsgObj);
                 //message object end
                 eResult = receiveMsgObj.EnumResult;
-                if (eResult == EnumRequestResult.Succeed)
+                if (eResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // On failure, rowsAffected stays 0, so a return of 0 alone cannot tell
@@ -524,18 +524,18 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendMsgObj = new MessageObject();
                 MessageObject receiveMsgObj = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Failed;
+                EnumRequestResult eResult = EnumRequestResult.None;
                 //message object start
                 sendMsgObj.BizObject = parameter;
-                sendMsgObj.ActionId = EnumActionId.ACTION_Tb_FileSyncLog;
-                sendMsgObj.FunctionId = EnumFunctionId.PROC_Update;
+                sendMsgObj.ActionId = EnumActionId.Tb_FileSyncLog;
+                sendMsgObj.FunctionId = EnumFunctionId.Update;
                 // Unlike SelectAll and SelectList, Update passes storSeq as a string in
                 // FunctionIdCode rather than mapping it to a numbered FunctionId.
                 sendMsgObj.FunctionIdCode = storSeq;
                 receiveMsgObj = GateWayClient.Services(sendMsgObj);
                 //message object end
                 eResult = receiveMsgObj.EnumResult;
-                if (eResult == EnumRequestResult.Succeed)
+                if (eResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     rowsAffected = (int)receiveMsgObj.BizObject;

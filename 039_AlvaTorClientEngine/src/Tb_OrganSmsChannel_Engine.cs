@@ -45,7 +45,7 @@ namespace AlvaTor.Client.Engine
                 MessageObject msg1 = new MessageObject();
                 MessageObject msg2 = new MessageObject();
                 // Starts as Fail, so only an explicit Success from the gateway fills the result.
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 msg1.BizObject = parameter;
                 msg1.ActionId = EnumActionId.Tb_OrganSmsChannel;
                 msg1.FunctionId = EnumFunctionId.GetDataSet;
@@ -117,7 +117,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msg1 = new MessageObject();
                 MessageObject msg2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 msg1.BizObject = parameter;
                 msg1.ActionId = EnumActionId.Tb_OrganSmsChannel;
 
@@ -125,43 +125,43 @@ namespace AlvaTor.Client.Engine
                 {
 
                     case 0:
-                        msg1.FunctionId = EnumFunctionId.SelectAll0;
+                        msg1.FunctionId = EnumFunctionId.SelectAll;
                         break;
 
                     case 1:
-                        msg1.FunctionId = EnumFunctionId.SelectAll1;
+                        msg1.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
 
                     case 2:
-                        msg1.FunctionId = EnumFunctionId.SelectAll2;
+                        msg1.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
 
                     case 3:
-                        msg1.FunctionId = EnumFunctionId.SelectAll3;
+                        msg1.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
 
                     case 4:
-                        msg1.FunctionId = EnumFunctionId.SelectAll4;
+                        msg1.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
 
                     case 5:
-                        msg1.FunctionId = EnumFunctionId.SelectAll5;
+                        msg1.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
 
                     case 6:
-                        msg1.FunctionId = EnumFunctionId.SelectAll6;
+                        msg1.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
 
                     case 7:
-                        msg1.FunctionId = EnumFunctionId.SelectAll7;
+                        msg1.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
 
                     case 8:
-                        msg1.FunctionId = EnumFunctionId.SelectAll8;
+                        msg1.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
 
                     case 9:
-                        msg1.FunctionId = EnumFunctionId.SelectAll9;
+                        msg1.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
 
                 }
@@ -219,7 +219,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msg1 = new MessageObject();
                 MessageObject msg2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 msg1.BizObject = parameter;
                 msg1.ActionId = EnumActionId.Tb_OrganSmsChannel;
                 msg1.PageIndex = pageIndex;
@@ -229,42 +229,42 @@ namespace AlvaTor.Client.Engine
                 {
 
                     case 0:
-                        msg1.FunctionId = EnumFunctionId.SelectList0;
+                        msg1.FunctionId = EnumFunctionId.SelectList;
                         break;
 
                     case 1:
-                        msg1.FunctionId = EnumFunctionId.SelectList1;
+                        msg1.FunctionId = EnumFunctionId.SelectList_1;
                         break;
 
                     case 2:
-                        msg1.FunctionId = EnumFunctionId.SelectList2;
+                        msg1.FunctionId = EnumFunctionId.SelectList_2;
                         break;
 
                     case 3:
-                        msg1.FunctionId = EnumFunctionId.SelectList3;
+                        msg1.FunctionId = EnumFunctionId.SelectList_3;
                         break;
 
                     case 4:
-                        msg1.FunctionId = EnumFunctionId.SelectList4;
+                        msg1.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        msg1.FunctionId = EnumFunctionId.SelectList5;
+                        msg1.FunctionId = EnumFunctionId.SelectList_5;
                         break;
 
                     case 6:
-                        msg1.FunctionId = EnumFunctionId.SelectList6;
+                        msg1.FunctionId = EnumFunctionId.SelectList_6;
                         break;
 
                     case 7:
-                        msg1.FunctionId = EnumFunctionId.SelectList7;
+                        msg1.FunctionId = EnumFunctionId.SelectList_7;
                         break;
 
                     case 8:
-                        msg1.FunctionId = EnumFunctionId.SelectList8;
+                        msg1.FunctionId = EnumFunctionId.SelectList_8;
                         break;
 
                     case 9:
-                        msg1.FunctionId = EnumFunctionId.SelectList9;
+                        msg1.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 //调用服务端
@@ -318,7 +318,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msg1 = new MessageObject();
                 MessageObject msg2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 msg1.BizObject = f_Id;
                 msg1.ActionId = EnumActionId.Tb_OrganSmsChannel;
                 msg1.FunctionId = EnumFunctionId.GetSingleObject;
@@ -370,7 +370,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msg1 = new MessageObject();
                 MessageObject msg2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 msg1.BizObject = obj;
                 msg1.ActionId = EnumActionId.Tb_OrganSmsChannel;
                 msg1.FunctionId = EnumFunctionId.Save;
@@ -417,7 +417,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msg1 = new MessageObject();
                 MessageObject msg2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 msg1.BizObject = obj;
                 msg1.ActionId = EnumActionId.Tb_OrganSmsChannel;
                 msg1.FunctionId = EnumFunctionId.SaveList;
@@ -472,7 +472,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msg1 = new MessageObject();
                 MessageObject msg2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 msg1.BizObject = strId;
                 msg1.ActionId = EnumActionId.Tb_OrganSmsChannel;
                 msg1.FunctionId = EnumFunctionId.Delete;
@@ -536,7 +536,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msg1 = new MessageObject();
                 MessageObject msg2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 msg1.BizObject = parameter;
                 msg1.ActionId = EnumActionId.Tb_OrganSmsChannel;
                 msg1.FunctionId = EnumFunctionId.Update;

@@ -59,7 +59,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = parameter;
@@ -153,7 +153,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = parameter;
@@ -169,31 +169,31 @@ namespace AlvaTor.Client.Engine
                         messageObj.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll1;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll2;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll3;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll4;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll5;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll6;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll7;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll8;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll9;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                     // Values outside 0 to 9 fall through without a FunctionId assignment, and the
                     // request is still sent.
@@ -269,7 +269,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = parameter;
@@ -288,31 +288,31 @@ namespace AlvaTor.Client.Engine
                         messageObj.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        messageObj.FunctionId = EnumFunctionId.SelectList1;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        messageObj.FunctionId = EnumFunctionId.SelectList2;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        messageObj.FunctionId = EnumFunctionId.SelectList3;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        messageObj.FunctionId = EnumFunctionId.SelectList4;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        messageObj.FunctionId = EnumFunctionId.SelectList5;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        messageObj.FunctionId = EnumFunctionId.SelectList6;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        messageObj.FunctionId = EnumFunctionId.SelectList7;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        messageObj.FunctionId = EnumFunctionId.SelectList8;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        messageObj.FunctionId = EnumFunctionId.SelectList9;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                     // Other storSeq values leave FunctionId unassigned by this switch.
                     default:
@@ -378,7 +378,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = f_Id;
@@ -447,7 +447,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = obj;
@@ -500,7 +500,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = obj;
@@ -569,7 +569,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = strId;
@@ -661,7 +661,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = parameter;

@@ -45,10 +45,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject obj = new MessageObject();
                 MessageObject obj2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 obj.BizObject = parameter;
-                obj.ActionId = EnumActionId.DataView_ActionId_119;
-                obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_26;
+                obj.ActionId = EnumActionId.Tb_ServiceApiProperty;
+                obj.FunctionId = EnumFunctionId.GetDataSet;
                 // The string storSeq is forwarded as FunctionIdCode for the gateway to resolve; it
                 // is not mapped through a switch.
                 obj.FunctionIdCode = storSeq;
@@ -115,42 +115,42 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject obj = new MessageObject();
                 MessageObject obj2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 obj.BizObject = parameter;
-                obj.ActionId = EnumActionId.DataView_ActionId_119;
+                obj.ActionId = EnumActionId.Tb_ServiceApiProperty;
                 // storSeq 0 to 9 maps to FunctionId suffixes 3 to 12, e.g. storSeq 0 sends _3. Any
                 // other value sends the request without a FunctionId being set here.
                 switch (storSeq)
                 {
                     case 0:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_3;
+                        obj.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_4;
+                        obj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_5;
+                        obj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_6;
+                        obj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_7;
+                        obj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_8;
+                        obj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_9;
+                        obj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_10;
+                        obj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_11;
+                        obj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_12;
+                        obj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 obj2 = GateWayClient.Services(obj);
@@ -212,9 +212,9 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject obj = new MessageObject();
                 MessageObject obj2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 obj.BizObject = parameter;
-                obj.ActionId = EnumActionId.DataView_ActionId_119;
+                obj.ActionId = EnumActionId.Tb_ServiceApiProperty;
                 obj.PageIndex = pageIndex;
                 obj.PageSize = pageSize;
                 // Paged variant: storSeq 0 to 9 maps to FunctionId suffixes 13 to 22, e.g. storSeq
@@ -222,34 +222,34 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_13;
+                        obj.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_14;
+                        obj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_15;
+                        obj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_16;
+                        obj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_17;
+                        obj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_18;
+                        obj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_19;
+                        obj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_20;
+                        obj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_21;
+                        obj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_22;
+                        obj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 obj2 = GateWayClient.Services(obj);
@@ -300,11 +300,11 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject obj = new MessageObject();
                 MessageObject obj2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 // The id goes out as a boxed int to FunctionId _25.
                 obj.BizObject = f_Id;
-                obj.ActionId = EnumActionId.DataView_ActionId_119;
-                obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_25;
+                obj.ActionId = EnumActionId.Tb_ServiceApiProperty;
+                obj.FunctionId = EnumFunctionId.GetSingleObject;
                 obj2 = GateWayClient.Services(obj);
                 result = (EnumRequestResult)obj2.EnumResult;
                 if (result == EnumRequestResult.Success)
@@ -350,10 +350,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject obj2 = new MessageObject();
                 MessageObject obj3 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 obj2.BizObject = obj;
-                obj2.ActionId = EnumActionId.DataView_ActionId_119;
-                obj2.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_1;
+                obj2.ActionId = EnumActionId.Tb_ServiceApiProperty;
+                obj2.FunctionId = EnumFunctionId.Save;
                 obj3 = GateWayClient.Services(obj2);
                 result = (EnumRequestResult)obj3.EnumResult;
                 if (result == EnumRequestResult.Success)
@@ -393,12 +393,12 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject obj2 = new MessageObject();
                 MessageObject obj3 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 obj2.BizObject = obj;
-                obj2.ActionId = EnumActionId.DataView_ActionId_119;
+                obj2.ActionId = EnumActionId.Tb_ServiceApiProperty;
                 // FunctionId _2 with a caller-chosen functionIdCode; the untyped result depends on
                 // what that code returns.
-                obj2.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_2;
+                obj2.FunctionId = EnumFunctionId.SaveList;
                 obj2.FunctionIdCode = functionIdCode;
                 obj3 = GateWayClient.Services(obj2);
                 result = (EnumRequestResult)obj3.EnumResult;
@@ -447,12 +447,12 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject obj = new MessageObject();
                 MessageObject obj2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 // The id is sent as a string, so the int overloads convert with ToString before
                 // reaching here.
                 obj.BizObject = strId;
-                obj.ActionId = EnumActionId.DataView_ActionId_119;
-                obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_23;
+                obj.ActionId = EnumActionId.Tb_ServiceApiProperty;
+                obj.FunctionId = EnumFunctionId.Delete;
                 obj2 = GateWayClient.Services(obj);
                 result = (EnumRequestResult)obj2.EnumResult;
                 if (result == EnumRequestResult.Success)
@@ -524,10 +524,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject obj = new MessageObject();
                 MessageObject obj2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 obj.BizObject = parameter;
-                obj.ActionId = EnumActionId.DataView_ActionId_119;
-                obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_ServiceApiProperty_24;
+                obj.ActionId = EnumActionId.Tb_ServiceApiProperty;
+                obj.FunctionId = EnumFunctionId.Update;
                 // The storSeq string picks the update statement on the gateway side through
                 // FunctionIdCode.
                 obj.FunctionIdCode = storSeq;

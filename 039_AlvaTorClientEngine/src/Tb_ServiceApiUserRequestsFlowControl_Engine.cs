@@ -37,10 +37,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject msgObj_Request = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject msgObj = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult msgEnumResult = Global.Common.Model.EnumRequestResult.Error;
+                Global.Common.Model.EnumRequestResult msgEnumResult = Global.Common.Model.EnumRequestResult.None;
                 msgObj_Request.BizObject = parameter;
-                msgObj_Request.ActionId = Global.Common.Model.EnumActionId.DataPro;
-                msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.GetTb_ServiceApiUserRequestsFlowControl;
+                msgObj_Request.ActionId = Global.Common.Model.EnumActionId.Tb_ServiceApiUserRequestsFlowControl;
+                msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.GetDataSet;
                 // For this operation, FunctionIdCode carries storSeq as a string rather than an
                 // int. The server side, not this method, decides which query it names.
                 msgObj_Request.FunctionIdCode = storSeq;
@@ -101,9 +101,9 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject msgObj_Request = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject msgObj = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult msgEnumResult = Global.Common.Model.EnumRequestResult.Error;
+                Global.Common.Model.EnumRequestResult msgEnumResult = Global.Common.Model.EnumRequestResult.None;
                 msgObj_Request.BizObject = parameter;
-                msgObj_Request.ActionId = Global.Common.Model.EnumActionId.DataPro;
+                msgObj_Request.ActionId = Global.Common.Model.EnumActionId.Tb_ServiceApiUserRequestsFlowControl;
                 // 存储过程序号
                 switch (storSeq)
                 {
@@ -111,34 +111,34 @@ namespace AlvaTor.Client.Engine
                     // sets FunctionId, so the request goes out with whatever FunctionId a new
                     // MessageObject starts with.
                     case 0:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQuery;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQuerySd1;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQuerySd2;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQuerySd3;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQuerySd4;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQuerySd5;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQuerySd6;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQuerySd7;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQuerySd8;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQuerySd9;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -186,9 +186,9 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject msgObj_Request = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject msgObj = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult msgEnumResult = Global.Common.Model.EnumRequestResult.Error;
+                Global.Common.Model.EnumRequestResult msgEnumResult = Global.Common.Model.EnumRequestResult.None;
                 msgObj_Request.BizObject = parameter;
-                msgObj_Request.ActionId = Global.Common.Model.EnumActionId.DataPro;
+                msgObj_Request.ActionId = Global.Common.Model.EnumActionId.Tb_ServiceApiUserRequestsFlowControl;
 
                 // The page index and page size travel on the message itself, not inside the
                 // parameter object, so the gateway can read them for any paged FunctionId.
@@ -201,34 +201,34 @@ namespace AlvaTor.Client.Engine
                     // SelectAll uses. For any other value no case sets FunctionId, so the request
                     // keeps whatever a new MessageObject starts with.
                     case 0:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQueryPage;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQueryPageSd1;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQueryPageSd2;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQueryPageSd3;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQueryPageSd4;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQueryPageSd5;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQueryPageSd6;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQueryPageSd7;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQueryPageSd8;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQueryPageSd9;
+                        msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_9;
                         break;
                 }
                 msgObj = Ticket.GateWayClient.GateWayClient.Services(msgObj_Request);
@@ -275,11 +275,11 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject msgObj_Request = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject msgObj = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult msgEnumResult = Global.Common.Model.EnumRequestResult.Error;
+                Global.Common.Model.EnumRequestResult msgEnumResult = Global.Common.Model.EnumRequestResult.None;
                 // The bare id is sent as the payload with no RequestParameter wrapper.
                 msgObj_Request.BizObject = f_Id;
-                msgObj_Request.ActionId = Global.Common.Model.EnumActionId.DataPro;
-                msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Tb_ServiceApiUserRequestsFlowControlQuerySingle;
+                msgObj_Request.ActionId = Global.Common.Model.EnumActionId.Tb_ServiceApiUserRequestsFlowControl;
+                msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.GetSingleObject;
 
                 msgObj = Ticket.GateWayClient.GateWayClient.Services(msgObj_Request);
                 msgEnumResult = msgObj.EnumResult;
@@ -328,12 +328,12 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject msgObj_Request = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject msgObj = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult msgEnumResult = Global.Common.Model.EnumRequestResult.Error;
+                Global.Common.Model.EnumRequestResult msgEnumResult = Global.Common.Model.EnumRequestResult.None;
                 msgObj_Request.BizObject = obj;
-                msgObj_Request.ActionId = Global.Common.Model.EnumActionId.DataPro;
+                msgObj_Request.ActionId = Global.Common.Model.EnumActionId.Tb_ServiceApiUserRequestsFlowControl;
                 // The same FunctionId covers both insert and update. The server decides which one
                 // happens for the given obj.
-                msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.AddTb_ServiceApiUserRequestsFlowControl;
+                msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Save;
 
                 msgObj = Ticket.GateWayClient.GateWayClient.Services(msgObj_Request);
                 msgEnumResult = msgObj.EnumResult;
@@ -371,10 +371,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject msgObj_Request = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject msgObj = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult msgEnumResult = Global.Common.Model.EnumRequestResult.Error;
+                Global.Common.Model.EnumRequestResult msgEnumResult = Global.Common.Model.EnumRequestResult.None;
                 msgObj_Request.BizObject = obj;
-                msgObj_Request.ActionId = Global.Common.Model.EnumActionId.DataPro;
-                msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.AddTb_ServiceApiUserRequestsFlowControlList;
+                msgObj_Request.ActionId = Global.Common.Model.EnumActionId.Tb_ServiceApiUserRequestsFlowControl;
+                msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.SaveList;
                 // For bulk saves, functionIdCode tells the gateway how to treat obj. The result is
                 // passed back untyped because its shape depends on that code.
                 msgObj_Request.FunctionIdCode = functionIdCode;
@@ -424,12 +424,12 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject msgObj_Request = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject msgObj = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult msgEnumResult = Global.Common.Model.EnumRequestResult.Error;
+                Global.Common.Model.EnumRequestResult msgEnumResult = Global.Common.Model.EnumRequestResult.None;
                 // The id is sent as a string. The int overloads below convert to this form before
                 // calling.
                 msgObj_Request.BizObject = strId;
-                msgObj_Request.ActionId = Global.Common.Model.EnumActionId.DataPro;
-                msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.DeleteTb_ServiceApiUserRequestsFlowControl;
+                msgObj_Request.ActionId = Global.Common.Model.EnumActionId.Tb_ServiceApiUserRequestsFlowControl;
+                msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Delete;
 
                 msgObj = Ticket.GateWayClient.GateWayClient.Services(msgObj_Request);
                 msgEnumResult = msgObj.EnumResult;
@@ -489,10 +489,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject msgObj_Request = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject msgObj = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult msgEnumResult = Global.Common.Model.EnumRequestResult.Error;
+                Global.Common.Model.EnumRequestResult msgEnumResult = Global.Common.Model.EnumRequestResult.None;
                 msgObj_Request.BizObject = parameter;
-                msgObj_Request.ActionId = Global.Common.Model.EnumActionId.DataPro;
-                msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.UpdateTb_ServiceApiUserRequestsFlowControl;
+                msgObj_Request.ActionId = Global.Common.Model.EnumActionId.Tb_ServiceApiUserRequestsFlowControl;
+                msgObj_Request.FunctionId = Global.Common.Model.EnumFunctionId.Update;
                 // As in GetDataSet, the string storSeq goes in FunctionIdCode. It chooses which
                 // update runs against the rows matched by the parameter.
                 msgObj_Request.FunctionIdCode = storSeq;

@@ -11,7 +11,7 @@ namespace AlvaTor.Client.Engine
 {
     /// <summary>
     /// Client-side engine for the per-user API request flow log. Every call goes through
-    /// GateWayClient.Services under EnumActionId.ServiceApiUserRequestsFlowLog. Any exception is
+    /// GateWayClient.Services under EnumActionId.Tb_ServiceApiUserRequestsFlowLog. Any exception is
     /// e-mailed and then thrown again to the caller.
     /// </summary>
     public class Tb_ServiceApiUserRequestsFlowLog_Engine
@@ -48,7 +48,7 @@ namespace AlvaTor.Client.Engine
                 MessageObject msgResult = new MessageObject();
                 EnumRequestResult enumResult = EnumRequestResult.None;
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.ServiceApiUserRequestsFlowLog;
+                msg.ActionId = EnumActionId.Tb_ServiceApiUserRequestsFlowLog;
                 msg.FunctionId = EnumFunctionId.GetDataSet;
                 // The report variant is chosen by the storSeq text sent as FunctionIdCode. It is
                 // not mapped through EnumSeqType as in SelectAll and SelectList.
@@ -59,7 +59,7 @@ namespace AlvaTor.Client.Engine
                 enumResult = msgResult.EnumResult;
                 // Only Executed counts as success. Every other result leaves the payload unread
                 // and passes Error_Code back.
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A payload that is not a DataSet raises InvalidCastException here, and the
@@ -125,7 +125,7 @@ namespace AlvaTor.Client.Engine
                 EnumRequestResult enumResult = EnumRequestResult.None;
 
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.ServiceApiUserRequestsFlowLog;
+                msg.ActionId = EnumActionId.Tb_ServiceApiUserRequestsFlowLog;
                 // Maps the numeric storSeq onto the matching SelectAll function: Seq1 to
                 // SelectAll, Seq10 to SelectAll10, and so on up to Seq90. Adding a new sequence
                 // needs a case here and a matching EnumFunctionId.
@@ -135,31 +135,31 @@ namespace AlvaTor.Client.Engine
                         msg.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case (int)EnumSeqType.Seq10:
-                        msg.FunctionId = EnumFunctionId.SelectAll10;
+                        msg.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case (int)EnumSeqType.Seq20:
-                        msg.FunctionId = EnumFunctionId.SelectAll20;
+                        msg.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case (int)EnumSeqType.Seq30:
-                        msg.FunctionId = EnumFunctionId.SelectAll30;
+                        msg.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case (int)EnumSeqType.Seq40:
-                        msg.FunctionId = EnumFunctionId.SelectAll40;
+                        msg.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case (int)EnumSeqType.Seq50:
-                        msg.FunctionId = EnumFunctionId.SelectAll50;
+                        msg.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case (int)EnumSeqType.Seq60:
-                        msg.FunctionId = EnumFunctionId.SelectAll60;
+                        msg.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case (int)EnumSeqType.Seq70:
-                        msg.FunctionId = EnumFunctionId.SelectAll70;
+                        msg.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case (int)EnumSeqType.Seq80:
-                        msg.FunctionId = EnumFunctionId.SelectAll80;
+                        msg.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case (int)EnumSeqType.Seq90:
-                        msg.FunctionId = EnumFunctionId.SelectAll90;
+                        msg.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                     // Any other storSeq leaves FunctionId as the freshly built MessageObject had
                     // it, and the request is still sent.
@@ -171,7 +171,7 @@ namespace AlvaTor.Client.Engine
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A null payload casts to null without error. Any other non-list payload
@@ -223,7 +223,7 @@ namespace AlvaTor.Client.Engine
                 EnumRequestResult enumResult = EnumRequestResult.None;
 
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.ServiceApiUserRequestsFlowLog;
+                msg.ActionId = EnumActionId.Tb_ServiceApiUserRequestsFlowLog;
                 // Paging values are passed through unchecked. Their base and limits are decided by
                 // the gateway side.
                 msg.PageIndex = pageIndex;
@@ -236,31 +236,31 @@ namespace AlvaTor.Client.Engine
                         msg.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case (int)EnumSeqType.Seq10:
-                        msg.FunctionId = EnumFunctionId.SelectList10;
+                        msg.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case (int)EnumSeqType.Seq20:
-                        msg.FunctionId = EnumFunctionId.SelectList20;
+                        msg.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case (int)EnumSeqType.Seq30:
-                        msg.FunctionId = EnumFunctionId.SelectList30;
+                        msg.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case (int)EnumSeqType.Seq40:
-                        msg.FunctionId = EnumFunctionId.SelectList40;
+                        msg.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case (int)EnumSeqType.Seq50:
-                        msg.FunctionId = EnumFunctionId.SelectList50;
+                        msg.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case (int)EnumSeqType.Seq60:
-                        msg.FunctionId = EnumFunctionId.SelectList60;
+                        msg.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case (int)EnumSeqType.Seq70:
-                        msg.FunctionId = EnumFunctionId.SelectList70;
+                        msg.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case (int)EnumSeqType.Seq80:
-                        msg.FunctionId = EnumFunctionId.SelectList80;
+                        msg.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case (int)EnumSeqType.Seq90:
-                        msg.FunctionId = EnumFunctionId.SelectList90;
+                        msg.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                     default:
                         break;
@@ -269,7 +269,7 @@ namespace AlvaTor.Client.Engine
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (List<Ticket.Model.Tb_ServiceApiUserRequestsFlowLog>)msgResult.BizObject;
@@ -319,13 +319,13 @@ namespace AlvaTor.Client.Engine
 
                 // The key is sent as a boxed int. Delete sends its key as a string instead.
                 msg.BizObject = f_Id;
-                msg.ActionId = EnumActionId.ServiceApiUserRequestsFlowLog;
+                msg.ActionId = EnumActionId.Tb_ServiceApiUserRequestsFlowLog;
                 msg.FunctionId = EnumFunctionId.GetSingleObject;
 
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Cast of the payload to the model type. A null payload yields null with
@@ -376,13 +376,13 @@ namespace AlvaTor.Client.Engine
                 EnumRequestResult enumResult = EnumRequestResult.None;
 
                 msg.BizObject = obj;
-                msg.ActionId = EnumActionId.ServiceApiUserRequestsFlowLog;
+                msg.ActionId = EnumActionId.Tb_ServiceApiUserRequestsFlowLog;
                 msg.FunctionId = EnumFunctionId.Save;
 
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Unboxing needs the payload to be a boxed int. Null or another type throws
@@ -421,7 +421,7 @@ namespace AlvaTor.Client.Engine
                 EnumRequestResult enumResult = EnumRequestResult.None;
 
                 msg.BizObject = obj;
-                msg.ActionId = EnumActionId.ServiceApiUserRequestsFlowLog;
+                msg.ActionId = EnumActionId.Tb_ServiceApiUserRequestsFlowLog;
                 msg.FunctionId = EnumFunctionId.SaveList;
                 // functionIdCode selects the server-side save variant. It is also echoed in the
                 // e-mail subject on failure.
@@ -430,7 +430,7 @@ namespace AlvaTor.Client.Engine
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = msgResult.BizObject;
@@ -478,13 +478,13 @@ namespace AlvaTor.Client.Engine
                 // The key goes out as a string. The int overloads convert before calling here, for
                 // example 42 becomes "42".
                 msg.BizObject = strId;
-                msg.ActionId = EnumActionId.ServiceApiUserRequestsFlowLog;
+                msg.ActionId = EnumActionId.Tb_ServiceApiUserRequestsFlowLog;
                 msg.FunctionId = EnumFunctionId.Delete;
 
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Unboxing requires the payload to be an int. Anything else throws into the
@@ -552,14 +552,14 @@ namespace AlvaTor.Client.Engine
                 MessageObject msgResult = new MessageObject();
                 EnumRequestResult enumResult = EnumRequestResult.None;
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.ServiceApiUserRequestsFlowLog;
+                msg.ActionId = EnumActionId.Tb_ServiceApiUserRequestsFlowLog;
                 msg.FunctionId = EnumFunctionId.Update;
                 // The update variant is selected by the storSeq string, as in GetDataSet.
                 msg.FunctionIdCode = storSeq;
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Same unboxing rule as Save: the payload must be a boxed int.

@@ -35,17 +35,17 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.TB_ServiceApiUserRequestsFlow;
-                request.FunctionId = EnumFunctionId.GetSqlDataList;
+                request.ActionId = EnumActionId.Tb_ServiceApiUserRequestsFlow;
+                request.FunctionId = EnumFunctionId.GetDataSet;
                 request.FunctionIdCode = storSeq;
 
                 response = GateWayClient.Services(request);
 
                 requestResult = response.EnumResult;
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     ds = (DataSet)response.BizObject;
@@ -101,10 +101,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.TB_ServiceApiUserRequestsFlow;
+                request.ActionId = EnumActionId.Tb_ServiceApiUserRequestsFlow;
 
                 // Only 0 to 9 map to a FunctionId; any other storSeq sends the request without one
                 // being set here.
@@ -114,31 +114,31 @@ namespace AlvaTor.Client.Engine
                         request.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        request.FunctionId = EnumFunctionId.SelectAll1;
+                        request.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        request.FunctionId = EnumFunctionId.SelectAll2;
+                        request.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        request.FunctionId = EnumFunctionId.SelectAll3;
+                        request.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        request.FunctionId = EnumFunctionId.SelectAll4;
+                        request.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        request.FunctionId = EnumFunctionId.SelectAll5;
+                        request.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        request.FunctionId = EnumFunctionId.SelectAll6;
+                        request.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        request.FunctionId = EnumFunctionId.SelectAll7;
+                        request.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        request.FunctionId = EnumFunctionId.SelectAll8;
+                        request.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        request.FunctionId = EnumFunctionId.SelectAll9;
+                        request.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 // The e-mail only covers exceptions on this side; a gateway-reported failure just
@@ -146,7 +146,7 @@ namespace AlvaTor.Client.Engine
                 response = GateWayClient.Services(request);
 
                 requestResult = response.EnumResult;
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     objList = (List<Tb_ServiceApiUserRequestsFlow>)response.BizObject;
@@ -186,10 +186,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.TB_ServiceApiUserRequestsFlow;
+                request.ActionId = EnumActionId.Tb_ServiceApiUserRequestsFlow;
                 request.PageIndex = pageIndex;
                 request.PageSize = pageSize;
 
@@ -199,38 +199,38 @@ namespace AlvaTor.Client.Engine
                         request.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        request.FunctionId = EnumFunctionId.SelectList1;
+                        request.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        request.FunctionId = EnumFunctionId.SelectList2;
+                        request.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        request.FunctionId = EnumFunctionId.SelectList3;
+                        request.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        request.FunctionId = EnumFunctionId.SelectList4;
+                        request.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        request.FunctionId = EnumFunctionId.SelectList5;
+                        request.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        request.FunctionId = EnumFunctionId.SelectList6;
+                        request.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        request.FunctionId = EnumFunctionId.SelectList7;
+                        request.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        request.FunctionId = EnumFunctionId.SelectList8;
+                        request.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        request.FunctionId = EnumFunctionId.SelectList9;
+                        request.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
                 response = GateWayClient.Services(request);
 
                 requestResult = response.EnumResult;
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     objList = (List<Tb_ServiceApiUserRequestsFlow>)response.BizObject;
@@ -271,16 +271,16 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 request.BizObject = f_Id;
-                request.ActionId = EnumActionId.TB_ServiceApiUserRequestsFlow;
+                request.ActionId = EnumActionId.Tb_ServiceApiUserRequestsFlow;
                 request.FunctionId = EnumFunctionId.GetSingleObject;
 
                 response = GateWayClient.Services(request);
 
                 requestResult = response.EnumResult;
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     obj = (Tb_ServiceApiUserRequestsFlow)response.BizObject;
@@ -323,16 +323,16 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 request.BizObject = obj;
-                request.ActionId = EnumActionId.TB_ServiceApiUserRequestsFlow;
+                request.ActionId = EnumActionId.Tb_ServiceApiUserRequestsFlow;
                 request.FunctionId = EnumFunctionId.Save;
 
                 response = GateWayClient.Services(request);
 
                 requestResult = response.EnumResult;
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     rows = (int)response.BizObject;
@@ -367,17 +367,17 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 request.BizObject = obj;
-                request.ActionId = EnumActionId.TB_ServiceApiUserRequestsFlow;
+                request.ActionId = EnumActionId.Tb_ServiceApiUserRequestsFlow;
                 request.FunctionId = EnumFunctionId.SaveList;
                 request.FunctionIdCode = functionIdCode;
 
                 response = GateWayClient.Services(request);
 
                 requestResult = response.EnumResult;
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     rows = response.BizObject;
@@ -419,16 +419,16 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 request.BizObject = strId;
-                request.ActionId = EnumActionId.TB_ServiceApiUserRequestsFlow;
+                request.ActionId = EnumActionId.Tb_ServiceApiUserRequestsFlow;
                 request.FunctionId = EnumFunctionId.Delete;
 
                 response = GateWayClient.Services(request);
 
                 requestResult = response.EnumResult;
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     rows = (int)response.BizObject;
@@ -475,10 +475,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.TB_ServiceApiUserRequestsFlow;
+                request.ActionId = EnumActionId.Tb_ServiceApiUserRequestsFlow;
                 request.FunctionId = EnumFunctionId.Update;
                 // storSeq travels as FunctionIdCode and is also used in the failure tag below.
                 request.FunctionIdCode = storSeq;
@@ -486,7 +486,7 @@ namespace AlvaTor.Client.Engine
                 response = GateWayClient.Services(request);
 
                 requestResult = response.EnumResult;
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     rows = (int)response.BizObject;

@@ -49,13 +49,13 @@ namespace AlvaTor.Client.Engine
                 MessageObject messageObjectReceive = new MessageObject();
                 // Success is counted only when the reply explicitly says Success. Every other
                 // result leaves the defaults in place.
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = parameter;
                 // ClientEngine routes these calls differently from the Ticket calls the login log
                 // engine makes. Changing it sends the request to a different handler.
-                messageObjectSend.ActionId = EnumActionId.ClientEngine;
-                messageObjectSend.FunctionId = EnumFunctionId.ExecuteProc;
+                messageObjectSend.ActionId = EnumActionId.Tb_ServiceApiUserRequestsIPFlow;
+                messageObjectSend.FunctionId = EnumFunctionId.GetDataSet;
                 messageObjectSend.FunctionIdCode = storSeq;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);
@@ -127,17 +127,17 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = parameter;
-                messageObjectSend.ActionId = EnumActionId.ClientEngine;
+                messageObjectSend.ActionId = EnumActionId.Tb_ServiceApiUserRequestsIPFlow;
 
                 // Values outside 0 to 9 match no case, and the request goes out with FunctionId
                 // left as constructed.
                 switch (storSeq)
                 {
                     case 0:
-                        messageObjectSend.FunctionId = EnumFunctionId.SelectAll_0;
+                        messageObjectSend.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
                         messageObjectSend.FunctionId = EnumFunctionId.SelectAll_1;
@@ -224,10 +224,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = parameter;
-                messageObjectSend.ActionId = EnumActionId.ClientEngine;
+                messageObjectSend.ActionId = EnumActionId.Tb_ServiceApiUserRequestsIPFlow;
                 messageObjectSend.PageIndex = pageIndex;
                 messageObjectSend.PageSize = pageSize;
 
@@ -235,7 +235,7 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObjectSend.FunctionId = EnumFunctionId.SelectList_0;
+                        messageObjectSend.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
                         messageObjectSend.FunctionId = EnumFunctionId.SelectList_1;
@@ -315,10 +315,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = f_Id;
-                messageObjectSend.ActionId = EnumActionId.ClientEngine;
+                messageObjectSend.ActionId = EnumActionId.Tb_ServiceApiUserRequestsIPFlow;
                 messageObjectSend.FunctionId = EnumFunctionId.GetSingleObject;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);
@@ -367,10 +367,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = obj;
-                messageObjectSend.ActionId = EnumActionId.ClientEngine;
+                messageObjectSend.ActionId = EnumActionId.Tb_ServiceApiUserRequestsIPFlow;
                 messageObjectSend.FunctionId = EnumFunctionId.Save;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);
@@ -415,10 +415,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = obj;
-                messageObjectSend.ActionId = EnumActionId.ClientEngine;
+                messageObjectSend.ActionId = EnumActionId.Tb_ServiceApiUserRequestsIPFlow;
                 messageObjectSend.FunctionId = EnumFunctionId.SaveList;
                 messageObjectSend.FunctionIdCode = functionIdCode;
 
@@ -470,10 +470,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = strId;
-                messageObjectSend.ActionId = EnumActionId.ClientEngine;
+                messageObjectSend.ActionId = EnumActionId.Tb_ServiceApiUserRequestsIPFlow;
                 messageObjectSend.FunctionId = EnumFunctionId.Delete;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);
@@ -539,11 +539,11 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = parameter;
-                messageObjectSend.ActionId = EnumActionId.ClientEngine;
-                messageObjectSend.FunctionId = EnumFunctionId.ExecuteCommand;
+                messageObjectSend.ActionId = EnumActionId.Tb_ServiceApiUserRequestsIPFlow;
+                messageObjectSend.FunctionId = EnumFunctionId.Update;
                 messageObjectSend.FunctionIdCode = storSeq;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);

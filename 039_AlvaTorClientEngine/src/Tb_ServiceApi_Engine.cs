@@ -9,7 +9,7 @@ namespace AlvaTor.Client.Engine
 {
     /// <summary>
     /// Client-side engine for service API definitions. It follows the same gateway pattern under
-    /// EnumActionId.ServiceApi. Exceptions are rethrown here without being e-mailed.
+    /// EnumActionId.Tb_ServiceApi. Exceptions are rethrown here without being e-mailed.
     /// </summary>
     public class Tb_ServiceApi_Engine
     {
@@ -43,7 +43,7 @@ namespace AlvaTor.Client.Engine
                 MessageObject msgResult = new MessageObject();
                 EnumRequestResult enumResult = EnumRequestResult.None;
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.ServiceApi;
+                msg.ActionId = EnumActionId.Tb_ServiceApi;
                 msg.FunctionId = EnumFunctionId.GetDataSet;
                 // The report variant is chosen by the storSeq string itself, not by the
                 // EnumSeqType mapping.
@@ -52,7 +52,7 @@ namespace AlvaTor.Client.Engine
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A non-DataSet payload throws InvalidCastException, which the catch rethrows.
@@ -110,7 +110,7 @@ namespace AlvaTor.Client.Engine
                 EnumRequestResult enumResult = EnumRequestResult.None;
 
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.ServiceApi;
+                msg.ActionId = EnumActionId.Tb_ServiceApi;
                 // Maps storSeq to the SelectAll family, from Seq1 through Seq90. A new sequence
                 // needs both a case and an EnumFunctionId.
                 switch (storSeq)
@@ -119,31 +119,31 @@ namespace AlvaTor.Client.Engine
                         msg.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case (int)EnumSeqType.Seq10:
-                        msg.FunctionId = EnumFunctionId.SelectAll10;
+                        msg.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case (int)EnumSeqType.Seq20:
-                        msg.FunctionId = EnumFunctionId.SelectAll20;
+                        msg.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case (int)EnumSeqType.Seq30:
-                        msg.FunctionId = EnumFunctionId.SelectAll30;
+                        msg.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case (int)EnumSeqType.Seq40:
-                        msg.FunctionId = EnumFunctionId.SelectAll40;
+                        msg.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case (int)EnumSeqType.Seq50:
-                        msg.FunctionId = EnumFunctionId.SelectAll50;
+                        msg.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case (int)EnumSeqType.Seq60:
-                        msg.FunctionId = EnumFunctionId.SelectAll60;
+                        msg.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case (int)EnumSeqType.Seq70:
-                        msg.FunctionId = EnumFunctionId.SelectAll70;
+                        msg.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case (int)EnumSeqType.Seq80:
-                        msg.FunctionId = EnumFunctionId.SelectAll80;
+                        msg.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case (int)EnumSeqType.Seq90:
-                        msg.FunctionId = EnumFunctionId.SelectAll90;
+                        msg.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                     // Unlisted values still send the request with FunctionId left as the new
                     // MessageObject had it.
@@ -155,7 +155,7 @@ namespace AlvaTor.Client.Engine
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A null payload becomes a null list while isSuccess is true.
@@ -201,7 +201,7 @@ namespace AlvaTor.Client.Engine
                 EnumRequestResult enumResult = EnumRequestResult.None;
 
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.ServiceApi;
+                msg.ActionId = EnumActionId.Tb_ServiceApi;
                 // Page index and size are forwarded as given, with no range check on this side.
                 msg.PageIndex = pageIndex;
                 msg.PageSize = pageSize;
@@ -212,31 +212,31 @@ namespace AlvaTor.Client.Engine
                         msg.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case (int)EnumSeqType.Seq10:
-                        msg.FunctionId = EnumFunctionId.SelectList10;
+                        msg.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case (int)EnumSeqType.Seq20:
-                        msg.FunctionId = EnumFunctionId.SelectList20;
+                        msg.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case (int)EnumSeqType.Seq30:
-                        msg.FunctionId = EnumFunctionId.SelectList30;
+                        msg.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case (int)EnumSeqType.Seq40:
-                        msg.FunctionId = EnumFunctionId.SelectList40;
+                        msg.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case (int)EnumSeqType.Seq50:
-                        msg.FunctionId = EnumFunctionId.SelectList50;
+                        msg.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case (int)EnumSeqType.Seq60:
-                        msg.FunctionId = EnumFunctionId.SelectList60;
+                        msg.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case (int)EnumSeqType.Seq70:
-                        msg.FunctionId = EnumFunctionId.SelectList70;
+                        msg.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case (int)EnumSeqType.Seq80:
-                        msg.FunctionId = EnumFunctionId.SelectList80;
+                        msg.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case (int)EnumSeqType.Seq90:
-                        msg.FunctionId = EnumFunctionId.SelectList90;
+                        msg.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                     default:
                         break;
@@ -245,7 +245,7 @@ namespace AlvaTor.Client.Engine
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (List<Ticket.Model.Tb_ServiceApi>)msgResult.BizObject;
@@ -292,13 +292,13 @@ namespace AlvaTor.Client.Engine
 
                 // The key is sent as a boxed int, while Delete sends a string.
                 msg.BizObject = f_Id;
-                msg.ActionId = EnumActionId.ServiceApi;
+                msg.ActionId = EnumActionId.Tb_ServiceApi;
                 msg.FunctionId = EnumFunctionId.GetSingleObject;
 
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (Ticket.Model.Tb_ServiceApi)msgResult.BizObject;
@@ -343,13 +343,13 @@ namespace AlvaTor.Client.Engine
                 EnumRequestResult enumResult = EnumRequestResult.None;
 
                 msg.BizObject = obj;
-                msg.ActionId = EnumActionId.ServiceApi;
+                msg.ActionId = EnumActionId.Tb_ServiceApi;
                 msg.FunctionId = EnumFunctionId.Save;
 
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The payload must be a boxed int. Null or any other type throws and is
@@ -384,7 +384,7 @@ namespace AlvaTor.Client.Engine
                 EnumRequestResult enumResult = EnumRequestResult.None;
 
                 msg.BizObject = obj;
-                msg.ActionId = EnumActionId.ServiceApi;
+                msg.ActionId = EnumActionId.Tb_ServiceApi;
                 msg.FunctionId = EnumFunctionId.SaveList;
                 // functionIdCode picks the server-side batch save variant. The returned object's
                 // type depends on it.
@@ -393,7 +393,7 @@ namespace AlvaTor.Client.Engine
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = msgResult.BizObject;
@@ -438,13 +438,13 @@ namespace AlvaTor.Client.Engine
                 EnumRequestResult enumResult = EnumRequestResult.None;
 
                 msg.BizObject = strId;
-                msg.ActionId = EnumActionId.ServiceApi;
+                msg.ActionId = EnumActionId.Tb_ServiceApi;
                 msg.FunctionId = EnumFunctionId.Delete;
 
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Unboxing requires an int payload.
@@ -510,14 +510,14 @@ namespace AlvaTor.Client.Engine
                 MessageObject msgResult = new MessageObject();
                 EnumRequestResult enumResult = EnumRequestResult.None;
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.ServiceApi;
+                msg.ActionId = EnumActionId.Tb_ServiceApi;
                 msg.FunctionId = EnumFunctionId.Update;
                 // The update variant is chosen by the storSeq string.
                 msg.FunctionIdCode = storSeq;
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (int)msgResult.BizObject;

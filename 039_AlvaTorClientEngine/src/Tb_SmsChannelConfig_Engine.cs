@@ -45,10 +45,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject obj = new MessageObject();
                 MessageObject obj2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 obj.BizObject = parameter;
-                obj.ActionId = EnumActionId.DataView_ActionId_135;
-                obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_26;
+                obj.ActionId = EnumActionId.Tb_SmsChannelConfig;
+                obj.FunctionId = EnumFunctionId.GetDataSet;
                 // Here storSeq is a string passed through as FunctionIdCode for the gateway to
                 // resolve, unlike the int storSeq of SelectAll and SelectList that picks a
                 // FunctionId.
@@ -118,43 +118,43 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject obj = new MessageObject();
                 MessageObject obj2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 obj.BizObject = parameter;
-                obj.ActionId = EnumActionId.DataView_ActionId_135;
+                obj.ActionId = EnumActionId.Tb_SmsChannelConfig;
                 // storSeq 0 to 9 maps to FunctionId suffixes 3 to 12, e.g. storSeq 4 sends _7. Any
                 // other value sets no FunctionId, and the request goes out with whatever default
                 // MessageObject holds.
                 switch (storSeq)
                 {
                     case 0:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_3;
+                        obj.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_4;
+                        obj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_5;
+                        obj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_6;
+                        obj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_7;
+                        obj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_8;
+                        obj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_9;
+                        obj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_10;
+                        obj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_11;
+                        obj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_12;
+                        obj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 obj2 = GateWayClient.Services(obj);
@@ -217,9 +217,9 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject obj = new MessageObject();
                 MessageObject obj2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 obj.BizObject = parameter;
-                obj.ActionId = EnumActionId.DataView_ActionId_135;
+                obj.ActionId = EnumActionId.Tb_SmsChannelConfig;
                 obj.PageIndex = pageIndex;
                 obj.PageSize = pageSize;
                 // Paged variant: storSeq 0 to 9 maps to FunctionId suffixes 13 to 22, e.g. storSeq
@@ -227,34 +227,34 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_13;
+                        obj.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_14;
+                        obj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_15;
+                        obj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_16;
+                        obj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_17;
+                        obj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_18;
+                        obj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_19;
+                        obj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_20;
+                        obj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_21;
+                        obj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_22;
+                        obj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 obj2 = GateWayClient.Services(obj);
@@ -305,11 +305,11 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject obj = new MessageObject();
                 MessageObject obj2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 // The id is sent as a boxed int here, while Delete sends it as a string.
                 obj.BizObject = f_Id;
-                obj.ActionId = EnumActionId.DataView_ActionId_135;
-                obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_25;
+                obj.ActionId = EnumActionId.Tb_SmsChannelConfig;
+                obj.FunctionId = EnumFunctionId.GetSingleObject;
                 obj2 = GateWayClient.Services(obj);
                 result = (EnumRequestResult)obj2.EnumResult;
                 if (result == EnumRequestResult.Success)
@@ -355,10 +355,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject obj2 = new MessageObject();
                 MessageObject obj3 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 obj2.BizObject = obj;
-                obj2.ActionId = EnumActionId.DataView_ActionId_135;
-                obj2.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_1;
+                obj2.ActionId = EnumActionId.Tb_SmsChannelConfig;
+                obj2.FunctionId = EnumFunctionId.Save;
                 obj3 = GateWayClient.Services(obj2);
                 result = (EnumRequestResult)obj3.EnumResult;
                 if (result == EnumRequestResult.Success)
@@ -398,12 +398,12 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject obj2 = new MessageObject();
                 MessageObject obj3 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 obj2.BizObject = obj;
-                obj2.ActionId = EnumActionId.DataView_ActionId_135;
+                obj2.ActionId = EnumActionId.Tb_SmsChannelConfig;
                 // Batch save goes to FunctionId _2, with the statement chosen by functionIdCode;
                 // the result is returned untyped because its shape depends on that code.
-                obj2.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_2;
+                obj2.FunctionId = EnumFunctionId.SaveList;
                 obj2.FunctionIdCode = functionIdCode;
                 obj3 = GateWayClient.Services(obj2);
                 result = (EnumRequestResult)obj3.EnumResult;
@@ -452,12 +452,12 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject obj = new MessageObject();
                 MessageObject obj2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 // All Delete overloads end here and send the id as a string, so int ids are
                 // converted with ToString first.
                 obj.BizObject = strId;
-                obj.ActionId = EnumActionId.DataView_ActionId_135;
-                obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_23;
+                obj.ActionId = EnumActionId.Tb_SmsChannelConfig;
+                obj.FunctionId = EnumFunctionId.Delete;
                 obj2 = GateWayClient.Services(obj);
                 result = (EnumRequestResult)obj2.EnumResult;
                 if (result == EnumRequestResult.Success)
@@ -530,12 +530,12 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject obj = new MessageObject();
                 MessageObject obj2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 obj.BizObject = parameter;
-                obj.ActionId = EnumActionId.DataView_ActionId_135;
+                obj.ActionId = EnumActionId.Tb_SmsChannelConfig;
                 // FunctionId _24 is shared with SmsGetBalance; the gateway distinguishes them by
                 // FunctionIdCode.
-                obj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_24;
+                obj.FunctionId = EnumFunctionId.Update;
                 obj.FunctionIdCode = storSeq;
                 obj2 = GateWayClient.Services(obj);
                 result = (EnumRequestResult)obj2.EnumResult;
@@ -603,13 +603,13 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject reqMsgObj = new MessageObject();
                 MessageObject resqMsgObj = new MessageObject();
-                EnumRequestResult resultEnum = EnumRequestResult.Fail;
+                EnumRequestResult resultEnum = EnumRequestResult.None;
                 reqMsgObj.BizObject = smsConfig;
-                reqMsgObj.ActionId = EnumActionId.DataView_ActionId_135;
+                reqMsgObj.ActionId = EnumActionId.Tb_SmsChannelConfig;
                 // Balance lookup reuses the same FunctionId as Update and is told apart only by
                 // FunctionIdCode "GetBalance", so the two must stay in step with the gateway's
                 // dispatch on that code.
-                reqMsgObj.FunctionId = EnumFunctionId.DataView_FunctionId_Tb_SmsChannelConfig_24;
+                reqMsgObj.FunctionId = EnumFunctionId.Update;
                 reqMsgObj.FunctionIdCode = "GetBalance";
 
                 //获取当前余额

@@ -59,7 +59,7 @@ namespace AlvaTor.Client.Engine
                 // ActionId decides which entity the server handles, so it must be
                 // Tb_SysAdministrationRegion throughout this class.
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysAdministrationRegion;
-                request.FunctionId = Global.Common.Model.EnumFunctionId.Service_26;
+                request.FunctionId = Global.Common.Model.EnumFunctionId.GetDataSet;
                 // The stored procedure is chosen by the storSeq string through FunctionIdCode;
                 // FunctionId stays fixed at Service_26.
                 request.FunctionIdCode = storSeq;
@@ -150,34 +150,34 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_3;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_4;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_5;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_6;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_7;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_8;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_9;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_10;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_11;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_12;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_9;
                         break;
 
                 }
@@ -258,34 +258,34 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_13;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_14;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_15;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_16;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_17;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_18;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_19;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_20;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_21;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_22;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_9;
                         break;
 
                 }
@@ -349,7 +349,7 @@ namespace AlvaTor.Client.Engine
                 // Only the id is sent; the server finds the record by key with Service_25.
                 request.BizObject = f_Id;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysAdministrationRegion;
-                request.FunctionId = Global.Common.Model.EnumFunctionId.Service_25;
+                request.FunctionId = Global.Common.Model.EnumFunctionId.GetSingleObject;
                 response = GateWayClient.Services(request);
 
                 enumResult = response.EnumResult;
@@ -407,7 +407,7 @@ namespace AlvaTor.Client.Engine
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysAdministrationRegion;
                 // Service_1 inserts or updates depending on whether the record exists; the
                 // returned int is the server's result code or key.
-                request.FunctionId = Global.Common.Model.EnumFunctionId.Service_1;
+                request.FunctionId = Global.Common.Model.EnumFunctionId.Save;
                 response = GateWayClient.Services(request);
 
                 enumResult = response.EnumResult;
@@ -455,7 +455,7 @@ namespace AlvaTor.Client.Engine
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysAdministrationRegion;
                 // Bulk save with Service_2: the procedure named by functionIdCode decides both the
                 // accepted input and the shape of the returned object.
-                request.FunctionId = Global.Common.Model.EnumFunctionId.Service_2;
+                request.FunctionId = Global.Common.Model.EnumFunctionId.SaveList;
                 request.FunctionIdCode = functionIdCode;
                 response = GateWayClient.Services(request);
 
@@ -514,7 +514,7 @@ namespace AlvaTor.Client.Engine
                 // one request.
                 request.BizObject = strId;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysAdministrationRegion;
-                request.FunctionId = Global.Common.Model.EnumFunctionId.Service_23;
+                request.FunctionId = Global.Common.Model.EnumFunctionId.Delete;
                 response = GateWayClient.Services(request);
 
                 enumResult = response.EnumResult;
@@ -597,7 +597,7 @@ namespace AlvaTor.Client.Engine
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysAdministrationRegion;
                 // Update uses Service_24 with the procedure chosen by storSeq; the parameter
                 // object carries the values to write.
-                request.FunctionId = Global.Common.Model.EnumFunctionId.Service_24;
+                request.FunctionId = Global.Common.Model.EnumFunctionId.Update;
                 request.FunctionIdCode = storSeq;
                 response = GateWayClient.Services(request);
 

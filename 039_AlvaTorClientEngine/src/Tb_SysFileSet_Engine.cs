@@ -65,7 +65,7 @@ namespace AlvaTor.Client.Engine
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysFileSet;
                 // Service_26 is the generic data-set query; the actual procedure is chosen by
                 // FunctionIdCode, not by FunctionId.
-                request.FunctionId = Global.Common.Model.EnumFunctionId.Service_26;
+                request.FunctionId = Global.Common.Model.EnumFunctionId.GetDataSet;
                 request.FunctionIdCode = storSeq;
                 response = GateWayClient.Services(request);
 
@@ -155,34 +155,34 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_3;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_4;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_5;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_6;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_7;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_8;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_9;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_10;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_11;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_12;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_9;
                         break;
 
                 }
@@ -267,34 +267,34 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_13;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_14;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_15;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_16;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_17;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_18;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_19;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_20;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_21;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.Service_22;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_9;
                         break;
 
                 }
@@ -360,7 +360,7 @@ namespace AlvaTor.Client.Engine
                 // single-record lookups.
                 request.BizObject = f_Id;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysFileSet;
-                request.FunctionId = Global.Common.Model.EnumFunctionId.Service_25;
+                request.FunctionId = Global.Common.Model.EnumFunctionId.GetSingleObject;
                 response = GateWayClient.Services(request);
 
                 enumResult = response.EnumResult;
@@ -420,7 +420,7 @@ namespace AlvaTor.Client.Engine
                 // records.
                 request.BizObject = obj;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysFileSet;
-                request.FunctionId = Global.Common.Model.EnumFunctionId.Service_1;
+                request.FunctionId = Global.Common.Model.EnumFunctionId.Save;
                 response = GateWayClient.Services(request);
 
                 enumResult = response.EnumResult;
@@ -470,7 +470,7 @@ namespace AlvaTor.Client.Engine
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysFileSet;
                 // Service_2 is the bulk save; obj can be any serializable object the chosen
                 // procedure accepts.
-                request.FunctionId = Global.Common.Model.EnumFunctionId.Service_2;
+                request.FunctionId = Global.Common.Model.EnumFunctionId.SaveList;
                 request.FunctionIdCode = functionIdCode;
                 response = GateWayClient.Services(request);
 
@@ -529,7 +529,7 @@ namespace AlvaTor.Client.Engine
                 // procedure parses.
                 request.BizObject = strId;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysFileSet;
-                request.FunctionId = Global.Common.Model.EnumFunctionId.Service_23;
+                request.FunctionId = Global.Common.Model.EnumFunctionId.Delete;
                 response = GateWayClient.Services(request);
 
                 enumResult = response.EnumResult;
@@ -613,7 +613,7 @@ namespace AlvaTor.Client.Engine
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysFileSet;
                 // Service_24 runs the update procedure chosen by storSeq; the int result is
                 // whatever the server returns, usually a row count.
-                request.FunctionId = Global.Common.Model.EnumFunctionId.Service_24;
+                request.FunctionId = Global.Common.Model.EnumFunctionId.Update;
                 request.FunctionIdCode = storSeq;
                 response = GateWayClient.Services(request);
 

@@ -44,19 +44,19 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendObj = new MessageObject();
                 MessageObject objFormServer = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.FAIL; sendObj.BizObject = parameter; 
+                EnumRequestResult enumResult = EnumRequestResult.None; sendObj.BizObject = parameter; 
 
                 // The action id selects the entity on the server, and the function id selects the
                 // operation. Every method in this class pairs this same action id with a different
                 // function id.
-                sendObj.ActionId = EnumActionId.C复用闸机环境_Type1; 
-                sendObj.FunctionId = EnumFunctionId.E查询DataSet_Type1; 
+                sendObj.ActionId = EnumActionId.Tb_SysFuncPoint; 
+                sendObj.FunctionId = EnumFunctionId.GetDataSet; 
                 // For DataSet queries the caller's string travels as FunctionIdCode rather than as
                 // a function id. The server decides what the value means.
                 sendObj.FunctionIdCode = storSeq;
                 objFormServer = GateWayClient.Services(sendObj);
                 enumResult = objFormServer.EnumResult;
-                if (enumResult == EnumRequestResult.SUCCESS)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // This is a direct cast, so a reply whose BizObject is not a DataSet throws
@@ -111,57 +111,57 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendObj = new MessageObject();
                 MessageObject objFormServer = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.FAIL; sendObj.BizObject = parameter; 
+                EnumRequestResult enumResult = EnumRequestResult.None; sendObj.BizObject = parameter; 
 
-                sendObj.ActionId = EnumActionId.C复用闸机环境_Type1;
+                sendObj.ActionId = EnumActionId.Tb_SysFuncPoint;
                 // A value outside 0 to 9 matches no case, so FunctionId keeps whatever a new
                 // MessageObject holds and the request is still sent. Type numbers are one higher
                 // than storSeq: 0 maps to Type1 and 9 maps to Type10.
                 switch (storSeq)
                 {
                     case 0:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type1;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll;
                         break;
 
                     case 1:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type2;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
 
                     case 2:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type3;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
 
                     case 3:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type4;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
 
                     case 4:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type5;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
 
                     case 5:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type6;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
 
                     case 6:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type7;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
 
                     case 7:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type8;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
 
                     case 8:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type9;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
 
                     case 9:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type10;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 objFormServer = GateWayClient.Services(sendObj);
                 enumResult = objFormServer.EnumResult;
-                if (enumResult == EnumRequestResult.SUCCESS)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A failed reply leaves the list null rather than empty, so callers must check
@@ -203,9 +203,9 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendObj = new MessageObject();
                 MessageObject objFormServer = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.FAIL; sendObj.BizObject = parameter; 
+                EnumRequestResult enumResult = EnumRequestResult.None; sendObj.BizObject = parameter; 
 
-                sendObj.ActionId = EnumActionId.C复用闸机环境_Type1; 
+                sendObj.ActionId = EnumActionId.Tb_SysFuncPoint; 
                 // The page index and page size are passed through unchanged. Whether the index
                 // starts at 0 or 1, and how the pages are bounded, is decided by the server.
                 sendObj.PageIndex = pageIndex; 
@@ -215,48 +215,48 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type1;
+                        sendObj.FunctionId = EnumFunctionId.SelectList;
                         break;
 
                     case 1:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type2;
+                        sendObj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
 
                     case 2:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type3;
+                        sendObj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
 
                     case 3:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type4;
+                        sendObj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
 
                     case 4:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type5;
+                        sendObj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
 
                     case 5:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type6;
+                        sendObj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
 
                     case 6:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type7;
+                        sendObj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
 
                     case 7:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type8;
+                        sendObj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
 
                     case 8:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type9;
+                        sendObj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
 
                     case 9:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type10;
+                        sendObj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 objFormServer = GateWayClient.Services(sendObj);
                 enumResult = objFormServer.EnumResult;
-                if (enumResult == EnumRequestResult.SUCCESS)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     list = (List<Tb_SysFuncPoint>) objFormServer.BizObject;
@@ -295,13 +295,13 @@ namespace AlvaTor.Client.Engine
                 MessageObject objFormServer = new MessageObject();
                 // Here the id itself is sent as BizObject, boxed as an int, not wrapped in a
                 // RequestParameter.
-                EnumRequestResult enumResult = EnumRequestResult.FAIL; sendObj.BizObject = f_Id; 
+                EnumRequestResult enumResult = EnumRequestResult.None; sendObj.BizObject = f_Id; 
 
-                sendObj.ActionId = EnumActionId.C复用闸机环境_Type1; 
-                sendObj.FunctionId = EnumFunctionId.E查询实体_Type1;
+                sendObj.ActionId = EnumActionId.Tb_SysFuncPoint; 
+                sendObj.FunctionId = EnumFunctionId.GetSingleObject;
                 objFormServer = GateWayClient.Services(sendObj);
                 enumResult = objFormServer.EnumResult;
-                if (enumResult == EnumRequestResult.SUCCESS)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     point = (Tb_SysFuncPoint) objFormServer.BizObject;
@@ -338,13 +338,13 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendObj = new MessageObject();
                 MessageObject objFormServer = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.FAIL; sendObj.BizObject = obj; 
+                EnumRequestResult enumResult = EnumRequestResult.None; sendObj.BizObject = obj; 
 
-                sendObj.ActionId = EnumActionId.C复用闸机环境_Type1; 
-                sendObj.FunctionId = EnumFunctionId.E保存_Type1;
+                sendObj.ActionId = EnumActionId.Tb_SysFuncPoint; 
+                sendObj.FunctionId = EnumFunctionId.Save;
                 objFormServer = GateWayClient.Services(sendObj);
                 enumResult = objFormServer.EnumResult;
-                if (enumResult == EnumRequestResult.SUCCESS)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // This is an unboxing cast, so BizObject must be a boxed int exactly. Any
@@ -376,14 +376,14 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendObj = new MessageObject();
                 MessageObject objFormServer = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.FAIL; sendObj.BizObject = obj; 
+                EnumRequestResult enumResult = EnumRequestResult.None; sendObj.BizObject = obj; 
 
-                sendObj.ActionId = EnumActionId.C复用闸机环境_Type1; 
-                sendObj.FunctionId = EnumFunctionId.E保存Collections_Type1; 
+                sendObj.ActionId = EnumActionId.Tb_SysFuncPoint; 
+                sendObj.FunctionId = EnumFunctionId.SaveList; 
                 sendObj.FunctionIdCode = functionIdCode;
                 objFormServer = GateWayClient.Services(sendObj);
                 enumResult = objFormServer.EnumResult;
-                if (enumResult == EnumRequestResult.SUCCESS)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = objFormServer.BizObject;
@@ -420,13 +420,13 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendObj = new MessageObject();
                 MessageObject objFormServer = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.FAIL; sendObj.BizObject = strId; 
+                EnumRequestResult enumResult = EnumRequestResult.None; sendObj.BizObject = strId; 
 
-                sendObj.ActionId = EnumActionId.C复用闸机环境_Type1; 
-                sendObj.FunctionId = EnumFunctionId.E删除_Type1;
+                sendObj.ActionId = EnumActionId.Tb_SysFuncPoint; 
+                sendObj.FunctionId = EnumFunctionId.Delete;
                 objFormServer = GateWayClient.Services(sendObj);
                 enumResult = objFormServer.EnumResult;
-                if (enumResult == EnumRequestResult.SUCCESS)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     num = (int) objFormServer.BizObject;
@@ -477,14 +477,14 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendObj = new MessageObject();
                 MessageObject objFormServer = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.FAIL; sendObj.BizObject = parameter; 
+                EnumRequestResult enumResult = EnumRequestResult.None; sendObj.BizObject = parameter; 
 
-                sendObj.ActionId = EnumActionId.C复用闸机环境_Type1; 
-                sendObj.FunctionId = EnumFunctionId.E更新_Type1; 
+                sendObj.ActionId = EnumActionId.Tb_SysFuncPoint; 
+                sendObj.FunctionId = EnumFunctionId.Update; 
                 sendObj.FunctionIdCode = storSeq;
                 objFormServer = GateWayClient.Services(sendObj);
                 enumResult = objFormServer.EnumResult;
-                if (enumResult == EnumRequestResult.SUCCESS)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     num = (int) objFormServer.BizObject;

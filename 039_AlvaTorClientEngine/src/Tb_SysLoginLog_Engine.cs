@@ -51,11 +51,11 @@ namespace AlvaTor.Client.Engine
                 MessageObject messageObjectReceive = new MessageObject();
                 // eResult starts as Fail, so only an explicit Success from the reply counts as
                 // success.
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = parameter;
-                messageObjectSend.ActionId = EnumActionId.Ticket;
-                messageObjectSend.FunctionId = EnumFunctionId.ExecuteProc;
+                messageObjectSend.ActionId = EnumActionId.Tb_SysLoginLog;
+                messageObjectSend.FunctionId = EnumFunctionId.GetDataSet;
                 messageObjectSend.FunctionIdCode = storSeq;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);
@@ -124,17 +124,17 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = parameter;
-                messageObjectSend.ActionId = EnumActionId.Ticket;
+                messageObjectSend.ActionId = EnumActionId.Tb_SysLoginLog;
 
                 // Only 0 to 9 are matched. Any other value leaves FunctionId as a new
                 // MessageObject has it, and the request is still sent.
                 switch (storSeq)
                 {
                     case 0:
-                        messageObjectSend.FunctionId = EnumFunctionId.SelectAll_0;
+                        messageObjectSend.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
                         messageObjectSend.FunctionId = EnumFunctionId.SelectAll_1;
@@ -220,10 +220,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = parameter;
-                messageObjectSend.ActionId = EnumActionId.Ticket;
+                messageObjectSend.ActionId = EnumActionId.Tb_SysLoginLog;
                 messageObjectSend.PageIndex = pageIndex;
                 messageObjectSend.PageSize = pageSize;
 
@@ -232,7 +232,7 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObjectSend.FunctionId = EnumFunctionId.SelectList_0;
+                        messageObjectSend.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
                         messageObjectSend.FunctionId = EnumFunctionId.SelectList_1;
@@ -311,10 +311,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = f_Id;
-                messageObjectSend.ActionId = EnumActionId.Ticket;
+                messageObjectSend.ActionId = EnumActionId.Tb_SysLoginLog;
                 messageObjectSend.FunctionId = EnumFunctionId.GetSingleObject;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);
@@ -360,10 +360,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = obj;
-                messageObjectSend.ActionId = EnumActionId.Ticket;
+                messageObjectSend.ActionId = EnumActionId.Tb_SysLoginLog;
                 messageObjectSend.FunctionId = EnumFunctionId.Save;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);
@@ -405,10 +405,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = obj;
-                messageObjectSend.ActionId = EnumActionId.Ticket;
+                messageObjectSend.ActionId = EnumActionId.Tb_SysLoginLog;
                 messageObjectSend.FunctionId = EnumFunctionId.SaveList;
                 messageObjectSend.FunctionIdCode = functionIdCode;
 
@@ -456,10 +456,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = strId;
-                messageObjectSend.ActionId = EnumActionId.Ticket;
+                messageObjectSend.ActionId = EnumActionId.Tb_SysLoginLog;
                 messageObjectSend.FunctionId = EnumFunctionId.Delete;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);
@@ -523,11 +523,11 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = parameter;
-                messageObjectSend.ActionId = EnumActionId.Ticket;
-                messageObjectSend.FunctionId = EnumFunctionId.ExecuteCommand;
+                messageObjectSend.ActionId = EnumActionId.Tb_SysLoginLog;
+                messageObjectSend.FunctionId = EnumFunctionId.Update;
                 messageObjectSend.FunctionIdCode = storSeq;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);

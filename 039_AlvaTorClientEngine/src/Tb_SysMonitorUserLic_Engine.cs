@@ -43,7 +43,7 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject msgIn = new MessageObject();
                 MessageObject msgOut = new MessageObject();
-                EnumRequestResult enumRst = EnumRequestResult.Unknow;
+                EnumRequestResult enumRst = EnumRequestResult.None;
 
                 msgIn.BizObject = parameter;
                 msgIn.ActionId = EnumActionId.Tb_SysMonitorUserLic;
@@ -114,41 +114,41 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject msgIn = new MessageObject();
                 MessageObject msgOut = new MessageObject();
-                EnumRequestResult enumRst = EnumRequestResult.Unknow;
+                EnumRequestResult enumRst = EnumRequestResult.None;
 
                 msgIn.BizObject = parameter;
                 msgIn.ActionId = EnumActionId.Tb_SysMonitorUserLic;
                 switch (storSeq)
                 {
                     case 0:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_Sp;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_Sql;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_Linq;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_Dapper;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_Ef;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_FromDataSet;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_FromXml;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_FromJson;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_Dac;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_GateWay;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 // FunctionId must be set before this call, because the gateway dispatches on it.
@@ -205,7 +205,7 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject msgIn = new MessageObject();
                 MessageObject msgOut = new MessageObject();
-                EnumRequestResult enumRst = EnumRequestResult.Unknow;
+                EnumRequestResult enumRst = EnumRequestResult.None;
 
                 msgIn.BizObject = parameter;
                 msgIn.ActionId = EnumActionId.Tb_SysMonitorUserLic;
@@ -216,34 +216,34 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_Sp;
+                        msgIn.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_SpCount;
+                        msgIn.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_Sql;
+                        msgIn.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_Ef;
+                        msgIn.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_FromDataSet;
+                        msgIn.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_FromXml;
+                        msgIn.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_FromJson;
+                        msgIn.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_Dapper;
+                        msgIn.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_Dac;
+                        msgIn.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_GateWay;
+                        msgIn.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 msgOut = Ticket.GateWayClient.GateWayClient.Services(msgIn);
@@ -292,11 +292,11 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject msgIn = new MessageObject();
                 MessageObject msgOut = new MessageObject();
-                EnumRequestResult enumRst = EnumRequestResult.Unknow;
+                EnumRequestResult enumRst = EnumRequestResult.None;
 
                 msgIn.BizObject = f_Id;
                 msgIn.ActionId = EnumActionId.Tb_SysMonitorUserLic;
-                msgIn.FunctionId = EnumFunctionId.GetSingleObject_Sp;
+                msgIn.FunctionId = EnumFunctionId.GetSingleObject;
 
                 msgOut = Ticket.GateWayClient.GateWayClient.Services(msgIn);
 
@@ -346,7 +346,7 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject msgIn = new MessageObject();
                 MessageObject msgOut = new MessageObject();
-                EnumRequestResult enumRst = EnumRequestResult.Unknow;
+                EnumRequestResult enumRst = EnumRequestResult.None;
 
                 msgIn.BizObject = obj;
                 msgIn.ActionId = EnumActionId.Tb_SysMonitorUserLic;
@@ -391,7 +391,7 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject msgIn = new MessageObject();
                 MessageObject msgOut = new MessageObject();
-                EnumRequestResult enumRst = EnumRequestResult.Unknow;
+                EnumRequestResult enumRst = EnumRequestResult.None;
 
                 msgIn.BizObject = obj;
                 msgIn.ActionId = EnumActionId.Tb_SysMonitorUserLic;
@@ -444,7 +444,7 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject msgIn = new MessageObject();
                 MessageObject msgOut = new MessageObject();
-                EnumRequestResult enumRst = EnumRequestResult.Unknow;
+                EnumRequestResult enumRst = EnumRequestResult.None;
 
                 msgIn.BizObject = strId;
                 msgIn.ActionId = EnumActionId.Tb_SysMonitorUserLic;
@@ -511,7 +511,7 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject msgIn = new MessageObject();
                 MessageObject msgOut = new MessageObject();
-                EnumRequestResult enumRst = EnumRequestResult.Unknow;
+                EnumRequestResult enumRst = EnumRequestResult.None;
 
                 msgIn.BizObject = parameter;
                 msgIn.ActionId = EnumActionId.Tb_SysMonitorUserLic;

@@ -47,18 +47,18 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectBack = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.FAIL;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.Expess_Organ;
-                messageObject.FunctionId = EnumFunctionId.GET_DATASET;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganExpessFace;
+                messageObject.FunctionId = EnumFunctionId.GetDataSet;
                 // The routine key goes as a string in FunctionIdCode. FunctionId stays
                 // GET_DATASET.
                 messageObject.FunctionIdCode = storSeq;
 
                 messageObjectBack = Ticket.GateWayClient.GateWayClient.Services(messageObject);
                 er = messageObjectBack.EnumResult;
-                if (er == EnumRequestResult.SUCCESS)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Direct cast. A reply that is not a DataSet throws InvalidCastException,
@@ -125,50 +125,50 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectBack = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.FAIL;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.Expess_Organ;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganExpessFace;
 
                 // Only storSeq values 0 to 9 are mapped. Other values leave FunctionId at the
                 // MessageObject default.
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_01;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_02;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_03;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_04;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_05;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_06;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_07;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_08;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_09;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
                 messageObjectBack = Ticket.GateWayClient.GateWayClient.Services(messageObject);
                 er = messageObjectBack.EnumResult;
-                if (er == EnumRequestResult.SUCCESS)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A null BizObject on success gives a null list, not an empty one.
@@ -224,10 +224,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectBack = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.FAIL;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.Expess_Organ;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganExpessFace;
                 // Page index and size are forwarded unchecked. Their base and limits are set by
                 // the gateway.
                 messageObject.PageIndex = pageIndex;
@@ -238,40 +238,40 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST;
+                        messageObject.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST_01;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST_02;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST_03;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST_04;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST_05;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST_06;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST_07;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST_08;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST_09;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
                 messageObjectBack = Ticket.GateWayClient.GateWayClient.Services(messageObject);
                 er = messageObjectBack.EnumResult;
-                if (er == EnumRequestResult.SUCCESS)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (List<Tb_SysOrganExpessFace>)messageObjectBack.BizObject;
@@ -319,16 +319,16 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectBack = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.FAIL;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 // The id goes out as a boxed int, while Delete sends the id as a string.
                 messageObject.BizObject = f_Id;
-                messageObject.ActionId = EnumActionId.Expess_Organ;
-                messageObject.FunctionId = EnumFunctionId.GET_SINGLE_OBJECT;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganExpessFace;
+                messageObject.FunctionId = EnumFunctionId.GetSingleObject;
 
                 messageObjectBack = Ticket.GateWayClient.GateWayClient.Services(messageObject);
                 er = messageObjectBack.EnumResult;
-                if (er == EnumRequestResult.SUCCESS)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A null BizObject casts to null, so a missing record and a failed request
@@ -377,15 +377,15 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectBack = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.FAIL;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 messageObject.BizObject = obj;
-                messageObject.ActionId = EnumActionId.Expess_Organ;
-                messageObject.FunctionId = EnumFunctionId.SAVE;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganExpessFace;
+                messageObject.FunctionId = EnumFunctionId.Save;
 
                 messageObjectBack = Ticket.GateWayClient.GateWayClient.Services(messageObject);
                 er = messageObjectBack.EnumResult;
-                if (er == EnumRequestResult.SUCCESS)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Unboxing cast. It throws on null or on any non-int reply.
@@ -420,17 +420,17 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectBack = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.FAIL;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 messageObject.BizObject = obj;
-                messageObject.ActionId = EnumActionId.Expess_Organ;
-                messageObject.FunctionId = EnumFunctionId.SAVE_LIST;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganExpessFace;
+                messageObject.FunctionId = EnumFunctionId.SaveList;
                 // functionIdCode picks the server-side routine for the batch.
                 messageObject.FunctionIdCode = functionIdCode;
 
                 messageObjectBack = Ticket.GateWayClient.GateWayClient.Services(messageObject);
                 er = messageObjectBack.EnumResult;
-                if (er == EnumRequestResult.SUCCESS)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = messageObjectBack.BizObject;
@@ -476,17 +476,17 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectBack = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.FAIL;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 // Sent as one string that the gateway interprets. The int overloads send the
                 // decimal text, for example 7 becomes "7".
                 messageObject.BizObject = strId;
-                messageObject.ActionId = EnumActionId.Expess_Organ;
-                messageObject.FunctionId = EnumFunctionId.DELETE;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganExpessFace;
+                messageObject.FunctionId = EnumFunctionId.Delete;
 
                 messageObjectBack = Ticket.GateWayClient.GateWayClient.Services(messageObject);
                 er = messageObjectBack.EnumResult;
-                if (er == EnumRequestResult.SUCCESS)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (int)messageObjectBack.BizObject;
@@ -556,17 +556,17 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectBack = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.FAIL;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.Expess_Organ;
-                messageObject.FunctionId = EnumFunctionId.UPDATE;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganExpessFace;
+                messageObject.FunctionId = EnumFunctionId.Update;
                 // The routine key is passed as a string in FunctionIdCode, not through a switch.
                 messageObject.FunctionIdCode = storSeq;
 
                 messageObjectBack = Ticket.GateWayClient.GateWayClient.Services(messageObject);
                 er = messageObjectBack.EnumResult;
-                if (er == EnumRequestResult.SUCCESS)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Unboxing cast. It throws if the reply is null or not an int.

@@ -49,18 +49,18 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectBack = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.FAIL;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.AIR_ORGAN;
-                messageObject.FunctionId = EnumFunctionId.GET_DATASET;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganLineOfCredit;
+                messageObject.FunctionId = EnumFunctionId.GetDataSet;
                 // The stored-procedure key travels as a string in FunctionIdCode. FunctionId stays
                 // fixed at GET_DATASET for every key.
                 messageObject.FunctionIdCode = storSeq;
 
                 messageObjectBack = Ticket.GateWayClient.GateWayClient.Services(messageObject);
                 er = messageObjectBack.EnumResult;
-                if (er == EnumRequestResult.SUCCESS)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // This is a direct cast. If the gateway sends back anything other than a
@@ -126,50 +126,50 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectBack = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.FAIL;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.AIR_ORGAN;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganLineOfCredit;
 
                 // Only values 0 to 9 are mapped. Any other storSeq falls through without setting
                 // FunctionId, so the request goes out with whatever default MessageObject holds.
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_01;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_02;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_03;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_04;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_05;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_06;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_07;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_08;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_09;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
                 messageObjectBack = Ticket.GateWayClient.GateWayClient.Services(messageObject);
                 er = messageObjectBack.EnumResult;
-                if (er == EnumRequestResult.SUCCESS)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Cast to the typed list. A null BizObject on success gives a null list, not
@@ -227,10 +227,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectBack = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.FAIL;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.AIR_ORGAN;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganLineOfCredit;
                 // Page index and size are passed through unchecked. Their base, zero or one, and
                 // their limits are whatever the gateway applies.
                 messageObject.PageIndex = pageIndex;
@@ -241,40 +241,40 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST;
+                        messageObject.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST_01;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST_02;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST_03;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST_04;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST_05;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST_06;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST_07;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST_08;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        messageObject.FunctionId = EnumFunctionId.SELECT_ALL_LIST_09;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
                 messageObjectBack = Ticket.GateWayClient.GateWayClient.Services(messageObject);
                 er = messageObjectBack.EnumResult;
-                if (er == EnumRequestResult.SUCCESS)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (List<Tb_SysOrganLineOfCredit>)messageObjectBack.BizObject;
@@ -322,17 +322,17 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectBack = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.FAIL;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 // The id is boxed as an int in BizObject. Unlike Delete, it is not converted to a
                 // string.
                 messageObject.BizObject = f_Id;
-                messageObject.ActionId = EnumActionId.AIR_ORGAN;
-                messageObject.FunctionId = EnumFunctionId.GET_SINGLE_OBJECT;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganLineOfCredit;
+                messageObject.FunctionId = EnumFunctionId.GetSingleObject;
 
                 messageObjectBack = Ticket.GateWayClient.GateWayClient.Services(messageObject);
                 er = messageObjectBack.EnumResult;
-                if (er == EnumRequestResult.SUCCESS)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // If the record is missing, this depends on the gateway's reply. A null
@@ -381,15 +381,15 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectBack = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.FAIL;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 messageObject.BizObject = obj;
-                messageObject.ActionId = EnumActionId.AIR_ORGAN;
-                messageObject.FunctionId = EnumFunctionId.SAVE;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganLineOfCredit;
+                messageObject.FunctionId = EnumFunctionId.Save;
 
                 messageObjectBack = Ticket.GateWayClient.GateWayClient.Services(messageObject);
                 er = messageObjectBack.EnumResult;
-                if (er == EnumRequestResult.SUCCESS)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Unboxing cast. It throws if the reply holds anything other than a boxed int,
@@ -425,18 +425,18 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectBack = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.FAIL;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 messageObject.BizObject = obj;
-                messageObject.ActionId = EnumActionId.AIR_ORGAN;
-                messageObject.FunctionId = EnumFunctionId.SAVE_LIST;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganLineOfCredit;
+                messageObject.FunctionId = EnumFunctionId.SaveList;
                 // functionIdCode picks the server-side routine for the batch, the same way storSeq
                 // does in GetDataSet.
                 messageObject.FunctionIdCode = functionIdCode;
 
                 messageObjectBack = Ticket.GateWayClient.GateWayClient.Services(messageObject);
                 er = messageObjectBack.EnumResult;
-                if (er == EnumRequestResult.SUCCESS)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = messageObjectBack.BizObject;
@@ -482,17 +482,17 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectBack = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.FAIL;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 // strId is sent as a single string, and the gateway interprets it. The int
                 // overloads send one id as its decimal text, for example 42 becomes "42".
                 messageObject.BizObject = strId;
-                messageObject.ActionId = EnumActionId.AIR_ORGAN;
-                messageObject.FunctionId = EnumFunctionId.DELETE;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganLineOfCredit;
+                messageObject.FunctionId = EnumFunctionId.Delete;
 
                 messageObjectBack = Ticket.GateWayClient.GateWayClient.Services(messageObject);
                 er = messageObjectBack.EnumResult;
-                if (er == EnumRequestResult.SUCCESS)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (int)messageObjectBack.BizObject;
@@ -562,18 +562,18 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectBack = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.FAIL;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.AIR_ORGAN;
-                messageObject.FunctionId = EnumFunctionId.UPDATE;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganLineOfCredit;
+                messageObject.FunctionId = EnumFunctionId.Update;
                 // Update also takes its routine key as a string in FunctionIdCode, not through a
                 // switch like the Select methods.
                 messageObject.FunctionIdCode = storSeq;
 
                 messageObjectBack = Ticket.GateWayClient.GateWayClient.Services(messageObject);
                 er = messageObjectBack.EnumResult;
-                if (er == EnumRequestResult.SUCCESS)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Unboxing cast, as in Save. A non-int or null reply throws.

@@ -51,7 +51,7 @@ namespace AlvaTor.Client.Engine
 
                 objRequest.BizObject = parameter;
                 objRequest.ActionId = EnumActionId.Tb_SysOrganPayGroupName;
-                objRequest.FunctionId = EnumFunctionId.FunctionId26;
+                objRequest.FunctionId = EnumFunctionId.GetDataSet;
                 // For this call, storSeq travels as a string in FunctionIdCode, not as an int
                 // index into a switch as in SelectAll and SelectList.
                 objRequest.FunctionIdCode = storSeq;
@@ -139,34 +139,34 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId3;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId4;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId5;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId6;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId7;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId8;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId9;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId10;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId11;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId12;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -241,34 +241,34 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId13;
+                        objRequest.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId14;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId15;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId16;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId17;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId18;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId19;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId20;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId21;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId22;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -331,7 +331,7 @@ namespace AlvaTor.Client.Engine
 
                 objRequest.BizObject = f_Id;
                 objRequest.ActionId = EnumActionId.Tb_SysOrganPayGroupName;
-                objRequest.FunctionId = EnumFunctionId.FunctionId25;
+                objRequest.FunctionId = EnumFunctionId.GetSingleObject;
 
                 objReturn = GateWayClient.Services(objRequest);
                 emeRequestResult = objReturn.EnumResult;
@@ -392,7 +392,7 @@ namespace AlvaTor.Client.Engine
 
                 objRequest.BizObject = obj;
                 objRequest.ActionId = EnumActionId.Tb_SysOrganPayGroupName;
-                objRequest.FunctionId = EnumFunctionId.FunctionId1;
+                objRequest.FunctionId = EnumFunctionId.Save;
 
                 objReturn = GateWayClient.Services(objRequest);
                 emeRequestResult = objReturn.EnumResult;
@@ -438,7 +438,7 @@ namespace AlvaTor.Client.Engine
 
                 objRequest.BizObject = obj;
                 objRequest.ActionId = EnumActionId.Tb_SysOrganPayGroupName;
-                objRequest.FunctionId = EnumFunctionId.FunctionId2;
+                objRequest.FunctionId = EnumFunctionId.SaveList;
                 objRequest.FunctionIdCode = functionIdCode;
 
                 objReturn = GateWayClient.Services(objRequest);
@@ -496,7 +496,7 @@ namespace AlvaTor.Client.Engine
 
                 objRequest.BizObject = strId;
                 objRequest.ActionId = EnumActionId.Tb_SysOrganPayGroupName;
-                objRequest.FunctionId = EnumFunctionId.FunctionId23;
+                objRequest.FunctionId = EnumFunctionId.Delete;
 
                 objReturn = GateWayClient.Services(objRequest);
                 emeRequestResult = objReturn.EnumResult;
@@ -576,7 +576,7 @@ namespace AlvaTor.Client.Engine
 
                 objRequest.BizObject = parameter;
                 objRequest.ActionId = EnumActionId.Tb_SysOrganPayGroupName;
-                objRequest.FunctionId = EnumFunctionId.FunctionId24;
+                objRequest.FunctionId = EnumFunctionId.Update;
                 objRequest.FunctionIdCode = storSeq;
 
                 objReturn = GateWayClient.Services(objRequest);

@@ -50,14 +50,14 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObject = new MessageObject();
                 MessageObject retMessageObject = new MessageObject();
-                EnumRequestResult enumRetunResult = EnumRequestResult.result_error;
+                EnumRequestResult enumRetunResult = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
                 // Every request in this class, reads and writes alike, uses the
                 // Tb_SysOrgan_SelectList action id. Only FunctionId, plus FunctionIdCode where it
                 // is set, tells the gateway which operation to run.
-                messageObject.ActionId = EnumActionId.Tb_SysOrgan_SelectList;
-                messageObject.FunctionId = EnumFunctionId.Tb_SysOrgan_GetDataSet;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganPay;
+                messageObject.FunctionId = EnumFunctionId.GetDataSet;
                 // storSeq goes through as a string code in FunctionIdCode, not as a numbered
                 // FunctionId variant like in SelectAll.
                 messageObject.FunctionIdCode = storSeq;
@@ -66,7 +66,7 @@ namespace AlvaTor.Client.Engine
                 enumRetunResult = retMessageObject.EnumResult;
             
                 //操作成功
-                if (enumRetunResult == EnumRequestResult.result_OK)
+                if (enumRetunResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // On failure dsReturn stays null, so a null return with isSuccess false means
@@ -129,43 +129,43 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObject = new MessageObject();
                 MessageObject retMessageObject = new MessageObject();
-                EnumRequestResult enumRetunResult = EnumRequestResult.result_error;
+                EnumRequestResult enumRetunResult = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.Tb_SysOrgan_SelectList;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganPay;
                 // Only 0 through 9 choose a function id. Any other storSeq leaves FunctionId as
                 // MessageObject sets it by default, and the request is still sent.
                 switch (storSeq)
                 {
                 case 0:
-                    messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectAll_0;
+                    messageObject.FunctionId = EnumFunctionId.SelectAll;
                     break;
                 case 1:
-                    messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectAll_1;
+                    messageObject.FunctionId = EnumFunctionId.SelectAll_1;
                     break;
                 case 2:
-                    messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectAll_2;
+                    messageObject.FunctionId = EnumFunctionId.SelectAll_2;
                     break;
                 case 3:
-                    messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectAll_3;
+                    messageObject.FunctionId = EnumFunctionId.SelectAll_3;
                     break;
                 case 4:
-                    messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectAll_4;
+                    messageObject.FunctionId = EnumFunctionId.SelectAll_4;
                     break;
                 case 5:
-                    messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectAll_5;
+                    messageObject.FunctionId = EnumFunctionId.SelectAll_5;
                     break;
                 case 6:
-                    messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectAll_6;
+                    messageObject.FunctionId = EnumFunctionId.SelectAll_6;
                     break;
                 case 7:
-                    messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectAll_7;
+                    messageObject.FunctionId = EnumFunctionId.SelectAll_7;
                     break;
                 case 8:
-                    messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectAll_8;
+                    messageObject.FunctionId = EnumFunctionId.SelectAll_8;
                     break;
                 case 9:
-                    messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectAll_9;
+                    messageObject.FunctionId = EnumFunctionId.SelectAll_9;
                     break;
                 }
 
@@ -173,7 +173,7 @@ namespace AlvaTor.Client.Engine
                 enumRetunResult = retMessageObject.EnumResult;
             
                 //操作成功
-                if (enumRetunResult == EnumRequestResult.result_OK)
+                if (enumRetunResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The BizObject is cast directly, so a successful reply must carry a
@@ -232,10 +232,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObject = new MessageObject();
                 MessageObject retMessageObject = new MessageObject();
-                EnumRequestResult enumRetunResult = EnumRequestResult.result_error;
+                EnumRequestResult enumRetunResult = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.Tb_SysOrgan_SelectList;
+                messageObject.ActionId = EnumActionId.Tb_SysOrganPay;
                 messageObject.PageIndex = pageIndex;
                 messageObject.PageSize = pageSize;
                 // storSeq picks the stored-query variant in the same way as in SelectAll, and only
@@ -243,34 +243,34 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectList_0;
+                        messageObject.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectList_1;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectList_2;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectList_3;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectList_4;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectList_5;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectList_6;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectList_7;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectList_8;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        messageObject.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectList_9;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -278,7 +278,7 @@ namespace AlvaTor.Client.Engine
                 enumRetunResult = retMessageObject.EnumResult;
             
                 //操作成功
-                if (enumRetunResult == EnumRequestResult.result_OK)
+                if (enumRetunResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     listResult = (List<Tb_SysOrganPay>)retMessageObject.BizObject;
@@ -325,18 +325,18 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject mObj = new MessageObject();
                 MessageObject retMObj = new MessageObject();
-                EnumRequestResult enumRetunResult = EnumRequestResult.result_error;
+                EnumRequestResult enumRetunResult = EnumRequestResult.None;
 
                 // The bare id is sent as the business object, not inside a RequestParameter.
                 mObj.BizObject = f_Id;
-                mObj.ActionId = EnumActionId.Tb_SysOrgan_SelectList;
+                mObj.ActionId = EnumActionId.Tb_SysOrganPay;
                 mObj.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectSingleObject;
 
                 retMObj = Ticket.GateWayClient.GateWayClient.Services(mObj);
                 enumRetunResult = retMObj.EnumResult;
 
                 //操作成功
-                if (enumRetunResult == EnumRequestResult.result_OK)
+                if (enumRetunResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     objReturn = (Tb_SysOrganPay)retMObj.BizObject;
@@ -384,17 +384,17 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject mObj = new MessageObject();
                 MessageObject retMObj = new MessageObject();
-                EnumRequestResult enumRetunResult = EnumRequestResult.result_error;
+                EnumRequestResult enumRetunResult = EnumRequestResult.None;
 
                 mObj.BizObject = obj;
-                mObj.ActionId = EnumActionId.Tb_SysOrgan_SelectList;
-                mObj.FunctionId = EnumFunctionId.Tb_SysOrganPay_Save;
+                mObj.ActionId = EnumActionId.Tb_SysOrganPay;
+                mObj.FunctionId = EnumFunctionId.Save;
 
                 retMObj = Ticket.GateWayClient.GateWayClient.Services(mObj);
                 enumRetunResult = retMObj.EnumResult;
 
                 //操作成功
-                if (enumRetunResult == EnumRequestResult.result_OK)
+                if (enumRetunResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A successful reply must carry a boxed int. Any other payload throws
@@ -429,18 +429,18 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject mObj = new MessageObject();
                 MessageObject retMObj = new MessageObject();
-                EnumRequestResult enumRetunResult = EnumRequestResult.result_error;
+                EnumRequestResult enumRetunResult = EnumRequestResult.None;
 
                 mObj.BizObject = obj;
-                mObj.ActionId = EnumActionId.Tb_SysOrgan_SelectList;
-                mObj.FunctionId = EnumFunctionId.Tb_SysOrganPay_SaveList;
+                mObj.ActionId = EnumActionId.Tb_SysOrganPay;
+                mObj.FunctionId = EnumFunctionId.SaveList;
                 mObj.FunctionIdCode = functionIdCode;
 
                 retMObj = Ticket.GateWayClient.GateWayClient.Services(mObj);
                 enumRetunResult = retMObj.EnumResult;
 
                 //操作成功
-                if (enumRetunResult == EnumRequestResult.result_OK)
+                if (enumRetunResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     objReturn = retMObj.BizObject;
@@ -487,19 +487,19 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject mObj = new MessageObject();
                 MessageObject retMObj = new MessageObject();
-                EnumRequestResult enumRetunResult = EnumRequestResult.result_error;
+                EnumRequestResult enumRetunResult = EnumRequestResult.None;
 
                 // The id string is passed through unchanged. Several ids are joined with commas,
                 // for example "1,2,3".
                 mObj.BizObject = strId;
-                mObj.ActionId = EnumActionId.Tb_SysOrgan_SelectList;
-                mObj.FunctionId = EnumFunctionId.Tb_SysOrganPay_Delete;
+                mObj.ActionId = EnumActionId.Tb_SysOrganPay;
+                mObj.FunctionId = EnumFunctionId.Delete;
 
                 retMObj = Ticket.GateWayClient.GateWayClient.Services(mObj);
                 enumRetunResult = retMObj.EnumResult;
 
                 //操作成功
-                if (enumRetunResult == EnumRequestResult.result_OK)
+                if (enumRetunResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     recordCount = (int)retMObj.BizObject;
@@ -571,11 +571,11 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject mObj = new MessageObject();
                 MessageObject retMObj = new MessageObject();
-                EnumRequestResult enumRetunResult = EnumRequestResult.result_error;
+                EnumRequestResult enumRetunResult = EnumRequestResult.None;
 
                 mObj.BizObject = parameter;
-                mObj.ActionId = EnumActionId.Tb_SysOrgan_SelectList;
-                mObj.FunctionId = EnumFunctionId.Tb_SysOrganPay_Update;
+                mObj.ActionId = EnumActionId.Tb_SysOrganPay;
+                mObj.FunctionId = EnumFunctionId.Update;
                 // The update condition travels as a string code in FunctionIdCode, like in
                 // GetDataSet.
                 mObj.FunctionIdCode = storSeq;
@@ -584,7 +584,7 @@ namespace AlvaTor.Client.Engine
                 enumRetunResult = retMObj.EnumResult;
             
                 //操作成功
-                if (enumRetunResult == EnumRequestResult.result_OK)
+                if (enumRetunResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The affected-row count must come back as a boxed int, as it does for Save
@@ -679,7 +679,7 @@ namespace AlvaTor.Client.Engine
             RequestParameter par   = new RequestParameter();
             Ticket.Model.Parameter.Tb_SysOrganPayParameter organPayPar = new Ticket.Model.Parameter.Tb_SysOrganPayParameter();
 
-            EnumRequestResult result     = EnumRequestResult.result_error;
+            EnumRequestResult result     = EnumRequestResult.None;
 
             // Filtering by organ uses the F_OrganId_2 key together with function variant 1. The
             // key and the variant are paired with the stored query on the service side, so change
@@ -687,17 +687,17 @@ namespace AlvaTor.Client.Engine
             par.Add(organPayPar.F_OrganId_2, organId);
 
             mObj.BizObject            = par;
-            mObj.ActionId             = EnumActionId.Tb_SysOrgan_SelectList;
+            mObj.ActionId             = EnumActionId.Tb_SysOrganPay;
             mObj.PageIndex            = pageIndex;
             mObj.PageSize             = pageSize;
             // Paging goes through variant 1 of SelectList, and the unpaged list below uses variant
             // 1 of SelectAll. Both take the same organ filter.
-            mObj.FunctionId           = EnumFunctionId.Tb_SysOrganPay_SelectList_1;
+            mObj.FunctionId           = EnumFunctionId.SelectList_1;
 
             retMObj                   = Ticket.GateWayClient.GateWayClient.Services(mObj);
             result                    = retMObj.EnumResult;
 
-            if (result == EnumRequestResult.result_OK)
+            if (result == EnumRequestResult.Success)
             {
                 isSuccess = true;
                 // The starting empty list is replaced by whatever the gateway returns, so a
@@ -735,20 +735,20 @@ namespace AlvaTor.Client.Engine
             RequestParameter par   = new RequestParameter();
             Ticket.Model.Parameter.Tb_SysOrganPayParameter organPayPar = new Ticket.Model.Parameter.Tb_SysOrganPayParameter();
 
-            EnumRequestResult result     = EnumRequestResult.result_error;
+            EnumRequestResult result     = EnumRequestResult.None;
 
             par.Add(organPayPar.F_OrganId_2, organId);
 
             mObj.BizObject            = par;
-            mObj.ActionId             = EnumActionId.Tb_SysOrgan_SelectList;
+            mObj.ActionId             = EnumActionId.Tb_SysOrganPay;
             // This is the unpaged counterpart of GetSysOrganPayPageListByOrganId and uses the same
             // parameter key.
-            mObj.FunctionId           = EnumFunctionId.Tb_SysOrganPay_SelectAll_1;
+            mObj.FunctionId           = EnumFunctionId.SelectAll_1;
 
             retMObj                   = Ticket.GateWayClient.GateWayClient.Services(mObj);
             result                    = retMObj.EnumResult;
 
-            if (result == EnumRequestResult.result_OK)
+            if (result == EnumRequestResult.Success)
             {
                 isSuccess = true;
                 lstResult = (List<Tb_SysOrganPay>)retMObj.BizObject;

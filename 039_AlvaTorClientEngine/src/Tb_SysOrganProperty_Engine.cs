@@ -113,43 +113,43 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        obj2.FunctionId = EnumFunctionId.SelectAll1;
+                        obj2.FunctionId = EnumFunctionId.SelectAll;
                         break;
 
                     case 1:
-                        obj2.FunctionId = EnumFunctionId.SelectAll2;
+                        obj2.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
 
                     case 2:
-                        obj2.FunctionId = EnumFunctionId.SelectAll3;
+                        obj2.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
 
                     case 3:
-                        obj2.FunctionId = EnumFunctionId.SelectAll4;
+                        obj2.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
 
                     case 4:
-                        obj2.FunctionId = EnumFunctionId.SelectAll5;
+                        obj2.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
 
                     case 5:
-                        obj2.FunctionId = EnumFunctionId.SelectAll6;
+                        obj2.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
 
                     case 6:
-                        obj2.FunctionId = EnumFunctionId.SelectAll7;
+                        obj2.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
 
                     case 7:
-                        obj2.FunctionId = EnumFunctionId.SelectAll8;
+                        obj2.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
 
                     case 8:
-                        obj2.FunctionId = EnumFunctionId.SelectAll9;
+                        obj2.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
 
                     case 9:
-                        obj2.FunctionId = EnumFunctionId.SelectAll10;
+                        obj2.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 obj3 = GateWayClient.Services(obj2);
@@ -209,43 +209,43 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        obj2.FunctionId = EnumFunctionId.SelectList1;
+                        obj2.FunctionId = EnumFunctionId.SelectList;
                         break;
 
                     case 1:
-                        obj2.FunctionId = EnumFunctionId.SelectList2;
+                        obj2.FunctionId = EnumFunctionId.SelectList_1;
                         break;
 
                     case 2:
-                        obj2.FunctionId = EnumFunctionId.SelectList3;
+                        obj2.FunctionId = EnumFunctionId.SelectList_2;
                         break;
 
                     case 3:
-                        obj2.FunctionId = EnumFunctionId.SelectList4;
+                        obj2.FunctionId = EnumFunctionId.SelectList_3;
                         break;
 
                     case 4:
-                        obj2.FunctionId = EnumFunctionId.SelectList5;
+                        obj2.FunctionId = EnumFunctionId.SelectList_4;
                         break;
 
                     case 5:
-                        obj2.FunctionId = EnumFunctionId.SelectList6;
+                        obj2.FunctionId = EnumFunctionId.SelectList_5;
                         break;
 
                     case 6:
-                        obj2.FunctionId = EnumFunctionId.SelectList7;
+                        obj2.FunctionId = EnumFunctionId.SelectList_6;
                         break;
 
                     case 7:
-                        obj2.FunctionId = EnumFunctionId.SelectList8;
+                        obj2.FunctionId = EnumFunctionId.SelectList_7;
                         break;
 
                     case 8:
-                        obj2.FunctionId = EnumFunctionId.SelectList9;
+                        obj2.FunctionId = EnumFunctionId.SelectList_8;
                         break;
 
                     case 9:
-                        obj2.FunctionId = EnumFunctionId.SelectList10;
+                        obj2.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 obj3 = GateWayClient.Services(obj2);

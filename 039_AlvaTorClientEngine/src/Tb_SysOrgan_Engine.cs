@@ -51,8 +51,8 @@ namespace AlvaTor.Client.Engine
                 MessageObject msg = new MessageObject();
                 EnumRequestResult result = EnumRequestResult.Success;
                 msgObject.BizObject = parameter;
-                msgObject.ActionId = EnumActionId.DealerMgrActionId;
-                msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_GetDataSet;
+                msgObject.ActionId = EnumActionId.Tb_SysOrgan;
+                msgObject.FunctionId = EnumFunctionId.GetDataSet;
                 // For these calls storSeq travels as FunctionIdCode while the FunctionId stays
                 // fixed. SelectAll and SelectList instead map it onto different FunctionIds.
                 msgObject.FunctionIdCode = storSeq;
@@ -128,7 +128,7 @@ namespace AlvaTor.Client.Engine
               
                 msgObject.BizObject = parameter;
                
-                msgObject.ActionId = EnumActionId.DealerMgrActionId;
+                msgObject.ActionId = EnumActionId.Tb_SysOrgan;
 
                 #region   functionId
 
@@ -137,35 +137,35 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectAll0;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectAll1;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectAll2;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectAll3;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectAll4;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectAll5;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectAll6;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectAll7;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
 
                     case 8:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectAll8;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectAll9;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -227,7 +227,7 @@ namespace AlvaTor.Client.Engine
                
                 msgObject.BizObject = parameter;
               
-                msgObject.ActionId = EnumActionId.DealerMgrActionId;
+                msgObject.ActionId = EnumActionId.Tb_SysOrgan;
                
                 // Paging goes on the message envelope and not inside the parameter. The gateway
                 // fills in TotalCount for the full result set.
@@ -240,35 +240,35 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectList0;
+                        msgObject.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectList1;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectList2;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectList3;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectList4;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectList5;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectList6;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_6;
                         break;
 
                     case 7:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectList7;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectList8;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SelectList9;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -332,9 +332,9 @@ namespace AlvaTor.Client.Engine
                 // the call does not succeed.
                 msgObject.BizObject = f_Id;
               
-                msgObject.ActionId = EnumActionId.DealerMgrActionId;
+                msgObject.ActionId = EnumActionId.Tb_SysOrgan;
               
-                msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_GetSingleObject;
+                msgObject.FunctionId = EnumFunctionId.GetSingleObject;
 
                 msg = GateWayClient.Services(msgObject);
                 result = msg.EnumResult;
@@ -392,9 +392,9 @@ namespace AlvaTor.Client.Engine
                
                 msgObject.BizObject = obj;
                
-                msgObject.ActionId = EnumActionId.DealerMgrActionId;
+                msgObject.ActionId = EnumActionId.Tb_SysOrgan;
                
-                msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_Save;
+                msgObject.FunctionId = EnumFunctionId.Save;
 
                 msg = GateWayClient.Services(msgObject);
                 result = msg.EnumResult;
@@ -446,9 +446,9 @@ namespace AlvaTor.Client.Engine
               
                 msgObject.BizObject = obj;
                
-                msgObject.ActionId = EnumActionId.DealerMgrActionId;
+                msgObject.ActionId = EnumActionId.Tb_SysOrgan;
                 
-                msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_SaveList;
+                msgObject.FunctionId = EnumFunctionId.SaveList;
                
                 msgObject.FunctionIdCode = functionIdCode;
                 msg = GateWayClient.Services(msgObject);
@@ -511,9 +511,9 @@ namespace AlvaTor.Client.Engine
               
                 msgObject.BizObject = strId;
              
-                msgObject.ActionId = EnumActionId.DealerMgrActionId;
+                msgObject.ActionId = EnumActionId.Tb_SysOrgan;
                
-                msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_Delete;
+                msgObject.FunctionId = EnumFunctionId.Delete;
 
                 msg = GateWayClient.Services(msgObject);
                 result = msg.EnumResult;
@@ -587,8 +587,8 @@ namespace AlvaTor.Client.Engine
                 MessageObject msg = new MessageObject();
                 EnumRequestResult result = EnumRequestResult.Success;
                 msgObject.BizObject = parameter;
-                msgObject.ActionId = EnumActionId.DealerMgrActionId;
-                msgObject.FunctionId = EnumFunctionId.Tb_SysOrgan_Update;
+                msgObject.ActionId = EnumActionId.Tb_SysOrgan;
+                msgObject.FunctionId = EnumFunctionId.Update;
                 msgObject.FunctionIdCode = storSeq;
                 msg = GateWayClient.Services(msgObject);
                 result = msg.EnumResult;

@@ -43,10 +43,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = string.Empty;
                 MessageObject msg_Obj = new MessageObject();
                 MessageObject resultMsg_Obj = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.UnKnown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msg_Obj.BizObject = parameter;
-                msg_Obj.ActionId = EnumActionId.SysPlacardReadLog;
+                msg_Obj.ActionId = EnumActionId.Tb_SysPlacardReadLog;
                 msg_Obj.FunctionId = EnumFunctionId.GetDataSet;
                 msg_Obj.FunctionIdCode = storSeq;
 
@@ -108,43 +108,43 @@ namespace AlvaTor.Client.Engine
                 msgCode = string.Empty;
                 MessageObject msg_Obj = new MessageObject();
                 MessageObject resultMsg_Obj = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.UnKnown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msg_Obj.BizObject = parameter;
-                msg_Obj.ActionId = EnumActionId.SysPlacardReadLog;
+                msg_Obj.ActionId = EnumActionId.Tb_SysPlacardReadLog;
                 // This numbering must stay in step with the role engine and with callers. Changing
                 // a case number silently switches queries.
                 switch (storSeq)
                 {
                     case 0:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_smart;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_nolock;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_noqry;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_view_cb;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_view_cb1;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_view_cb2;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_view_cb3;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_view_cb4;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_orderby;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_big;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -194,43 +194,43 @@ namespace AlvaTor.Client.Engine
                 msgCode = string.Empty;
                 MessageObject msg_Obj = new MessageObject();
                 MessageObject resultMsg_Obj = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.UnKnown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msg_Obj.BizObject = parameter;
-                msg_Obj.ActionId = EnumActionId.SysPlacardReadLog;
+                msg_Obj.ActionId = EnumActionId.Tb_SysPlacardReadLog;
                 msg_Obj.PageIndex = pageIndex;
                 msg_Obj.PageSize = pageSize;
                 switch (storSeq)
                 {
                     case 0:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectList_smart;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectList_nolock;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectList_noqry;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectList_view_cb;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectList_view_cb1;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectList_view_cb2;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectList_view_cb3;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectList_view_cb4;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectList_orderby;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        msg_Obj.FunctionId = EnumFunctionId.SelectList_big;
+                        msg_Obj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -280,11 +280,11 @@ namespace AlvaTor.Client.Engine
                 msgCode = string.Empty;
                 MessageObject msg_Obj = new MessageObject();
                 MessageObject resultMsg_Obj = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.UnKnown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msg_Obj.BizObject = f_Id;
-                msg_Obj.ActionId = EnumActionId.SysPlacardReadLog;
-                msg_Obj.FunctionId = EnumFunctionId.SelectSingleObject;
+                msg_Obj.ActionId = EnumActionId.Tb_SysPlacardReadLog;
+                msg_Obj.FunctionId = EnumFunctionId.GetSingleObject;
                 resultMsg_Obj = Ticket.GateWayClient.GateWayClient.Services(msg_Obj);
                 requestResult = resultMsg_Obj.EnumResult;
 
@@ -328,10 +328,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = string.Empty;
                 MessageObject msg_Obj = new MessageObject();
                 MessageObject resultMsg_Obj = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.UnKnown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msg_Obj.BizObject = obj;
-                msg_Obj.ActionId = EnumActionId.SysPlacardReadLog;
+                msg_Obj.ActionId = EnumActionId.Tb_SysPlacardReadLog;
                 msg_Obj.FunctionId = EnumFunctionId.Save;
                 resultMsg_Obj = Ticket.GateWayClient.GateWayClient.Services(msg_Obj);
                 requestResult = resultMsg_Obj.EnumResult;
@@ -371,10 +371,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = string.Empty;
                 MessageObject msg_Obj = new MessageObject();
                 MessageObject resultMsg_Obj = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.UnKnown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msg_Obj.BizObject = obj;
-                msg_Obj.ActionId = EnumActionId.SysPlacardReadLog;
+                msg_Obj.ActionId = EnumActionId.Tb_SysPlacardReadLog;
                 msg_Obj.FunctionId = EnumFunctionId.SaveList;
                 msg_Obj.FunctionIdCode = functionIdCode;
                 resultMsg_Obj = Ticket.GateWayClient.GateWayClient.Services(msg_Obj);
@@ -420,10 +420,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = string.Empty;
                 MessageObject msg_Obj = new MessageObject();
                 MessageObject resultMsg_Obj = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.UnKnown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msg_Obj.BizObject = strId;
-                msg_Obj.ActionId = EnumActionId.SysPlacardReadLog;
+                msg_Obj.ActionId = EnumActionId.Tb_SysPlacardReadLog;
                 msg_Obj.FunctionId = EnumFunctionId.Delete;
                 resultMsg_Obj = Ticket.GateWayClient.GateWayClient.Services(msg_Obj);
                 requestResult = resultMsg_Obj.EnumResult;
@@ -482,10 +482,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = string.Empty;
                 MessageObject msg_Obj = new MessageObject();
                 MessageObject resultMsg_Obj = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.UnKnown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msg_Obj.BizObject = parameter;
-                msg_Obj.ActionId = EnumActionId.SysPlacardReadLog;
+                msg_Obj.ActionId = EnumActionId.Tb_SysPlacardReadLog;
                 msg_Obj.FunctionId = EnumFunctionId.Update;
                 msg_Obj.FunctionIdCode = storSeq;
                 resultMsg_Obj = Ticket.GateWayClient.GateWayClient.Services(msg_Obj);

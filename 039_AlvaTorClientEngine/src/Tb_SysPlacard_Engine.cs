@@ -49,10 +49,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject inputMsg = new MessageObject();
                 MessageObject outputMsg = new MessageObject();
-                EnumRequestResult returnCode = EnumRequestResult.Exception;
+                EnumRequestResult returnCode = EnumRequestResult.None;
 
                 inputMsg.BizObject = parameter;
-                inputMsg.ActionId = EnumActionId.ClientPlacard;
+                inputMsg.ActionId = EnumActionId.Tb_SysPlacard;
                 inputMsg.FunctionId = EnumFunctionId.GetDataSet;
                 inputMsg.FunctionIdCode = storSeq;
 
@@ -127,42 +127,42 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject inputMsg = new MessageObject();
                 MessageObject outputMsg = new MessageObject();
-                EnumRequestResult returnCode = EnumRequestResult.Exception;
+                EnumRequestResult returnCode = EnumRequestResult.None;
 
                 inputMsg.BizObject = parameter;
-                inputMsg.ActionId = EnumActionId.ClientPlacard;
+                inputMsg.ActionId = EnumActionId.Tb_SysPlacard;
 
                 switch (storSeq)
                 {
                     case 0:
-                        inputMsg.FunctionId = EnumFunctionId.SelectAll_WebAgent;
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        inputMsg.FunctionId = EnumFunctionId.SelectAll_ClientTerminal;
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        inputMsg.FunctionId = EnumFunctionId.SelectAll_ADUser;
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        inputMsg.FunctionId = EnumFunctionId.SelectAll_NrSpot;
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        inputMsg.FunctionId = EnumFunctionId.SelectAll_SelborPlan;
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        inputMsg.FunctionId = EnumFunctionId.SelectAll_SellorLog;
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        inputMsg.FunctionId = EnumFunctionId.SelectAll_TestProject;
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        inputMsg.FunctionId = EnumFunctionId.SelectAll_Ticket;
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        inputMsg.FunctionId = EnumFunctionId.SelectAll_TicketConfig;
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        inputMsg.FunctionId = EnumFunctionId.SelectAll_TicketType;
+                        inputMsg.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -232,10 +232,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject inputMsg = new MessageObject();
                 MessageObject outputMsg = new MessageObject();
-                EnumRequestResult returnCode = EnumRequestResult.Exception;
+                EnumRequestResult returnCode = EnumRequestResult.None;
 
                 inputMsg.BizObject = parameter;
-                inputMsg.ActionId = EnumActionId.ClientPlacard;
+                inputMsg.ActionId = EnumActionId.Tb_SysPlacard;
                 inputMsg.PageIndex = pageIndex;
                 inputMsg.PageSize = pageSize;
 
@@ -243,34 +243,34 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        inputMsg.FunctionId = EnumFunctionId.SelectList_WebAgent;
+                        inputMsg.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        inputMsg.FunctionId = EnumFunctionId.SelectList_ClientTerminal;
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        inputMsg.FunctionId = EnumFunctionId.SelectList_ADUser;
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        inputMsg.FunctionId = EnumFunctionId.SelectList_NrSpot;
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        inputMsg.FunctionId = EnumFunctionId.SelectList_SelborPlan;
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        inputMsg.FunctionId = EnumFunctionId.SelectList_SellorLog;
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        inputMsg.FunctionId = EnumFunctionId.SelectList_TestProject;
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        inputMsg.FunctionId = EnumFunctionId.SelectList_Ticket;
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        inputMsg.FunctionId = EnumFunctionId.SelectList_TicketConfig;
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        inputMsg.FunctionId = EnumFunctionId.SelectList_TicketType;
+                        inputMsg.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -330,10 +330,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject inputMsg = new MessageObject();
                 MessageObject outputMsg = new MessageObject();
-                EnumRequestResult returnCode = EnumRequestResult.Exception;
+                EnumRequestResult returnCode = EnumRequestResult.None;
 
                 inputMsg.BizObject = f_Id;
-                inputMsg.ActionId = EnumActionId.ClientPlacard;
+                inputMsg.ActionId = EnumActionId.Tb_SysPlacard;
                 inputMsg.FunctionId = EnumFunctionId.GetSingleObject;
 
                 //发送数据到服务器
@@ -391,11 +391,11 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject inputMsg = new MessageObject();
                 MessageObject outputMsg = new MessageObject();
-                EnumRequestResult returnCode = EnumRequestResult.Exception;
+                EnumRequestResult returnCode = EnumRequestResult.None;
 
                 inputMsg.BizObject = obj;
-                inputMsg.ActionId = EnumActionId.ClientPlacard;
-                inputMsg.FunctionId = EnumFunctionId.SaveOneObject;
+                inputMsg.ActionId = EnumActionId.Tb_SysPlacard;
+                inputMsg.FunctionId = EnumFunctionId.Save;
 
                 //发送数据到服务器
                 outputMsg = GateWayClient.Services(inputMsg);
@@ -440,10 +440,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject inputMsg = new MessageObject();
                 MessageObject outputMsg = new MessageObject();
-                EnumRequestResult returnCode = EnumRequestResult.Exception;
+                EnumRequestResult returnCode = EnumRequestResult.None;
 
                 inputMsg.BizObject = obj;
-                inputMsg.ActionId = EnumActionId.ClientPlacard;
+                inputMsg.ActionId = EnumActionId.Tb_SysPlacard;
                 inputMsg.FunctionId = EnumFunctionId.SaveList;
                 inputMsg.FunctionIdCode = functionIdCode;
 
@@ -501,10 +501,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject inputMsg = new MessageObject();
                 MessageObject outputMsg = new MessageObject();
-                EnumRequestResult returnCode = EnumRequestResult.Exception;
+                EnumRequestResult returnCode = EnumRequestResult.None;
 
                 inputMsg.BizObject = strId;
-                inputMsg.ActionId = EnumActionId.ClientPlacard;
+                inputMsg.ActionId = EnumActionId.Tb_SysPlacard;
                 inputMsg.FunctionId = EnumFunctionId.Delete;
 
                 //发送数据到服务器
@@ -584,10 +584,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject inputMsg = new MessageObject();
                 MessageObject outputMsg = new MessageObject();
-                EnumRequestResult returnCode = EnumRequestResult.Exception;
+                EnumRequestResult returnCode = EnumRequestResult.None;
 
                 inputMsg.BizObject = parameter;
-                inputMsg.ActionId = EnumActionId.ClientPlacard;
+                inputMsg.ActionId = EnumActionId.Tb_SysPlacard;
                 inputMsg.FunctionId = EnumFunctionId.Update;
                 inputMsg.FunctionIdCode = storSeq;
 

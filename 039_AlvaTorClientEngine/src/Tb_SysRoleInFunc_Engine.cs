@@ -47,10 +47,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.defaultValue;
+                EnumRequestResult requestResult = EnumRequestResult.None;
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.TicketAction;
-                request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_GetDataSet;
+                request.ActionId = EnumActionId.Tb_SysRoleInFunc;
+                request.FunctionId = EnumFunctionId.GetDataSet;
                 // The gateway reads storSeq as a string code on one shared function id. The
                 // function id stays the same for every code, so the code alone tells the server
                 // which stored query to run.
@@ -133,9 +133,9 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.defaultValue;
+                EnumRequestResult requestResult = EnumRequestResult.None;
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.TicketAction;
+                request.ActionId = EnumActionId.Tb_SysRoleInFunc;
                 // Only storSeq values 0 to 9 pick a query. Any other number sends the request with
                 // FunctionId as a new MessageObject leaves it. Unlike GetDataSet and Update, this
                 // method sends storSeq as a number choosing the function, not as FunctionIdCode.
@@ -143,39 +143,39 @@ namespace AlvaTor.Client.Engine
                 {
                     case 0:
                         //根据角色编号查询角色关联功能列表信息(Id,FormId,IsMatchObject)
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectAll_ByRoleId;
+                        request.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
                         //根据用户编号查询用户关联角色功能列表(Id,FormId,IsMatchObject)
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectAll_ByUserId;
+                        request.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
                         //根据角色编号查询角色功能授权项信息(实例:FunctionId,PermissionPointIds)
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectAll_ByRolePermissionPoint;
+                        request.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
                         //根据用户编号查询用户功能授权项信息(实例:FunctionId,PermissionPointIds)
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectAll_ByUserPermissionPoint;
+                        request.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
                         //根据功能编号查询角色功能授权项信息(实例:FunctionId,PermissionPointIds)
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectAll_ByFunctionPermissionPoint;
+                        request.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
                         //查询分配多个角色对于用户的授权值
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectAll_UserPermissionPoint;
+                        request.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectAll_UserPermissionPointByNewRoleValue;
+                        request.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectAll_GetIds_ByUserId;
+                        request.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectAll_GetNewRoleIds_ByUserId;
+                        request.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectAll_ByRoleNewPermissionPoint;
+                        request.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
 
                 }
@@ -244,9 +244,9 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.defaultValue;
+                EnumRequestResult requestResult = EnumRequestResult.None;
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.TicketAction;
+                request.ActionId = EnumActionId.Tb_SysRoleInFunc;
                 // Both page values are sent unchecked. The server decides how a zero or negative
                 // page index or size is treated.
                 request.PageIndex = pageIndex;
@@ -258,34 +258,34 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectList_LinkOwnerTable;
+                        request.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectList_ByObject;
+                        request.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectList_ByObjectUncleByCurrAreaNo;
+                        request.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectList_ByObjectUncleByRoleType;
+                        request.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectList_ByObjectUncleByCurrAreaNoAndRoleType;
+                        request.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectList_ByObjectOwnerByCurrAreaNo;
+                        request.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectList_ByObjectOwnerByRoleType;
+                        request.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectList_ByObjectOwnerByCurrAreaNoAndRoleType;
+                        request.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectList_SmallMenu;
+                        request.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SelectList_SmallMenuByCurrAreaNo;
+                        request.FunctionId = EnumFunctionId.SelectList_9;
                         break;
 
                 }
@@ -347,12 +347,12 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.defaultValue;
+                EnumRequestResult requestResult = EnumRequestResult.None;
                 // The bare int id is sent as the business object, not wrapped in a
                 // RequestParameter. The server side of this function id expects an int.
                 request.BizObject = f_Id;
-                request.ActionId = EnumActionId.TicketAction;
-                request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_GetSingleObject;
+                request.ActionId = EnumActionId.Tb_SysRoleInFunc;
+                request.FunctionId = EnumFunctionId.GetSingleObject;
 
                 response = GateWayClient.GateWayClient.Services(request);
                 requestResult = response.EnumResult;
@@ -411,10 +411,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.defaultValue;
+                EnumRequestResult requestResult = EnumRequestResult.None;
                 request.BizObject = obj;
-                request.ActionId = EnumActionId.TicketAction;
-                request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_Save;
+                request.ActionId = EnumActionId.Tb_SysRoleInFunc;
+                request.FunctionId = EnumFunctionId.Save;
 
                 response = GateWayClient.GateWayClient.Services(request);
                 requestResult = response.EnumResult;
@@ -458,10 +458,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.defaultValue;
+                EnumRequestResult requestResult = EnumRequestResult.None;
                 request.BizObject = obj;
-                request.ActionId = EnumActionId.TicketAction;
-                request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_SaveList;
+                request.ActionId = EnumActionId.Tb_SysRoleInFunc;
+                request.FunctionId = EnumFunctionId.SaveList;
                 // functionIdCode tells the server which batch save to run. The client passes obj
                 // through untyped. The result is returned as whatever object the gateway sends
                 // back, so the caller must know the shape the chosen code yields.
@@ -517,13 +517,13 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.defaultValue;
+                EnumRequestResult requestResult = EnumRequestResult.None;
                 // The id travels as a string, so one call can carry whatever key text the server
                 // accepts for this function. The int overloads below turn their id into a string
                 // first and then take this same path.
                 request.BizObject = strId;
-                request.ActionId = EnumActionId.TicketAction;
-                request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_DeleteString;
+                request.ActionId = EnumActionId.Tb_SysRoleInFunc;
+                request.FunctionId = EnumFunctionId.Delete;
 
                 response = GateWayClient.GateWayClient.Services(request);
                 requestResult = response.EnumResult;
@@ -612,10 +612,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.defaultValue;
+                EnumRequestResult requestResult = EnumRequestResult.None;
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.TicketAction;
-                request.FunctionId = EnumFunctionId.Tb_SysRoleInFunc_Update;
+                request.ActionId = EnumActionId.Tb_SysRoleInFunc;
+                request.FunctionId = EnumFunctionId.Update;
                 // As in GetDataSet, storSeq goes out as FunctionIdCode on the single update
                 // function id. The same parameter object can drive different server-side updates
                 // depending only on this code.

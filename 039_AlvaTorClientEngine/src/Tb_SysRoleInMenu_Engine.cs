@@ -43,11 +43,11 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.TB_SysRoleInMenu;
-                request.FunctionId = EnumFunctionId.GetSqlDataList;
+                request.ActionId = EnumActionId.Tb_SysRoleInMenu;
+                request.FunctionId = EnumFunctionId.GetDataSet;
                 request.FunctionIdCode = storSeq;
 
                 // A gateway-side failure comes back as a response with a non-success EnumResult;
@@ -55,7 +55,7 @@ namespace AlvaTor.Client.Engine
                 response = GateWayClient.Services(request);
 
                 requestResult = response.EnumResult;
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The cast assumes the gateway returns a DataSet for this function; any other
@@ -119,10 +119,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.TB_SysRoleInMenu;
+                request.ActionId = EnumActionId.Tb_SysRoleInMenu;
 
                 // Only 0 to 9 are mapped. Any other value leaves FunctionId at whatever
                 // MessageObject sets by default, and the request is still sent.
@@ -132,37 +132,37 @@ namespace AlvaTor.Client.Engine
                         request.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        request.FunctionId = EnumFunctionId.SelectAll1;
+                        request.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        request.FunctionId = EnumFunctionId.SelectAll2;
+                        request.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        request.FunctionId = EnumFunctionId.SelectAll3;
+                        request.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        request.FunctionId = EnumFunctionId.SelectAll4;
+                        request.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        request.FunctionId = EnumFunctionId.SelectAll5;
+                        request.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        request.FunctionId = EnumFunctionId.SelectAll6;
+                        request.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        request.FunctionId = EnumFunctionId.SelectAll7;
+                        request.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        request.FunctionId = EnumFunctionId.SelectAll8;
+                        request.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        request.FunctionId = EnumFunctionId.SelectAll9;
+                        request.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 response = GateWayClient.Services(request);
 
                 requestResult = response.EnumResult;
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The list is null on failure; a successful call may still return an empty
@@ -207,10 +207,10 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.TB_SysRoleInMenu;
+                request.ActionId = EnumActionId.Tb_SysRoleInMenu;
                 request.PageIndex = pageIndex;
                 request.PageSize = pageSize;
 
@@ -222,38 +222,38 @@ namespace AlvaTor.Client.Engine
                         request.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        request.FunctionId = EnumFunctionId.SelectList1;
+                        request.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        request.FunctionId = EnumFunctionId.SelectList2;
+                        request.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        request.FunctionId = EnumFunctionId.SelectList3;
+                        request.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        request.FunctionId = EnumFunctionId.SelectList4;
+                        request.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        request.FunctionId = EnumFunctionId.SelectList5;
+                        request.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        request.FunctionId = EnumFunctionId.SelectList6;
+                        request.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        request.FunctionId = EnumFunctionId.SelectList7;
+                        request.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        request.FunctionId = EnumFunctionId.SelectList8;
+                        request.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        request.FunctionId = EnumFunctionId.SelectList9;
+                        request.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
                 response = GateWayClient.Services(request);
 
                 requestResult = response.EnumResult;
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     objList = (List<Tb_SysRoleInMenu>)response.BizObject;
@@ -298,16 +298,16 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 request.BizObject = f_Id;
-                request.ActionId = EnumActionId.TB_SysRoleInMenu;
+                request.ActionId = EnumActionId.Tb_SysRoleInMenu;
                 request.FunctionId = EnumFunctionId.GetSingleObject;
 
                 response = GateWayClient.Services(request);
 
                 requestResult = response.EnumResult;
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     obj = (Tb_SysRoleInMenu)response.BizObject;
@@ -351,16 +351,16 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 request.BizObject = obj;
-                request.ActionId = EnumActionId.TB_SysRoleInMenu;
+                request.ActionId = EnumActionId.Tb_SysRoleInMenu;
                 request.FunctionId = EnumFunctionId.Save;
 
                 response = GateWayClient.Services(request);
 
                 requestResult = response.EnumResult;
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Unboxing needs a boxed int; if the gateway returns any other numeric type,
@@ -393,17 +393,17 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 request.BizObject = obj;
-                request.ActionId = EnumActionId.TB_SysRoleInMenu;
+                request.ActionId = EnumActionId.Tb_SysRoleInMenu;
                 request.FunctionId = EnumFunctionId.SaveList;
                 request.FunctionIdCode = functionIdCode;
 
                 response = GateWayClient.Services(request);
 
                 requestResult = response.EnumResult;
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     rows = response.BizObject;
@@ -446,16 +446,16 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 request.BizObject = strId;
-                request.ActionId = EnumActionId.TB_SysRoleInMenu;
+                request.ActionId = EnumActionId.Tb_SysRoleInMenu;
                 request.FunctionId = EnumFunctionId.Delete;
 
                 response = GateWayClient.Services(request);
 
                 requestResult = response.EnumResult;
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     rows = (int)response.BizObject;
@@ -508,17 +508,17 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.TB_SysRoleInMenu;
+                request.ActionId = EnumActionId.Tb_SysRoleInMenu;
                 request.FunctionId = EnumFunctionId.Update;
                 request.FunctionIdCode = storSeq;
 
                 response = GateWayClient.Services(request);
 
                 requestResult = response.EnumResult;
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     rows = (int)response.BizObject;

@@ -55,7 +55,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = parameter;
@@ -145,7 +145,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = parameter;
@@ -160,31 +160,31 @@ namespace AlvaTor.Client.Engine
                         messageObj.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll1;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll2;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll3;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll4;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll5;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll6;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll7;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll8;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll9;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                     // Out-of-range storSeq values set no FunctionId here, and the request is still
                     // sent.
@@ -258,7 +258,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = parameter;
@@ -277,31 +277,31 @@ namespace AlvaTor.Client.Engine
                         messageObj.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        messageObj.FunctionId = EnumFunctionId.SelectList1;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        messageObj.FunctionId = EnumFunctionId.SelectList2;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        messageObj.FunctionId = EnumFunctionId.SelectList3;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        messageObj.FunctionId = EnumFunctionId.SelectList4;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        messageObj.FunctionId = EnumFunctionId.SelectList5;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        messageObj.FunctionId = EnumFunctionId.SelectList6;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        messageObj.FunctionId = EnumFunctionId.SelectList7;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        messageObj.FunctionId = EnumFunctionId.SelectList8;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        messageObj.FunctionId = EnumFunctionId.SelectList9;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                     // No FunctionId is set by this switch for other values.
                     default:
@@ -367,7 +367,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = f_Id;
@@ -433,7 +433,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = obj;
@@ -485,7 +485,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = obj;
@@ -551,7 +551,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = strId;
@@ -643,7 +643,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = parameter;

@@ -59,7 +59,7 @@ namespace AlvaTor.Client.Engine
 
                 Global.Common.Model.MessageObject msgObject = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject msgResult = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.Err;
+                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.None;
 
                 msgObject.BizObject = parameter;
                 msgObject.ActionId = Global.Common.Model.EnumActionId.Tb_SysUserLicMonitorOrgan;
@@ -148,7 +148,7 @@ namespace AlvaTor.Client.Engine
 
                 Global.Common.Model.MessageObject msgObject = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject msgResult = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.Err;
+                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.None;
 
 
                 msgObject.BizObject = parameter;
@@ -162,31 +162,31 @@ namespace AlvaTor.Client.Engine
                         msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll1;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll2;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll3;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll4;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll5;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll6;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll7;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll8;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll9;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -250,7 +250,7 @@ namespace AlvaTor.Client.Engine
 
                 Global.Common.Model.MessageObject msgObject = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject msgResult = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.Err;
+                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.None;
 
 
                 msgObject.BizObject = parameter;
@@ -265,34 +265,34 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAPageData;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAPageData1;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAPageData2;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAPageData3;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAPageData4;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAPageData5;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAPageData6;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAPageData7;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAPageData8;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAPageData9;
+                        msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -351,13 +351,13 @@ namespace AlvaTor.Client.Engine
 
                 Global.Common.Model.MessageObject msgObject = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject msgResult = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.Err;
+                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.None;
 
                 // The key goes out as a boxed int, not inside a RequestParameter, unlike the list
                 // queries.
                 msgObject.BizObject = f_Id;
                 msgObject.ActionId = Global.Common.Model.EnumActionId.Tb_SysUserLicMonitorOrgan;
-                msgObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectSingleObject;
+                msgObject.FunctionId = Global.Common.Model.EnumFunctionId.GetSingleObject;
 
                 msgResult = Ticket.GateWayClient.GateWayClient.Services(msgObject);
                 enumResult = msgResult.EnumResult;
@@ -413,7 +413,7 @@ namespace AlvaTor.Client.Engine
 
                 Global.Common.Model.MessageObject msgObject = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject msgResult = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.Err;
+                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.None;
 
                 msgObject.BizObject = obj;
                 msgObject.ActionId = Global.Common.Model.EnumActionId.Tb_SysUserLicMonitorOrgan;
@@ -468,7 +468,7 @@ namespace AlvaTor.Client.Engine
 
                 Global.Common.Model.MessageObject msgObject = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject msgResult = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.Err;
+                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.None;
 
                 msgObject.BizObject = obj;
                 msgObject.ActionId = Global.Common.Model.EnumActionId.Tb_SysUserLicMonitorOrgan;
@@ -529,7 +529,7 @@ namespace AlvaTor.Client.Engine
 
                 Global.Common.Model.MessageObject msgObject = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject msgResult = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.Err;
+                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.None;
 
                 // strId may be one key or a comma-separated list such as "1,2,3", as the summary
                 // says. It is sent as-is, so the gateway must parse it.
@@ -617,7 +617,7 @@ namespace AlvaTor.Client.Engine
 
                 Global.Common.Model.MessageObject msgObject = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject msgResult = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.Err;
+                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.None;
 
                 msgObject.BizObject = parameter;
                 msgObject.ActionId = Global.Common.Model.EnumActionId.Tb_SysUserLicMonitorOrgan;

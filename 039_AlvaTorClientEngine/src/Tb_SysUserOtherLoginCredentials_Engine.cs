@@ -41,7 +41,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msg1 = new MessageObject();
                 MessageObject msg2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 msg1.BizObject = parameter;
                 msg1.ActionId = EnumActionId.Tb_SysUserOtherLoginCredentials;
                 msg1.FunctionId = EnumFunctionId.GetDataSet;
@@ -113,7 +113,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msg1 = new MessageObject();
                 MessageObject msg2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 msg1.BizObject = parameter;
                 msg1.ActionId = EnumActionId.Tb_SysUserOtherLoginCredentials;
 
@@ -121,43 +121,43 @@ namespace AlvaTor.Client.Engine
                 {
 
                     case 0:
-                        msg1.FunctionId = EnumFunctionId.SelectAll0;
+                        msg1.FunctionId = EnumFunctionId.SelectAll;
                         break;
 
                     case 1:
-                        msg1.FunctionId = EnumFunctionId.SelectAll1;
+                        msg1.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
 
                     case 2:
-                        msg1.FunctionId = EnumFunctionId.SelectAll2;
+                        msg1.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
 
                     case 3:
-                        msg1.FunctionId = EnumFunctionId.SelectAll3;
+                        msg1.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
 
                     case 4:
-                        msg1.FunctionId = EnumFunctionId.SelectAll4;
+                        msg1.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
 
                     case 5:
-                        msg1.FunctionId = EnumFunctionId.SelectAll5;
+                        msg1.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
 
                     case 6:
-                        msg1.FunctionId = EnumFunctionId.SelectAll6;
+                        msg1.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
 
                     case 7:
-                        msg1.FunctionId = EnumFunctionId.SelectAll7;
+                        msg1.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
 
                     case 8:
-                        msg1.FunctionId = EnumFunctionId.SelectAll8;
+                        msg1.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
 
                     case 9:
-                        msg1.FunctionId = EnumFunctionId.SelectAll9;
+                        msg1.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
 
                 }
@@ -213,7 +213,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msg1 = new MessageObject();
                 MessageObject msg2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 msg1.BizObject = parameter;
                 msg1.ActionId = EnumActionId.Tb_SysUserOtherLoginCredentials;
                 msg1.PageIndex = pageIndex;
@@ -223,42 +223,42 @@ namespace AlvaTor.Client.Engine
                 {
 
                     case 0:
-                        msg1.FunctionId = EnumFunctionId.SelectList0;
+                        msg1.FunctionId = EnumFunctionId.SelectList;
                         break;
 
                     case 1:
-                        msg1.FunctionId = EnumFunctionId.SelectList1;
+                        msg1.FunctionId = EnumFunctionId.SelectList_1;
                         break;
 
                     case 2:
-                        msg1.FunctionId = EnumFunctionId.SelectList2;
+                        msg1.FunctionId = EnumFunctionId.SelectList_2;
                         break;
 
                     case 3:
-                        msg1.FunctionId = EnumFunctionId.SelectList3;
+                        msg1.FunctionId = EnumFunctionId.SelectList_3;
                         break;
 
                     case 4:
-                        msg1.FunctionId = EnumFunctionId.SelectList4;
+                        msg1.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        msg1.FunctionId = EnumFunctionId.SelectList5;
+                        msg1.FunctionId = EnumFunctionId.SelectList_5;
                         break;
 
                     case 6:
-                        msg1.FunctionId = EnumFunctionId.SelectList6;
+                        msg1.FunctionId = EnumFunctionId.SelectList_6;
                         break;
 
                     case 7:
-                        msg1.FunctionId = EnumFunctionId.SelectList7;
+                        msg1.FunctionId = EnumFunctionId.SelectList_7;
                         break;
 
                     case 8:
-                        msg1.FunctionId = EnumFunctionId.SelectList8;
+                        msg1.FunctionId = EnumFunctionId.SelectList_8;
                         break;
 
                     case 9:
-                        msg1.FunctionId = EnumFunctionId.SelectList9;
+                        msg1.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 //调用服务端
@@ -311,7 +311,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msg1 = new MessageObject();
                 MessageObject msg2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 msg1.BizObject = f_Id;
                 msg1.ActionId = EnumActionId.Tb_SysUserOtherLoginCredentials;
                 msg1.FunctionId = EnumFunctionId.GetSingleObject;
@@ -363,7 +363,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msg1 = new MessageObject();
                 MessageObject msg2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 msg1.BizObject = obj;
                 msg1.ActionId = EnumActionId.Tb_SysUserOtherLoginCredentials;
                 msg1.FunctionId = EnumFunctionId.Save;
@@ -408,7 +408,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msg1 = new MessageObject();
                 MessageObject msg2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 msg1.BizObject = obj;
                 msg1.ActionId = EnumActionId.Tb_SysUserOtherLoginCredentials;
                 msg1.FunctionId = EnumFunctionId.SaveList;
@@ -462,7 +462,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msg1 = new MessageObject();
                 MessageObject msg2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 msg1.BizObject = strId;
                 msg1.ActionId = EnumActionId.Tb_SysUserOtherLoginCredentials;
                 msg1.FunctionId = EnumFunctionId.Delete;
@@ -525,7 +525,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msg1 = new MessageObject();
                 MessageObject msg2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 msg1.BizObject = parameter;
                 msg1.ActionId = EnumActionId.Tb_SysUserOtherLoginCredentials;
                 msg1.FunctionId = EnumFunctionId.Update;

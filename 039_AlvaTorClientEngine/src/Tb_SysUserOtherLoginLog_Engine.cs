@@ -40,18 +40,18 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendObj = new MessageObject();
                 MessageObject objFormServer = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.FAIL; sendObj.BizObject = parameter; 
+                EnumRequestResult enumResult = EnumRequestResult.None; sendObj.BizObject = parameter; 
 
                 // Every method in this class must send this action id. Any other id would route
                 // the request to a different entity on the server.
-                sendObj.ActionId = EnumActionId.C系统用户其他登录日志_Type1; 
-                sendObj.FunctionId = EnumFunctionId.E查询DataSet_Type1; 
+                sendObj.ActionId = EnumActionId.Tb_SysUserOtherLoginLog; 
+                sendObj.FunctionId = EnumFunctionId.GetDataSet; 
                 // The string storSeq is forwarded as FunctionIdCode, and its meaning is decided by
                 // the server.
                 sendObj.FunctionIdCode = storSeq;
                 objFormServer = GateWayClient.Services(sendObj);
                 enumResult = objFormServer.EnumResult;
-                if (enumResult == EnumRequestResult.SUCCESS)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // This is a direct cast, so a BizObject of another type throws
@@ -103,56 +103,56 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendObj = new MessageObject();
                 MessageObject objFormServer = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.FAIL; sendObj.BizObject = parameter; 
+                EnumRequestResult enumResult = EnumRequestResult.None; sendObj.BizObject = parameter; 
 
-                sendObj.ActionId = EnumActionId.C系统用户其他登录日志_Type1;
+                sendObj.ActionId = EnumActionId.Tb_SysUserOtherLoginLog;
                 // A storSeq outside 0 to 9 leaves FunctionId at the value of a new MessageObject
                 // and still sends the request. The mapping is offset by one: 5 maps to Type6.
                 switch (storSeq)
                 {
                     case 0:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type1;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll;
                         break;
 
                     case 1:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type2;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
 
                     case 2:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type3;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
 
                     case 3:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type4;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
 
                     case 4:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type5;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
 
                     case 5:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type6;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
 
                     case 6:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type7;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
 
                     case 7:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type8;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
 
                     case 8:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type9;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
 
                     case 9:
-                        sendObj.FunctionId = EnumFunctionId.E查询List_Type10;
+                        sendObj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 objFormServer = GateWayClient.Services(sendObj);
                 enumResult = objFormServer.EnumResult;
-                if (enumResult == EnumRequestResult.SUCCESS)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // On failure the list stays null, not empty.
@@ -192,9 +192,9 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendObj = new MessageObject();
                 MessageObject objFormServer = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.FAIL; sendObj.BizObject = parameter; 
+                EnumRequestResult enumResult = EnumRequestResult.None; sendObj.BizObject = parameter; 
 
-                sendObj.ActionId = EnumActionId.C系统用户其他登录日志_Type1; 
+                sendObj.ActionId = EnumActionId.Tb_SysUserOtherLoginLog; 
                 // The paging values pass through unchecked. Their base and limits are set by the
                 // server.
                 sendObj.PageIndex = pageIndex; 
@@ -204,48 +204,48 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type1;
+                        sendObj.FunctionId = EnumFunctionId.SelectList;
                         break;
 
                     case 1:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type2;
+                        sendObj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
 
                     case 2:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type3;
+                        sendObj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
 
                     case 3:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type4;
+                        sendObj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
 
                     case 4:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type5;
+                        sendObj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
 
                     case 5:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type6;
+                        sendObj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
 
                     case 6:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type7;
+                        sendObj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
 
                     case 7:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type8;
+                        sendObj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
 
                     case 8:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type9;
+                        sendObj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
 
                     case 9:
-                        sendObj.FunctionId = EnumFunctionId.E查询PageList_Type10;
+                        sendObj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 objFormServer = GateWayClient.Services(sendObj);
                 enumResult = objFormServer.EnumResult;
-                if (enumResult == EnumRequestResult.SUCCESS)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     list = (List<Tb_SysUserOtherLoginLog>) objFormServer.BizObject;
@@ -283,13 +283,13 @@ namespace AlvaTor.Client.Engine
                 MessageObject sendObj = new MessageObject();
                 MessageObject objFormServer = new MessageObject();
                 // The bare int id is sent as BizObject, not a RequestParameter.
-                EnumRequestResult enumResult = EnumRequestResult.FAIL; sendObj.BizObject = f_Id; 
+                EnumRequestResult enumResult = EnumRequestResult.None; sendObj.BizObject = f_Id; 
 
-                sendObj.ActionId = EnumActionId.C系统用户其他登录日志_Type1; 
-                sendObj.FunctionId = EnumFunctionId.E查询实体_Type1;
+                sendObj.ActionId = EnumActionId.Tb_SysUserOtherLoginLog; 
+                sendObj.FunctionId = EnumFunctionId.GetSingleObject;
                 objFormServer = GateWayClient.Services(sendObj);
                 enumResult = objFormServer.EnumResult;
-                if (enumResult == EnumRequestResult.SUCCESS)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     log = (Tb_SysUserOtherLoginLog) objFormServer.BizObject;
@@ -326,13 +326,13 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendObj = new MessageObject();
                 MessageObject objFormServer = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.FAIL; sendObj.BizObject = obj; 
+                EnumRequestResult enumResult = EnumRequestResult.None; sendObj.BizObject = obj; 
 
-                sendObj.ActionId = EnumActionId.C系统用户其他登录日志_Type1; 
-                sendObj.FunctionId = EnumFunctionId.E保存_Type1;
+                sendObj.ActionId = EnumActionId.Tb_SysUserOtherLoginLog; 
+                sendObj.FunctionId = EnumFunctionId.Save;
                 objFormServer = GateWayClient.Services(sendObj);
                 enumResult = objFormServer.EnumResult;
-                if (enumResult == EnumRequestResult.SUCCESS)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // This unboxing cast needs a boxed int exactly, or it throws
@@ -364,14 +364,14 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendObj = new MessageObject();
                 MessageObject objFormServer = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.FAIL; sendObj.BizObject = obj; 
+                EnumRequestResult enumResult = EnumRequestResult.None; sendObj.BizObject = obj; 
 
-                sendObj.ActionId = EnumActionId.C系统用户其他登录日志_Type1; 
-                sendObj.FunctionId = EnumFunctionId.E保存Collections_Type1; 
+                sendObj.ActionId = EnumActionId.Tb_SysUserOtherLoginLog; 
+                sendObj.FunctionId = EnumFunctionId.SaveList; 
                 sendObj.FunctionIdCode = functionIdCode;
                 objFormServer = GateWayClient.Services(sendObj);
                 enumResult = objFormServer.EnumResult;
-                if (enumResult == EnumRequestResult.SUCCESS)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = objFormServer.BizObject;
@@ -407,13 +407,13 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendObj = new MessageObject();
                 MessageObject objFormServer = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.FAIL; sendObj.BizObject = strId; 
+                EnumRequestResult enumResult = EnumRequestResult.None; sendObj.BizObject = strId; 
 
-                sendObj.ActionId = EnumActionId.C系统用户其他登录日志_Type1; 
-                sendObj.FunctionId = EnumFunctionId.E删除_Type1;
+                sendObj.ActionId = EnumActionId.Tb_SysUserOtherLoginLog; 
+                sendObj.FunctionId = EnumFunctionId.Delete;
                 objFormServer = GateWayClient.Services(sendObj);
                 enumResult = objFormServer.EnumResult;
-                if (enumResult == EnumRequestResult.SUCCESS)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     num = (int) objFormServer.BizObject;
@@ -464,14 +464,14 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject sendObj = new MessageObject();
                 MessageObject objFormServer = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.FAIL; sendObj.BizObject = parameter; 
+                EnumRequestResult enumResult = EnumRequestResult.None; sendObj.BizObject = parameter; 
 
-                sendObj.ActionId = EnumActionId.C系统用户其他登录日志_Type1; 
-                sendObj.FunctionId = EnumFunctionId.E更新_Type1; 
+                sendObj.ActionId = EnumActionId.Tb_SysUserOtherLoginLog; 
+                sendObj.FunctionId = EnumFunctionId.Update; 
                 sendObj.FunctionIdCode = storSeq;
                 objFormServer = GateWayClient.Services(sendObj);
                 enumResult = objFormServer.EnumResult;
-                if (enumResult == EnumRequestResult.SUCCESS)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     num = (int) objFormServer.BizObject;

@@ -41,7 +41,7 @@ namespace AlvaTor.Client.Engine
                 Global.Common.Model.EnumRequestResult enumResult = new Global.Common.Model.EnumRequestResult();
 
                 msgInput.BizObject = parameter;
-                msgInput.ActionId = Global.Common.Model.EnumActionId.SysAction;
+                msgInput.ActionId = Global.Common.Model.EnumActionId.Tb_SysUserUnion;
                 msgInput.FunctionId = Global.Common.Model.EnumFunctionId.GetDataSet;
                 // Here storSeq is a string passed through as FunctionIdCode. Unlike SelectAll and
                 // SelectList, it is not mapped to a FunctionId.
@@ -102,40 +102,40 @@ namespace AlvaTor.Client.Engine
                 Global.Common.Model.EnumRequestResult enumResult = new Global.Common.Model.EnumRequestResult();
 
                 msgInput.BizObject = parameter;
-                msgInput.ActionId = Global.Common.Model.EnumActionId.SysAction;
+                msgInput.ActionId = Global.Common.Model.EnumActionId.Tb_SysUserUnion;
                 // There is no default branch. Any storSeq outside 0 to 9 leaves FunctionId at
                 // whatever value a new MessageObject starts with, and the request is sent anyway.
                 switch (storSeq)
                 {
                     case 0:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_1;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_2;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_3;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_4;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_5;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_6;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_7;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_8;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_9;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_10;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_9;
                         break;
                 }
                 msgOutput = GateWayClient.Services(msgInput);
@@ -186,7 +186,7 @@ namespace AlvaTor.Client.Engine
                 Global.Common.Model.EnumRequestResult enumResult = new Global.Common.Model.EnumRequestResult();
 
                 msgInput.BizObject = parameter;
-                msgInput.ActionId = Global.Common.Model.EnumActionId.SysAction;
+                msgInput.ActionId = Global.Common.Model.EnumActionId.Tb_SysUserUnion;
                 msgInput.PageIndex = pageIndex;
                 msgInput.PageSize = pageSize;
                 // Same 0 to 9 mapping as SelectAll, but onto SelectList_1 through SelectList_10.
@@ -194,34 +194,34 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_1;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_2;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_3;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_4;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_5;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_6;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_7;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_8;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_9;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_10;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_9;
                         break;
                 }
                 msgOutput = GateWayClient.Services(msgInput);
@@ -266,7 +266,7 @@ namespace AlvaTor.Client.Engine
                 Global.Common.Model.EnumRequestResult enumResult = new Global.Common.Model.EnumRequestResult();
 
                 msgInput.BizObject = _Id;
-                msgInput.ActionId = Global.Common.Model.EnumActionId.SysAction;
+                msgInput.ActionId = Global.Common.Model.EnumActionId.Tb_SysUserUnion;
                 msgInput.FunctionId = Global.Common.Model.EnumFunctionId.GetSingleObject;
                 msgOutput = GateWayClient.Services(msgInput);
                 enumResult = msgOutput.EnumResult;
@@ -311,8 +311,8 @@ namespace AlvaTor.Client.Engine
                 Global.Common.Model.EnumRequestResult enumResult = new Global.Common.Model.EnumRequestResult();
 
                 msgInput.BizObject = obj;
-                msgInput.ActionId = Global.Common.Model.EnumActionId.SysAction;
-                msgInput.FunctionId = Global.Common.Model.EnumFunctionId.InsertSingle;
+                msgInput.ActionId = Global.Common.Model.EnumActionId.Tb_SysUserUnion;
+                msgInput.FunctionId = Global.Common.Model.EnumFunctionId.Save;
                 msgOutput = GateWayClient.Services(msgInput);
                 enumResult = msgOutput.EnumResult;
                 if (enumResult == Global.Common.Model.EnumRequestResult.Success)
@@ -349,8 +349,8 @@ namespace AlvaTor.Client.Engine
                 Global.Common.Model.EnumRequestResult enumResult = new Global.Common.Model.EnumRequestResult();
 
                 msgInput.BizObject = obj;
-                msgInput.ActionId = Global.Common.Model.EnumActionId.SysAction;
-                msgInput.FunctionId = Global.Common.Model.EnumFunctionId.InsertList;
+                msgInput.ActionId = Global.Common.Model.EnumActionId.Tb_SysUserUnion;
+                msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SaveList;
                 msgInput.FunctionIdCode = functionIdCode;
                 msgOutput = GateWayClient.Services(msgInput);
                 enumResult = msgOutput.EnumResult;
@@ -392,7 +392,7 @@ namespace AlvaTor.Client.Engine
                 Global.Common.Model.EnumRequestResult enumResult = new Global.Common.Model.EnumRequestResult();
 
                 msgInput.BizObject = strId;
-                msgInput.ActionId = Global.Common.Model.EnumActionId.SysAction;
+                msgInput.ActionId = Global.Common.Model.EnumActionId.Tb_SysUserUnion;
                 msgInput.FunctionId = Global.Common.Model.EnumFunctionId.Delete;
                 msgOutput = GateWayClient.Services(msgInput);
                 enumResult = msgOutput.EnumResult;
@@ -447,7 +447,7 @@ namespace AlvaTor.Client.Engine
                 Global.Common.Model.MessageObject msgOutput = new Global.Common.Model.MessageObject();
                 Global.Common.Model.EnumRequestResult enumResult = new Global.Common.Model.EnumRequestResult();
                 msgInput.BizObject = parameter;
-                msgInput.ActionId = Global.Common.Model.EnumActionId.SysAction;
+                msgInput.ActionId = Global.Common.Model.EnumActionId.Tb_SysUserUnion;
                 msgInput.FunctionId = Global.Common.Model.EnumFunctionId.Update;
                 msgInput.FunctionIdCode = storSeq;
                 msgOutput = GateWayClient.Services(msgInput);

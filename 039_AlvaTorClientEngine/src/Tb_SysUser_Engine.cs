@@ -68,14 +68,14 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msgObject = new MessageObject();
                 MessageObject callObject = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Faile;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 #region GateWay通信
                 // The gateway receives the parameter object as is and picks the stored query by
                 // FunctionIdCode, so storSeq must name a code the service side knows.
                 msgObject.BizObject = (object)parameter;
-                msgObject.ActionId = EnumActionId.CallSRV;
-                msgObject.FunctionId = EnumFunctionId.A_Get_DataSet;
+                msgObject.ActionId = EnumActionId.Tb_SysUser;
+                msgObject.FunctionId = EnumFunctionId.GetDataSet;
                 msgObject.FunctionIdCode = storSeq;
 
                 // Any exception from the gateway call is rethrown by the catch below with "throw
@@ -163,45 +163,45 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msgObject = new MessageObject();
                 MessageObject callObject = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Faile;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 #region GateWay通信
                 msgObject.BizObject = (object)parameter;
-                msgObject.ActionId = EnumActionId.CallSRV;
+                msgObject.ActionId = EnumActionId.Tb_SysUser;
 
                 // Only storSeq values 0 to 9 choose a function. Any other value leaves FunctionId
                 // at whatever default MessageObject has, and the request is still sent.
                 switch (storSeq)
                 {
                     case 0:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetAll;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetAll_1;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetAll_2;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetAll_3;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetAll_4;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetAll_5;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetAll_6;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetAll_7;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetAll_8;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetAll_9;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -282,11 +282,11 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msgObject = new MessageObject();
                 MessageObject callObject = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Faile;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 #region GateWay通信
                 msgObject.BizObject = (object)parameter;
-                msgObject.ActionId = EnumActionId.CallSRV;
+                msgObject.ActionId = EnumActionId.Tb_SysUser;
                 // Paging is passed through unchecked. The gateway receives pageIndex and pageSize
                 // as given, so their base (0 or 1) and limits are set by the service.
                 msgObject.PageIndex = pageIndex;
@@ -297,34 +297,34 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetList;
+                        msgObject.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetList_1;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetList_2;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetList_3;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetList_4;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetList_5;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetList_6;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetList_7;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetList_8;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        msgObject.FunctionId = EnumFunctionId.Tb_SysUser_GetList_9;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -386,14 +386,14 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msgObject = new MessageObject();
                 MessageObject callObject = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Faile;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 #region GateWay通信
                 // The key is boxed as a bare int; the service must expect an int payload for
                 // Tb_SysUser_Single.
                 msgObject.BizObject = (object)f_Id;
-                msgObject.ActionId = EnumActionId.CallSRV;
-                msgObject.FunctionId = EnumFunctionId.Tb_SysUser_Single;
+                msgObject.ActionId = EnumActionId.Tb_SysUser;
+                msgObject.FunctionId = EnumFunctionId.GetSingleObject;
 
                 callObject = GateWayClient.Services(msgObject);
                 requestResult = callObject.EnumResult;
@@ -457,12 +457,12 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msgObject = new MessageObject();
                 MessageObject callObject = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Faile;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 #region GateWay通信
                 msgObject.BizObject = (object)obj;
-                msgObject.ActionId = EnumActionId.CallSRV;
-                msgObject.FunctionId = EnumFunctionId.Tb_SysUser_Save;
+                msgObject.ActionId = EnumActionId.Tb_SysUser;
+                msgObject.FunctionId = EnumFunctionId.Save;
 
                 callObject = GateWayClient.Services(msgObject);
                 requestResult = callObject.EnumResult;
@@ -510,14 +510,14 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msgObject = new MessageObject();
                 MessageObject callObject = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Faile;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 #region GateWay通信
                 // The collection is passed untyped, and functionIdCode tells the service how to
                 // handle it.
                 msgObject.BizObject = obj;
-                msgObject.ActionId = EnumActionId.CallSRV;
-                msgObject.FunctionId = EnumFunctionId.Tb_SysUser_SaveList;
+                msgObject.ActionId = EnumActionId.Tb_SysUser;
+                msgObject.FunctionId = EnumFunctionId.SaveList;
                 msgObject.FunctionIdCode = functionIdCode;
 
                 callObject = GateWayClient.Services(msgObject);
@@ -580,14 +580,14 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject msgObject = new MessageObject();
                 MessageObject callObject = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Faile;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 #region GateWay通信
                 // strId travels unchanged as a comma-separated id list. This method does no
                 // parsing or validation, so an empty string is sent as is.
                 msgObject.BizObject = (object)strId;
-                msgObject.ActionId = EnumActionId.CallSRV;
-                msgObject.FunctionId = EnumFunctionId.Tb_SysUser_Delete;
+                msgObject.ActionId = EnumActionId.Tb_SysUser;
+                msgObject.FunctionId = EnumFunctionId.Delete;
 
                 callObject = GateWayClient.Services(msgObject);
                 requestResult = callObject.EnumResult;
@@ -675,12 +675,12 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject msgObject = new MessageObject();
                 MessageObject callObject = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Faile;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 #region GateWay通信
                 msgObject.BizObject = (object)parameter;
-                msgObject.ActionId = EnumActionId.CallSRV;
-                msgObject.FunctionId = EnumFunctionId.Tb_SysUser_Update;
+                msgObject.ActionId = EnumActionId.Tb_SysUser;
+                msgObject.FunctionId = EnumFunctionId.Update;
                 // Unlike SelectAll, storSeq here is a string code passed through as
                 // FunctionIdCode, not mapped through a switch.
                 msgObject.FunctionIdCode = storSeq;

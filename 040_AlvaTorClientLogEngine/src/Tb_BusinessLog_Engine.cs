@@ -44,7 +44,7 @@ namespace AlvaTor.Client.Log.Engine
 
                 messageObject.BizObject = parameter;
                 messageObject.ActionId = EnumActionId.Tb_BusinessLog;
-                messageObject.FunctionId = EnumFunctionId.GetDataSetByStoredProcedure;
+                messageObject.FunctionId = EnumFunctionId.GetDataSet;
                 messageObject.FunctionIdCode = storSeq;
                 returnObject = GateWayClient.Services(messageObject);
                 result = returnObject.EnumResult;
@@ -121,34 +121,34 @@ namespace AlvaTor.Client.Log.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = EnumFunctionId.selectByProc;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        messageObject.FunctionId = EnumFunctionId.proc_SelectAll;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = EnumFunctionId.proc_SelectByStatus;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = EnumFunctionId.proc_SelectByTicketNo;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        messageObject.FunctionId = EnumFunctionId.proc_SelectByCorporateYear;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        messageObject.FunctionId = EnumFunctionId.proc_SelectByOperation_Time;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        messageObject.FunctionId = EnumFunctionId.proc_SelectByLog;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        messageObject.FunctionId = EnumFunctionId.proc_selectByOrderStatus;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        messageObject.FunctionId = EnumFunctionId.pre_selectByOrderStatus;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        messageObject.FunctionId = EnumFunctionId.proc_selectByHistoricalRecord;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 returnObject = GateWayClient.Services(messageObject);
@@ -222,34 +222,34 @@ namespace AlvaTor.Client.Log.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = EnumFunctionId.selectByProcPage;
+                        messageObject.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        messageObject.FunctionId = EnumFunctionId.proc_SelectAllPage;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = EnumFunctionId.proc_SelectByStatusPage;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = EnumFunctionId.proc_SelectByTicketNoPage;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        messageObject.FunctionId = EnumFunctionId.proc_SelectByCorporateYearPage;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        messageObject.FunctionId = EnumFunctionId.proc_SelectByOperation_TimePage;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        messageObject.FunctionId = EnumFunctionId.proc_SelectByLogPage;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        messageObject.FunctionId = EnumFunctionId.proc_selectByOrderStatusPage;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        messageObject.FunctionId = EnumFunctionId.pre_selectByOrderStatusPage;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        messageObject.FunctionId = EnumFunctionId.proc_selectByHistoricalRecordPage;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 returnObject = GateWayClient.Services(messageObject);
@@ -300,7 +300,7 @@ namespace AlvaTor.Client.Log.Engine
 
                 messageObject.BizObject = f_Id;
                 messageObject.ActionId = EnumActionId.Tb_BusinessLog;
-                messageObject.FunctionId = EnumFunctionId.selectById;
+                messageObject.FunctionId = EnumFunctionId.GetSingleObject;
                 returnObject = GateWayClient.Services(messageObject);
                 result = returnObject.EnumResult;
                 if (result == EnumRequestResult.Success)
@@ -354,7 +354,7 @@ namespace AlvaTor.Client.Log.Engine
 
                 messageObject.BizObject = obj;
                 messageObject.ActionId = EnumActionId.Tb_BusinessLog;
-                messageObject.FunctionId = EnumFunctionId.insert;
+                messageObject.FunctionId = EnumFunctionId.Save;
                 returnObject = GateWayClient.Services(messageObject);
                 enumResult = returnObject.EnumResult;
                 if (enumResult == EnumRequestResult.Success)
@@ -396,7 +396,7 @@ namespace AlvaTor.Client.Log.Engine
 
                 messageObject.BizObject = obj;
                 messageObject.ActionId = EnumActionId.Tb_BusinessLog;
-                messageObject.FunctionId = EnumFunctionId.saveList;
+                messageObject.FunctionId = EnumFunctionId.SaveList;
                 messageObject.FunctionIdCode = functionIdCode;
                 returnObject = GateWayClient.Services(messageObject);
                 enumResult = returnObject.EnumResult;
@@ -452,7 +452,7 @@ namespace AlvaTor.Client.Log.Engine
 
                 messageObject.BizObject = strId;
                 messageObject.ActionId = EnumActionId.Tb_BusinessLog;
-                messageObject.FunctionId = EnumFunctionId.deleteByString;
+                messageObject.FunctionId = EnumFunctionId.Delete;
                 returnObject = GateWayClient.Services(messageObject);
                 enumResult = returnObject.EnumResult;
                 if (enumResult == EnumRequestResult.Success)
@@ -522,7 +522,7 @@ namespace AlvaTor.Client.Log.Engine
 
                 messageObject.BizObject = parameter;
                 messageObject.ActionId = EnumActionId.Tb_BusinessLog;
-                messageObject.FunctionId = EnumFunctionId.updateByStoredProcedure;
+                messageObject.FunctionId = EnumFunctionId.Update;
                 messageObject.FunctionIdCode = storSeq;
                 returnObject = GateWayClient.Services(messageObject);
                 enumResult = returnObject.EnumResult;

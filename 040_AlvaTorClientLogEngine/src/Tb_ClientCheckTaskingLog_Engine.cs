@@ -54,8 +54,8 @@ namespace AlvaTor.Client.Log.Engine
 
                 ro_this.BizObject = parameter;
                 //save data into request DataParameters
-                ro_this.ActionId = EnumActionId.ActionSaveTaskingLog;
-                ro_this.FunctionId = EnumFunctionId.Common_GetDataSet;
+                ro_this.ActionId = EnumActionId.Tb_ClientCheckTaskingLog;
+                ro_this.FunctionId = EnumFunctionId.GetDataSet;
                 // The string storSeq selects the statement for the shared Common_GetDataSet id.
                 ro_this.FunctionIdCode = storSeq;
                 //Send Request
@@ -142,7 +142,7 @@ namespace AlvaTor.Client.Log.Engine
 
                 ro_this.BizObject = parameter;
                 //save data into request DataParameters
-                ro_this.ActionId = EnumActionId.ActionSaveTaskingLog;
+                ro_this.ActionId = EnumActionId.Tb_ClientCheckTaskingLog;
 
                 // Only 0 to 9 are mapped. Any other storSeq sends the request with FunctionId left
                 // as a fresh MessageObject has it. A new slot needs both an enum member and a case
@@ -150,34 +150,34 @@ namespace AlvaTor.Client.Log.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectAll_Stor_0;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectAll_Stor_1;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectAll_Stor_2;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectAll_Stor_3;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectAll_Stor_4;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectAll_Stor_5;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectAll_Stor_6;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectAll_Stor_7;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectAll_Stor_8;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectAll_Stor_9;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 //Send Request
@@ -252,7 +252,7 @@ namespace AlvaTor.Client.Log.Engine
                 ro_this.BizObject = parameter;
 
                 //save data into request DataParameters
-                ro_this.ActionId = EnumActionId.ActionSaveTaskingLog;
+                ro_this.ActionId = EnumActionId.Tb_ClientCheckTaskingLog;
 
                 // Paging values are forwarded unchecked. Their base and their limits are set on
                 // the receiving side.
@@ -263,34 +263,34 @@ namespace AlvaTor.Client.Log.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectList_Stor_0;
+                        ro_this.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectList_Stor_1;
+                        ro_this.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectList_Stor_2;
+                        ro_this.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectList_Stor_3;
+                        ro_this.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectList_Stor_4;
+                        ro_this.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectList_Stor_5;
+                        ro_this.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectList_Stor_6;
+                        ro_this.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectList_Stor_7;
+                        ro_this.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectList_Stor_8;
+                        ro_this.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectList_Stor_9;
+                        ro_this.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 //Send Request
@@ -359,8 +359,8 @@ namespace AlvaTor.Client.Log.Engine
                 // The key is sent as a boxed int.
                 ro_this.BizObject = f_Id;
                 //save data into request DataParameters
-                ro_this.ActionId = EnumActionId.ActionSaveTaskingLog;
-                ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SelectSingleObject;
+                ro_this.ActionId = EnumActionId.Tb_ClientCheckTaskingLog;
+                ro_this.FunctionId = EnumFunctionId.GetSingleObject;
 
                 //Send Request
                 re_this = Ticket.GateWayClient.GateWayClient.Services(ro_this);
@@ -427,9 +427,9 @@ namespace AlvaTor.Client.Log.Engine
 
                 ro_this.BizObject = obj;
                 //save data into request DataParameters
-                ro_this.ActionId = EnumActionId.ActionSaveTaskingLog;
+                ro_this.ActionId = EnumActionId.Tb_ClientCheckTaskingLog;
                 // Insert or update is decided on the receiving side, not here.
-                ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_Save;
+                ro_this.FunctionId = EnumFunctionId.Save;
 
                 //Send Request
                 re_this = Ticket.GateWayClient.GateWayClient.Services(ro_this);
@@ -481,8 +481,8 @@ namespace AlvaTor.Client.Log.Engine
 
                 ro_this.BizObject = obj;
                 //save data into request DataParameters
-                ro_this.ActionId = EnumActionId.ActionSaveTaskingLog;
-                ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_SaveAll;
+                ro_this.ActionId = EnumActionId.Tb_ClientCheckTaskingLog;
+                ro_this.FunctionId = EnumFunctionId.SaveList;
                 // The operation kind is carried in FunctionIdCode, with the fixed id
                 // Tb_ClientCheckTaskingLog_SaveAll.
                 ro_this.FunctionIdCode = functionIdCode;
@@ -553,9 +553,9 @@ namespace AlvaTor.Client.Log.Engine
 
                 // Sent unchanged. An empty or null strId is not checked.
                 ro_this.BizObject = strId;
-                ro_this.ActionId = EnumActionId.ActionSaveTaskingLog;
+                ro_this.ActionId = EnumActionId.Tb_ClientCheckTaskingLog;
                 // The DeleteList id serves one key or many.
-                ro_this.FunctionId = EnumFunctionId.Tb_ClientCheckTaskingLog_DeleteList;
+                ro_this.FunctionId = EnumFunctionId.Delete;
 
                 re_this = Ticket.GateWayClient.GateWayClient.Services(ro_this);
 
@@ -645,9 +645,9 @@ namespace AlvaTor.Client.Log.Engine
 
                 ro_this.BizObject = parameter;
                 //save data into request DataParameters
-                ro_this.ActionId = EnumActionId.ActionSaveTaskingLog;
+                ro_this.ActionId = EnumActionId.Tb_ClientCheckTaskingLog;
                 // The shared Common_ExcuteSql id is used, so storSeq decides what runs.
-                ro_this.FunctionId = EnumFunctionId.Common_ExcuteSql;
+                ro_this.FunctionId = EnumFunctionId.Update;
                 ro_this.FunctionIdCode = storSeq;
 
                 //Send Request

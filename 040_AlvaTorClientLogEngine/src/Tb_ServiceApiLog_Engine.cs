@@ -62,10 +62,10 @@ namespace AlvaTor.Client.Log.Engine
 
                 ro_this.BizObject = parameter;
                 //save data into request DataParameters
-                ro_this.ActionId = EnumActionId.ActionSystem;
+                ro_this.ActionId = EnumActionId.Tb_ServiceApiLog;
                 // Common_GetDataSet is a shared function id, not tied to this table. The statement
                 // to run is chosen by the string storSeq passed in FunctionIdCode.
-                ro_this.FunctionId = EnumFunctionId.Common_GetDataSet;
+                ro_this.FunctionId = EnumFunctionId.GetDataSet;
                 ro_this.FunctionIdCode = storSeq;
 
                 //Send Request
@@ -155,7 +155,7 @@ namespace AlvaTor.Client.Log.Engine
 
                 ro_this.BizObject = parameter;
                 //save data into request DataParameters
-                ro_this.ActionId = EnumActionId.ActionSystem;
+                ro_this.ActionId = EnumActionId.Tb_ServiceApiLog;
 
                 // Only storSeq values 0 to 9 map to a function id. Any other value leaves
                 // FunctionId as a fresh MessageObject has it, and the request is still sent.
@@ -163,34 +163,34 @@ namespace AlvaTor.Client.Log.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectAll_Stor_0;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectAll_Stor_1;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectAll_Stor_2;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectAll_Stor_3;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectAll_Stor_4;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectAll_Stor_5;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectAll_Stor_6;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectAll_Stor_7;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectAll_Stor_8;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectAll_Stor_9;
+                        ro_this.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 //Send Request
@@ -269,7 +269,7 @@ namespace AlvaTor.Client.Log.Engine
                 ro_this.BizObject = parameter;
 
                 //save data into request DataParameters
-                ro_this.ActionId = EnumActionId.ActionSystem;
+                ro_this.ActionId = EnumActionId.Tb_ServiceApiLog;
 
                 // Page number and size go to the gateway unchanged. Range checks, and whether the
                 // first page is 0 or 1, are left to the receiving side.
@@ -281,34 +281,34 @@ namespace AlvaTor.Client.Log.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectList_Stor_0;
+                        ro_this.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectList_Stor_1;
+                        ro_this.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectList_Stor_2;
+                        ro_this.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectList_Stor_3;
+                        ro_this.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectList_Stor_4;
+                        ro_this.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectList_Stor_5;
+                        ro_this.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectList_Stor_6;
+                        ro_this.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectList_Stor_7;
+                        ro_this.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectList_Stor_8;
+                        ro_this.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectList_Stor_9;
+                        ro_this.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 //Send Request
@@ -377,8 +377,8 @@ namespace AlvaTor.Client.Log.Engine
                 // The boxed int key is the whole payload, not a RequestParameter.
                 ro_this.BizObject = f_Id;
                 //save data into request DataParameters
-                ro_this.ActionId = EnumActionId.ActionSystem;
-                ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SelectSingleObject;
+                ro_this.ActionId = EnumActionId.Tb_ServiceApiLog;
+                ro_this.FunctionId = EnumFunctionId.GetSingleObject;
 
                 //Send Request
                 re_this = Ticket.GateWayClient.GateWayClient.Services(ro_this);
@@ -448,8 +448,8 @@ namespace AlvaTor.Client.Log.Engine
                 // receiving side.
                 ro_this.BizObject = obj;
                 //save data into request DataParameters
-                ro_this.ActionId = EnumActionId.ActionSystem;
-                ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_Save;
+                ro_this.ActionId = EnumActionId.Tb_ServiceApiLog;
+                ro_this.FunctionId = EnumFunctionId.Save;
 
                 //Send Request
                 re_this = Ticket.GateWayClient.GateWayClient.Services(ro_this);
@@ -502,8 +502,8 @@ namespace AlvaTor.Client.Log.Engine
 
                 ro_this.BizObject = obj;
                 //save data into request DataParameters
-                ro_this.ActionId = EnumActionId.ActionSystem;
-                ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_SaveAll;
+                ro_this.ActionId = EnumActionId.Tb_ServiceApiLog;
+                ro_this.FunctionId = EnumFunctionId.SaveList;
                 // The operation kind travels in FunctionIdCode, with the fixed function id
                 // Tb_ServiceApiLog_SaveAll.
                 ro_this.FunctionIdCode = functionIdCode;
@@ -575,9 +575,9 @@ namespace AlvaTor.Client.Log.Engine
                 // The key list is sent exactly as given. An empty or null string is not checked
                 // here.
                 ro_this.BizObject = strId;
-                ro_this.ActionId = EnumActionId.ActionSystem;
+                ro_this.ActionId = EnumActionId.Tb_ServiceApiLog;
                 // Single and multiple deletes both use the DeleteList function id.
-                ro_this.FunctionId = EnumFunctionId.Tb_ServiceApiLog_DeleteList;
+                ro_this.FunctionId = EnumFunctionId.Delete;
 
                 re_this = Ticket.GateWayClient.GateWayClient.Services(ro_this);
 
@@ -669,10 +669,10 @@ namespace AlvaTor.Client.Log.Engine
 
                 ro_this.BizObject = parameter;
                 //save data into request DataParameters
-                ro_this.ActionId = EnumActionId.ActionSystem;
+                ro_this.ActionId = EnumActionId.Tb_ServiceApiLog;
                 // Common_ExcuteSql is shared across tables. storSeq in FunctionIdCode picks the
                 // statement, so the table depends on that code, not on this class.
-                ro_this.FunctionId = EnumFunctionId.Common_ExcuteSql;
+                ro_this.FunctionId = EnumFunctionId.Update;
                 ro_this.FunctionIdCode = storSeq;
 
                 //Send Request

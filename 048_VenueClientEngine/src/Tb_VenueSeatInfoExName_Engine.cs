@@ -54,14 +54,14 @@ namespace Venue.Client.Engine
                 //The message object
                 MessageObject msg = new MessageObject();
                 //The request result
-                EnumRequestResult enumResult = EnumRequestResult.Fail_SystemError;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 parm.BizObject = parameter;
                 // Every request from this class carries Action28. The function ids match those of
                 // the seat-area picture engine, so only this action id keeps seat-name requests
                 // apart from picture-area requests.
-                parm.ActionId = EnumActionId.Action28;
-                parm.FunctionId = EnumFunctionId.Function26;
+                parm.ActionId = EnumActionId.Tb_VenueSeatInfoExName;
+                parm.FunctionId = EnumFunctionId.GetDataSet;
                 // The storSeq string is forwarded unchanged and is also appended to the failure
                 // email label.
                 parm.FunctionIdCode = storSeq;
@@ -149,44 +149,44 @@ namespace Venue.Client.Engine
                 //The message object
                 MessageObject msg = new MessageObject();
                 //The request result
-                EnumRequestResult enumResult = EnumRequestResult.Fail_SystemError;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 parm.BizObject = parameter;
-                parm.ActionId = EnumActionId.Action28;
+                parm.ActionId = EnumActionId.Tb_VenueSeatInfoExName;
                 // Sequences 0 to 9 map to Function(storSeq + 3). For example, storSeq 2 sends
                 // Function5. A value outside 0 to 9 hits no case, and FunctionId keeps its initial
                 // value from the new MessageObject.
                 switch (storSeq)
                 {
                     case 0:
-                        parm.FunctionId = EnumFunctionId.Function3;
+                        parm.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        parm.FunctionId = EnumFunctionId.Function4;
+                        parm.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        parm.FunctionId = EnumFunctionId.Function5;
+                        parm.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        parm.FunctionId = EnumFunctionId.Function6;
+                        parm.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        parm.FunctionId = EnumFunctionId.Function7;
+                        parm.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        parm.FunctionId = EnumFunctionId.Function8;
+                        parm.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        parm.FunctionId = EnumFunctionId.Function9;
+                        parm.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        parm.FunctionId = EnumFunctionId.Function10;
+                        parm.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        parm.FunctionId = EnumFunctionId.Function11;
+                        parm.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        parm.FunctionId = EnumFunctionId.Function12;
+                        parm.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -268,10 +268,10 @@ namespace Venue.Client.Engine
                 //The message object
                 MessageObject msg = new MessageObject();
                 //The request result
-                EnumRequestResult enumResult = EnumRequestResult.Fail_SystemError;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 
                 parm.BizObject = parameter;
-                parm.ActionId = EnumActionId.Action28;
+                parm.ActionId = EnumActionId.Tb_VenueSeatInfoExName;
                 // Paging values are forwarded as given. Their base and limits are decided by the
                 // server.
                 parm.PageIndex = pageIndex;
@@ -282,34 +282,34 @@ namespace Venue.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        parm.FunctionId = EnumFunctionId.Function13;
+                        parm.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        parm.FunctionId = EnumFunctionId.Function14;
+                        parm.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        parm.FunctionId = EnumFunctionId.Function15;
+                        parm.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        parm.FunctionId = EnumFunctionId.Function16;
+                        parm.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        parm.FunctionId = EnumFunctionId.Function17;
+                        parm.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        parm.FunctionId = EnumFunctionId.Function18;
+                        parm.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        parm.FunctionId = EnumFunctionId.Function19;
+                        parm.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        parm.FunctionId = EnumFunctionId.Function20;
+                        parm.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        parm.FunctionId = EnumFunctionId.Function21;
+                        parm.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        parm.FunctionId = EnumFunctionId.Function22;
+                        parm.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -375,13 +375,13 @@ namespace Venue.Client.Engine
                 //The message object
                 MessageObject msg = new MessageObject();
                 //The request result
-                EnumRequestResult enumResult = EnumRequestResult.Fail_SystemError;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 // The bare key is boxed as the payload. No RequestParameter is built for a
                 // single-object read.
                 parm.BizObject = f_Id;
-                parm.ActionId = EnumActionId.Action28;
-                parm.FunctionId = EnumFunctionId.Function25;
+                parm.ActionId = EnumActionId.Tb_VenueSeatInfoExName;
+                parm.FunctionId = EnumFunctionId.GetSingleObject;
                 msg = GateWayClient.Services(parm);
                 enumResult = msg.EnumResult;
 
@@ -442,13 +442,13 @@ namespace Venue.Client.Engine
                 //The message object
                 MessageObject msg = new MessageObject();
                 //The request result
-                EnumRequestResult enumResult = EnumRequestResult.Fail_SystemError;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 
                 parm.BizObject = obj;
-                parm.ActionId = EnumActionId.Action28;
+                parm.ActionId = EnumActionId.Tb_VenueSeatInfoExName;
                 // Function1 handles a single object. Batch saves go through SaveList with
                 // Function2.
-                parm.FunctionId = EnumFunctionId.Function1;
+                parm.FunctionId = EnumFunctionId.Save;
                 msg = GateWayClient.Services(parm);
                 enumResult = msg.EnumResult;
                 if (enumResult == EnumRequestResult.Success)
@@ -495,14 +495,14 @@ namespace Venue.Client.Engine
                 //The message object
                 MessageObject msg = new MessageObject();
                 //The request result
-                EnumRequestResult enumResult = EnumRequestResult.Fail_SystemError;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 
                 
                 parm.BizObject = obj;
-                parm.ActionId = EnumActionId.Action28;
+                parm.ActionId = EnumActionId.Tb_VenueSeatInfoExName;
                 // The payload and the result are both untyped. The expected shape depends on the
                 // functionIdCode that is sent alongside.
-                parm.FunctionId = EnumFunctionId.Function2;
+                parm.FunctionId = EnumFunctionId.SaveList;
                 parm.FunctionIdCode = functionIdCode;
                 msg = GateWayClient.Services(parm);
                 enumResult = msg.EnumResult;
@@ -562,13 +562,13 @@ namespace Venue.Client.Engine
                 //The message object
                 MessageObject msg = new MessageObject();
                 //The request result
-                EnumRequestResult enumResult = EnumRequestResult.Fail_SystemError;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 
                 // The comma-separated id list, such as "1,2,3", is sent as raw text. Parsing it is
                 // left to the server.
                 parm.BizObject = strId;
-                parm.ActionId = EnumActionId.Action28;
-                parm.FunctionId = EnumFunctionId.Function23;
+                parm.ActionId = EnumActionId.Tb_VenueSeatInfoExName;
+                parm.FunctionId = EnumFunctionId.Delete;
                 msg = GateWayClient.Services(parm);
                 enumResult = msg.EnumResult;
                 if (enumResult == EnumRequestResult.Success)
@@ -652,13 +652,13 @@ namespace Venue.Client.Engine
                 //The message object
                 MessageObject msg = new MessageObject();
                 //The request result
-                EnumRequestResult enumResult = EnumRequestResult.Fail_SystemError;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 parm.BizObject = parameter;
-                parm.ActionId = EnumActionId.Action28;
+                parm.ActionId = EnumActionId.Tb_VenueSeatInfoExName;
                 // Function24 together with FunctionIdCode picks the update to run, mirroring
                 // Function26 plus a code in GetDataSet.
-                parm.FunctionId = EnumFunctionId.Function24;
+                parm.FunctionId = EnumFunctionId.Update;
                 parm.FunctionIdCode = storSeq;
                 msg = GateWayClient.Services(parm);
                 enumResult = msg.EnumResult;

@@ -40,10 +40,10 @@ namespace Venue.Client.Engine
 
                 MessageObject msgObject = new MessageObject();
                 MessageObject recvObject = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
                 msgObject.BizObject = parameter;
                 msgObject.ActionId = EnumActionId.Tb_VenueSeatPicAreaDocument;
-                msgObject.FunctionId = EnumFunctionId.GET_DATASET;
+                msgObject.FunctionId = EnumFunctionId.GetDataSet;
                 msgObject.FunctionIdCode = storSeq;
 
                 recvObject = GateWayClient.Services(msgObject);
@@ -104,23 +104,23 @@ namespace Venue.Client.Engine
 
                 MessageObject msgObject = new MessageObject();
                 MessageObject recvObject = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
                 msgObject.BizObject = parameter;
                 msgObject.ActionId = EnumActionId.Tb_VenueSeatPicAreaDocument;
                 // Numbers outside 0 to 9 hit no case, so FunctionId stays at MessageObject's
                 // default and the request still goes out.
                 switch (storSeq)
                 {
-                    case 0: msgObject.FunctionId = EnumFunctionId.SELECT_ALL_0; break;
-                    case 1: msgObject.FunctionId = EnumFunctionId.SELECT_ALL_1; break;
-                    case 2: msgObject.FunctionId = EnumFunctionId.SELECT_ALL_2; break;
-                    case 3: msgObject.FunctionId = EnumFunctionId.SELECT_ALL_3; break;
-                    case 4: msgObject.FunctionId = EnumFunctionId.SELECT_ALL_4; break;
-                    case 5: msgObject.FunctionId = EnumFunctionId.SELECT_ALL_5; break;
-                    case 6: msgObject.FunctionId = EnumFunctionId.SELECT_ALL_6; break;
-                    case 7: msgObject.FunctionId = EnumFunctionId.SELECT_ALL_7; break;
-                    case 8: msgObject.FunctionId = EnumFunctionId.SELECT_ALL_8; break;
-                    case 9: msgObject.FunctionId = EnumFunctionId.SELECT_ALL_9; break;
+                    case 0: msgObject.FunctionId = EnumFunctionId.SelectAll; break;
+                    case 1: msgObject.FunctionId = EnumFunctionId.SelectAll_1; break;
+                    case 2: msgObject.FunctionId = EnumFunctionId.SelectAll_2; break;
+                    case 3: msgObject.FunctionId = EnumFunctionId.SelectAll_3; break;
+                    case 4: msgObject.FunctionId = EnumFunctionId.SelectAll_4; break;
+                    case 5: msgObject.FunctionId = EnumFunctionId.SelectAll_5; break;
+                    case 6: msgObject.FunctionId = EnumFunctionId.SelectAll_6; break;
+                    case 7: msgObject.FunctionId = EnumFunctionId.SelectAll_7; break;
+                    case 8: msgObject.FunctionId = EnumFunctionId.SelectAll_8; break;
+                    case 9: msgObject.FunctionId = EnumFunctionId.SelectAll_9; break;
                 }
 
                 recvObject = GateWayClient.Services(msgObject);
@@ -172,7 +172,7 @@ namespace Venue.Client.Engine
 
                 MessageObject msgObject = new MessageObject();
                 MessageObject recvObject = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
                 msgObject.BizObject = parameter;
                 msgObject.ActionId = EnumActionId.Tb_VenueSeatPicAreaDocument;
                 msgObject.PageIndex = pageIndex;
@@ -181,16 +181,16 @@ namespace Venue.Client.Engine
                 // by this method.
                 switch (storSeq)
                 {
-                    case 0: msgObject.FunctionId = EnumFunctionId.LIST_PAGE_0; break;
-                    case 1: msgObject.FunctionId = EnumFunctionId.LIST_PAGE_1; break;
-                    case 2: msgObject.FunctionId = EnumFunctionId.LIST_PAGE_2; break;
-                    case 3: msgObject.FunctionId = EnumFunctionId.LIST_PAGE_3; break;
-                    case 4: msgObject.FunctionId = EnumFunctionId.LIST_PAGE_4; break;
-                    case 5: msgObject.FunctionId = EnumFunctionId.LIST_PAGE_5; break;
-                    case 6: msgObject.FunctionId = EnumFunctionId.LIST_PAGE_6; break;
-                    case 7: msgObject.FunctionId = EnumFunctionId.LIST_PAGE_7; break;
-                    case 8: msgObject.FunctionId = EnumFunctionId.LIST_PAGE_8; break;
-                    case 9: msgObject.FunctionId = EnumFunctionId.LIST_PAGE_9; break;
+                    case 0: msgObject.FunctionId = EnumFunctionId.SelectList; break;
+                    case 1: msgObject.FunctionId = EnumFunctionId.SelectList_1; break;
+                    case 2: msgObject.FunctionId = EnumFunctionId.SelectList_2; break;
+                    case 3: msgObject.FunctionId = EnumFunctionId.SelectList_3; break;
+                    case 4: msgObject.FunctionId = EnumFunctionId.SelectList_4; break;
+                    case 5: msgObject.FunctionId = EnumFunctionId.SelectList_5; break;
+                    case 6: msgObject.FunctionId = EnumFunctionId.SelectList_6; break;
+                    case 7: msgObject.FunctionId = EnumFunctionId.SelectList_7; break;
+                    case 8: msgObject.FunctionId = EnumFunctionId.SelectList_8; break;
+                    case 9: msgObject.FunctionId = EnumFunctionId.SelectList_9; break;
                 }
 
                 recvObject = GateWayClient.Services(msgObject);
@@ -239,10 +239,10 @@ namespace Venue.Client.Engine
 
                 MessageObject msgObject = new MessageObject();
                 MessageObject recvObject = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
                 msgObject.BizObject = f_Id;
                 msgObject.ActionId = EnumActionId.Tb_VenueSeatPicAreaDocument;
-                msgObject.FunctionId = EnumFunctionId.GET_SINGLE_OBJECT;
+                msgObject.FunctionId = EnumFunctionId.GetSingleObject;
 
                 recvObject = GateWayClient.Services(msgObject);
                 result = recvObject.EnumResult;
@@ -285,10 +285,10 @@ namespace Venue.Client.Engine
 
                 MessageObject msgObject = new MessageObject();
                 MessageObject recvObject = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
                 msgObject.BizObject = obj;
                 msgObject.ActionId = EnumActionId.Tb_VenueSeatPicAreaDocument;
-                msgObject.FunctionId = EnumFunctionId.INSERT;
+                msgObject.FunctionId = EnumFunctionId.Save;
 
                 recvObject = GateWayClient.Services(msgObject);
                 result = recvObject.EnumResult;
@@ -327,10 +327,10 @@ namespace Venue.Client.Engine
 
                 MessageObject msgObject = new MessageObject();
                 MessageObject recvObject = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
                 msgObject.BizObject = obj;
                 msgObject.ActionId = EnumActionId.Tb_VenueSeatPicAreaDocument;
-                msgObject.FunctionId = EnumFunctionId.SAVE_LIST;
+                msgObject.FunctionId = EnumFunctionId.SaveList;
                 msgObject.FunctionIdCode = functionIdCode;
 
                 recvObject = GateWayClient.Services(msgObject);
@@ -375,10 +375,10 @@ namespace Venue.Client.Engine
 
                 MessageObject msgObject = new MessageObject();
                 MessageObject recvObject = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
                 msgObject.BizObject = strId;
                 msgObject.ActionId = EnumActionId.Tb_VenueSeatPicAreaDocument;
-                msgObject.FunctionId = EnumFunctionId.DELETE;
+                msgObject.FunctionId = EnumFunctionId.Delete;
 
                 recvObject = GateWayClient.Services(msgObject);
                 result = recvObject.EnumResult;
@@ -436,10 +436,10 @@ namespace Venue.Client.Engine
 
                 MessageObject msgObject = new MessageObject();
                 MessageObject recvObject = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
                 msgObject.BizObject = parameter;
                 msgObject.ActionId = EnumActionId.Tb_VenueSeatPicAreaDocument;
-                msgObject.FunctionId = EnumFunctionId.UPDATE_COMMON;
+                msgObject.FunctionId = EnumFunctionId.Update;
                 msgObject.FunctionIdCode = storSeq;
 
                 recvObject = GateWayClient.Services(msgObject);

@@ -54,14 +54,14 @@ namespace Venue.Client.Engine
                 //The message object
                 MessageObject msg = new MessageObject();
                 //The request result
-                EnumRequestResult enumResult = EnumRequestResult.Fail_SystemError;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 // Every request from this class carries Action27. The seat-name engine sends the
                 // same function ids under Action28, so the action id is what selects the seat-area
                 // picture data.
                 parm.BizObject = parameter;
-                parm.ActionId = EnumActionId.Action27;
-                parm.FunctionId = EnumFunctionId.Function26;
+                parm.ActionId = EnumActionId.Tb_VenueSeatPicArea;
+                parm.FunctionId = EnumFunctionId.GetDataSet;
                 // The storSeq text goes through unchanged as FunctionIdCode. It is also appended
                 // to the email label, so a failure report names the sequence that was requested.
                 parm.FunctionIdCode = storSeq;
@@ -150,44 +150,44 @@ namespace Venue.Client.Engine
                 //The message object
                 MessageObject msg = new MessageObject();
                 //The request result
-                EnumRequestResult enumResult = EnumRequestResult.Fail_SystemError;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 parm.BizObject = parameter;
-                parm.ActionId = EnumActionId.Action27;
+                parm.ActionId = EnumActionId.Tb_VenueSeatPicArea;
                 // Each sequence 0 to 9 maps to Function(storSeq + 3). For example, storSeq 4 sends
                 // Function7. A value outside 0 to 9 matches no case, and FunctionId keeps whatever
                 // value the new MessageObject started with.
                 switch (storSeq)
                 {
                     case 0:
-                        parm.FunctionId = EnumFunctionId.Function3;
+                        parm.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        parm.FunctionId = EnumFunctionId.Function4;
+                        parm.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        parm.FunctionId = EnumFunctionId.Function5;
+                        parm.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        parm.FunctionId = EnumFunctionId.Function6;
+                        parm.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        parm.FunctionId = EnumFunctionId.Function7;
+                        parm.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        parm.FunctionId = EnumFunctionId.Function8;
+                        parm.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        parm.FunctionId = EnumFunctionId.Function9;
+                        parm.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        parm.FunctionId = EnumFunctionId.Function10;
+                        parm.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        parm.FunctionId = EnumFunctionId.Function11;
+                        parm.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        parm.FunctionId = EnumFunctionId.Function12;
+                        parm.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -270,10 +270,10 @@ namespace Venue.Client.Engine
                 //The message object
                 MessageObject msg = new MessageObject();
                 //The request result
-                EnumRequestResult enumResult = EnumRequestResult.Fail_SystemError;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 
                 parm.BizObject = parameter;
-                parm.ActionId = EnumActionId.Action27;
+                parm.ActionId = EnumActionId.Tb_VenueSeatPicArea;
                 // The page index and size go to the gateway exactly as given. No range check or
                 // conversion happens on this side.
                 parm.PageIndex = pageIndex;
@@ -284,34 +284,34 @@ namespace Venue.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        parm.FunctionId = EnumFunctionId.Function13;
+                        parm.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        parm.FunctionId = EnumFunctionId.Function14;
+                        parm.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        parm.FunctionId = EnumFunctionId.Function15;
+                        parm.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        parm.FunctionId = EnumFunctionId.Function16;
+                        parm.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        parm.FunctionId = EnumFunctionId.Function17;
+                        parm.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        parm.FunctionId = EnumFunctionId.Function18;
+                        parm.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        parm.FunctionId = EnumFunctionId.Function19;
+                        parm.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        parm.FunctionId = EnumFunctionId.Function20;
+                        parm.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        parm.FunctionId = EnumFunctionId.Function21;
+                        parm.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        parm.FunctionId = EnumFunctionId.Function22;
+                        parm.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -377,13 +377,13 @@ namespace Venue.Client.Engine
                 //The message object
                 MessageObject msg = new MessageObject();
                 //The request result
-                EnumRequestResult enumResult = EnumRequestResult.Fail_SystemError;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 // The primary key itself is the whole payload, boxed into BizObject, not wrapped
                 // in a RequestParameter.
                 parm.BizObject = f_Id;
-                parm.ActionId = EnumActionId.Action27;
-                parm.FunctionId = EnumFunctionId.Function25;
+                parm.ActionId = EnumActionId.Tb_VenueSeatPicArea;
+                parm.FunctionId = EnumFunctionId.GetSingleObject;
                 msg = GateWayClient.Services(parm);
                 enumResult = msg.EnumResult;
 
@@ -444,12 +444,12 @@ namespace Venue.Client.Engine
                 //The message object
                 MessageObject msg = new MessageObject();
                 //The request result
-                EnumRequestResult enumResult = EnumRequestResult.Fail_SystemError;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 
                 parm.BizObject = obj;
-                parm.ActionId = EnumActionId.Action27;
+                parm.ActionId = EnumActionId.Tb_VenueSeatPicArea;
                 // Function1 saves a single object. SaveList below uses Function2 for batches.
-                parm.FunctionId = EnumFunctionId.Function1;
+                parm.FunctionId = EnumFunctionId.Save;
                 msg = GateWayClient.Services(parm);
                 enumResult = msg.EnumResult;
                 if (enumResult == EnumRequestResult.Success)
@@ -496,14 +496,14 @@ namespace Venue.Client.Engine
                 //The message object
                 MessageObject msg = new MessageObject();
                 //The request result
-                EnumRequestResult enumResult = EnumRequestResult.Fail_SystemError;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 
                 
                 parm.BizObject = obj;
-                parm.ActionId = EnumActionId.Action27;
+                parm.ActionId = EnumActionId.Tb_VenueSeatPicArea;
                 // The batch save passes the payload through untyped, and the untyped result comes
                 // back the same way. The caller must know the shape that functionIdCode implies.
-                parm.FunctionId = EnumFunctionId.Function2;
+                parm.FunctionId = EnumFunctionId.SaveList;
                 parm.FunctionIdCode = functionIdCode;
                 msg = GateWayClient.Services(parm);
                 enumResult = msg.EnumResult;
@@ -563,13 +563,13 @@ namespace Venue.Client.Engine
                 //The message object
                 MessageObject msg = new MessageObject();
                 //The request result
-                EnumRequestResult enumResult = EnumRequestResult.Fail_SystemError;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 
                 // The id list string goes through unchanged. Its comma format, such as "1,2,3", is
                 // interpreted only by the server.
                 parm.BizObject = strId;
-                parm.ActionId = EnumActionId.Action27;
-                parm.FunctionId = EnumFunctionId.Function23;
+                parm.ActionId = EnumActionId.Tb_VenueSeatPicArea;
+                parm.FunctionId = EnumFunctionId.Delete;
                 msg = GateWayClient.Services(parm);
                 enumResult = msg.EnumResult;
                 if (enumResult == EnumRequestResult.Success)
@@ -654,13 +654,13 @@ namespace Venue.Client.Engine
                 //The message object
                 MessageObject msg = new MessageObject();
                 //The request result
-                EnumRequestResult enumResult = EnumRequestResult.Fail_SystemError;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 parm.BizObject = parameter;
-                parm.ActionId = EnumActionId.Action27;
+                parm.ActionId = EnumActionId.Tb_VenueSeatPicArea;
                 // Function24 with a FunctionIdCode chooses which stored update runs, in the same
                 // way GetDataSet pairs Function26 with a code.
-                parm.FunctionId = EnumFunctionId.Function24;
+                parm.FunctionId = EnumFunctionId.Update;
                 parm.FunctionIdCode = storSeq;
                 msg = GateWayClient.Services(parm);
                 enumResult = msg.EnumResult;

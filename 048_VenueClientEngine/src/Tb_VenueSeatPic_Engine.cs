@@ -46,8 +46,8 @@ namespace Venue.Client.Engine
                 obj.BizObject = parameter;
 
                 #region 给ActionId与FunctionId设定初值
-                obj.ActionId = EnumActionId.Tb_VenueSeatPic_Action;
-                obj.FunctionId = EnumFunctionId.GetDataSet_Sql;
+                obj.ActionId = EnumActionId.Tb_VenueSeatPic;
+                obj.FunctionId = EnumFunctionId.GetDataSet;
                 #endregion
                 obj.FunctionIdCode = storSeq;
                 objResult = GateWayClient.Services(obj);
@@ -111,40 +111,40 @@ namespace Venue.Client.Engine
                 obj.BizObject = parameter;
 
                 #region 给ActionId与FunctionId设定初值
-                obj.ActionId = EnumActionId.Tb_VenueSeatPic_Action;
+                obj.ActionId = EnumActionId.Tb_VenueSeatPic;
                 // Only storSeq 0 to 9 select a FunctionId; any other value leaves FunctionId at
                 // whatever MessageObject defaults to, and the request is still sent.
                 switch (storSeq)
                 {
                     case 0:
-                        obj.FunctionId = EnumFunctionId.SelectAll_Sql;
+                        obj.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        obj.FunctionId = EnumFunctionId.SelectAll_Sql1;
+                        obj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        obj.FunctionId = EnumFunctionId.SelectAll_Sql2;
+                        obj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        obj.FunctionId = EnumFunctionId.SelectAll_Sql3;
+                        obj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        obj.FunctionId = EnumFunctionId.SelectAll_Sql4;
+                        obj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        obj.FunctionId = EnumFunctionId.SelectAll_Sql5;
+                        obj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        obj.FunctionId = EnumFunctionId.SelectAll_Sql6;
+                        obj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        obj.FunctionId = EnumFunctionId.SelectAll_Sql7;
+                        obj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        obj.FunctionId = EnumFunctionId.SelectAll_Sql8;
+                        obj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        obj.FunctionId = EnumFunctionId.SelectAll_Sql9;
+                        obj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 #endregion
@@ -197,7 +197,7 @@ namespace Venue.Client.Engine
 
                 obj.BizObject = parameter;
                 #region 给ActionId与FunctionId与分页设定初值
-                obj.ActionId = EnumActionId.Tb_VenueSeatPic_Action;
+                obj.ActionId = EnumActionId.Tb_VenueSeatPic;
                 // Paging values are forwarded unchanged; any bounds or base of pageIndex are
                 // applied by the gateway side.
                 obj.PageIndex = pageIndex;
@@ -206,34 +206,34 @@ namespace Venue.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        obj.FunctionId = EnumFunctionId.SelectList_Sql;
+                        obj.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        obj.FunctionId = EnumFunctionId.SelectList_Sql1;
+                        obj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        obj.FunctionId = EnumFunctionId.SelectList_Sql2;
+                        obj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        obj.FunctionId = EnumFunctionId.SelectList_Sql3;
+                        obj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        obj.FunctionId = EnumFunctionId.SelectList_Sql4;
+                        obj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        obj.FunctionId = EnumFunctionId.SelectList_Sql5;
+                        obj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        obj.FunctionId = EnumFunctionId.SelectList_Sql6;
+                        obj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        obj.FunctionId = EnumFunctionId.SelectList_Sql7;
+                        obj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        obj.FunctionId = EnumFunctionId.SelectList_Sql8;
+                        obj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        obj.FunctionId = EnumFunctionId.SelectList_Sql9;
+                        obj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 #endregion
@@ -286,8 +286,8 @@ namespace Venue.Client.Engine
                 objInput.BizObject = f_Id;
 
                 #region 给ActionId与FunctionId设定初值
-                objInput.ActionId = EnumActionId.Tb_VenueSeatPic_Action;
-                objInput.FunctionId = EnumFunctionId.GetSingleObject_ServicesServer;
+                objInput.ActionId = EnumActionId.Tb_VenueSeatPic;
+                objInput.FunctionId = EnumFunctionId.GetSingleObject;
                 #endregion
                 objResult = GateWayClient.Services(objInput);
                 result = objResult.EnumResult;
@@ -339,8 +339,8 @@ namespace Venue.Client.Engine
                 objInput.BizObject = obj;
 
                 #region 给ActionId与FunctionId设定初值
-                objInput.ActionId = EnumActionId.Tb_VenueSeatPic_Action;
-                objInput.FunctionId = EnumFunctionId.Save_ServicesServer;
+                objInput.ActionId = EnumActionId.Tb_VenueSeatPic;
+                objInput.FunctionId = EnumFunctionId.Save;
                 #endregion
 
                 objResult = GateWayClient.Services(objInput);
@@ -386,8 +386,8 @@ namespace Venue.Client.Engine
                 objInput.BizObject = obj;
 
                 #region 给ActionId与FunctionId设定初值
-                objInput.ActionId = EnumActionId.Tb_VenueSeatPic_Action;
-                objInput.FunctionId = EnumFunctionId.SaveList_ServicesServer;
+                objInput.ActionId = EnumActionId.Tb_VenueSeatPic;
+                objInput.FunctionId = EnumFunctionId.SaveList;
                 #endregion
                 objInput.FunctionIdCode = functionIdCode;
 
@@ -442,8 +442,8 @@ namespace Venue.Client.Engine
                 objInput.BizObject = strId;
 
                 #region 给ActionId与FunctionId设定初值
-                objInput.ActionId = EnumActionId.Tb_VenueSeatPic_Action;
-                objInput.FunctionId = EnumFunctionId.Delete_ServicesServer;
+                objInput.ActionId = EnumActionId.Tb_VenueSeatPic;
+                objInput.FunctionId = EnumFunctionId.Delete;
                 #endregion
 
                 objResult = GateWayClient.Services(objInput);
@@ -506,8 +506,8 @@ namespace Venue.Client.Engine
                 obj.BizObject = parameter;
 
                 #region 给ActionId与FunctionId设定初值
-                obj.ActionId = EnumActionId.Tb_VenueSeatPic_Action;
-                obj.FunctionId = EnumFunctionId.Update_Sql;
+                obj.ActionId = EnumActionId.Tb_VenueSeatPic;
+                obj.FunctionId = EnumFunctionId.Update;
                 #endregion
                 obj.FunctionIdCode = storSeq;
                 objResult = GateWayClient.Services(obj);
