@@ -71,7 +71,7 @@ namespace AlvaTor.Client.Engine
                 messageObj.FunctionIdCode = storSeq;
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -202,7 +202,7 @@ namespace AlvaTor.Client.Engine
                 }
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -320,7 +320,7 @@ namespace AlvaTor.Client.Engine
                 }
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -388,7 +388,7 @@ namespace AlvaTor.Client.Engine
                 messageObj.FunctionId = EnumFunctionId.GetSingleObject;
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -457,7 +457,7 @@ namespace AlvaTor.Client.Engine
                 messageObj.FunctionId = EnumFunctionId.Save;
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -511,7 +511,7 @@ namespace AlvaTor.Client.Engine
                 messageObj.FunctionIdCode = functionIdCode;
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -577,7 +577,7 @@ namespace AlvaTor.Client.Engine
                 messageObj.FunctionId = EnumFunctionId.Delete;
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -672,7 +672,7 @@ namespace AlvaTor.Client.Engine
                 messageObj.FunctionIdCode = storSeq;
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;

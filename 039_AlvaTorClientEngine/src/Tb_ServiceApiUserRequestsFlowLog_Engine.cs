@@ -35,7 +35,7 @@ namespace AlvaTor.Client.Engine
         /// <returns></returns>
         public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         {
-            // Stays null unless the gateway answers Executed, so a null return means either a
+            // Stays null unless the gateway answers Success, so a null return means either a
             // failed request or a null payload.
             DataSet result = null;
             try
@@ -51,13 +51,13 @@ namespace AlvaTor.Client.Engine
                 msg.ActionId = EnumActionId.Tb_ServiceApiUserRequestsFlowLog;
                 msg.FunctionId = EnumFunctionId.GetDataSet;
                 // The report variant is chosen by the storSeq text sent as FunctionIdCode. It is
-                // not mapped through EnumSeqType as in SelectAll and SelectList.
+                // not mapped to a numbered function as in SelectAll and SelectList.
                 msg.FunctionIdCode = storSeq;
 
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                // Only Executed counts as success. Every other result leaves the payload unread
+                // Only Success counts as success. Every other result leaves the payload unread
                 // and passes Error_Code back.
                 if (enumResult == EnumRequestResult.Success)
                 {
@@ -88,9 +88,7 @@ namespace AlvaTor.Client.Engine
         /// <returns></returns>
         public static List<Ticket.Model.Tb_ServiceApiUserRequestsFlowLog> SelectAll()
         {
-            // The defaults are an empty RequestParameter and storSeq 0. The switch in the full
-            // overload maps storSeq to a function only when it equals one of the listed
-            // EnumSeqType values.
+            // The defaults are an empty RequestParameter and storSeq 0. storSeq 0 sends SelectAll.
             bool isSuccess = false;
             string msgCode = "";
             RequestParameter parameter = new RequestParameter();
@@ -126,39 +124,39 @@ namespace AlvaTor.Client.Engine
 
                 msg.BizObject = parameter;
                 msg.ActionId = EnumActionId.Tb_ServiceApiUserRequestsFlowLog;
-                // Maps the numeric storSeq onto the matching SelectAll function: Seq1 to
-                // SelectAll, Seq10 to SelectAll10, and so on up to Seq90. Adding a new sequence
+                // Maps the numeric storSeq onto the matching SelectAll function: 0 to
+                // SelectAll, 1 to SelectAll_1, and so on up to 9. Adding a new sequence
                 // needs a case here and a matching EnumFunctionId.
                 switch (storSeq)
                 {
-                    case (int)EnumSeqType.Seq1:
+                    case 0:
                         msg.FunctionId = EnumFunctionId.SelectAll;
                         break;
-                    case (int)EnumSeqType.Seq10:
+                    case 1:
                         msg.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
-                    case (int)EnumSeqType.Seq20:
+                    case 2:
                         msg.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
-                    case (int)EnumSeqType.Seq30:
+                    case 3:
                         msg.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
-                    case (int)EnumSeqType.Seq40:
+                    case 4:
                         msg.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
-                    case (int)EnumSeqType.Seq50:
+                    case 5:
                         msg.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
-                    case (int)EnumSeqType.Seq60:
+                    case 6:
                         msg.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
-                    case (int)EnumSeqType.Seq70:
+                    case 7:
                         msg.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
-                    case (int)EnumSeqType.Seq80:
+                    case 8:
                         msg.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
-                    case (int)EnumSeqType.Seq90:
+                    case 9:
                         msg.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                     // Any other storSeq leaves FunctionId as the freshly built MessageObject had
@@ -212,7 +210,7 @@ namespace AlvaTor.Client.Engine
         {
             List<Ticket.Model.Tb_ServiceApiUserRequestsFlowLog> result = null;
             // totalCount is assigned before the try because it is an out parameter. It stays 0
-            // whenever the request is not Executed.
+            // whenever the request does not succeed.
             totalCount = 0;
             try
             {
@@ -232,34 +230,34 @@ namespace AlvaTor.Client.Engine
                 // unlisted storSeq leaves FunctionId unset.
                 switch (storSeq)
                 {
-                    case (int)EnumSeqType.Seq1:
+                    case 0:
                         msg.FunctionId = EnumFunctionId.SelectList;
                         break;
-                    case (int)EnumSeqType.Seq10:
+                    case 1:
                         msg.FunctionId = EnumFunctionId.SelectList_1;
                         break;
-                    case (int)EnumSeqType.Seq20:
+                    case 2:
                         msg.FunctionId = EnumFunctionId.SelectList_2;
                         break;
-                    case (int)EnumSeqType.Seq30:
+                    case 3:
                         msg.FunctionId = EnumFunctionId.SelectList_3;
                         break;
-                    case (int)EnumSeqType.Seq40:
+                    case 4:
                         msg.FunctionId = EnumFunctionId.SelectList_4;
                         break;
-                    case (int)EnumSeqType.Seq50:
+                    case 5:
                         msg.FunctionId = EnumFunctionId.SelectList_5;
                         break;
-                    case (int)EnumSeqType.Seq60:
+                    case 6:
                         msg.FunctionId = EnumFunctionId.SelectList_6;
                         break;
-                    case (int)EnumSeqType.Seq70:
+                    case 7:
                         msg.FunctionId = EnumFunctionId.SelectList_7;
                         break;
-                    case (int)EnumSeqType.Seq80:
+                    case 8:
                         msg.FunctionId = EnumFunctionId.SelectList_8;
                         break;
-                    case (int)EnumSeqType.Seq90:
+                    case 9:
                         msg.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                     default:

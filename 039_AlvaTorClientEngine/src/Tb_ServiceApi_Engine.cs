@@ -31,7 +31,7 @@ namespace AlvaTor.Client.Engine
         /// <returns></returns>
         public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         {
-            // Null unless the gateway answers Executed, or when the payload itself is null.
+            // Null unless the gateway answers Success, or when the payload itself is null.
             DataSet result = null;
             try
             {
@@ -46,7 +46,7 @@ namespace AlvaTor.Client.Engine
                 msg.ActionId = EnumActionId.Tb_ServiceApi;
                 msg.FunctionId = EnumFunctionId.GetDataSet;
                 // The report variant is chosen by the storSeq string itself, not by the
-                // EnumSeqType mapping.
+                // numbered mapping.
                 msg.FunctionIdCode = storSeq;
 
                 msgResult = GateWayClient.Services(msg);
@@ -78,8 +78,7 @@ namespace AlvaTor.Client.Engine
         {
             bool isSuccess = false;
             string msgCode = "";
-            // Default call: empty parameters and storSeq 0. A FunctionId is set only if 0 matches
-            // a listed EnumSeqType value.
+            // Default call: empty parameters and storSeq 0. storSeq 0 sends SelectAll.
             RequestParameter parameter = new RequestParameter();
             int storSeq = 0;
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
@@ -111,38 +110,38 @@ namespace AlvaTor.Client.Engine
 
                 msg.BizObject = parameter;
                 msg.ActionId = EnumActionId.Tb_ServiceApi;
-                // Maps storSeq to the SelectAll family, from Seq1 through Seq90. A new sequence
+                // Maps storSeq 0 to 9 onto SelectAll and SelectAll_1 to SelectAll_9. A new sequence
                 // needs both a case and an EnumFunctionId.
                 switch (storSeq)
                 {
-                    case (int)EnumSeqType.Seq1:
+                    case 0:
                         msg.FunctionId = EnumFunctionId.SelectAll;
                         break;
-                    case (int)EnumSeqType.Seq10:
+                    case 1:
                         msg.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
-                    case (int)EnumSeqType.Seq20:
+                    case 2:
                         msg.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
-                    case (int)EnumSeqType.Seq30:
+                    case 3:
                         msg.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
-                    case (int)EnumSeqType.Seq40:
+                    case 4:
                         msg.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
-                    case (int)EnumSeqType.Seq50:
+                    case 5:
                         msg.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
-                    case (int)EnumSeqType.Seq60:
+                    case 6:
                         msg.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
-                    case (int)EnumSeqType.Seq70:
+                    case 7:
                         msg.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
-                    case (int)EnumSeqType.Seq80:
+                    case 8:
                         msg.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
-                    case (int)EnumSeqType.Seq90:
+                    case 9:
                         msg.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                     // Unlisted values still send the request with FunctionId left as the new
@@ -190,7 +189,7 @@ namespace AlvaTor.Client.Engine
         public static List<Ticket.Model.Tb_ServiceApi> SelectList(int pageIndex, int pageSize, RequestParameter parameter, int storSeq, out int totalCount, out bool isSuccess, out string msgCode)
         {
             List<Ticket.Model.Tb_ServiceApi> result = null;
-            // Out parameter assigned up front. It remains 0 unless the request is Executed.
+            // Out parameter assigned up front. It remains 0 unless the request succeeds.
             totalCount = 0;
             try
             {
@@ -208,34 +207,34 @@ namespace AlvaTor.Client.Engine
                 // Same storSeq mapping as SelectAll, but to the SelectList functions.
                 switch (storSeq)
                 {
-                    case (int)EnumSeqType.Seq1:
+                    case 0:
                         msg.FunctionId = EnumFunctionId.SelectList;
                         break;
-                    case (int)EnumSeqType.Seq10:
+                    case 1:
                         msg.FunctionId = EnumFunctionId.SelectList_1;
                         break;
-                    case (int)EnumSeqType.Seq20:
+                    case 2:
                         msg.FunctionId = EnumFunctionId.SelectList_2;
                         break;
-                    case (int)EnumSeqType.Seq30:
+                    case 3:
                         msg.FunctionId = EnumFunctionId.SelectList_3;
                         break;
-                    case (int)EnumSeqType.Seq40:
+                    case 4:
                         msg.FunctionId = EnumFunctionId.SelectList_4;
                         break;
-                    case (int)EnumSeqType.Seq50:
+                    case 5:
                         msg.FunctionId = EnumFunctionId.SelectList_5;
                         break;
-                    case (int)EnumSeqType.Seq60:
+                    case 6:
                         msg.FunctionId = EnumFunctionId.SelectList_6;
                         break;
-                    case (int)EnumSeqType.Seq70:
+                    case 7:
                         msg.FunctionId = EnumFunctionId.SelectList_7;
                         break;
-                    case (int)EnumSeqType.Seq80:
+                    case 8:
                         msg.FunctionId = EnumFunctionId.SelectList_8;
                         break;
-                    case (int)EnumSeqType.Seq90:
+                    case 9:
                         msg.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                     default:

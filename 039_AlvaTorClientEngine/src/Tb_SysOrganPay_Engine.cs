@@ -330,7 +330,7 @@ namespace AlvaTor.Client.Engine
                 // The bare id is sent as the business object, not inside a RequestParameter.
                 mObj.BizObject = f_Id;
                 mObj.ActionId = EnumActionId.Tb_SysOrganPay;
-                mObj.FunctionId = EnumFunctionId.Tb_SysOrganPay_SelectSingleObject;
+                mObj.FunctionId = EnumFunctionId.GetSingleObject;
 
                 retMObj = Ticket.GateWayClient.GateWayClient.Services(mObj);
                 enumRetunResult = retMObj.EnumResult;

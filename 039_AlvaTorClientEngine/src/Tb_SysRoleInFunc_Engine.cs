@@ -58,7 +58,7 @@ namespace AlvaTor.Client.Engine
 
                 // The call blocks until the gateway answers. Transport errors surface as
                 // exceptions, which the catch below passes on to the caller.
-                response = GateWayClient.GateWayClient.Services(request);
+                response = Ticket.GateWayClient.GateWayClient.Services(request);
                 requestResult = response.EnumResult;
 
                 if (requestResult == EnumRequestResult.Success)
@@ -180,7 +180,7 @@ namespace AlvaTor.Client.Engine
 
                 }
 
-                response = GateWayClient.GateWayClient.Services(request);
+                response = Ticket.GateWayClient.GateWayClient.Services(request);
                 requestResult = response.EnumResult;
 
                 if (requestResult == EnumRequestResult.Success)
@@ -289,7 +289,7 @@ namespace AlvaTor.Client.Engine
                         break;
 
                 }
-                response = GateWayClient.GateWayClient.Services(request);
+                response = Ticket.GateWayClient.GateWayClient.Services(request);
                 requestResult = response.EnumResult;
 
                 if (requestResult == EnumRequestResult.Success)
@@ -354,7 +354,7 @@ namespace AlvaTor.Client.Engine
                 request.ActionId = EnumActionId.Tb_SysRoleInFunc;
                 request.FunctionId = EnumFunctionId.GetSingleObject;
 
-                response = GateWayClient.GateWayClient.Services(request);
+                response = Ticket.GateWayClient.GateWayClient.Services(request);
                 requestResult = response.EnumResult;
 
                 if (requestResult == EnumRequestResult.Success)
@@ -416,7 +416,7 @@ namespace AlvaTor.Client.Engine
                 request.ActionId = EnumActionId.Tb_SysRoleInFunc;
                 request.FunctionId = EnumFunctionId.Save;
 
-                response = GateWayClient.GateWayClient.Services(request);
+                response = Ticket.GateWayClient.GateWayClient.Services(request);
                 requestResult = response.EnumResult;
 
                 if (requestResult == EnumRequestResult.Success)
@@ -467,7 +467,7 @@ namespace AlvaTor.Client.Engine
                 // back, so the caller must know the shape the chosen code yields.
                 request.FunctionIdCode = functionIdCode;
 
-                response = GateWayClient.GateWayClient.Services(request);
+                response = Ticket.GateWayClient.GateWayClient.Services(request);
                 requestResult = response.EnumResult;
 
                 if (requestResult == EnumRequestResult.Success)
@@ -525,7 +525,7 @@ namespace AlvaTor.Client.Engine
                 request.ActionId = EnumActionId.Tb_SysRoleInFunc;
                 request.FunctionId = EnumFunctionId.Delete;
 
-                response = GateWayClient.GateWayClient.Services(request);
+                response = Ticket.GateWayClient.GateWayClient.Services(request);
                 requestResult = response.EnumResult;
 
                 if (requestResult == EnumRequestResult.Success)
@@ -621,7 +621,7 @@ namespace AlvaTor.Client.Engine
                 // depending only on this code.
                 request.FunctionIdCode = storSeq;
 
-                response = GateWayClient.GateWayClient.Services(request);
+                response = Ticket.GateWayClient.GateWayClient.Services(request);
                 requestResult = response.EnumResult;
 
                 if (requestResult == EnumRequestResult.Success)

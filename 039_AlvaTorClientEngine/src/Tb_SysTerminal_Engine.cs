@@ -67,7 +67,7 @@ namespace AlvaTor.Client.Engine
                 messageObj.FunctionIdCode = storSeq;
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -193,7 +193,7 @@ namespace AlvaTor.Client.Engine
                 }
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -309,7 +309,7 @@ namespace AlvaTor.Client.Engine
                 }
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -375,7 +375,7 @@ namespace AlvaTor.Client.Engine
                 messageObj.FunctionId = EnumFunctionId.GetSingleObject;
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -443,7 +443,7 @@ namespace AlvaTor.Client.Engine
                 messageObj.FunctionId = EnumFunctionId.Save;
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -495,7 +495,7 @@ namespace AlvaTor.Client.Engine
                 messageObj.FunctionIdCode = functionIdCode;
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -559,7 +559,7 @@ namespace AlvaTor.Client.Engine
                 messageObj.FunctionId = EnumFunctionId.Delete;
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -653,7 +653,7 @@ namespace AlvaTor.Client.Engine
                 messageObj.FunctionIdCode = storSeq;
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
