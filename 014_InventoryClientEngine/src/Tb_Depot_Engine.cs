@@ -355,8 +355,7 @@ namespace Inventory.Client.Engine
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
-                    // Unlike the receipt engine, which uses Convert.ToInt32 on Result, this
-                    // unboxes BizObject. A null or non-Int32 value throws here instead of becoming
+                    // This unboxes BizObject. A null or non-Int32 value throws here instead of becoming
                     // 0.
                     affectCount = (Int32)myGatewayMesageObjReceive.BizObject;
                 }

@@ -373,11 +373,8 @@ namespace Inventory.Client.Engine
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
-                    // This reads Result, not BizObject, and uses Convert.ToInt32. A null Result
-                    // becomes 0, and a numeric string or a different numeric type is converted.
-                    // Save in Tb_Depot_Engine unboxes BizObject instead, so the two engines read
-                    // the save count from different fields.
-                    affectCount = Convert.ToInt32(myGatewayMesageObjReceive.Result);
+                    // The new id comes back in BizObject.
+                    affectCount = Convert.ToInt32(myGatewayMesageObjReceive.BizObject);
                 }
                 else
                 {
