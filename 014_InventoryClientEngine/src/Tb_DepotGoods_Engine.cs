@@ -302,7 +302,7 @@ public class Tb_DepotGoods_Engine
          MessageObject ret = new MessageObject();
          EnumRequestResult enumResult = EnumRequestResult.None;
          messageObject.BizObject = obj;
-         // The save, delete and update calls all reuse the QueryTb_DepotGoods action, and only
+         // The save, delete and update calls all reuse the Tb_DepotGoods action, and only
          // FunctionId tells them apart.
          messageObject.ActionId = EnumActionId.Tb_DepotGoods;
          messageObject.FunctionId = EnumFunctionId.Save;

@@ -26,8 +26,7 @@ namespace Inventory.Client.Engine
         }
 
         /// <summary>
-        /// Same as the receipt engine's GetDataSet, but every depot request is sent under
-        /// Inventory_Category instead of Inventory_Service.
+        /// Same as the receipt engine's GetDataSet, for the Tb_Depot table.
         /// </summary>
         public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out Boolean isSuccess, out string msgCode)
         {
@@ -41,9 +40,6 @@ namespace Inventory.Client.Engine
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
                 EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = parameter;
-                // This action id routes all Tb_Depot operations. The function ids are the same
-                // ones the receipt engine uses, so only this value separates the two tables on the
-                // gateway.
                 myGatewayMesageObjSend.ActionId = EnumActionId.Tb_Depot;
                 myGatewayMesageObjSend.FunctionId = EnumFunctionId.GetDataSet;
                 myGatewayMesageObjSend.FunctionIdCode = storSeq;

@@ -297,7 +297,7 @@ public class Tb_Goods_Engine
          MessageObject ret = new MessageObject();
          EnumRequestResult enumResult = EnumRequestResult.None;
          messageObject.BizObject = obj;
-         // Writes reuse the QueryTb_Goods action as well, and FunctionId alone separates save,
+         // Writes reuse the Tb_Goods action as well, and FunctionId alone separates save,
          // delete and update.
          messageObject.ActionId = EnumActionId.Tb_Goods;
          messageObject.FunctionId = EnumFunctionId.Save;

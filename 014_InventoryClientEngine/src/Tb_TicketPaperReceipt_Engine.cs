@@ -44,7 +44,7 @@ namespace Inventory.Client.Engine
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
                 EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = parameter;
-                // Every receipt request uses the Inventory_Service action. Changing it here alone
+                // Every receipt request uses the Tb_TicketPaperReceipt action. Changing it here alone
                 // would send only this operation to a different handler.
                 myGatewayMesageObjSend.ActionId = EnumActionId.Tb_TicketPaperReceipt;
                 myGatewayMesageObjSend.FunctionId = EnumFunctionId.GetDataSet;

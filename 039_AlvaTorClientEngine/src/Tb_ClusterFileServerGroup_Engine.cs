@@ -15,7 +15,7 @@ namespace AlvaTor.Client.Engine
 {
     /// <summary>
     /// Static wrapper for Tb_ClusterFileServerGroup. It has the same layout as the file sync log
-    /// engine but always sends ACTION_Tb_ClusterFileServerGroup as the ActionId.
+    /// engine but always sends Tb_ClusterFileServerGroup as the ActionId.
     /// </summary>
     public class Tb_ClusterFileServerGroup_Engine
     {

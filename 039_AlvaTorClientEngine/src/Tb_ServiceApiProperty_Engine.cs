@@ -11,7 +11,7 @@ namespace AlvaTor.Client.Engine
 {
     /// <summary>
     /// Static client wrapper that sends every service API property operation to the gateway under
-    /// action DataView_ActionId_119; the FunctionId numbering matches the SMS channel engine.
+    /// action Tb_ServiceApiProperty; the FunctionId numbering matches the SMS channel engine.
     /// </summary>
     public class Tb_ServiceApiProperty_Engine
     {

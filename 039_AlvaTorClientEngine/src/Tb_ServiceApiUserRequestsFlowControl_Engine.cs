@@ -5,7 +5,7 @@ using System.Data;
 namespace AlvaTor.Client.Engine
 {
     /// <summary>
-    /// Every public method here wraps one gateway call. It sends a DataPro request whose FunctionId
+    /// Every public method here wraps one gateway call. It sends a Tb_ServiceApiUserRequestsFlowControl request whose FunctionId
     /// picks the server operation and whose BizObject carries the argument. The reply's BizObject
     /// is cast to the type that operation returns.
     /// </summary>

@@ -13,7 +13,7 @@ namespace AlvaTor.Client.Engine
 {
     /// <summary>
     /// Static client for API request traffic records. It mirrors the login log engine but sends
-    /// ActionId ClientEngine. Before an exception is thrown again, it is e-mailed through
+    /// ActionId Tb_ServiceApiUserRequestsIPFlow. Before an exception is thrown again, it is e-mailed through
     /// ExceptionUtil.SendExptionEmail, tagged with the method and its key argument.
     /// </summary>
     public class Tb_ServiceApiUserRequestsIPFlow_Engine
@@ -52,8 +52,8 @@ namespace AlvaTor.Client.Engine
                 EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = parameter;
-                // ClientEngine routes these calls differently from the Ticket calls the login log
-                // engine makes. Changing it sends the request to a different handler.
+                // The action id names this engine's table; changing it sends the request to a
+                // different table.
                 messageObjectSend.ActionId = EnumActionId.Tb_ServiceApiUserRequestsIPFlow;
                 messageObjectSend.FunctionId = EnumFunctionId.GetDataSet;
                 messageObjectSend.FunctionIdCode = storSeq;

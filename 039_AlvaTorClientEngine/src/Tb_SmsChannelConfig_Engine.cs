@@ -9,7 +9,7 @@ namespace AlvaTor.Client.Engine
 {
     /// <summary>
     /// Static client wrapper that sends every SMS channel config operation to the gateway under
-    /// action DataView_ActionId_135; each operation is picked by its FunctionId, and the shorter
+    /// action Tb_SmsChannelConfig; each operation is picked by its FunctionId, and the shorter
     /// overloads drop the success flag and error code.
     /// </summary>
     public class Tb_SmsChannelConfig_Engine

@@ -8,7 +8,7 @@ namespace AlvaTor.Client.Engine
 {
     /// <summary>
     /// Client-side wrapper for system base codes. It mirrors Tb_SysUserUnion_Engine except that
-    /// every request is tagged SystemDataBaseCode, so the server routes it to base-code handlers.
+    /// every request is tagged Tb_SysBaseCode, so the server routes it to base-code handlers.
     /// </summary>
     public class Tb_SysBaseCode_Engine
     {

@@ -13,7 +13,7 @@ namespace AlvaTor.Client.Engine
 {
     /// <summary>
     /// Static client for login log records. Every call builds one MessageObject, sends it through
-    /// GateWayClient.Services with ActionId Ticket, and unpacks the reply. On failure it returns
+    /// GateWayClient.Services with ActionId Tb_SysLoginLog, and unpacks the reply. On failure it returns
     /// the type's default value and puts the gateway's Error_Code in msgCode.
     /// </summary>
     public class Tb_SysLoginLog_Engine

@@ -8,7 +8,7 @@ namespace AlvaTor.Client.Engine
 {
     /// <summary>
     /// Static wrapper for courier waybill settings. It mirrors the credit-limit engine, but every
-    /// request carries the Expess_Organ action.
+    /// request carries the Tb_SysOrganExpessFace action.
     /// </summary>
     public class Tb_SysOrganExpessFace_Engine
     {

@@ -7,7 +7,7 @@ using Global.Common.Model;
 namespace AlvaTor.Client.Engine
 {
     /// <summary>
-    /// Static wrapper that sends credit-limit record requests to the gateway under the AIR_ORGAN
+    /// Static wrapper that sends credit-limit record requests to the gateway under the Tb_SysOrganLineOfCredit
     /// action. Each call builds one request message, sends it, and unpacks the reply. There is no
     /// shared state between calls.
     /// </summary>

@@ -54,7 +54,7 @@ namespace AlvaTor.Client.Engine
 
                 messageObject.BizObject = parameter;
                 // Every request in this class, reads and writes alike, uses the
-                // Tb_SysOrgan_SelectList action id. Only FunctionId, plus FunctionIdCode where it
+                // Tb_SysOrganPay action id. Only FunctionId, plus FunctionIdCode where it
                 // is set, tells the gateway which operation to run.
                 messageObject.ActionId = EnumActionId.Tb_SysOrganPay;
                 messageObject.FunctionId = EnumFunctionId.GetDataSet;

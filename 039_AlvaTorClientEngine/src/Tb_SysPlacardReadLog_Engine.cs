@@ -30,7 +30,7 @@ namespace AlvaTor.Client.Engine
         }
 
         /// <summary>
-        /// Same gateway pattern as the role engine, with ActionId set to SysPlacardReadLog. storSeq
+        /// Same gateway pattern as the role engine, with ActionId set to Tb_SysPlacardReadLog. storSeq
         /// goes to the gateway unchanged as FunctionIdCode, and a failure returns null with the
         /// error in msgCode.
         /// </summary>

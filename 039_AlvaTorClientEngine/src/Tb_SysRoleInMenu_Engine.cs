@@ -12,7 +12,7 @@ namespace AlvaTor.Client.Engine
 {
     /// <summary>
     /// Static client for role-to-menu permission records; every call builds a MessageObject tagged
-    /// TB_SysRoleInMenu, sends it through GateWayClient.Services and unpacks BizObject only when
+    /// Tb_SysRoleInMenu, sends it through GateWayClient.Services and unpacks BizObject only when
     /// EnumResult is success.
     /// </summary>
     public class Tb_SysRoleInMenu_Engine

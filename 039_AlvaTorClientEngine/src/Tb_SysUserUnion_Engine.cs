@@ -8,7 +8,7 @@ namespace AlvaTor.Client.Engine
 {
     /// <summary>
     /// Client-side wrapper for user-union records. Every call builds one MessageObject tagged
-    /// SysAction, sends it through GateWayClient.Services and unpacks BizObject only when
+    /// Tb_SysUserUnion, sends it through GateWayClient.Services and unpacks BizObject only when
     /// EnumResult is Success.
     /// </summary>
     public class Tb_SysUserUnion_Engine

@@ -8,7 +8,7 @@ namespace AlvaTor.Client.Log.Engine
 {
     /// <summary>
     /// Same gateway wrapper as for the service API log, but for client check task records. Every
-    /// request here, reads included, carries ActionId ActionSaveTaskingLog. Success casts the
+    /// request here, reads included, carries ActionId Tb_ClientCheckTaskingLog. Success casts the
     /// reply's BizObject; anything else returns null or 0 and sets msgCode from Error_Code.
     /// Exceptions reach the caller.
     /// </summary>

@@ -8,7 +8,7 @@ namespace AlvaTor.Client.Log.Engine
 {
     /// <summary>
     /// Static gateway wrapper for the service API log records. Every call builds one request
-    /// MessageObject with ActionId ActionSystem, sends it through GateWayClient.Services, and reads
+    /// MessageObject with ActionId Tb_ServiceApiLog, sends it through GateWayClient.Services, and reads
     /// EnumResult from the reply. On Success the reply's BizObject is cast to the method's return
     /// type. On any other result the method returns null or 0, and the out msgCode holds the
     /// reply's Error_Code. Exceptions from the gateway or from a cast are not handled here; they

@@ -57,7 +57,7 @@ namespace Venue.Client.Engine
                 EnumRequestResult enumResult = EnumRequestResult.None;
 
                 parm.BizObject = parameter;
-                // Every request from this class carries Action28. The function ids match those of
+                // Every request from this class carries Tb_VenueSeatInfoExName. The function ids match those of
                 // the seat-area picture engine, so only this action id keeps seat-name requests
                 // apart from picture-area requests.
                 parm.ActionId = EnumActionId.Tb_VenueSeatInfoExName;

@@ -9,7 +9,7 @@ using Venue.Model;
 namespace Venue.Client.Engine
 {
     /// <summary>
-    /// Same gateway wrapper as the seat-picture engine, routed under Tb_VenueSeatInfoExValue_Action
+    /// Same gateway wrapper as the seat-picture engine, routed under Tb_VenueSeatInfoExValue
     /// with Tb_VenueSeatInfoExValue as the entity type.
     /// </summary>
     public class Tb_VenueSeatInfoExValue_Engine

@@ -56,8 +56,8 @@ namespace Venue.Client.Engine
                 //The request result
                 EnumRequestResult enumResult = EnumRequestResult.None;
 
-                // Every request from this class carries Action27. The seat-name engine sends the
-                // same function ids under Action28, so the action id is what selects the seat-area
+                // Every request from this class carries Tb_VenueSeatPicArea. The seat-name engine sends the
+                // same function ids under Tb_VenueSeatInfoExName, so the action id is what selects the seat-area
                 // picture data.
                 parm.BizObject = parameter;
                 parm.ActionId = EnumActionId.Tb_VenueSeatPicArea;

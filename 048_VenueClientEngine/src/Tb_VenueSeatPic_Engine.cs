@@ -10,7 +10,7 @@ namespace Venue.Client.Engine
 {
     /// <summary>
     /// Static client wrapper that sends every seat-picture request through GateWayClient.Services
-    /// under Tb_VenueSeatPic_Action, and turns the gateway reply into a typed result plus success
+    /// under Tb_VenueSeatPic, and turns the gateway reply into a typed result plus success
     /// flag and error code.
     /// </summary>
     public class Tb_VenueSeatPic_Engine
