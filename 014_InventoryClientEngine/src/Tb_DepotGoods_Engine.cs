@@ -100,7 +100,7 @@ public class Tb_DepotGoods_Engine
          messageObject.BizObject = parameter;
          messageObject.ActionId = EnumActionId.Tb_DepotGoods;
          // storSeq picks which numbered SelectAll variant the gateway runs: 0 maps to SelectAll
-         // and 1 to 9 map to SelectAll1 to SelectAll9. Any other value hits the default branch, so
+         // and 1 to 9 map to SelectAll_1 to SelectAll_9. Any other value hits the default branch, so
          // FunctionId keeps whatever the new MessageObject set and the request still goes out.
          switch (storSeq)
          {
@@ -183,7 +183,7 @@ public class Tb_DepotGoods_Engine
          messageObject.PageIndex = pageIndex;
          messageObject.PageSize = pageSize;
          // storSeq is mapped the same way as in SelectAll: 0 gives SelectList and 1 to 9 give
-         // SelectList1 to SelectList9. Any value outside 0 to 9 leaves FunctionId as the new
+         // SelectList_1 to SelectList_9. Any value outside 0 to 9 leaves FunctionId as the new
          // MessageObject set it.
          switch (storSeq)
          {

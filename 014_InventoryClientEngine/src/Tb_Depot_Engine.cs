@@ -112,7 +112,7 @@ namespace Inventory.Client.Engine
                 EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = parameter;
                 myGatewayMesageObjSend.ActionId = EnumActionId.Tb_Depot;
-                // storSeq selects among ten queries: 0 for ModelSelectAll and 1–9 for the numbered
+                // storSeq selects among ten queries: 0 for SelectAll and 1–9 for the numbered
                 // variants. Other values match no case and leave FunctionId unset. Adding a
                 // variant needs a new case and a new enum member.
                 switch (storSeq)
@@ -206,7 +206,7 @@ namespace Inventory.Client.Engine
                 myGatewayMesageObjSend.ActionId = EnumActionId.Tb_Depot;
                 myGatewayMesageObjSend.PageIndex = pageIndex;
                 myGatewayMesageObjSend.PageSize = pageSize;
-                // Uses the same 0–9 selector scheme with the ModelSelectList function ids.
+                // Uses the same 0–9 selector scheme with the SelectList function ids.
                 // Out-of-range values leave FunctionId unset.
                 switch (storSeq)
                 {
@@ -458,7 +458,7 @@ namespace Inventory.Client.Engine
         public static int Delete(Int32 f_Id)
         {
             // The int id becomes its decimal string, for example 7 becomes "7", so both overloads
-            // send the same ModelDelete request.
+            // send the same Delete request.
             return Delete(f_Id.ToString());
         }
 

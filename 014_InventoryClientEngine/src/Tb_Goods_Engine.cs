@@ -97,7 +97,7 @@ public class Tb_Goods_Engine
          EnumRequestResult enumResult = EnumRequestResult.None;
          messageObject.BizObject = parameter;
          messageObject.ActionId = EnumActionId.Tb_Goods;
-         // storSeq 0 sends SelectAll and 1 to 9 send SelectAll1 to SelectAll9. Any other number
+         // storSeq 0 sends SelectAll and 1 to 9 send SelectAll_1 to SelectAll_9. Any other number
          // skips every case and leaves FunctionId as the new MessageObject set it.
          switch (storSeq)
          {
@@ -179,7 +179,7 @@ public class Tb_Goods_Engine
          messageObject.ActionId = EnumActionId.Tb_Goods;
          messageObject.PageIndex = pageIndex;
          messageObject.PageSize = pageSize;
-         // Same mapping for paging: 0 gives SelectList and 1 to 9 give SelectList1 to SelectList9.
+         // Same mapping for paging: 0 gives SelectList and 1 to 9 give SelectList_1 to SelectList_9.
          // Other values leave FunctionId unchanged.
          switch (storSeq)
          {

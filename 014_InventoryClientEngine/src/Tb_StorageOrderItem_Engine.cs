@@ -93,7 +93,7 @@ namespace Inventory.Client.Engine
         {
             bool isSuccess;
             string msgCode = "";
-            // An empty RequestParameter with storSeq 0 selects GetListAll0.
+            // An empty RequestParameter with storSeq 0 selects SelectAll.
             RequestParameter parameter = new RequestParameter();
             int storSeq = 0;
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
@@ -131,7 +131,7 @@ namespace Inventory.Client.Engine
                 messageObject.BizObject = parameter;
                 messageObject.ActionId = EnumActionId.Tb_StorageOrderItem;
                 // Valid storSeq is 0 to 9, mapping to GetListAllN, for example 0 gives
-                // GetListAll0. Values outside that range match no case and leave FunctionId as a
+                // SelectAll. Values outside that range match no case and leave FunctionId as a
                 // new MessageObject has it.
                 switch(storSeq)
 	           {
@@ -235,7 +235,7 @@ namespace Inventory.Client.Engine
                 // decided there.
                 messageObject.PageIndex = pageIndex;
                 messageObject.PageSize = pageSize;
-                // Maps 0 to 9 onto GetList0 to GetList9, for example 5 gives GetList5. Other
+                // Maps 0 to 9 onto SelectList to SelectList_9, for example 5 gives SelectList_5. Other
                 // values set no FunctionId here.
                 switch(storSeq)
 	           {

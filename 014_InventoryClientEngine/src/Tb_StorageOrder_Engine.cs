@@ -99,7 +99,7 @@ namespace Inventory.Client.Engine
         public static List<Tb_StorageOrder> SelectAll()
         {
             // The parameterless overload sends an empty RequestParameter with storSeq 0, which
-            // maps to GetListAll0.
+            // maps to SelectAll.
             bool isSuccess;
             string msgCode = "";
             RequestParameter parameter = new RequestParameter();
@@ -139,7 +139,7 @@ namespace Inventory.Client.Engine
                 messageObject.BizObject = parameter;
                 messageObject.ActionId = EnumActionId.Tb_StorageOrder;
                 // storSeq must be 0 to 9. Each value picks its own GetListAllN function, for
-                // example 3 gives GetListAll3. Any other value matches no case, so FunctionId
+                // example 3 gives SelectAll_3. Any other value matches no case, so FunctionId
                 // keeps whatever a new MessageObject starts with.
                 switch(storSeq)
 	           {
@@ -245,7 +245,7 @@ namespace Inventory.Client.Engine
                 // gateway.
                 messageObject.PageIndex = pageIndex;
                 messageObject.PageSize = pageSize;
-                // Same 0 to 9 mapping as SelectAll, but to GetListN, for example 7 gives GetList7.
+                // Same 0 to 9 mapping as SelectAll, but to the SelectList family, for example 7 gives SelectList_7.
                 // Out-of-range values leave FunctionId unset by this switch.
                 switch(storSeq)
 	           {

@@ -87,7 +87,7 @@ namespace Inventory.Client.Engine
             string msgCode = "";
             RequestParameter parameter = new RequestParameter();
             int storSeq = 0;
-            // A storSeq of 0 maps to ModelSelectAll in the switch below.
+            // A storSeq of 0 maps to SelectAll in the switch below.
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
         }
 
@@ -124,7 +124,7 @@ namespace Inventory.Client.Engine
                 EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = parameter;
                 myGatewayMesageObjSend.ActionId = EnumActionId.Tb_TicketPaperReceipt;
-                // storSeq picks one of ten server-side queries: 0 is the plain ModelSelectAll and
+                // storSeq picks one of ten server-side queries: 0 is the plain SelectAll and
                 // 1–9 are the numbered variants. Any value outside 0–9 matches no case, so
                 // FunctionId is never set here and keeps whatever MessageObject was constructed
                 // with. Adding a new query variant means adding a case here and a matching
@@ -224,7 +224,7 @@ namespace Inventory.Client.Engine
                 // them, and the other operations leave them unset.
                 myGatewayMesageObjSend.PageIndex = pageIndex;
                 myGatewayMesageObjSend.PageSize = pageSize;
-                // Uses the same 0–9 selector scheme as SelectAll, but with the ModelSelectList
+                // Uses the same 0–9 selector scheme as SelectAll, but with the SelectList
                 // function ids. Values outside 0–9 leave FunctionId unset.
                 switch (storSeq)
                 {
@@ -486,7 +486,7 @@ namespace Inventory.Client.Engine
         {
             // The int id is turned into its decimal string form, for example 42 becomes "42", and
             // then goes through the string overload. Both forms therefore reach the same
-            // ModelDelete request.
+            // Delete request.
             return Delete(f_Id.ToString());
         }
 
@@ -521,7 +521,7 @@ namespace Inventory.Client.Engine
         /// <returns></returns>
         public static int Update(RequestParameter parameter, string storSeq, out Boolean isSuccess, out string msgCode)
         {
-            // Sends a RequestParameter under ModelUpdate. The string storSeq goes in
+            // Sends a RequestParameter under Update. The string storSeq goes in
             // FunctionIdCode and selects the update variant, in the same way GetDataSet selects
             // its query.
             int affectCount = 0;

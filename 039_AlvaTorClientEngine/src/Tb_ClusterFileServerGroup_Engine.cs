@@ -84,7 +84,7 @@ namespace AlvaTor.Client.Engine
             string msgCode = "";
             RequestParameter parameter = new RequestParameter();
             // With no arguments, the call uses an empty RequestParameter and storSeq 0, which is
-            // PROC_Select_All_0.
+            // SelectAll.
             int storSeq = 0;
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
         }
@@ -106,7 +106,7 @@ namespace AlvaTor.Client.Engine
         /// <returns>返回Tb_ClusterFileServerGroup集合</returns>
         public static List<Tb_ClusterFileServerGroup> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
         {
-            // list is null unless the gateway reports Succeed. Callers using the short overload
+            // list is null unless the gateway reports Success. Callers using the short overload
             // see a failure only as null.
             List<Tb_ClusterFileServerGroup> list = null;
             try
@@ -119,7 +119,7 @@ namespace AlvaTor.Client.Engine
                 //message object start
                 sendMsgObj.BizObject = parameter;
                 sendMsgObj.ActionId = EnumActionId.Tb_ClusterFileServerGroup;
-                // storSeq chooses PROC_Select_All_0 through PROC_Select_All_9. A value outside 0
+                // storSeq chooses SelectAll through SelectAll_9. A value outside 0
                 // to 9 matches no case, so FunctionId keeps the initial value of a new
                 // MessageObject, and the call is still sent.
                 switch (storSeq)
@@ -210,7 +210,7 @@ namespace AlvaTor.Client.Engine
                 sendMsgObj.ActionId = EnumActionId.Tb_ClusterFileServerGroup;
                 sendMsgObj.PageIndex = pageIndex;
                 sendMsgObj.PageSize = pageSize;
-                // storSeq chooses UP_Select_List_0 through UP_Select_List_9. Values outside 0 to 9
+                // storSeq chooses SelectList through SelectList_9. Values outside 0 to 9
                 // leave FunctionId at the MessageObject's initial value, and the request is still
                 // made.
                 switch (storSeq)
@@ -401,7 +401,7 @@ namespace AlvaTor.Client.Engine
                 {
                     isSuccess = true;
                     // The returned object is untyped, and its shape depends on what the gateway
-                    // returns for UP_Save and the given functionIdCode.
+                    // returns for SaveList and the given functionIdCode.
                     backObj = receiveMsgObj.BizObject;
                 }
                 else

@@ -86,7 +86,7 @@ namespace AlvaTor.Client.Engine
             string msgCode = "";
             RequestParameter parameter = new RequestParameter();
             // The parameterless form always uses an empty RequestParameter and storSeq 0, which is
-            // PROC_Select_All_0.
+            // SelectAll.
             int storSeq = 0;
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
         }
@@ -108,7 +108,7 @@ namespace AlvaTor.Client.Engine
         /// <returns>返回Tb_FileSyncLog集合</returns>
         public static List<Tb_FileSyncLog> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
         {
-            // list stays null unless the gateway reports Succeed, so a null return means failure,
+            // list stays null unless the gateway reports Success, so a null return means failure,
             // not an empty result.
             List<Tb_FileSyncLog> list = null;
             try

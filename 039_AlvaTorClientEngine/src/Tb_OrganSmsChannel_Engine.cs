@@ -82,7 +82,7 @@ namespace AlvaTor.Client.Engine
 
         #region SelectAll
         /// <summary>
-        /// Uses an empty RequestParameter and storSeq 0, so this always sends SelectAll0.
+        /// Uses an empty RequestParameter and storSeq 0, so this always sends SelectAll.
         /// </summary>
         public static List<Ticket.Model.Tb_OrganSmsChannel> SelectAll()
         {
@@ -104,7 +104,7 @@ namespace AlvaTor.Client.Engine
         }
 
         /// <summary>
-        /// storSeq picks SelectAll0 to SelectAll9. Any value outside 0 to 9 matches no case, and
+        /// storSeq picks SelectAll to SelectAll_9. Any value outside 0 to 9 matches no case, and
         /// FunctionId keeps whatever default MessageObject gives it.
         /// </summary>
         public static List<Ticket.Model.Tb_OrganSmsChannel> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)

@@ -163,7 +163,7 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     // storSeq picks one of ten server query variants. Only 0 to 9 map to a
-                    // FunctionId, for example 3 maps to SelectAll3. Any other value matches no
+                    // FunctionId, for example 3 maps to SelectAll_3. Any other value matches no
                     // case and sets no FunctionId here.
                     case 0:
                         messageObj.FunctionId = EnumFunctionId.SelectAll;
@@ -283,7 +283,7 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     // The same 0 to 9 mapping as SelectAll, but onto the SelectList variants. For
-                    // example, storSeq 2 maps to SelectList2.
+                    // example, storSeq 2 maps to SelectList_2.
                     case 0:
                         messageObj.FunctionId = EnumFunctionId.SelectList;
                         break;

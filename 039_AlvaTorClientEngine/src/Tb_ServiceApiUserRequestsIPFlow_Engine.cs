@@ -115,7 +115,7 @@ namespace AlvaTor.Client.Engine
         #endregion
         #region public static List<Tb_ServiceApiUserRequestsIPFlow> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
         /// <summary>
-        /// storSeq 0 to 9 maps to SelectAll_0 to SelectAll_9. For example, 7 sends SelectAll_7.
+        /// storSeq 0 to 9 maps to SelectAll to SelectAll_9. For example, 7 sends SelectAll_7.
         /// </summary>
         public static List<Tb_ServiceApiUserRequestsIPFlow> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
         {
@@ -526,7 +526,7 @@ namespace AlvaTor.Client.Engine
         #endregion
         #region public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         /// <summary>
-        /// Runs the non-query command named by storSeq with ExecuteCommand and returns the
+        /// Runs the non-query command named by storSeq with Update and returns the
         /// gateway's int.
         /// </summary>
         public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)

@@ -61,7 +61,7 @@ namespace AlvaTor.Client.Engine
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysAdministrationRegion;
                 request.FunctionId = Global.Common.Model.EnumFunctionId.GetDataSet;
                 // The stored procedure is chosen by the storSeq string through FunctionIdCode;
-                // FunctionId stays fixed at Service_26.
+                // FunctionId stays fixed at GetDataSet.
                 request.FunctionIdCode = storSeq;
                 response = GateWayClient.Services(request);
 
@@ -102,7 +102,7 @@ namespace AlvaTor.Client.Engine
             string msgCode = "";
             RequestParameter parameter = new RequestParameter();
             // The parameterless overload sends an empty RequestParameter with sequence 0, which
-            // maps to Service_3.
+            // maps to SelectAll.
             int storSeq = 0;
 
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
@@ -144,9 +144,7 @@ namespace AlvaTor.Client.Engine
 
                 request.BizObject = parameter;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysAdministrationRegion;
-                // storSeq 0 to 9 maps to Service_3 through Service_12. The shared numbering with
-                // the file-setting engine means the same sequence selects the same service slot,
-                // and only ActionId tells the entity apart.
+                // storSeq 0 to 9 maps to SelectAll through SelectAll_9; ActionId names the table.
                 switch (storSeq)
                 {
                     case 0:
@@ -253,7 +251,7 @@ namespace AlvaTor.Client.Engine
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysAdministrationRegion;
                 request.PageIndex = pageIndex;
                 request.PageSize = pageSize;
-                // Paged queries use the block Service_13 to Service_22 (storSeq + 13). Values
+                // Paged queries use the block SelectList to SelectList_9. Values
                 // outside 0 to 9 leave FunctionId unset.
                 switch (storSeq)
                 {
@@ -346,7 +344,7 @@ namespace AlvaTor.Client.Engine
                 Global.Common.Model.MessageObject response = new Global.Common.Model.MessageObject();
                 Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.Success;
 
-                // Only the id is sent; the server finds the record by key with Service_25.
+                // Only the id is sent; the server finds the record by key with GetSingleObject.
                 request.BizObject = f_Id;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysAdministrationRegion;
                 request.FunctionId = Global.Common.Model.EnumFunctionId.GetSingleObject;
@@ -405,7 +403,7 @@ namespace AlvaTor.Client.Engine
 
                 request.BizObject = obj;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysAdministrationRegion;
-                // Service_1 inserts or updates depending on whether the record exists; the
+                // Save inserts or updates depending on whether the record exists; the
                 // returned int is the server's result code or key.
                 request.FunctionId = Global.Common.Model.EnumFunctionId.Save;
                 response = GateWayClient.Services(request);
@@ -453,7 +451,7 @@ namespace AlvaTor.Client.Engine
 
                 request.BizObject = obj;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysAdministrationRegion;
-                // Bulk save with Service_2: the procedure named by functionIdCode decides both the
+                // Bulk save with SaveList: the procedure named by functionIdCode decides both the
                 // accepted input and the shape of the returned object.
                 request.FunctionId = Global.Common.Model.EnumFunctionId.SaveList;
                 request.FunctionIdCode = functionIdCode;
@@ -595,7 +593,7 @@ namespace AlvaTor.Client.Engine
 
                 request.BizObject = parameter;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysAdministrationRegion;
-                // Update uses Service_24 with the procedure chosen by storSeq; the parameter
+                // Update uses Update with the procedure chosen by storSeq; the parameter
                 // object carries the values to write.
                 request.FunctionId = Global.Common.Model.EnumFunctionId.Update;
                 request.FunctionIdCode = storSeq;

@@ -67,7 +67,7 @@ namespace AlvaTor.Client.Engine
         }
 
         /// <summary>
-        /// Uses an empty RequestParameter and variant 0, so it sends SelectAll_1.
+        /// Uses an empty RequestParameter and variant 0, so it sends SelectAll.
         /// </summary>
         public static System.Collections.Generic.List<Tb_SysBaseCode> SelectAll()
         {
@@ -84,8 +84,8 @@ namespace AlvaTor.Client.Engine
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
         }
         /// <summary>
-        /// storSeq 0 to 9 selects SelectAll_1 through SelectAll_10. For example, storSeq 9 sends
-        /// SelectAll_10.
+        /// storSeq 0 to 9 selects SelectAll through SelectAll_9. For example, storSeq 9 sends
+        /// SelectAll_9.
         /// </summary>
         public static System.Collections.Generic.List<Tb_SysBaseCode> SelectAll(Global.Common.Model.RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
         {
@@ -186,8 +186,8 @@ namespace AlvaTor.Client.Engine
                 msgInput.ActionId = Global.Common.Model.EnumActionId.Tb_SysBaseCode;
                 msgInput.PageIndex = pageIndex;
                 msgInput.PageSize = pageSize;
-                // Maps storSeq 0 to 9 onto SelectList_1 through SelectList_10. For example,
-                // storSeq 0 sends SelectList_1; other values leave FunctionId unset.
+                // Maps storSeq 0 to 9 onto SelectList through SelectList_9. For example,
+                // storSeq 0 sends SelectList; other values leave FunctionId unset.
                 switch (storSeq)
                 {
                     case 0:
@@ -293,7 +293,7 @@ namespace AlvaTor.Client.Engine
             return Save(obj, out isSuccess, out msgCode);
         }
         /// <summary>
-        /// Sends InsertSingle and returns the int the server puts in BizObject, or 0 when the call
+        /// Sends Save and returns the int the server puts in BizObject, or 0 when the call
         /// fails.
         /// </summary>
         public static int Save(Ticket.Model.Tb_SysBaseCode obj, out bool isSuccess, out string msgCode)

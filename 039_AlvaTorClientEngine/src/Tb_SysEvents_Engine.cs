@@ -85,7 +85,7 @@ namespace AlvaTor.Client.Engine
         }
 
         /// <summary>
-        /// storSeq is zero-based. For example, 0 selects SelectAll1 and 9 selects SelectAll10.
+        /// storSeq is zero-based. For example, 0 selects SelectAll and 9 selects SelectAll_9.
         /// </summary>
         public static List<Tb_SysEvents> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
         {
@@ -190,7 +190,7 @@ namespace AlvaTor.Client.Engine
                 obj2.ActionId = EnumActionId.Tb_SysEvents;
                 obj2.PageIndex = pageIndex;
                 obj2.PageSize = pageSize;
-                // Zero-based mapping, for example 5 selects SelectList6. Values outside 0 to 9
+                // Zero-based mapping, for example 5 selects SelectList_5. Values outside 0 to 9
                 // assign no FunctionId.
                 switch (storSeq)
                 {

@@ -63,7 +63,7 @@ namespace AlvaTor.Client.Engine
 
                 request.BizObject = parameter;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysFileSet;
-                // Service_26 is the generic data-set query; the actual procedure is chosen by
+                // GetDataSet is the generic data-set query; the actual procedure is chosen by
                 // FunctionIdCode, not by FunctionId.
                 request.FunctionId = Global.Common.Model.EnumFunctionId.GetDataSet;
                 request.FunctionIdCode = storSeq;
@@ -107,7 +107,7 @@ namespace AlvaTor.Client.Engine
             bool isSuccess = false;
             string msgCode = "";
             RequestParameter parameter = new RequestParameter();
-            // Sequence 0 maps to Service_3, the default select-all query.
+            // Sequence 0 maps to SelectAll, the default select-all query.
             int storSeq = 0;
 
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
@@ -149,7 +149,7 @@ namespace AlvaTor.Client.Engine
 
                 request.BizObject = parameter;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysFileSet;
-                // Only sequences 0 to 9 are mapped, to Service_3 through Service_12 (storSeq + 3).
+                // Only sequences 0 to 9 are mapped, to SelectAll through SelectAll_9.
                 // Any other value leaves FunctionId at the MessageObject default and the request
                 // goes out with it.
                 switch (storSeq)
@@ -262,7 +262,7 @@ namespace AlvaTor.Client.Engine
                 // decided by the server procedure.
                 request.PageIndex = pageIndex;
                 request.PageSize = pageSize;
-                // Sequences 0 to 9 map to Service_13 through Service_22 (storSeq + 13), a block
+                // Sequences 0 to 9 map to SelectList through SelectList_9, a block
                 // separate from SelectAll. A value outside 0 to 9 sends no explicit FunctionId.
                 switch (storSeq)
                 {
@@ -416,7 +416,7 @@ namespace AlvaTor.Client.Engine
                 Global.Common.Model.MessageObject response = new Global.Common.Model.MessageObject();
                 Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.Success;
 
-                // Service_1 saves as insert-or-update, so the same call serves new and existing
+                // Save saves as insert-or-update, so the same call serves new and existing
                 // records.
                 request.BizObject = obj;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysFileSet;
@@ -468,7 +468,7 @@ namespace AlvaTor.Client.Engine
 
                 request.BizObject = obj;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysFileSet;
-                // Service_2 is the bulk save; obj can be any serializable object the chosen
+                // SaveList is the bulk save; obj can be any serializable object the chosen
                 // procedure accepts.
                 request.FunctionId = Global.Common.Model.EnumFunctionId.SaveList;
                 request.FunctionIdCode = functionIdCode;
@@ -559,7 +559,7 @@ namespace AlvaTor.Client.Engine
         public static int Delete(int f_Id)
         {
             // The int overload is converted to its decimal string and goes through the same
-            // Service_23 path as string ids.
+            // Delete path as string ids.
             return Delete(f_Id.ToString());
         }
 
@@ -611,7 +611,7 @@ namespace AlvaTor.Client.Engine
 
                 request.BizObject = parameter;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_SysFileSet;
-                // Service_24 runs the update procedure chosen by storSeq; the int result is
+                // Update runs the update procedure chosen by storSeq; the int result is
                 // whatever the server returns, usually a row count.
                 request.FunctionId = Global.Common.Model.EnumFunctionId.Update;
                 request.FunctionIdCode = storSeq;

@@ -30,7 +30,7 @@ namespace AlvaTor.Client.Engine
 
         /// <summary>
         /// Runs the server query named by storSeq and returns its DataSet. The result is null
-        /// whenever the reply is not SUCCESS, and msgCode then holds the server's error code.
+        /// whenever the reply is not Success, and msgCode then holds the server's error code.
         /// </summary>
         public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         {
@@ -195,7 +195,7 @@ namespace AlvaTor.Client.Engine
         {
             List<Tb_SysFuncPoint> list = null;
             // totalCount is set before the try block so it is defined on every path. It stays 0
-            // when the reply is not SUCCESS.
+            // when the reply is not Success.
             totalCount = 0;
             try
             {
@@ -275,7 +275,7 @@ namespace AlvaTor.Client.Engine
         }
 
         /// <summary>
-        /// Fetches one record by its integer id. The result is null when the reply is not SUCCESS.
+        /// Fetches one record by its integer id. The result is null when the reply is not Success.
         /// </summary>
         public static Tb_SysFuncPoint GetSingleObject(int f_Id)
         {
@@ -466,7 +466,7 @@ namespace AlvaTor.Client.Engine
 
         /// <summary>
         /// Runs the update named by storSeq, which is sent as FunctionIdCode. It returns the
-        /// server's integer result, or 0 when the reply is not SUCCESS.
+        /// server's integer result, or 0 when the reply is not Success.
         /// </summary>
         public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         {

@@ -49,7 +49,7 @@ namespace AlvaTor.Client.Engine
                 MessageObject messageObjectSend = new MessageObject();
                 // This placeholder is replaced by the gateway reply before it is read.
                 MessageObject messageObjectReceive = new MessageObject();
-                // eResult starts as Fail, so only an explicit Success from the reply counts as
+                // eResult starts as None, so only an explicit Success from the reply counts as
                 // success.
                 EnumRequestResult eResult = EnumRequestResult.None;
 
@@ -111,7 +111,7 @@ namespace AlvaTor.Client.Engine
         #endregion
         #region public static List<Tb_SysLoginLog> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
         /// <summary>
-        /// storSeq selects one of ten server-side queries, SelectAll_0 to SelectAll_9. For example,
+        /// storSeq selects one of ten server-side queries, SelectAll to SelectAll_9. For example,
         /// storSeq 3 sends SelectAll_3.
         /// </summary>
         public static List<Tb_SysLoginLog> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
@@ -510,7 +510,7 @@ namespace AlvaTor.Client.Engine
         #endregion
         #region public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         /// <summary>
-        /// Runs a non-query command named by storSeq (ExecuteCommand) and returns the int from the
+        /// Runs a non-query command named by storSeq (Update) and returns the int from the
         /// gateway on success. Despite the name, the command is not limited to updates.
         /// </summary>
         public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)

@@ -78,7 +78,7 @@ namespace AlvaTor.Client.Engine
 
 
         /// <summary>
-        /// Uses an empty RequestParameter and storSeq 0, which maps to SelectAll_Sp.
+        /// Uses an empty RequestParameter and storSeq 0, which maps to SelectAll.
         /// </summary>
         public static List<Tb_SysMenu> SelectAll()
         {
@@ -182,8 +182,7 @@ namespace AlvaTor.Client.Engine
         }
 
         /// <summary>
-        /// Paged query. Its storSeq numbering differs from SelectAll: 1 means SelectList_SpCount
-        /// and 7 means Dapper. pageIndex and pageSize are sent unchanged.
+        /// Paged query. storSeq 0 to 9 picks SelectList to SelectList_9. pageIndex and pageSize are sent unchanged.
         /// </summary>
         public static List<Tb_SysMenu> SelectList(int pageIndex, int pageSize, RequestParameter parameter, int storSeq, out int totalCount, out bool isSuccess, out string msgCode)
         {
@@ -269,7 +268,7 @@ namespace AlvaTor.Client.Engine
         }
 
         /// <summary>
-        /// Always uses GetSingleObject_Sp with the boxed int id as the only payload. Success can
+        /// Always uses GetSingleObject with the boxed int id as the only payload. Success can
         /// come back with a null object.
         /// </summary>
         public static Tb_SysMenu GetSingleObject(int f_Id, out bool isSuccess, out string msgCode)

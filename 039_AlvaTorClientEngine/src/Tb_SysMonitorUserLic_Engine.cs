@@ -82,7 +82,7 @@ namespace AlvaTor.Client.Engine
 
         /// <summary>
         /// Uses an empty RequestParameter and storSeq 0, which the switch below maps to
-        /// SelectAll_Sp.
+        /// SelectAll.
         /// </summary>
         public static List<Tb_SysMonitorUserLic> SelectAll()
         {
@@ -101,8 +101,8 @@ namespace AlvaTor.Client.Engine
         }
 
         /// <summary>
-        /// storSeq picks the gateway retrieval variant. The codes 0 to 9 are fixed by the switch,
-        /// and the SelectList numbering differs from this one. Any value outside 0 to 9 matches no
+        /// storSeq picks the gateway retrieval variant. The codes 0 to 9 pick SelectAll to
+        /// SelectAll_9. Any value outside 0 to 9 matches no
         /// case, so FunctionId keeps the value a new MessageObject starts with.
         /// </summary>
         public static List<Tb_SysMonitorUserLic> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
@@ -191,8 +191,7 @@ namespace AlvaTor.Client.Engine
 
         /// <summary>
         /// Paged query. pageIndex and pageSize are sent to the gateway unchanged and are not
-        /// checked here. storSeq uses its own numbering: here 1 means SelectList_SpCount and 7
-        /// means Dapper, while in SelectAll 1 means Sql and 3 means Dapper.
+        /// checked here. storSeq 0 to 9 picks SelectList to SelectList_9.
         /// </summary>
         public static List<Tb_SysMonitorUserLic> SelectList(int pageIndex, int pageSize, RequestParameter parameter, int storSeq, out int totalCount, out bool isSuccess, out string msgCode)
         {
@@ -281,7 +280,7 @@ namespace AlvaTor.Client.Engine
         }
 
         /// <summary>
-        /// The boxed int f_Id is the whole payload. The GetSingleObject_Sp variant is always used.
+        /// The boxed int f_Id is the whole payload. The GetSingleObject variant is always used.
         /// </summary>
         public static Tb_SysMonitorUserLic GetSingleObject(int f_Id, out bool isSuccess, out string msgCode)
         {

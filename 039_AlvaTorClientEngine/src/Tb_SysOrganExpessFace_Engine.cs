@@ -37,7 +37,7 @@ namespace AlvaTor.Client.Engine
         /// <returns>数据子集</returns>
         public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         {
-            // Null unless the reply reports SUCCESS. A failed request does not produce an empty
+            // Null unless the reply reports Success. A failed request does not produce an empty
             // DataSet.
             DataSet result = null;
             try
@@ -53,7 +53,7 @@ namespace AlvaTor.Client.Engine
                 messageObject.ActionId = EnumActionId.Tb_SysOrganExpessFace;
                 messageObject.FunctionId = EnumFunctionId.GetDataSet;
                 // The routine key goes as a string in FunctionIdCode. FunctionId stays
-                // GET_DATASET.
+                // GetDataSet.
                 messageObject.FunctionIdCode = storSeq;
 
                 messageObjectBack = Ticket.GateWayClient.GateWayClient.Services(messageObject);
@@ -90,7 +90,7 @@ namespace AlvaTor.Client.Engine
             bool bl = false;
             string msgCode = "";
             RequestParameter parameter = new RequestParameter();
-            // Zero selects plain SELECT_ALL with an empty RequestParameter.
+            // Zero selects plain SelectAll with an empty RequestParameter.
             int storSeq = 0;
             return SelectAll(parameter, storSeq, out bl, out msgCode);
         }
@@ -233,7 +233,7 @@ namespace AlvaTor.Client.Engine
                 messageObject.PageIndex = pageIndex;
                 messageObject.PageSize = pageSize;
 
-                // Maps 0 to 9 onto the SELECT_ALL_LIST family. Values outside the range leave
+                // Maps 0 to 9 onto the SelectList family. Values outside the range leave
                 // FunctionId unset.
                 switch (storSeq)
                 {

@@ -38,7 +38,7 @@ namespace AlvaTor.Client.Engine
         /// <returns>数据子集</returns>
         public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         {
-            // Stays null unless the gateway reports SUCCESS. A failed request therefore returns
+            // Stays null unless the gateway reports Success. A failed request therefore returns
             // null, not an empty DataSet.
             DataSet result = null;
             try
@@ -55,7 +55,7 @@ namespace AlvaTor.Client.Engine
                 messageObject.ActionId = EnumActionId.Tb_SysOrganLineOfCredit;
                 messageObject.FunctionId = EnumFunctionId.GetDataSet;
                 // The stored-procedure key travels as a string in FunctionIdCode. FunctionId stays
-                // fixed at GET_DATASET for every key.
+                // fixed at GetDataSet for every key.
                 messageObject.FunctionIdCode = storSeq;
 
                 messageObjectBack = Ticket.GateWayClient.GateWayClient.Services(messageObject);
@@ -91,7 +91,7 @@ namespace AlvaTor.Client.Engine
             bool bl = false;
             string msgCode = "";
             RequestParameter parameter = new RequestParameter();
-            // Zero picks the plain SELECT_ALL function with an empty RequestParameter.
+            // Zero picks the plain SelectAll function with an empty RequestParameter.
             int storSeq = 0;
             return SelectAll(parameter, storSeq, out bl, out msgCode);
         }
@@ -236,7 +236,7 @@ namespace AlvaTor.Client.Engine
                 messageObject.PageIndex = pageIndex;
                 messageObject.PageSize = pageSize;
 
-                // Same 0 to 9 mapping as SelectAll, but onto the SELECT_ALL_LIST family. Values
+                // Same 0 to 9 mapping as SelectAll, but onto the SelectList family. Values
                 // outside that range leave FunctionId unset.
                 switch (storSeq)
                 {

@@ -65,7 +65,7 @@ namespace AlvaTor.Client.Engine
                 {
                     isSuccess = true;
 
-                    // The cast assumes the gateway returns a DataSet for FunctionId26. Any other
+                    // The cast assumes the gateway returns a DataSet for GetDataSet. Any other
                     // type throws InvalidCastException, which reaches the catch below and is
                     // passed on.
                     ds = (DataSet)objReturn.BizObject;
@@ -133,8 +133,8 @@ namespace AlvaTor.Client.Engine
                 objRequest.BizObject = parameter;
                 objRequest.ActionId = EnumActionId.Tb_SysOrganPayGroupName;
 
-                // storSeq picks one of ten full-list queries: 0 maps to FunctionId3, and so on up
-                // to 9 mapping to FunctionId12. Any other value leaves FunctionId unassigned here,
+                // storSeq picks one of ten full-list queries: 0 maps to SelectAll, and so on up
+                // to 9 mapping to SelectAll_9. Any other value leaves FunctionId unassigned here,
                 // so the request goes out with whatever value MessageObject already holds.
                 switch (storSeq)
                 {
@@ -234,9 +234,8 @@ namespace AlvaTor.Client.Engine
                 objRequest.PageIndex = pageIndex;
                 objRequest.PageSize = pageSize;
 
-                // storSeq picks one of ten paged queries: 0 maps to FunctionId13, and so on up to
-                // 9 mapping to FunctionId22. This range does not overlap the SelectAll range, so
-                // the two switches must not be merged. Values outside 0 to 9 leave FunctionId
+                // storSeq picks one of ten paged queries: 0 maps to SelectList, and so on up to
+                // 9 mapping to SelectList_9. Values outside 0 to 9 leave FunctionId
                 // unassigned here.
                 switch (storSeq)
                 {
@@ -526,7 +525,7 @@ namespace AlvaTor.Client.Engine
         /// <returns></returns>
         public static int Delete(int f_Id)
         {
-            // For example, 42 becomes "42" and is sent with FunctionId23.
+            // For example, 42 becomes "42" and is sent with Delete.
             return Delete(f_Id.ToString());
         }
 

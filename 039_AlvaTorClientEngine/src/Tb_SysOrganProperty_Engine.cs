@@ -93,8 +93,8 @@ namespace AlvaTor.Client.Engine
         }
 
         /// <summary>
-        /// storSeq is a zero-based slot. For example, 0 selects SelectAll1 and 9 selects
-        /// SelectAll10.
+        /// storSeq is a zero-based slot. For example, 0 selects SelectAll and 9 selects
+        /// SelectAll_9.
         /// </summary>
         public static List<Tb_SysOrganProperty> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
         {
@@ -204,7 +204,7 @@ namespace AlvaTor.Client.Engine
                 obj2.ActionId = EnumActionId.Tb_SysOrganProperty;
                 obj2.PageIndex = pageIndex;
                 obj2.PageSize = pageSize;
-                // Same zero-based mapping as SelectAll. For example, 3 selects SelectList4, and
+                // Same zero-based mapping as SelectAll. For example, 3 selects SelectList_3, and
                 // values outside 0 to 9 assign no FunctionId.
                 switch (storSeq)
                 {

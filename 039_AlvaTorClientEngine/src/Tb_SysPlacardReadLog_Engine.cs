@@ -77,7 +77,7 @@ namespace AlvaTor.Client.Engine
         #region 公共方法 返回数据记录  
 
         /// <summary>
-        /// Uses an empty parameter and storSeq 0, which maps to SelectAll_smart.
+        /// Uses an empty parameter and storSeq 0, which maps to SelectAll.
         /// </summary>
         public static List<Tb_SysPlacardReadLog> SelectAll()
         {

@@ -31,7 +31,7 @@ namespace AlvaTor.Client.Engine
             return GetDataSet(parameter, storSeq, out isSuccess, out msgCode);
         }
         /// <summary>
-        /// storSeq is sent as FunctionIdCode, so it selects which server-side query GetSqlDataList
+        /// storSeq is sent as FunctionIdCode, so it selects which server-side query GetDataSet
         /// runs; it is passed through unchecked.
         /// </summary>
         public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
@@ -107,7 +107,7 @@ namespace AlvaTor.Client.Engine
         }
 
         /// <summary>
-        /// storSeq chooses one of ten fixed query variants, SelectAll to SelectAll9, on the gateway
+        /// storSeq chooses one of ten fixed query variants, SelectAll to SelectAll_9, on the gateway
         /// side.
         /// </summary>
         public static List<Tb_SysRoleInMenu> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)

@@ -81,7 +81,7 @@ namespace AlvaTor.Client.Engine
         #region 公共方法 返回数据记录  
 
         /// <summary>
-        /// Uses an empty RequestParameter and storSeq 0, which selects SelectAll_smart.
+        /// Uses an empty RequestParameter and storSeq 0, which selects SelectAll.
         /// </summary>
         public static List<Tb_SysRole> SelectAll()
         {

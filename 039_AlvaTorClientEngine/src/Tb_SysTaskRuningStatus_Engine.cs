@@ -127,8 +127,8 @@ namespace AlvaTor.Client.Engine
                 objRequest.BizObject = parameter;
                 objRequest.ActionId = EnumActionId.Tb_SysTaskRuningStatus;
 
-                // Same mapping as the pay group engine: 0 to 9 map to FunctionId3 through
-                // FunctionId12. Other values leave FunctionId unassigned here.
+                // Same mapping as the pay group engine: 0 to 9 map to SelectAll through
+                // SelectAll_9. Other values leave FunctionId unassigned here.
                 switch (storSeq)
                 {
                     case 0:
@@ -234,8 +234,8 @@ namespace AlvaTor.Client.Engine
                 objRequest.PageIndex = pageIndex;
                 objRequest.PageSize = pageSize;
 
-                // Same mapping as the pay group engine: 0 to 9 map to FunctionId13 through
-                // FunctionId22. Other values leave FunctionId unassigned here.
+                // Same mapping as the pay group engine: 0 to 9 map to SelectList through
+                // SelectList_9. Other values leave FunctionId unassigned here.
                 switch (storSeq)
                 {
                     case 0:
@@ -443,7 +443,7 @@ namespace AlvaTor.Client.Engine
 
                 objRequest.BizObject = obj;
                 objRequest.ActionId = EnumActionId.Tb_SysTaskRuningStatus;
-                // FunctionId2 is the batch path. functionIdCode tells the server how to read obj.
+                // SaveList is the batch path. functionIdCode tells the server how to read obj.
                 objRequest.FunctionId = EnumFunctionId.SaveList;
                 objRequest.FunctionIdCode = functionIdCode;
 
@@ -505,7 +505,7 @@ namespace AlvaTor.Client.Engine
 
                 EnumRequestResult emeRequestResult = new EnumRequestResult();
 
-                // The id string is sent unchanged with FunctionId23. The int overloads below
+                // The id string is sent unchanged with Delete. The int overloads below
                 // convert with ToString, so 42 is sent as "42".
                 objRequest.BizObject = strId;
                 objRequest.ActionId = EnumActionId.Tb_SysTaskRuningStatus;

@@ -155,7 +155,7 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     // storSeq 0 to 9 selects the matching SelectAll variant, for example 7 maps to
-                    // SelectAll7. Other values match no case.
+                    // SelectAll_7. Other values match no case.
                     case 0:
                         messageObj.FunctionId = EnumFunctionId.SelectAll;
                         break;
@@ -272,7 +272,7 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     // Same 0 to 9 mapping, onto SelectList variants. For example, 5 maps to
-                    // SelectList5.
+                    // SelectList_5.
                     case 0:
                         messageObj.FunctionId = EnumFunctionId.SelectList;
                         break;

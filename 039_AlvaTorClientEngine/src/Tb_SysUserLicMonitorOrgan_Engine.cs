@@ -259,7 +259,7 @@ namespace AlvaTor.Client.Engine
                 // settled by the gateway, not checked here.
                 msgObject.PageIndex = pageIndex;
                 msgObject.PageSize = pageSize;
-                // storSeq maps 0 to 9 onto the SelectAPageData variants in the same way as
+                // storSeq maps 0 to 9 onto the SelectList variants in the same way as
                 // SelectAll. Values outside that range set no FunctionId, and the gateway is still
                 // called.
                 switch (storSeq)

@@ -78,7 +78,7 @@ namespace AlvaTor.Client.Engine
 
         #region SelectAll
         /// <summary>
-        /// Always sends SelectAll0 with an empty RequestParameter.
+        /// Always sends SelectAll with an empty RequestParameter.
         /// </summary>
         public static List<Ticket.Model.Tb_SysUserOtherLoginCredentials> SelectAll()
         {
@@ -199,7 +199,7 @@ namespace AlvaTor.Client.Engine
         }
         /// <summary>
         /// Paging values are passed to the server without checks. storSeq 0 to 9 selects
-        /// SelectList0 to SelectList9.
+        /// SelectList to SelectList_9.
         /// </summary>
         public static List<Ticket.Model.Tb_SysUserOtherLoginCredentials> SelectList(int pageIndex, int pageSize, Global.Common.Model.RequestParameter parameter, int storSeq, out int totalCount, out bool isSuccess, out string msgCode)
         {

@@ -27,7 +27,7 @@ namespace AlvaTor.Client.Engine
 
         /// <summary>
         /// Runs the server query named by storSeq and returns the DataSet. The result is null when
-        /// the reply is not SUCCESS, and msgCode then carries the server's error code.
+        /// the reply is not Success, and msgCode then carries the server's error code.
         /// </summary>
         public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         {
@@ -184,7 +184,7 @@ namespace AlvaTor.Client.Engine
         public static List<Tb_SysUserOtherLoginLog> SelectList(int pageIndex, int pageSize, RequestParameter parameter, int storSeq, out int totalCount, out bool isSuccess, out string msgCode)
         {
             List<Tb_SysUserOtherLoginLog> list = null;
-            // totalCount is assigned before the try block and stays 0 unless the reply is SUCCESS.
+            // totalCount is assigned before the try block and stays 0 unless the reply is Success.
             totalCount = 0;
             try
             {
@@ -308,7 +308,7 @@ namespace AlvaTor.Client.Engine
 
         /// <summary>
         /// Saves one log record and returns the server's integer result, or 0 when the reply is not
-        /// SUCCESS.
+        /// Success.
         /// </summary>
         public static int Save(Tb_SysUserOtherLoginLog obj)
         {

@@ -70,7 +70,7 @@ namespace AlvaTor.Client.Engine
         }
 
         /// <summary>
-        /// Uses an empty RequestParameter and variant 0, so it sends SelectAll_1.
+        /// Uses an empty RequestParameter and variant 0, so it sends SelectAll.
         /// </summary>
         public static System.Collections.Generic.List<Tb_SysUserUnion> SelectAll()
         {
@@ -87,8 +87,8 @@ namespace AlvaTor.Client.Engine
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
         }
         /// <summary>
-        /// storSeq picks one of ten server-side variants: 0 maps to SelectAll_1 through 9 maps to
-        /// SelectAll_10. For example, storSeq 3 sends SelectAll_4.
+        /// storSeq picks one of ten server-side variants: 0 maps to SelectAll through 9 maps to
+        /// SelectAll_9. For example, storSeq 3 sends SelectAll_3.
         /// </summary>
         public static System.Collections.Generic.List<Tb_SysUserUnion> SelectAll(Global.Common.Model.RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
         {
@@ -189,7 +189,7 @@ namespace AlvaTor.Client.Engine
                 msgInput.ActionId = Global.Common.Model.EnumActionId.Tb_SysUserUnion;
                 msgInput.PageIndex = pageIndex;
                 msgInput.PageSize = pageSize;
-                // Same 0 to 9 mapping as SelectAll, but onto SelectList_1 through SelectList_10.
+                // Same 0 to 9 mapping as SelectAll, but onto SelectList through SelectList_9.
                 // Values outside that range leave FunctionId unset.
                 switch (storSeq)
                 {
@@ -296,7 +296,7 @@ namespace AlvaTor.Client.Engine
             return Save(obj, out isSuccess, out msgCode);
         }
         /// <summary>
-        /// Sends InsertSingle. The returned int is whatever integer the server puts in BizObject,
+        /// Sends Save. The returned int is whatever integer the server puts in BizObject,
         /// and it is 0 on failure.
         /// </summary>
         public static int Save(Ticket.Model.Tb_SysUserUnion obj, out bool isSuccess, out string msgCode)

@@ -90,7 +90,7 @@ namespace AlvaTor.Client.Engine
                 if (EnumRequestResult.Success == requestResult)
                 {   //成功
                     isSuccess = true;
-                    // The cast assumes the service returns a DataSet for A_Get_DataSet; any other
+                    // The cast assumes the service returns a DataSet for GetDataSet; any other
                     // payload type throws InvalidCastException.
                     result = (DataSet)callObject.BizObject;
                 }
@@ -117,7 +117,7 @@ namespace AlvaTor.Client.Engine
             string msgCode = "";
 
             RequestParameter parameter = new RequestParameter();
-            // Zero selects the plain Tb_SysUser_GetAll function in the switch of the full
+            // Zero selects the plain SelectAll function in the switch of the full
             // overload.
             Int32 storSeq = 0;
 
@@ -390,7 +390,7 @@ namespace AlvaTor.Client.Engine
 
                 #region GateWay通信
                 // The key is boxed as a bare int; the service must expect an int payload for
-                // Tb_SysUser_Single.
+                // GetSingleObject.
                 msgObject.BizObject = (object)f_Id;
                 msgObject.ActionId = EnumActionId.Tb_SysUser;
                 msgObject.FunctionId = EnumFunctionId.GetSingleObject;

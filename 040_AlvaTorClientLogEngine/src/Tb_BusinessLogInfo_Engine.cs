@@ -224,7 +224,7 @@ namespace AlvaTor.Client.Log.Engine
                 messageObject.PageIndex = pageIndex;
                 messageObject.PageSize = pageSize;
                 // Each case must name the Page variant of the matching SelectAll entry. For
-                // example, storSeq 3 is proc_SelectByTicketNo there and proc_SelectByTicketNoPage
+                // example, storSeq 3 is SelectAll_3 there and SelectList_3
                 // here.
                 switch (storSeq)
                 {
@@ -291,7 +291,7 @@ namespace AlvaTor.Client.Log.Engine
         }
 
         /// <summary>
-        /// The key is sent as a boxed int payload with selectById. A missing record comes back as
+        /// The key is sent as a boxed int payload with GetSingleObject. A missing record comes back as
         /// whatever the gateway returns, so it may be null with isSuccess true.
         /// </summary>
         public static Tb_BusinessLogInfo GetSingleObject(int f_Id, out bool isSuccess, out string msgCode)

@@ -218,7 +218,7 @@ namespace AlvaTor.Client.Log.Engine
                 messageObject.PageIndex = pageIndex;
                 messageObject.PageSize = pageSize;
                 // Case n here must be the Page counterpart of case n in SelectAll. For example, 9
-                // maps to proc_selectByHistoricalRecordPage.
+                // maps to SelectList_9.
                 switch (storSeq)
                 {
                     case 0:
@@ -284,7 +284,7 @@ namespace AlvaTor.Client.Log.Engine
         }
 
         /// <summary>
-        /// Lookup by integer key with selectById. A null result with isSuccess true is possible if
+        /// Lookup by integer key with GetSingleObject. A null result with isSuccess true is possible if
         /// the gateway finds nothing.
         /// </summary>
         public static Tb_BusinessLog GetSingleObject(int f_Id, out bool isSuccess, out string msgCode)

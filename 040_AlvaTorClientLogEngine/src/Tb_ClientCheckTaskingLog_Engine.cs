@@ -56,7 +56,7 @@ namespace AlvaTor.Client.Log.Engine
                 //save data into request DataParameters
                 ro_this.ActionId = EnumActionId.Tb_ClientCheckTaskingLog;
                 ro_this.FunctionId = EnumFunctionId.GetDataSet;
-                // The string storSeq selects the statement for the shared Common_GetDataSet id.
+                // The string storSeq selects the statement for the shared GetDataSet id.
                 ro_this.FunctionIdCode = storSeq;
                 //Send Request
                 re_this = Ticket.GateWayClient.GateWayClient.Services(ro_this);
@@ -484,7 +484,7 @@ namespace AlvaTor.Client.Log.Engine
                 ro_this.ActionId = EnumActionId.Tb_ClientCheckTaskingLog;
                 ro_this.FunctionId = EnumFunctionId.SaveList;
                 // The operation kind is carried in FunctionIdCode, with the fixed id
-                // Tb_ClientCheckTaskingLog_SaveAll.
+                // SaveList.
                 ro_this.FunctionIdCode = functionIdCode;
 
                 //Send Request
@@ -646,7 +646,7 @@ namespace AlvaTor.Client.Log.Engine
                 ro_this.BizObject = parameter;
                 //save data into request DataParameters
                 ro_this.ActionId = EnumActionId.Tb_ClientCheckTaskingLog;
-                // The shared Common_ExcuteSql id is used, so storSeq decides what runs.
+                // The shared Update id is used, so storSeq decides what runs.
                 ro_this.FunctionId = EnumFunctionId.Update;
                 ro_this.FunctionIdCode = storSeq;
 

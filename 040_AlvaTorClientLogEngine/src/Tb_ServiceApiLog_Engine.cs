@@ -63,7 +63,7 @@ namespace AlvaTor.Client.Log.Engine
                 ro_this.BizObject = parameter;
                 //save data into request DataParameters
                 ro_this.ActionId = EnumActionId.Tb_ServiceApiLog;
-                // Common_GetDataSet is a shared function id, not tied to this table. The statement
+                // GetDataSet is a shared function id, not tied to this table. The statement
                 // to run is chosen by the string storSeq passed in FunctionIdCode.
                 ro_this.FunctionId = EnumFunctionId.GetDataSet;
                 ro_this.FunctionIdCode = storSeq;
@@ -505,7 +505,7 @@ namespace AlvaTor.Client.Log.Engine
                 ro_this.ActionId = EnumActionId.Tb_ServiceApiLog;
                 ro_this.FunctionId = EnumFunctionId.SaveList;
                 // The operation kind travels in FunctionIdCode, with the fixed function id
-                // Tb_ServiceApiLog_SaveAll.
+                // SaveList.
                 ro_this.FunctionIdCode = functionIdCode;
 
                 //Send Request
@@ -670,7 +670,7 @@ namespace AlvaTor.Client.Log.Engine
                 ro_this.BizObject = parameter;
                 //save data into request DataParameters
                 ro_this.ActionId = EnumActionId.Tb_ServiceApiLog;
-                // Common_ExcuteSql is shared across tables. storSeq in FunctionIdCode picks the
+                // Update is shared across tables. storSeq in FunctionIdCode picks the
                 // statement, so the table depends on that code, not on this class.
                 ro_this.FunctionId = EnumFunctionId.Update;
                 ro_this.FunctionIdCode = storSeq;

@@ -68,7 +68,7 @@ namespace Venue.Client.Engine
                 msg = GateWayClient.Services(parm);
                 enumResult = msg.EnumResult;
 
-                // Any result other than Success, including a Fail_SystemError from the gateway,
+                // Any result other than Success, including a ServerFail from the gateway,
                 // leaves isSuccess false and passes back the gateway's error code.
                 if (enumResult == EnumRequestResult.Success)
                 {
@@ -106,7 +106,7 @@ namespace Venue.Client.Engine
             string msgCode = "";
 
             RequestParameter parameter = new RequestParameter();
-            // Sequence 0 selects Function3 in the switch.
+            // Sequence 0 selects SelectAll in the switch.
             int storSeq = 0;
 
             // isSuccess and msgCode are discarded here, so the caller can detect failure only by
@@ -153,8 +153,8 @@ namespace Venue.Client.Engine
 
                 parm.BizObject = parameter;
                 parm.ActionId = EnumActionId.Tb_VenueSeatInfoExName;
-                // Sequences 0 to 9 map to Function(storSeq + 3). For example, storSeq 2 sends
-                // Function5. A value outside 0 to 9 hits no case, and FunctionId keeps its initial
+                // Sequences 0 to 9 map to their SelectAll variant. For example, storSeq 2 sends
+                // SelectAll_2. A value outside 0 to 9 hits no case, and FunctionId keeps its initial
                 // value from the new MessageObject.
                 switch (storSeq)
                 {
@@ -276,8 +276,8 @@ namespace Venue.Client.Engine
                 // server.
                 parm.PageIndex = pageIndex;
                 parm.PageSize = pageSize;
-                // Paged queries use Function(storSeq + 13). For example, storSeq 3 sends
-                // Function16 and storSeq 9 sends Function22. Values outside 0 to 9 leave
+                // Paged queries use the SelectList variants. For example, storSeq 3 sends
+                // SelectList_3 and storSeq 9 sends SelectList_9. Values outside 0 to 9 leave
                 // FunctionId unassigned.
                 switch (storSeq)
                 {
@@ -446,8 +446,8 @@ namespace Venue.Client.Engine
                 
                 parm.BizObject = obj;
                 parm.ActionId = EnumActionId.Tb_VenueSeatInfoExName;
-                // Function1 handles a single object. Batch saves go through SaveList with
-                // Function2.
+                // Save handles a single object. Batch saves go through SaveList with
+                // SaveList.
                 parm.FunctionId = EnumFunctionId.Save;
                 msg = GateWayClient.Services(parm);
                 enumResult = msg.EnumResult;
@@ -656,8 +656,8 @@ namespace Venue.Client.Engine
 
                 parm.BizObject = parameter;
                 parm.ActionId = EnumActionId.Tb_VenueSeatInfoExName;
-                // Function24 together with FunctionIdCode picks the update to run, mirroring
-                // Function26 plus a code in GetDataSet.
+                // Update together with FunctionIdCode picks the update to run, mirroring
+                // GetDataSet with a code.
                 parm.FunctionId = EnumFunctionId.Update;
                 parm.FunctionIdCode = storSeq;
                 msg = GateWayClient.Services(parm);

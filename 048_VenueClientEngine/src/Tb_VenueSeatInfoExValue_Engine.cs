@@ -482,7 +482,7 @@ namespace Venue.Client.Engine
             return Update(parameter, storSeq, out isSuccess, out msgCode);
         }
         /// <summary>
-        /// The statement is picked by storSeq as FunctionIdCode under Update_Sql.
+        /// The statement is picked by storSeq as FunctionIdCode under Update.
         /// </summary>
         public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         {

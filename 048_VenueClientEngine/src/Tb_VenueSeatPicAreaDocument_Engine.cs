@@ -273,7 +273,7 @@ namespace Venue.Client.Engine
         }
 
         /// <summary>
-        /// INSERT request. Returns the service's boxed int on success and 0 otherwise.
+        /// Save request. Returns the service's boxed int on success and 0 otherwise.
         /// </summary>
         public static int Save(Tb_VenueSeatPicAreaDocument obj, out bool isSuccess, out string msgCode)
         {
@@ -363,7 +363,7 @@ namespace Venue.Client.Engine
 		}
 		
 		/// <summary>
-		/// DELETE request by string id. Returns the service's int on success and 0 on failure.
+		/// Delete request by string id. Returns the service's int on success and 0 on failure.
 		/// </summary>
 		public static int Delete (string strId, out bool isSuccess, out string msgCode)
 		{
@@ -423,7 +423,7 @@ namespace Venue.Client.Engine
         }
 
         /// <summary>
-        /// UPDATE_COMMON driven by the parameter's contents. storSeq picks the update variant, and
+        /// Update driven by the parameter's contents. storSeq picks the update variant, and
         /// the int result comes from the service.
         /// </summary>
         public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)

@@ -282,7 +282,7 @@ namespace Venue.Client.Engine
         }
 
         /// <summary>
-        /// Sends FunctionId INSERT. On success the service's BizObject must be a boxed int; it is
+        /// Sends FunctionId Save. On success the service's BizObject must be a boxed int; it is
         /// returned, and 0 is returned on failure.
         /// </summary>
         public static int Save(Tb_VenueSeatPicAreaRow obj, out bool isSuccess, out string msgCode)
@@ -437,7 +437,7 @@ namespace Venue.Client.Engine
         }
 
         /// <summary>
-        /// UPDATE_COMMON is applied with the parameter's contents, and storSeq chooses the update
+        /// Update is applied with the parameter's contents, and storSeq chooses the update
         /// variant through FunctionIdCode. The int returned on success comes from the service.
         /// </summary>
         public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)

@@ -69,7 +69,7 @@ namespace Venue.Client.Engine
                 enumResult = msg.EnumResult;
 
                 // Only Success counts as success. Every other result, including the
-                // Fail_SystemError the local started with, leaves isSuccess false and copies the
+                // None the local started with, leaves isSuccess false and copies the
                 // gateway's error code.
                 if (enumResult == EnumRequestResult.Success)
                 {
@@ -107,7 +107,7 @@ namespace Venue.Client.Engine
             string msgCode = "";
 
             RequestParameter parameter = new RequestParameter();
-            // Sequence 0 selects Function3 in the switch below.
+            // Sequence 0 selects SelectAll in the switch below.
             int storSeq = 0;
 
             // The flag and code from the full overload are discarded, so a failed call is visible
@@ -154,8 +154,8 @@ namespace Venue.Client.Engine
 
                 parm.BizObject = parameter;
                 parm.ActionId = EnumActionId.Tb_VenueSeatPicArea;
-                // Each sequence 0 to 9 maps to Function(storSeq + 3). For example, storSeq 4 sends
-                // Function7. A value outside 0 to 9 matches no case, and FunctionId keeps whatever
+                // Each sequence 0 to 9 maps to its SelectAll variant. For example, storSeq 4 sends
+                // SelectAll_4. A value outside 0 to 9 matches no case, and FunctionId keeps whatever
                 // value the new MessageObject started with.
                 switch (storSeq)
                 {
@@ -278,8 +278,7 @@ namespace Venue.Client.Engine
                 // conversion happens on this side.
                 parm.PageIndex = pageIndex;
                 parm.PageSize = pageSize;
-                // The paged sequences use the range after the unpaged ones: Function(storSeq +
-                // 13). For example, storSeq 0 sends Function13 and storSeq 9 sends Function22.
+                // The paged sequences use the SelectList variants. For example, storSeq 0 sends SelectList and storSeq 9 sends SelectList_9.
                 // Values outside 0 to 9 leave FunctionId unset, as in SelectAll.
                 switch (storSeq)
                 {
@@ -448,7 +447,7 @@ namespace Venue.Client.Engine
                 
                 parm.BizObject = obj;
                 parm.ActionId = EnumActionId.Tb_VenueSeatPicArea;
-                // Function1 saves a single object. SaveList below uses Function2 for batches.
+                // Save saves a single object. SaveList below uses SaveList for batches.
                 parm.FunctionId = EnumFunctionId.Save;
                 msg = GateWayClient.Services(parm);
                 enumResult = msg.EnumResult;
@@ -658,8 +657,8 @@ namespace Venue.Client.Engine
 
                 parm.BizObject = parameter;
                 parm.ActionId = EnumActionId.Tb_VenueSeatPicArea;
-                // Function24 with a FunctionIdCode chooses which stored update runs, in the same
-                // way GetDataSet pairs Function26 with a code.
+                // Update with a FunctionIdCode chooses which stored update runs, in the same
+                // way GetDataSet takes a code.
                 parm.FunctionId = EnumFunctionId.Update;
                 parm.FunctionIdCode = storSeq;
                 msg = GateWayClient.Services(parm);

@@ -58,7 +58,7 @@ namespace Venue.Client.Engine
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
-                    // The cast assumes the gateway returns a DataSet for GetDataSet_Sql; any other
+                    // The cast assumes the gateway returns a DataSet for GetDataSet; any other
                     // payload throws InvalidCastException, which is mailed and rethrown below.
                     ds = (DataSet)objResult.BizObject;
                 }
@@ -425,7 +425,7 @@ namespace Venue.Client.Engine
         }
         /// <summary>
         /// strId is sent as-is as the payload; the int overloads below convert to string so both
-        /// forms reach the same Delete_ServicesServer call.
+        /// forms reach the same Delete call.
         /// </summary>
         public static int Delete(string strId, out bool isSuccess, out string msgCode)
         {
@@ -488,7 +488,7 @@ namespace Venue.Client.Engine
             return Update(parameter, storSeq, out isSuccess, out msgCode);
         }
         /// <summary>
-        /// The update statement is chosen by storSeq as FunctionIdCode under Update_Sql; parameter
+        /// The update statement is chosen by storSeq as FunctionIdCode under Update; parameter
         /// carries its values.
         /// </summary>
         public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
