@@ -65,8 +65,8 @@ namespace MapDraw.Objects
         {
             // The label is centered both horizontally and vertically within the rectangle.
             this.DrawStringFormat = new StringFormat(StringFormatFlags.FitBlackBox);
-            DrawStringFormat.Alignment = StringAlignment.Center;
-            DrawStringFormat.LineAlignment = StringAlignment.Center;
+            Alignment = StringAlignment.Center;
+            LineAlignment = StringAlignment.Center;
         }
 
         /// <summary>
