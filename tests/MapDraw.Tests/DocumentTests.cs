@@ -77,6 +77,8 @@ namespace MapDraw.Tests
             using (Bitmap bmp = Render(loaded))
             {
                 Assert.True(DarkPixels(bmp, new Rectangle(10, 10, 120, 30)) > 20, "text");
+                Assert.Equal(0, DarkPixels(bmp, new Rectangle(10, 10, 25, 30)));
+                Assert.Equal(0, DarkPixels(bmp, new Rectangle(105, 10, 25, 30)));
                 Assert.True(DarkPixels(bmp, new Rectangle(10, 60, 120, 30)) > 20, "db text");
                 int bars = DarkPixels(bmp, new Rectangle(10, 120, 150, 40));
                 Assert.True(bars > 1000 && bars < 150 * 40 - 1000, "bar code has bars and gaps");
