@@ -126,6 +126,44 @@ namespace MapDraw.Tests
         }
 
         [Fact]
+        public void Drawing_at_a_print_zoom_shrinks_the_fonts_and_a_plain_draw_restores_them()
+        {
+            // The print engine scales the Graphics by dpi / 100 and hands the same factor to
+            // Draw, so the fonts must shrink by it; the printer page then draws with Draw(g).
+            Document doc = new Document();
+            DrawRectangleText text = new DrawRectangleText(0, 0, 203, 80);
+            text.LabelFont = new Font("DejaVu Sans", 12f);
+            doc.Items.Add(text);
+            using (Bitmap bmp = new Bitmap(10, 10))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                doc.Items.Draw(g, 2.03f);
+                Assert.Equal(12f / 2.03f, text.LabelFontDraw.Size, 2);
+                doc.Items.Draw(g);
+                Assert.Equal(12f, text.LabelFontDraw.Size, 2);
+            }
+        }
+
+        [Fact]
+        public void A_regex_text_keeps_its_format_dictionaries_through_the_binary_form()
+        {
+            Document doc = new Document();
+            DrawRectangleDBText regex = new DrawRectangleDBText(0, 0, 100, 20);
+            regex.TypeEnum = DrawObjectTypeEnum.DrawRectangleDBTextRegex;
+            regex.LabelTextFormat = "[ROWNO]排[SEATNO]号";
+            regex.LabelTextRegexFormatDict.Add("ROWNO", "{0}");
+            regex.LabelTextRegexSampleDict.Add("ROWNO", "5");
+            doc.Items.Add(regex);
+
+            DrawObject back = BinaryRoundTrip(doc).Items[0];
+
+            Assert.Equal(DrawObjectTypeEnum.DrawRectangleDBTextRegex, back.TypeEnum);
+            Assert.Equal("[ROWNO]排[SEATNO]号", back.LabelTextFormat);
+            Assert.Equal("{0}", back.LabelTextRegexFormatDict["ROWNO"]);
+            Assert.Equal("5", back.LabelTextRegexSampleDict["ROWNO"]);
+        }
+
+        [Fact]
         public void A_loaded_document_reports_selection_changes()
         {
             Document loaded = BinaryRoundTrip(MakeFace());
