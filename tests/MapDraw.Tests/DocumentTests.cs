@@ -107,7 +107,11 @@ namespace MapDraw.Tests
         {
             XmlSerializer serializer = new XmlSerializer(typeof(Document));
             StringWriter writer = new StringWriter();
-            serializer.Serialize(writer, MakeFace());
+            Document face = MakeFace();
+            // Drawn first, as the print engine has done by then: the codes carry their pictures.
+            Render(face).Dispose();
+            serializer.Serialize(writer, face);
+            Assert.Contains("PictureBase64String", writer.ToString());
 
             Document back = (Document)serializer.Deserialize(new StringReader(writer.ToString()));
 
