@@ -87,6 +87,14 @@ namespace MapDraw.Objects
             picture = null;
         }
 
+        /// <summary>
+        /// 条码内容在矩形编辑窗口中编辑
+        /// </summary>
+        public override Editors.IDrawObjectEditor GetEditor()
+        {
+            return new Editors.FrmRectangleEditor();
+        }
+
         public new void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             base.GetObjectData(info, context);
