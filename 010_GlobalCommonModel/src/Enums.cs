@@ -208,7 +208,24 @@ namespace Global.Common.Model
         OpenModalForm,
         CallNewForm,
         BackToParentForm,
-        OpenNewFormNoMDIForm
+        OpenNewFormNoMDIForm,
+        View,
+        Execute,
+        ASync,
+        Add,
+        Refresh,
+        NewWindowDialog
+    }
+
+    /// <summary>
+    /// The kind of a user account (Tb_SysUser.F_Type): operators, managers and self-service
+    /// terminals, whose logon turns on self-help mode.
+    /// </summary>
+    public enum EnumEmpType
+    {
+        Operator = 1,
+        Manager = 2,
+        SelfHelper = 3
     }
 
     /// <summary>
