@@ -6,7 +6,6 @@ using celerity.client.mvcframework.Windows;
 using System.IO.Ports;
 using System.Drawing.Printing;
 using Global.Common.Model;
-using Global.Common.Utility;
 using Ticket.Utils;
 using System.Management;
 using Ticket.Model;
@@ -535,7 +534,7 @@ namespace celerity.client.common.print
             #endregion
             // Gate check settings are applied only when a config exists. Otherwise every gate and
             // RFID setup control keeps its designer default.
-            CheckRfidQrCheckConfig checkRfidQrConfig = FwApplication.ClientCheckRfidQrConfig;
+            CheckRfidQrConfig checkRfidQrConfig = FwApplication.ClientCheckRfidQrConfig;
             if (checkRfidQrConfig != null)
             {
                 checkBoxIsCheckErrorStop.Checked = checkRfidQrConfig.IsCheckErrorStop;
