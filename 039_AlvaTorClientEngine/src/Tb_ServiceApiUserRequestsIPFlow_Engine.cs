@@ -13,7 +13,7 @@ namespace AlvaTor.Client.Engine
 {
     /// <summary>
     /// Static client for API request traffic records. It mirrors the login log engine but sends
-    /// ActionId ClientEngine. Before an exception is thrown again, it is e-mailed through
+    /// ActionId Tb_ServiceApiUserRequestsIPFlow. Before an exception is thrown again, it is e-mailed through
     /// ExceptionUtil.SendExptionEmail, tagged with the method and its key argument.
     /// </summary>
     public class Tb_ServiceApiUserRequestsIPFlow_Engine
@@ -49,13 +49,13 @@ namespace AlvaTor.Client.Engine
                 MessageObject messageObjectReceive = new MessageObject();
                 // Success is counted only when the reply explicitly says Success. Every other
                 // result leaves the defaults in place.
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = parameter;
-                // ClientEngine routes these calls differently from the Ticket calls the login log
-                // engine makes. Changing it sends the request to a different handler.
-                messageObjectSend.ActionId = EnumActionId.ClientEngine;
-                messageObjectSend.FunctionId = EnumFunctionId.ExecuteProc;
+                // The action id names this engine's table; changing it sends the request to a
+                // different table.
+                messageObjectSend.ActionId = EnumActionId.Tb_ServiceApiUserRequestsIPFlow;
+                messageObjectSend.FunctionId = EnumFunctionId.GetDataSet;
                 messageObjectSend.FunctionIdCode = storSeq;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);
@@ -115,7 +115,7 @@ namespace AlvaTor.Client.Engine
         #endregion
         #region public static List<Tb_ServiceApiUserRequestsIPFlow> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
         /// <summary>
-        /// storSeq 0 to 9 maps to SelectAll_0 to SelectAll_9. For example, 7 sends SelectAll_7.
+        /// storSeq 0 to 9 maps to SelectAll to SelectAll_9. For example, 7 sends SelectAll_7.
         /// </summary>
         public static List<Tb_ServiceApiUserRequestsIPFlow> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
         {
@@ -127,17 +127,17 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = parameter;
-                messageObjectSend.ActionId = EnumActionId.ClientEngine;
+                messageObjectSend.ActionId = EnumActionId.Tb_ServiceApiUserRequestsIPFlow;
 
                 // Values outside 0 to 9 match no case, and the request goes out with FunctionId
                 // left as constructed.
                 switch (storSeq)
                 {
                     case 0:
-                        messageObjectSend.FunctionId = EnumFunctionId.SelectAll_0;
+                        messageObjectSend.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
                         messageObjectSend.FunctionId = EnumFunctionId.SelectAll_1;
@@ -224,10 +224,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = parameter;
-                messageObjectSend.ActionId = EnumActionId.ClientEngine;
+                messageObjectSend.ActionId = EnumActionId.Tb_ServiceApiUserRequestsIPFlow;
                 messageObjectSend.PageIndex = pageIndex;
                 messageObjectSend.PageSize = pageSize;
 
@@ -235,7 +235,7 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObjectSend.FunctionId = EnumFunctionId.SelectList_0;
+                        messageObjectSend.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
                         messageObjectSend.FunctionId = EnumFunctionId.SelectList_1;
@@ -315,10 +315,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = f_Id;
-                messageObjectSend.ActionId = EnumActionId.ClientEngine;
+                messageObjectSend.ActionId = EnumActionId.Tb_ServiceApiUserRequestsIPFlow;
                 messageObjectSend.FunctionId = EnumFunctionId.GetSingleObject;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);
@@ -367,10 +367,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = obj;
-                messageObjectSend.ActionId = EnumActionId.ClientEngine;
+                messageObjectSend.ActionId = EnumActionId.Tb_ServiceApiUserRequestsIPFlow;
                 messageObjectSend.FunctionId = EnumFunctionId.Save;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);
@@ -415,10 +415,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = obj;
-                messageObjectSend.ActionId = EnumActionId.ClientEngine;
+                messageObjectSend.ActionId = EnumActionId.Tb_ServiceApiUserRequestsIPFlow;
                 messageObjectSend.FunctionId = EnumFunctionId.SaveList;
                 messageObjectSend.FunctionIdCode = functionIdCode;
 
@@ -470,10 +470,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = strId;
-                messageObjectSend.ActionId = EnumActionId.ClientEngine;
+                messageObjectSend.ActionId = EnumActionId.Tb_ServiceApiUserRequestsIPFlow;
                 messageObjectSend.FunctionId = EnumFunctionId.Delete;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);
@@ -526,7 +526,7 @@ namespace AlvaTor.Client.Engine
         #endregion
         #region public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         /// <summary>
-        /// Runs the non-query command named by storSeq with ExecuteCommand and returns the
+        /// Runs the non-query command named by storSeq with Update and returns the
         /// gateway's int.
         /// </summary>
         public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
@@ -539,11 +539,11 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = parameter;
-                messageObjectSend.ActionId = EnumActionId.ClientEngine;
-                messageObjectSend.FunctionId = EnumFunctionId.ExecuteCommand;
+                messageObjectSend.ActionId = EnumActionId.Tb_ServiceApiUserRequestsIPFlow;
+                messageObjectSend.FunctionId = EnumFunctionId.Update;
                 messageObjectSend.FunctionIdCode = storSeq;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);

@@ -13,7 +13,7 @@ namespace AlvaTor.Client.Engine
 {
     /// <summary>
     /// Static client for login log records. Every call builds one MessageObject, sends it through
-    /// GateWayClient.Services with ActionId Ticket, and unpacks the reply. On failure it returns
+    /// GateWayClient.Services with ActionId Tb_SysLoginLog, and unpacks the reply. On failure it returns
     /// the type's default value and puts the gateway's Error_Code in msgCode.
     /// </summary>
     public class Tb_SysLoginLog_Engine
@@ -49,13 +49,13 @@ namespace AlvaTor.Client.Engine
                 MessageObject messageObjectSend = new MessageObject();
                 // This placeholder is replaced by the gateway reply before it is read.
                 MessageObject messageObjectReceive = new MessageObject();
-                // eResult starts as Fail, so only an explicit Success from the reply counts as
+                // eResult starts as None, so only an explicit Success from the reply counts as
                 // success.
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = parameter;
-                messageObjectSend.ActionId = EnumActionId.Ticket;
-                messageObjectSend.FunctionId = EnumFunctionId.ExecuteProc;
+                messageObjectSend.ActionId = EnumActionId.Tb_SysLoginLog;
+                messageObjectSend.FunctionId = EnumFunctionId.GetDataSet;
                 messageObjectSend.FunctionIdCode = storSeq;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);
@@ -111,7 +111,7 @@ namespace AlvaTor.Client.Engine
         #endregion
         #region public static List<Tb_SysLoginLog> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
         /// <summary>
-        /// storSeq selects one of ten server-side queries, SelectAll_0 to SelectAll_9. For example,
+        /// storSeq selects one of ten server-side queries, SelectAll to SelectAll_9. For example,
         /// storSeq 3 sends SelectAll_3.
         /// </summary>
         public static List<Tb_SysLoginLog> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
@@ -124,17 +124,17 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = parameter;
-                messageObjectSend.ActionId = EnumActionId.Ticket;
+                messageObjectSend.ActionId = EnumActionId.Tb_SysLoginLog;
 
                 // Only 0 to 9 are matched. Any other value leaves FunctionId as a new
                 // MessageObject has it, and the request is still sent.
                 switch (storSeq)
                 {
                     case 0:
-                        messageObjectSend.FunctionId = EnumFunctionId.SelectAll_0;
+                        messageObjectSend.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
                         messageObjectSend.FunctionId = EnumFunctionId.SelectAll_1;
@@ -220,10 +220,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = parameter;
-                messageObjectSend.ActionId = EnumActionId.Ticket;
+                messageObjectSend.ActionId = EnumActionId.Tb_SysLoginLog;
                 messageObjectSend.PageIndex = pageIndex;
                 messageObjectSend.PageSize = pageSize;
 
@@ -232,7 +232,7 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObjectSend.FunctionId = EnumFunctionId.SelectList_0;
+                        messageObjectSend.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
                         messageObjectSend.FunctionId = EnumFunctionId.SelectList_1;
@@ -311,10 +311,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = f_Id;
-                messageObjectSend.ActionId = EnumActionId.Ticket;
+                messageObjectSend.ActionId = EnumActionId.Tb_SysLoginLog;
                 messageObjectSend.FunctionId = EnumFunctionId.GetSingleObject;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);
@@ -360,10 +360,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = obj;
-                messageObjectSend.ActionId = EnumActionId.Ticket;
+                messageObjectSend.ActionId = EnumActionId.Tb_SysLoginLog;
                 messageObjectSend.FunctionId = EnumFunctionId.Save;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);
@@ -405,10 +405,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = obj;
-                messageObjectSend.ActionId = EnumActionId.Ticket;
+                messageObjectSend.ActionId = EnumActionId.Tb_SysLoginLog;
                 messageObjectSend.FunctionId = EnumFunctionId.SaveList;
                 messageObjectSend.FunctionIdCode = functionIdCode;
 
@@ -456,10 +456,10 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = strId;
-                messageObjectSend.ActionId = EnumActionId.Ticket;
+                messageObjectSend.ActionId = EnumActionId.Tb_SysLoginLog;
                 messageObjectSend.FunctionId = EnumFunctionId.Delete;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);
@@ -510,7 +510,7 @@ namespace AlvaTor.Client.Engine
         #endregion
         #region public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         /// <summary>
-        /// Runs a non-query command named by storSeq (ExecuteCommand) and returns the int from the
+        /// Runs a non-query command named by storSeq (Update) and returns the int from the
         /// gateway on success. Despite the name, the command is not limited to updates.
         /// </summary>
         public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
@@ -523,11 +523,11 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObjectSend = new MessageObject();
                 MessageObject messageObjectReceive = new MessageObject();
-                EnumRequestResult eResult = EnumRequestResult.Fail;
+                EnumRequestResult eResult = EnumRequestResult.None;
 
                 messageObjectSend.BizObject = parameter;
-                messageObjectSend.ActionId = EnumActionId.Ticket;
-                messageObjectSend.FunctionId = EnumFunctionId.ExecuteCommand;
+                messageObjectSend.ActionId = EnumActionId.Tb_SysLoginLog;
+                messageObjectSend.FunctionId = EnumFunctionId.Update;
                 messageObjectSend.FunctionIdCode = storSeq;
 
                 messageObjectReceive = GateWayClient.Services(messageObjectSend);
