@@ -130,13 +130,15 @@ namespace Start.Tests
 
     /// <summary>
     /// The UnionPay POS form keeps its file beside the program (Application.StartupPath, the
-    /// test host's folder here): laid there with CONNTYPE=2 for a test and taken away after.
+    /// test host's folder here): laid there with CONNTYPE=2 for a test, and what was there before
+    /// is put back after.
     /// </summary>
     internal sealed class PosIni : IDisposable
     {
         public readonly string X64 = Application.StartupPath + @"\UnionPay\x64\Pos.Ini";
         public readonly string X86 = Application.StartupPath + @"\UnionPay\x86\Pos.Ini";
         private readonly List<string> made = new List<string>();
+        private readonly Dictionary<string, string> before = new Dictionary<string, string>();
 
         public PosIni()
         {
@@ -148,15 +150,24 @@ namespace Start.Tests
                     made.Insert(0, d);
                 }
                 Directory.CreateDirectory(dir);
-                Assert.False(File.Exists(path));
+                before[path] = File.Exists(path) ? File.ReadAllText(path) : null;
                 File.WriteAllText(path, "[TERMINF]\r\nCONNTYPE=2\r\nIP=127.0.0.1\r\nTIMEOUT=60\r\n");
             }
         }
 
         public void Dispose()
         {
-            File.Delete(X64);
-            File.Delete(X86);
+            foreach (KeyValuePair<string, string> file in before)
+            {
+                if (file.Value == null)
+                {
+                    File.Delete(file.Key);
+                }
+                else
+                {
+                    File.WriteAllText(file.Key, file.Value);
+                }
+            }
             made.Reverse();
             foreach (string d in made)
             {
