@@ -595,9 +595,9 @@ namespace celerity.client.mvcframework.Windows
         }
 
         /// <summary>
-        /// The express-order print template; set by whoever loads one.
+        /// The express-order print template (a MapDraw document); set by whoever loads one.
         /// </summary>
-        public static object OrderExpressDocument { get; set; }
+        public static MapDraw.Core.Document OrderExpressDocument { get; set; }
 
         /// <summary>
         /// Reads what the printer set-up saved: printers, ticket printer list, pay action and card
