@@ -194,7 +194,9 @@ namespace Global.Common.Model
         /// <summary>取登录用户的功能点</summary>
         EmpGetFuncPoint,
         /// <summary>注销</summary>
-        LogOut
+        LogOut,
+        // order engines (020/028)
+        Tb_ReportCachedData
     }
 
     /// <summary>

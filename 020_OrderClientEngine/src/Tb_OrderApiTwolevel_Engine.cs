@@ -528,10 +528,10 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectResult = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Error;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = parameter;
                 messageObject.ActionId = EnumActionId.Tb_OrderApiTwolevel;
-                messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_GetDataSet;
+                messageObject.FunctionId = EnumFunctionId.GetDataSet;
 
                 messageObject.FunctionIdCode =  storSeq;
                 messageObjectResult = GateWayClient.Services(messageObject);
@@ -590,40 +590,40 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectResult = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Error;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = parameter;
                 messageObject.ActionId = EnumActionId.Tb_OrderApiTwolevel;
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectAll;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectAll1;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectAll2;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectAll3;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectAll4;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectAll5;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectAll6;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectAll7;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectAll8;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectAll9;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 messageObjectResult = GateWayClient.Services(messageObject);
@@ -672,7 +672,7 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectResult = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Error;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = parameter;
                 messageObject.ActionId = EnumActionId.Tb_OrderApiTwolevel;
                 messageObject.PageIndex = pageIndex;
@@ -682,34 +682,34 @@ namespace Order.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectList;
+                        messageObject.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectList1;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectList2;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectList3;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectList4;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectList5;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectList6;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectList7;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectList8;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SelectList9;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 messageObjectResult = GateWayClient.Services(messageObject);
@@ -758,10 +758,10 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectResult = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Error;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = f_Id;
                 messageObject.ActionId = EnumActionId.Tb_OrderApiTwolevel;
-                messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_GetSingleObject;
+                messageObject.FunctionId = EnumFunctionId.GetSingleObject;
                 messageObjectResult = GateWayClient.Services(messageObject);
                 enumResult = messageObjectResult.EnumResult;
                 if (enumResult == EnumRequestResult.Success)
@@ -805,10 +805,10 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectResult = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Error;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = obj;
                 messageObject.ActionId = EnumActionId.Tb_OrderApiTwolevel;
-                messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_Save;
+                messageObject.FunctionId = EnumFunctionId.Save;
                 messageObjectResult = GateWayClient.Services(messageObject);
                 enumResult = messageObjectResult.EnumResult;
                 if (enumResult == EnumRequestResult.Success)
@@ -842,10 +842,10 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectResult = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Error;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = obj;
                 messageObject.ActionId = EnumActionId.Tb_OrderApiTwolevel;
-                messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_SaveList;
+                messageObject.FunctionId = EnumFunctionId.SaveList;
                 messageObject.FunctionIdCode = functionIdCode;
                 messageObjectResult = GateWayClient.Services(messageObject);
                 enumResult = messageObjectResult.EnumResult;
@@ -890,10 +890,10 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectResult = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Error;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = strId;
                 messageObject.ActionId = EnumActionId.Tb_OrderApiTwolevel;
-                messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_Delete;
+                messageObject.FunctionId = EnumFunctionId.Delete;
                 messageObjectResult = GateWayClient.Services(messageObject);
                 enumResult = messageObjectResult.EnumResult;
                 if (enumResult == EnumRequestResult.Success)
@@ -948,10 +948,10 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObjectResult = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Error;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = parameter;
                 messageObject.ActionId = EnumActionId.Tb_OrderApiTwolevel;
-                messageObject.FunctionId = EnumFunctionId.Tb_OrderApiTwolevel_Update;
+                messageObject.FunctionId = EnumFunctionId.Update;
                 messageObject.FunctionIdCode = storSeq;
                 messageObjectResult = GateWayClient.Services(messageObject);
                 enumResult = messageObjectResult.EnumResult;

@@ -25,7 +25,7 @@ namespace Order.Client.Engine
         /// <summary>
         /// Core of the GetDataSet overloads. The gateway returns a DataSet for the GetList
         /// function, with storSeq passed as FunctionIdCode rather than used to choose a function.
-        /// isSuccess is true only when the gateway reports EnumComplete; otherwise msgCode carries
+        /// isSuccess is true only when the gateway reports Success; otherwise msgCode carries
         /// the gateway's Error_Code and the result is null.
         /// </summary>
         public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
@@ -45,16 +45,16 @@ namespace Order.Client.Engine
 
                 msgObjRequest.BizObject = parameter;
                 msgObjRequest.ActionId = EnumActionId.Tb_OrderItemApiTwolevel;
-                msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_GetList;
+                msgObjRequest.FunctionId = EnumFunctionId.GetDataSet;
                 msgObjRequest.FunctionIdCode = storSeq;
 
                 // One synchronous round trip through the gateway. Any exception it raises goes to
                 // the catch below, which emails it and rethrows, so callers still see the failure.
                 msgObjReturn = GateWayClient.Services(msgObjRequest);
                 requestResult = msgObjReturn.EnumResult;
-                // Only EnumComplete counts as success. Any other result leaves the return value at
+                // Only Success counts as success. Any other result leaves the return value at
                 // its default (null, 0 or an empty value) and fills msgCode instead.
-                if (requestResult == EnumRequestResult.EnumComplete)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     dsResult = (DataSet)msgObjReturn.BizObject;
@@ -121,41 +121,41 @@ namespace Order.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectAllOrderByIDDESC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectAllOrderByIDASC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectAllOrderByDtCreatedDESC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectAllOrderByDtCreatedASC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectAllOrderByDtUpdatedDESC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectAllOrderByDtUpdatedASC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectAllOrderByOrderIdDESC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectAllOrderByOrderIdASC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectAllOrderByOrderItemIdDESC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectAllOrderByOrderItemIdASC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 
 
                 msgObjReturn = GateWayClient.Services(msgObjRequest);
                 requestResult = msgObjReturn.EnumResult;
-                if (requestResult == EnumRequestResult.EnumComplete)
+                if (requestResult == EnumRequestResult.Success)
                 {
                    isSuccess=true;
                    // The cast assumes the gateway returns a List of the model type for these
@@ -219,40 +219,40 @@ namespace Order.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectListOrderByIDDESC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectListOrderByIDASC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectListOrderByDtCreatedDESC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectListOrderByDtCreatedASC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectListOrderByDtUpdatedDESC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectListOrderByDtUpdatedASC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectListOrderByOrderIdDESC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectListOrderByOrderIdASC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectListOrderByOrderItemIdDESC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SelectListOrderByOrderItemIdASC;
+                        msgObjRequest.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
                 msgObjReturn = GateWayClient.Services(msgObjRequest);
                 requestResult = msgObjReturn.EnumResult;
-                if (requestResult == EnumRequestResult.EnumComplete)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     list = (List<OrderModel.Tb_OrderItemApiTwolevel>)msgObjReturn.BizObject;
@@ -288,7 +288,7 @@ namespace Order.Client.Engine
 
         /// <summary>
         /// The bare id is sent as the business object, with no RequestParameter wrapper. The result
-        /// is null whenever the gateway does not report EnumComplete.
+        /// is null whenever the gateway does not report Success.
         /// </summary>
         public static OrderModel.Tb_OrderItemApiTwolevel GetSingleObject(int f_Id, out bool isSuccess, out string msgCode)
         {
@@ -304,11 +304,11 @@ namespace Order.Client.Engine
 
                 msgObjRequest.BizObject = f_Id;
                 msgObjRequest.ActionId = EnumActionId.Tb_OrderItemApiTwolevel;
-                msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_GetSingleObjectByID;
+                msgObjRequest.FunctionId = EnumFunctionId.GetSingleObject;
 
                 msgObjReturn = GateWayClient.Services(msgObjRequest);
                 requestResult = msgObjReturn.EnumResult;
-                if (requestResult == EnumRequestResult.EnumComplete)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess=true;
                     model = (OrderModel.Tb_OrderItemApiTwolevel)msgObjReturn.BizObject;
@@ -340,7 +340,7 @@ namespace Order.Client.Engine
         }
 
         /// <summary>
-        /// Returns the int the gateway sends back on EnumComplete, and 0 otherwise. Because of
+        /// Returns the int the gateway sends back on Success, and 0 otherwise. Because of
         /// this, a 0 alone does not show whether the call failed; check isSuccess.
         /// </summary>
         public static int Save(OrderModel.Tb_OrderItemApiTwolevel obj, out bool isSuccess, out string msgCode)
@@ -357,11 +357,11 @@ namespace Order.Client.Engine
 
                 msgObjRequest.BizObject = obj;
                 msgObjRequest.ActionId = EnumActionId.Tb_OrderItemApiTwolevel;
-                msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_Save;
+                msgObjRequest.FunctionId = EnumFunctionId.Save;
 
                 msgObjReturn = GateWayClient.Services(msgObjRequest);
                 requestResult = msgObjReturn.EnumResult;
-                if (requestResult == EnumRequestResult.EnumComplete)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess=true;
                     // Unboxing requires the gateway to return a boxed int exactly. A long or a
@@ -404,12 +404,12 @@ namespace Order.Client.Engine
                 EnumRequestResult requestResult = new EnumRequestResult();
                 msgObjRequest.BizObject = obj;
                 msgObjRequest.ActionId = EnumActionId.Tb_OrderItemApiTwolevel;
-                msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_SaveList;
+                msgObjRequest.FunctionId = EnumFunctionId.SaveList;
                 msgObjRequest.FunctionIdCode = functionIdCode;
 
                 msgObjReturn = GateWayClient.Services(msgObjRequest);
                 requestResult = msgObjReturn.EnumResult;
-                if (requestResult == EnumRequestResult.EnumComplete)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     rtn = msgObjReturn.BizObject;
@@ -441,7 +441,7 @@ namespace Order.Client.Engine
         /// <summary>
         /// The id is sent as a string, so one request shape serves both the int and string
         /// overloads. The returned int comes from the gateway, and it is 0 when the result is not
-        /// EnumComplete.
+        /// Success.
         /// </summary>
         public static int Delete(string strId, out bool isSuccess, out string msgCode)
         {
@@ -457,11 +457,11 @@ namespace Order.Client.Engine
 
                 msgObjRequest.BizObject = strId;
                 msgObjRequest.ActionId = EnumActionId.Tb_OrderItemApiTwolevel;
-                msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_Delete;
+                msgObjRequest.FunctionId = EnumFunctionId.Delete;
 
                 msgObjReturn = GateWayClient.Services(msgObjRequest);
                 requestResult = msgObjReturn.EnumResult;
-                if (requestResult == EnumRequestResult.EnumComplete)
+                if (requestResult == EnumRequestResult.Success)
                 {
                    isSuccess=true;
                    rtn = (int)msgObjReturn.BizObject;
@@ -524,12 +524,12 @@ namespace Order.Client.Engine
 
                 msgObjRequest.BizObject = parameter;
                 msgObjRequest.ActionId = EnumActionId.Tb_OrderItemApiTwolevel;
-                msgObjRequest.FunctionId = EnumFunctionId.Tb_OrderItemApiTwolevel_Update;
+                msgObjRequest.FunctionId = EnumFunctionId.Update;
                 msgObjRequest.FunctionIdCode = storSeq;
 
                 msgObjReturn = GateWayClient.Services(msgObjRequest);
                 requestResult = msgObjReturn.EnumResult;
-                if (requestResult == EnumRequestResult.EnumComplete)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess=true;
                     rtn = (int)msgObjReturn.BizObject;

@@ -51,12 +51,12 @@ namespace Order.Client.Engine
                 MessageObject Src_MsgObject = new MessageObject();
                 MessageObject Rtn_MsgObject = new MessageObject();
 
-                EnumRequestResult enumResult = EnumRequestResult.UnSuccess;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 Src_MsgObject.BizObject = parameter;
-                // OrderCheckLog routes these calls to the check-log side; the FunctionIds and
+                // Tb_OrderItemCheckLog routes these calls to the check-log side; the FunctionIds and
                 // sequences match those of the order-item engine.
-                Src_MsgObject.ActionId = EnumActionId.OrderCheckLog;
+                Src_MsgObject.ActionId = EnumActionId.Tb_OrderItemCheckLog;
                 Src_MsgObject.FunctionId = EnumFunctionId.GetDataSet;
                 Src_MsgObject.FunctionIdCode = storSeq;
                 Rtn_MsgObject = GateWayClient.Services(Src_MsgObject);
@@ -92,7 +92,7 @@ namespace Order.Client.Engine
             string msgCode = "";
 
             RequestParameter parameter = new RequestParameter();
-            // Sequence 0 selects SelectAll_sp100, so the parameterless overload always runs the
+            // Sequence 0 selects SelectAll, so the parameterless overload always runs the
             // first procedure with an empty parameter.
             int storSeq = 0;
 
@@ -118,44 +118,44 @@ namespace Order.Client.Engine
                 MessageObject Src_MsgObject = new MessageObject();
                 MessageObject Rtn_MsgObject = new MessageObject();
 
-                EnumRequestResult enumResult = EnumRequestResult.UnSuccess;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 Src_MsgObject.BizObject = parameter;
-                Src_MsgObject.ActionId = EnumActionId.OrderCheckLog;
+                Src_MsgObject.ActionId = EnumActionId.Tb_OrderItemCheckLog;
 
-                // storSeq 0 to 9 maps onto SelectAll_sp100 to SelectAll_sp109, e.g. 7 gives sp107;
+                // storSeq 0 to 9 maps onto SelectAll to SelectAll_9, e.g. 7 gives sp107;
                 // other values match no case and are sent with FunctionId left at its default.
                 switch (storSeq)
                 {
                     case 0:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp100; //sp100
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll; //sp100
                         break;
                     case 1:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp101;//sp101
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_1;//sp101
                         break;
                     case 2:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp102;//sp102
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_2;//sp102
                         break;
                     case 3:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp103;//sp103
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_3;//sp103
                         break;
                     case 4:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp104;//sp104
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_4;//sp104
                         break;
                     case 5:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp105;//sp105
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_5;//sp105
                         break;
                     case 6:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp106;//sp106
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_6;//sp106
                         break;
                     case 7:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp107;//sp107
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_7;//sp107
                         break;
                     case 8:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp108;//sp108
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_8;//sp108
                         break;
                     case 9:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp109;//sp109
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_9;//sp109
                         break;
                 }
 
@@ -222,46 +222,46 @@ namespace Order.Client.Engine
                 MessageObject Src_MsgObject = new MessageObject();
                 MessageObject Rtn_MsgObject = new MessageObject();
 
-                EnumRequestResult enumResult = EnumRequestResult.UnSuccess;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 Src_MsgObject.BizObject = parameter;
-                Src_MsgObject.ActionId = EnumActionId.OrderCheckLog;
+                Src_MsgObject.ActionId = EnumActionId.Tb_OrderItemCheckLog;
                 Src_MsgObject.PageIndex = pageIndex;
                 Src_MsgObject.PageSize = pageSize;
                 
-                // Same 0 to 9 mapping onto SelectList_sp200 to SelectList_sp209, e.g. 2 gives
+                // Same 0 to 9 mapping onto SelectList to SelectList_9, e.g. 2 gives
                 // sp202; out-of-range values are sent without an assigned FunctionId.
                 switch (storSeq)
                 {
                     case 0:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp200;//sp200
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList;//sp200
                         break;
                     case 1:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp201;//sp201
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_1;//sp201
                         break;
                     case 2:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp202;//sp202
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_2;//sp202
                         break;
                     case 3:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp203;//sp203
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_3;//sp203
                         break;
                     case 4:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp204;//sp204
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_4;//sp204
                         break;
                     case 5:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp205;//sp205
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_5;//sp205
                         break;
                     case 6:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp206;//sp206
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_6;//sp206
                         break;
                     case 7:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp207;//sp207
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_7;//sp207
                         break;
                     case 8:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp208;//sp208
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_8;//sp208
                         break;
                     case 9:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp209;//sp209
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_9;//sp209
                         break;
                 }                
 
@@ -317,11 +317,11 @@ namespace Order.Client.Engine
                 MessageObject Src_MsgObject = new MessageObject();
                 MessageObject Rtn_MsgObject = new MessageObject();
 
-                EnumRequestResult enumResult = EnumRequestResult.UnSuccess;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 // The bare id is the payload here, not a RequestParameter.
                 Src_MsgObject.BizObject = f_Id;
-                Src_MsgObject.ActionId = EnumActionId.OrderCheckLog;
+                Src_MsgObject.ActionId = EnumActionId.Tb_OrderItemCheckLog;
                 Src_MsgObject.FunctionId = EnumFunctionId.GetSingleObject;//sp300
 
                 Rtn_MsgObject = GateWayClient.Services(Src_MsgObject);
@@ -374,12 +374,12 @@ namespace Order.Client.Engine
                 MessageObject Src_MsgObject = new MessageObject();
                 MessageObject Rtn_MsgObject = new MessageObject();
 
-                EnumRequestResult enumResult = EnumRequestResult.UnSuccess;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 Src_MsgObject.BizObject = obj;
-                Src_MsgObject.ActionId = EnumActionId.OrderCheckLog;
+                Src_MsgObject.ActionId = EnumActionId.Tb_OrderItemCheckLog;
                 // Single covers both insert and update; the gateway decides which one applies.
-                Src_MsgObject.FunctionId = EnumFunctionId.Single;//sp1
+                Src_MsgObject.FunctionId = EnumFunctionId.Save;//sp1
 
                 Rtn_MsgObject = GateWayClient.Services(Src_MsgObject);
                 enumResult = Rtn_MsgObject.EnumResult;
@@ -421,11 +421,11 @@ namespace Order.Client.Engine
                 MessageObject Src_MsgObject = new MessageObject();
                 MessageObject Rtn_MsgObject = new MessageObject();
 
-                EnumRequestResult enumResult = EnumRequestResult.UnSuccess;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 Src_MsgObject.BizObject = obj;
-                Src_MsgObject.ActionId = EnumActionId.OrderCheckLog;
-                Src_MsgObject.FunctionId = EnumFunctionId.List;//sp2
+                Src_MsgObject.ActionId = EnumActionId.Tb_OrderItemCheckLog;
+                Src_MsgObject.FunctionId = EnumFunctionId.SaveList;//sp2
                 // functionIdCode picks what the List function does for this untyped payload; the
                 // result is returned uncast.
                 Src_MsgObject.FunctionIdCode = functionIdCode;
@@ -481,11 +481,11 @@ namespace Order.Client.Engine
                 MessageObject Src_MsgObject = new MessageObject();
                 MessageObject Rtn_MsgObject = new MessageObject();
 
-                EnumRequestResult enumResult = EnumRequestResult.UnSuccess;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 // The id is sent as a string; the int overloads below convert it with ToString.
                 Src_MsgObject.BizObject = strId;
-                Src_MsgObject.ActionId = EnumActionId.OrderCheckLog;
+                Src_MsgObject.ActionId = EnumActionId.Tb_OrderItemCheckLog;
                 Src_MsgObject.FunctionId = EnumFunctionId.Delete;//sp5
 
                 Rtn_MsgObject = GateWayClient.Services(Src_MsgObject);
@@ -559,10 +559,10 @@ namespace Order.Client.Engine
                 MessageObject Src_MsgObject = new MessageObject();
                 MessageObject Rtn_MsgObject = new MessageObject();
 
-                EnumRequestResult enumResult = EnumRequestResult.UnSuccess;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 Src_MsgObject.BizObject = parameter;
-                Src_MsgObject.ActionId = EnumActionId.OrderCheckLog;
+                Src_MsgObject.ActionId = EnumActionId.Tb_OrderItemCheckLog;
                 Src_MsgObject.FunctionId = EnumFunctionId.Update;
                 // The stored procedure for the update is chosen by the storSeq string, passed
                 // through without checks.

@@ -10,7 +10,7 @@ namespace Order.Client.Engine
 {
     /// <summary>
     /// Static client for order item error records. It works like Tb_OrderLog_Engine but sends
-    /// ActionId OrderErr. The catch blocks here only rethrow and send no e-mail.
+    /// ActionId Tb_OrderItemErr. The catch blocks here only rethrow and send no e-mail.
     /// </summary>
     public class Tb_OrderItemErr_Engine
     {
@@ -35,11 +35,11 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.OrderErr;
-                requestMessage.FunctionId = EnumFunctionId.DYS_GetList;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderItemErr;
+                requestMessage.FunctionId = EnumFunctionId.GetDataSet;
                 // The query variant travels as a string in FunctionIdCode. There is no numeric
                 // switch for this call.
                 requestMessage.FunctionIdCode = storSeq;
@@ -48,7 +48,7 @@ namespace Order.Client.Engine
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -98,12 +98,12 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.OrderErr;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderItemErr;
 
-                // 0 maps to SelectAll and 1 to 9 map to SelectAll1 to SelectAll9. Other values
+                // 0 maps to SelectAll and 1 to 9 map to SelectAll_1 to SelectAll_9. Other values
                 // leave FunctionId unassigned before the request is sent.
                 switch (storSeq)
                 {
@@ -111,31 +111,31 @@ namespace Order.Client.Engine
                         requestMessage.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll1;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll2;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll3;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll4;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll5;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll6;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll7;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll8;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll9;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
 
                 }
@@ -144,7 +144,7 @@ namespace Order.Client.Engine
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -195,46 +195,46 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.OrderErr;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderItemErr;
                 requestMessage.PageIndex = pageIndex;
                 requestMessage.PageSize = pageSize;
 
-                // 0 maps to GetList and 1 to 9 map to GetList1 to GetList9. Values outside this
+                // 0 maps to SelectList and 1 to 9 map to SelectList_1 to SelectList_9. Values outside this
                 // range send the request without setting FunctionId here.
                 switch (storSeq)
                 {
                     case 0:
-                        requestMessage.FunctionId = EnumFunctionId.GetList;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        requestMessage.FunctionId = EnumFunctionId.GetList1;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        requestMessage.FunctionId = EnumFunctionId.GetList2;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        requestMessage.FunctionId = EnumFunctionId.GetList3;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        requestMessage.FunctionId = EnumFunctionId.GetList4;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        requestMessage.FunctionId = EnumFunctionId.GetList5;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        requestMessage.FunctionId = EnumFunctionId.GetList6;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        requestMessage.FunctionId = EnumFunctionId.GetList7;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        requestMessage.FunctionId = EnumFunctionId.GetList8;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        requestMessage.FunctionId = EnumFunctionId.GetList9;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_9;
                         break;
 
                 }
@@ -243,7 +243,7 @@ namespace Order.Client.Engine
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -284,17 +284,17 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = f_Id;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.OrderErr;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderItemErr;
                 requestMessage.FunctionId = EnumFunctionId.GetSingleObject;
 
                 responseMessage = GateWayClient.Services(requestMessage);
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -332,17 +332,17 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = obj;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.OrderErr;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderItemErr;
                 requestMessage.FunctionId = EnumFunctionId.Save;
 
                 responseMessage = GateWayClient.Services(requestMessage);
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -374,10 +374,10 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = obj;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.OrderErr;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderItemErr;
                 requestMessage.FunctionId = EnumFunctionId.SaveList;
                 requestMessage.FunctionIdCode = functionIdCode;
 
@@ -385,7 +385,7 @@ namespace Order.Client.Engine
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -423,17 +423,17 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = strId;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.OrderErr;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderItemErr;
                 requestMessage.FunctionId = EnumFunctionId.Delete;
 
                 responseMessage = GateWayClient.Services(requestMessage);
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -480,18 +480,18 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.OrderErr;
-                requestMessage.FunctionId = EnumFunctionId.NonQuery;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderItemErr;
+                requestMessage.FunctionId = EnumFunctionId.Update;
                 requestMessage.FunctionIdCode = storSeq;
 
                 responseMessage = GateWayClient.Services(requestMessage);
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 

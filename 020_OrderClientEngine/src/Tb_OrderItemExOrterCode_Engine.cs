@@ -37,7 +37,7 @@ namespace Order.Client.Engine
         /// <returns>返回实体集合</returns>
         public static DataSet GetDataSet(RequestParameter parameter,string storSeq, out bool isSuccess, out string msgCode)
         {
-            // Stays null unless the gateway reports Operation_Sucess.
+            // Stays null unless the gateway reports Success.
             DataSet obj = null;
             try
             {
@@ -51,13 +51,13 @@ namespace Order.Client.Engine
                 EnumRequestResult _enumResult = new EnumRequestResult();
                 _sendMessage.BizObject = parameter;
                 //订单转外部二维码
-                _sendMessage.ActionId = EnumActionId.TM_Tb_OrderItemExOrterCode_Action;
+                _sendMessage.ActionId = EnumActionId.Tb_OrderItemExOrterCode;
                 _sendMessage.FunctionId = EnumFunctionId.GetDataSet;
                 // The procedure for GetDataSet is chosen by this string rather than by FunctionId.
                 _sendMessage.FunctionIdCode = storSeq;//用于指定ToolCall里的PROCEDURE
                 _receiveMessage = GateWayClient.Services(_sendMessage);
                 _enumResult = _receiveMessage.EnumResult;
-                if (_enumResult == EnumRequestResult.Operation_Sucess)
+                if (_enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The gateway must return a DataSet here, or the cast throws.
@@ -123,7 +123,7 @@ namespace Order.Client.Engine
                 EnumRequestResult _enumResult = new EnumRequestResult();
                 _sendMessage.BizObject = parameter;
                 //订单转外部二维码
-                _sendMessage.ActionId = EnumActionId.TM_Tb_OrderItemExOrterCode_Action;
+                _sendMessage.ActionId = EnumActionId.Tb_OrderItemExOrterCode;
                 // storSeq 0 to 9 maps to the SelectAll variants. A new variant needs both an enum
                 // member and a case here.
                 switch (storSeq)
@@ -161,7 +161,7 @@ namespace Order.Client.Engine
                 }
                 _receiveMessage = GateWayClient.Services(_sendMessage);
                 _enumResult = _receiveMessage.EnumResult;
-                if (_enumResult == EnumRequestResult.Operation_Sucess)
+                if (_enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The gateway must return a List<Tb_OrderItemExOrterCode> for the chosen
@@ -222,7 +222,7 @@ namespace Order.Client.Engine
                 EnumRequestResult _enumResult = new EnumRequestResult();
                 _sendMessage.BizObject = parameter;
                 //订单转外部二维码
-                _sendMessage.ActionId = EnumActionId.TM_Tb_OrderItemExOrterCode_Action;
+                _sendMessage.ActionId = EnumActionId.Tb_OrderItemExOrterCode;
                 // Paging travels in the message fields, not in the parameter.
                 _sendMessage.PageIndex = pageIndex;
                 _sendMessage.PageSize = pageSize;
@@ -262,7 +262,7 @@ namespace Order.Client.Engine
                 }
                 _receiveMessage = GateWayClient.Services(_sendMessage);
                 _enumResult = _receiveMessage.EnumResult;
-                if (_enumResult == EnumRequestResult.Operation_Sucess)
+                if (_enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     obj = (List<Tb_OrderItemExOrterCode>)_receiveMessage.BizObject;
@@ -319,11 +319,11 @@ namespace Order.Client.Engine
                 f_Id;
                 
                 //订单转外部二维码
-                _sendMessage.ActionId = EnumActionId.TM_Tb_OrderItemExOrterCode_Action;
+                _sendMessage.ActionId = EnumActionId.Tb_OrderItemExOrterCode;
                 _sendMessage.FunctionId = EnumFunctionId.GetSingleObject;
                 _receiveMessage = GateWayClient.Services(_sendMessage);
                 _enumResult = _receiveMessage.EnumResult;
-                if (_enumResult == EnumRequestResult.Operation_Sucess)
+                if (_enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Null on failure. On success the reply is cast to the entity type.
@@ -377,11 +377,11 @@ namespace Order.Client.Engine
                 obj;
                 
                 //订单转外部二维码
-                _sendMessage.ActionId = EnumActionId.TM_Tb_OrderItemExOrterCode_Action;
+                _sendMessage.ActionId = EnumActionId.Tb_OrderItemExOrterCode;
                 _sendMessage.FunctionId = EnumFunctionId.Save;
                 _receiveMessage = GateWayClient.Services(_sendMessage);
                 _enumResult = _receiveMessage.EnumResult;
-                if (_enumResult == EnumRequestResult.Operation_Sucess)
+                if (_enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The reply must be a boxed int. Failure also yields 0, so check isSuccess to
@@ -424,13 +424,13 @@ namespace Order.Client.Engine
                 EnumRequestResult _enumResult = new EnumRequestResult();
                 _sendMessage.BizObject = obj;
                 //订单转外部二维码
-                _sendMessage.ActionId = EnumActionId.TM_Tb_OrderItemExOrterCode_Action;
+                _sendMessage.ActionId = EnumActionId.Tb_OrderItemExOrterCode;
                 _sendMessage.FunctionId = EnumFunctionId.SaveList;
                 // The procedure for SaveList is named here, not through FunctionId.
                 _sendMessage.FunctionIdCode = functionIdCode;//用于指定ToolCall里的PROCEDURE
                 _receiveMessage = GateWayClient.Services(_sendMessage);
                 _enumResult = _receiveMessage.EnumResult;
-                if (_enumResult == EnumRequestResult.Operation_Sucess)
+                if (_enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     retobj = _receiveMessage.BizObject;
@@ -486,11 +486,11 @@ namespace Order.Client.Engine
                 _sendMessage.BizObject = strId;
                 
                 //订单转外部二维码
-                _sendMessage.ActionId = EnumActionId.TM_Tb_OrderItemExOrterCode_Action;
-                _sendMessage.FunctionId = EnumFunctionId.DeleteObject;
+                _sendMessage.ActionId = EnumActionId.Tb_OrderItemExOrterCode;
+                _sendMessage.FunctionId = EnumFunctionId.Delete;
                 _receiveMessage = GateWayClient.Services(_sendMessage);
                 _enumResult = _receiveMessage.EnumResult;
-                if (_enumResult == EnumRequestResult.Operation_Sucess)
+                if (_enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The reply must be a boxed int; 0 is also returned on failure.
@@ -566,12 +566,12 @@ namespace Order.Client.Engine
                 _sendMessage.BizObject = parameter;
                 
                 //订单转外部二维码
-                _sendMessage.ActionId = EnumActionId.TM_Tb_OrderItemExOrterCode_Action;
-                _sendMessage.FunctionId = EnumFunctionId.UpdateObject;
+                _sendMessage.ActionId = EnumActionId.Tb_OrderItemExOrterCode;
+                _sendMessage.FunctionId = EnumFunctionId.Update;
                 _sendMessage.FunctionIdCode = storSeq ;//用于指定ToolCall里的PROCEDURE
                 _receiveMessage = GateWayClient.Services(_sendMessage);
                 _enumResult = _receiveMessage.EnumResult;
-                if (_enumResult == EnumRequestResult.Operation_Sucess)
+                if (_enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The reply must be a boxed int; 0 is also what a failure returns.

@@ -47,7 +47,7 @@ namespace Order.Client.Engine
                 MessageObject serviversMessage = new MessageObject();
                 EnumRequestResult requestResult = new EnumRequestResult();
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.OrderActionID;
+                messageObject.ActionId = EnumActionId.Tb_OrderItemPrintLog;
                 messageObject.FunctionId = EnumFunctionId.GetDataSet;
                 // Here storSeq is sent as a string code with the request, unlike SelectAll and
                 // SelectList, where an int picks the FunctionId.
@@ -56,7 +56,7 @@ namespace Order.Client.Engine
                 serviversMessage = GateWayClient.Services(messageObject);
 
                 requestResult = serviversMessage.EnumResult;
-                if (requestResult == EnumRequestResult.TransSuccess)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The cast expects the gateway to return a DataSet for GetDataSet. Any other
@@ -118,7 +118,7 @@ namespace Order.Client.Engine
                 MessageObject serviversMessage = new MessageObject();
                 EnumRequestResult requestResult = new EnumRequestResult();
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.OrderActionID;
+                messageObject.ActionId = EnumActionId.Tb_OrderItemPrintLog;
 
                 #region 选择对应的存储过程
                 // Only 0 to 9 map to a function. Any other storSeq leaves FunctionId unassigned
@@ -126,34 +126,34 @@ namespace Order.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListAll;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListAll_YwyShow;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListAll_YwyNoShow;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListAll_YwyAreaShow;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListAll_YwyAreaNoShow;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListAll_TicketShow;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListAll_TicketNoShow;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListAll_TicketAreaShow;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListAll_TicketAreaNoShow;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListAll_NetPrice;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 #endregion
@@ -161,7 +161,7 @@ namespace Order.Client.Engine
                 serviversMessage = GateWayClient.Services(messageObject);
 
                 requestResult = serviversMessage.EnumResult;
-                if (requestResult == EnumRequestResult.TransSuccess)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A null BizObject casts to a null list, so success can still give null rather
@@ -212,7 +212,7 @@ namespace Order.Client.Engine
 				MessageObject serviversMessage =new MessageObject();
 				EnumRequestResult requestResult = new EnumRequestResult();
 				messageObject.BizObject=parameter;
-                messageObject.ActionId = EnumActionId.OrderActionID;
+                messageObject.ActionId = EnumActionId.Tb_OrderItemPrintLog;
 				// Page index and size are passed through unchecked, so their base and range are
 				// whatever the gateway expects.
 				messageObject.PageIndex = pageIndex;
@@ -224,34 +224,34 @@ namespace Order.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListPage;
+                        messageObject.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListPage_YwyShow;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListPage_YwyNoShow;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListPage_YwyAreaShow;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListPage_YwyAreaNoShow;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListPage_TicketShow;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListPage_TicketNoShow;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListPage_TicketAreaShow;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListPage_TicketAreaNoShow;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogGetListPage_NetPrice;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 #endregion
@@ -259,7 +259,7 @@ namespace Order.Client.Engine
 				serviversMessage=GateWayClient.Services(messageObject);
 				
 				requestResult=serviversMessage.EnumResult;
-				if(requestResult==EnumRequestResult.TransSuccess)
+				if(requestResult==EnumRequestResult.Success)
 				{
                     isSuccess = true;
 		  			bizObject=(List<Tb_OrderItemPrintLog>)serviversMessage.BizObject;
@@ -309,13 +309,13 @@ namespace Order.Client.Engine
 				EnumRequestResult requestResult=new EnumRequestResult();
 				// The id is sent as a boxed int. Delete sends its id as a string instead.
 				messageObject.BizObject=f_Id;
-                messageObject.ActionId = EnumActionId.OrderActionID;
-				messageObject.FunctionId=EnumFunctionId.Tb_OrderItemPrintLogGetSingle;
+                messageObject.ActionId = EnumActionId.Tb_OrderItemPrintLog;
+				messageObject.FunctionId=EnumFunctionId.GetSingleObject;
 
 				serviversMessage=GateWayClient.Services(messageObject);
 				
 				requestResult=serviversMessage.EnumResult;
-				if(requestResult==EnumRequestResult.TransSuccess)
+				if(requestResult==EnumRequestResult.Success)
 				{
                     isSuccess = true;
 					// A successful call with no matching row can give null here.
@@ -366,13 +366,13 @@ namespace Order.Client.Engine
 				MessageObject serviversMessage=new MessageObject();
 				EnumRequestResult requestResult=new EnumRequestResult();
                 messageObject.BizObject = obj;
-                messageObject.ActionId = EnumActionId.OrderActionID;
-				messageObject.FunctionId=EnumFunctionId.Tb_OrderItemPrintLogAdd;
+                messageObject.ActionId = EnumActionId.Tb_OrderItemPrintLog;
+				messageObject.FunctionId=EnumFunctionId.Save;
 				
 				serviversMessage=GateWayClient.Services(messageObject);
 			
 				requestResult=serviversMessage.EnumResult;
-				if(requestResult==EnumRequestResult.TransSuccess)
+				if(requestResult==EnumRequestResult.Success)
 				{
                     isSuccess = true;
 		  			// An unboxing cast, so a null or non-int BizObject on success throws.
@@ -412,12 +412,12 @@ namespace Order.Client.Engine
                 MessageObject serviversMessage = new MessageObject();
                 EnumRequestResult requestResult = new EnumRequestResult();
                 messageObject.BizObject = obj;
-                messageObject.ActionId = EnumActionId.OrderActionID;
+                messageObject.ActionId = EnumActionId.Tb_OrderItemPrintLog;
                 messageObject.FunctionId = EnumFunctionId.SaveList;
                 messageObject.FunctionIdCode = functionIdCode;
                 serviversMessage = GateWayClient.Services(messageObject);
                 requestResult = serviversMessage.EnumResult;
-                if (requestResult == EnumRequestResult.TransSuccess)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     bizObject = serviversMessage.BizObject;
@@ -469,13 +469,13 @@ namespace Order.Client.Engine
                 // The id is sent as a string, so the int overloads below convert with ToString
                 // before sending.
                 messageObject.BizObject = strId;
-                messageObject.ActionId = EnumActionId.OrderActionID;
-                messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogDelete;
+                messageObject.ActionId = EnumActionId.Tb_OrderItemPrintLog;
+                messageObject.FunctionId = EnumFunctionId.Delete;
 
                 serviversMessage = GateWayClient.Services(messageObject);
 
                 requestResult = serviversMessage.EnumResult;
-                if (requestResult == EnumRequestResult.TransSuccess)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     bizObject = (int)serviversMessage.BizObject;
@@ -548,14 +548,14 @@ namespace Order.Client.Engine
                 MessageObject serviversMessage = new MessageObject();
                 EnumRequestResult requestResult = new EnumRequestResult();
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.OrderActionID;
-                messageObject.FunctionId = EnumFunctionId.Tb_OrderItemPrintLogUpdate;
+                messageObject.ActionId = EnumActionId.Tb_OrderItemPrintLog;
+                messageObject.FunctionId = EnumFunctionId.Update;
                 messageObject.FunctionIdCode = storSeq;
 
                 serviversMessage = GateWayClient.Services(messageObject);
 
                 requestResult = serviversMessage.EnumResult;
-                if (requestResult == EnumRequestResult.TransSuccess)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     bizObject = (int)serviversMessage.BizObject;

@@ -40,12 +40,12 @@ namespace Order.Client.Engine
 
                 MessageObject msgSend = new MessageObject();//待发送的消息包
                 MessageObject msgReceive;//接收消息包
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgSend.BizObject = parameter;
-                // ActionId get110 routes every call in this class to the print-ticket push task
+                // ActionId Tb_OrderItemPrintTicketPostTask routes every call in this class to the print-ticket push task
                 // service. The reprint engine uses get56 for the same operations.
-                msgSend.ActionId = EnumActionId.get110;//110 Services接口获取指定条件的数据集
+                msgSend.ActionId = EnumActionId.Tb_OrderItemPrintTicketPostTask;//110 Services接口获取指定条件的数据集
                 msgSend.FunctionId = EnumFunctionId.GetDataSet;
                 // storSeq travels as FunctionIdCode and names the server-side query or view to
                 // run. This class does not check its value.
@@ -55,7 +55,7 @@ namespace Order.Client.Engine
 
                 requestResult = msgReceive.EnumResult;
 
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A success reply must carry a DataSet in BizObject, otherwise the cast throws
@@ -117,10 +117,10 @@ namespace Order.Client.Engine
 
                 MessageObject msgSend = new MessageObject();//待发送的消息包
                 MessageObject msgReceive;//接收消息包
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgSend.BizObject = parameter;
-                msgSend.ActionId = EnumActionId.get110;//110 Services接口根据指定条件获取全部对象集合
+                msgSend.ActionId = EnumActionId.Tb_OrderItemPrintTicketPostTask;//110 Services接口根据指定条件获取全部对象集合
                 // A storSeq that matches no case leaves FunctionId at whatever value MessageObject
                 // starts with, and the request is still sent.
                 switch (storSeq)
@@ -129,31 +129,31 @@ namespace Order.Client.Engine
                         msgSend.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case (int)EnumStoreMethodType.Select_Sp:
-                        msgSend.FunctionId = EnumFunctionId.SelectAll_Sp;
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case (int)EnumStoreMethodType.Select_Int:
-                        msgSend.FunctionId = EnumFunctionId.SelectAll_Int;
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case (int)EnumStoreMethodType.Select_String:
-                        msgSend.FunctionId = EnumFunctionId.SelectAll_String;
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case (int)EnumStoreMethodType.Select_Bool:
-                        msgSend.FunctionId = EnumFunctionId.SelectAll_Bool;
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case (int)EnumStoreMethodType.Select_Decimal:
-                        msgSend.FunctionId = EnumFunctionId.SelectAll_Decimal;
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case (int)EnumStoreMethodType.Select_Float:
-                        msgSend.FunctionId = EnumFunctionId.SelectAll_Float;
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case (int)EnumStoreMethodType.Select_Char:
-                        msgSend.FunctionId = EnumFunctionId.SelectAll_Char;
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case (int)EnumStoreMethodType.Select_Date:
-                        msgSend.FunctionId = EnumFunctionId.SelectAll_Date;
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case (int)EnumStoreMethodType.Select_Others:
-                        msgSend.FunctionId = EnumFunctionId.SelectAll_Others;
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -161,7 +161,7 @@ namespace Order.Client.Engine
 
                 requestResult = msgReceive.EnumResult;
 
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // On success, BizObject must be a List of Tb_OrderItemPrintTicketPostTask,
@@ -207,10 +207,10 @@ namespace Order.Client.Engine
 
                 MessageObject msgSend = new MessageObject();//待发送的消息包
                 MessageObject msgReceive;//接收消息包
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgSend.BizObject = parameter;
-                msgSend.ActionId = EnumActionId.get110;//110 Services接口根据指定条件获取全部对象集合
+                msgSend.ActionId = EnumActionId.Tb_OrderItemPrintTicketPostTask;//110 Services接口根据指定条件获取全部对象集合
                 // This class does not check paging values. Their base (0 or 1) and their limits
                 // are set by the gateway service.
                 msgSend.PageIndex = pageIndex;
@@ -221,31 +221,31 @@ namespace Order.Client.Engine
                         msgSend.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case (int)EnumStoreMethodType.Select_Sp:
-                        msgSend.FunctionId = EnumFunctionId.SelectList_Sp;
+                        msgSend.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case (int)EnumStoreMethodType.Select_Int:
-                        msgSend.FunctionId = EnumFunctionId.SelectList_Int;
+                        msgSend.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case (int)EnumStoreMethodType.Select_String:
-                        msgSend.FunctionId = EnumFunctionId.SelectList_String;
+                        msgSend.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case (int)EnumStoreMethodType.Select_Bool:
-                        msgSend.FunctionId = EnumFunctionId.SelectList_Bool;
+                        msgSend.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case (int)EnumStoreMethodType.Select_Decimal:
-                        msgSend.FunctionId = EnumFunctionId.SelectList_Decimal;
+                        msgSend.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case (int)EnumStoreMethodType.Select_Float:
-                        msgSend.FunctionId = EnumFunctionId.SelectList_Float;
+                        msgSend.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case (int)EnumStoreMethodType.Select_Char:
-                        msgSend.FunctionId = EnumFunctionId.SelectList_Char;
+                        msgSend.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case (int)EnumStoreMethodType.Select_Date:
-                        msgSend.FunctionId = EnumFunctionId.SelectList_Date;
+                        msgSend.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case (int)EnumStoreMethodType.Select_Others:
-                        msgSend.FunctionId = EnumFunctionId.SelectList_Others;
+                        msgSend.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -253,7 +253,7 @@ namespace Order.Client.Engine
 
                 requestResult = msgReceive.EnumResult;
 
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     list = (List<Tb_OrderItemPrintTicketPostTask>)msgReceive.BizObject;
@@ -302,17 +302,17 @@ namespace Order.Client.Engine
 
                 MessageObject msgSend = new MessageObject();//待发送的消息包
                 MessageObject msgReceive;//接收消息包
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgSend.BizObject = f_Id;
-                msgSend.ActionId = EnumActionId.get110;//110 Services接口获取实体对象
+                msgSend.ActionId = EnumActionId.Tb_OrderItemPrintTicketPostTask;//110 Services接口获取实体对象
                 msgSend.FunctionId = EnumFunctionId.GetSingleObject;
 
                 msgReceive = Ticket.GateWayClient.GateWayClient.Services(msgSend);
 
                 requestResult = msgReceive.EnumResult;
 
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     obj = (Tb_OrderItemPrintTicketPostTask)msgReceive.BizObject;
@@ -358,17 +358,17 @@ namespace Order.Client.Engine
 
                 MessageObject msgSend = new MessageObject();//待发送的消息包
                 MessageObject msgReceive;//接收消息包
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgSend.BizObject = obj;
-                msgSend.ActionId = EnumActionId.get110;//110
+                msgSend.ActionId = EnumActionId.Tb_OrderItemPrintTicketPostTask;//110
                 msgSend.FunctionId = EnumFunctionId.Save;
 
                 msgReceive = Ticket.GateWayClient.GateWayClient.Services(msgSend);
 
                 requestResult = msgReceive.EnumResult;
 
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // An unboxing cast: the service must return a boxed int, otherwise
@@ -402,10 +402,10 @@ namespace Order.Client.Engine
 
                 MessageObject msgSend = new MessageObject();//待发送的消息包
                 MessageObject msgReceive;//接收消息包
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgSend.BizObject = obj;
-                msgSend.ActionId = EnumActionId.get110;//110
+                msgSend.ActionId = EnumActionId.Tb_OrderItemPrintTicketPostTask;//110
                 msgSend.FunctionId = EnumFunctionId.SaveList;
                 msgSend.FunctionIdCode = functionIdCode;
 
@@ -413,7 +413,7 @@ namespace Order.Client.Engine
 
                 requestResult = msgReceive.EnumResult;
 
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = msgReceive.BizObject;
@@ -461,17 +461,17 @@ namespace Order.Client.Engine
 
                 MessageObject msgSend = new MessageObject();//待发送的消息包
                 MessageObject msgReceive;//接收消息包
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgSend.BizObject = strId;
-                msgSend.ActionId = EnumActionId.get110;//110
+                msgSend.ActionId = EnumActionId.Tb_OrderItemPrintTicketPostTask;//110
                 msgSend.FunctionId = EnumFunctionId.Delete;
 
                 msgReceive = Ticket.GateWayClient.GateWayClient.Services(msgSend);
 
                 requestResult = msgReceive.EnumResult;
 
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (int)msgReceive.BizObject;
@@ -539,18 +539,18 @@ namespace Order.Client.Engine
 
                 MessageObject msgSend = new MessageObject();//待发送的消息包
                 MessageObject msgReceive;//接收消息包
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgSend.BizObject = parameter;
-                msgSend.ActionId = EnumActionId.get110;//110
-                msgSend.FunctionId = EnumFunctionId.ExecuteStored;
+                msgSend.ActionId = EnumActionId.Tb_OrderItemPrintTicketPostTask;//110
+                msgSend.FunctionId = EnumFunctionId.Update;
                 msgSend.FunctionIdCode = storSeq;
 
                 msgReceive = Ticket.GateWayClient.GateWayClient.Services(msgSend);
 
                 requestResult = msgReceive.EnumResult;
 
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // An unboxing cast: the service must return a boxed int, otherwise

@@ -40,12 +40,12 @@ namespace Order.Client.Engine
 
                 MessageObject msgSend = new MessageObject();//待发送的消息包
                 MessageObject msgReceive;//接收消息包
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgSend.BizObject = parameter;
-                // ActionId get56 selects the reprint service. Copying code from the push task
+                // ActionId Tb_OrderItemRePrint selects the reprint service. Copying code from the push task
                 // engine without changing this would send requests to the wrong service.
-                msgSend.ActionId = EnumActionId.get56;//56 Services接口获取指定条件的数据集
+                msgSend.ActionId = EnumActionId.Tb_OrderItemRePrint;//56 Services接口获取指定条件的数据集
                 msgSend.FunctionId = EnumFunctionId.GetDataSet;
                 // storSeq travels as FunctionIdCode and names the server-side query or view. This
                 // class does not check it.
@@ -55,7 +55,7 @@ namespace Order.Client.Engine
 
                 requestResult = msgReceive.EnumResult;
 
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     ds = (DataSet)msgReceive.BizObject;
@@ -116,10 +116,10 @@ namespace Order.Client.Engine
 
                 MessageObject msgSend = new MessageObject();//待发送的消息包
                 MessageObject msgReceive;//接收消息包
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgSend.BizObject = parameter;
-                msgSend.ActionId = EnumActionId.get56;//56 Services接口根据指定条件获取全部对象集合
+                msgSend.ActionId = EnumActionId.Tb_OrderItemRePrint;//56 Services接口根据指定条件获取全部对象集合
                 // A storSeq that matches no case leaves FunctionId at MessageObject's starting
                 // value, and the request is still sent.
                 switch (storSeq)
@@ -128,31 +128,31 @@ namespace Order.Client.Engine
                         msgSend.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case (int)EnumStoreMethodType.Select_Sp:
-                        msgSend.FunctionId = EnumFunctionId.SelectAll_Sp;
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case (int)EnumStoreMethodType.Select_Int:
-                        msgSend.FunctionId = EnumFunctionId.SelectAll_Int;
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case (int)EnumStoreMethodType.Select_String:
-                        msgSend.FunctionId = EnumFunctionId.SelectAll_String;
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case (int)EnumStoreMethodType.Select_Bool:
-                        msgSend.FunctionId = EnumFunctionId.SelectAll_Bool;
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case (int)EnumStoreMethodType.Select_Decimal:
-                        msgSend.FunctionId = EnumFunctionId.SelectAll_Decimal;
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case (int)EnumStoreMethodType.Select_Float:
-                        msgSend.FunctionId = EnumFunctionId.SelectAll_Float;
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case (int)EnumStoreMethodType.Select_Char:
-                        msgSend.FunctionId = EnumFunctionId.SelectAll_Char;
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case (int)EnumStoreMethodType.Select_Date:
-                        msgSend.FunctionId = EnumFunctionId.SelectAll_Date;
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case (int)EnumStoreMethodType.Select_Others:
-                        msgSend.FunctionId = EnumFunctionId.SelectAll_Others;
+                        msgSend.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -160,7 +160,7 @@ namespace Order.Client.Engine
 
                 requestResult = msgReceive.EnumResult;
 
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // On success, BizObject must be a List of Tb_OrderItemRePrint, otherwise the
@@ -205,10 +205,10 @@ namespace Order.Client.Engine
 
                 MessageObject msgSend = new MessageObject();//待发送的消息包
                 MessageObject msgReceive;//接收消息包
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgSend.BizObject = parameter;
-                msgSend.ActionId = EnumActionId.get56;//56 Services接口根据指定条件获取全部对象集合
+                msgSend.ActionId = EnumActionId.Tb_OrderItemRePrint;//56 Services接口根据指定条件获取全部对象集合
                 msgSend.PageIndex = pageIndex;
                 msgSend.PageSize = pageSize;
                 switch (storSeq)
@@ -217,31 +217,31 @@ namespace Order.Client.Engine
                         msgSend.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case (int)EnumStoreMethodType.Select_Sp:
-                        msgSend.FunctionId = EnumFunctionId.SelectList_Sp;
+                        msgSend.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case (int)EnumStoreMethodType.Select_Int:
-                        msgSend.FunctionId = EnumFunctionId.SelectList_Int;
+                        msgSend.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case (int)EnumStoreMethodType.Select_String:
-                        msgSend.FunctionId = EnumFunctionId.SelectList_String;
+                        msgSend.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case (int)EnumStoreMethodType.Select_Bool:
-                        msgSend.FunctionId = EnumFunctionId.SelectList_Bool;
+                        msgSend.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case (int)EnumStoreMethodType.Select_Decimal:
-                        msgSend.FunctionId = EnumFunctionId.SelectList_Decimal;
+                        msgSend.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case (int)EnumStoreMethodType.Select_Float:
-                        msgSend.FunctionId = EnumFunctionId.SelectList_Float;
+                        msgSend.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case (int)EnumStoreMethodType.Select_Char:
-                        msgSend.FunctionId = EnumFunctionId.SelectList_Char;
+                        msgSend.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case (int)EnumStoreMethodType.Select_Date:
-                        msgSend.FunctionId = EnumFunctionId.SelectList_Date;
+                        msgSend.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case (int)EnumStoreMethodType.Select_Others:
-                        msgSend.FunctionId = EnumFunctionId.SelectList_Others;
+                        msgSend.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -249,7 +249,7 @@ namespace Order.Client.Engine
 
                 requestResult = msgReceive.EnumResult;
 
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     list = (List<Tb_OrderItemRePrint>)msgReceive.BizObject;
@@ -299,17 +299,17 @@ namespace Order.Client.Engine
 
                 MessageObject msgSend = new MessageObject();//待发送的消息包
                 MessageObject msgReceive;//接收消息包
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgSend.BizObject = f_Id;
-                msgSend.ActionId = EnumActionId.get56;//56 Services接口获取实体对象
+                msgSend.ActionId = EnumActionId.Tb_OrderItemRePrint;//56 Services接口获取实体对象
                 msgSend.FunctionId = EnumFunctionId.GetSingleObject;
 
                 msgReceive = Ticket.GateWayClient.GateWayClient.Services(msgSend);
 
                 requestResult = msgReceive.EnumResult;
 
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     obj = (Tb_OrderItemRePrint)msgReceive.BizObject;
@@ -355,17 +355,17 @@ namespace Order.Client.Engine
 
                 MessageObject msgSend = new MessageObject();//待发送的消息包
                 MessageObject msgReceive;//接收消息包
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgSend.BizObject = obj;
-                msgSend.ActionId = EnumActionId.get56;//56
+                msgSend.ActionId = EnumActionId.Tb_OrderItemRePrint;//56
                 msgSend.FunctionId = EnumFunctionId.Save;
 
                 msgReceive = Ticket.GateWayClient.GateWayClient.Services(msgSend);
 
                 requestResult = msgReceive.EnumResult;
 
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // An unboxing cast: the service must return a boxed int, otherwise
@@ -399,10 +399,10 @@ namespace Order.Client.Engine
 
                 MessageObject msgSend = new MessageObject();//待发送的消息包
                 MessageObject msgReceive;//接收消息包
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgSend.BizObject = obj;
-                msgSend.ActionId = EnumActionId.get56;//56
+                msgSend.ActionId = EnumActionId.Tb_OrderItemRePrint;//56
                 msgSend.FunctionId = EnumFunctionId.SaveList;
                 msgSend.FunctionIdCode = functionIdCode;
 
@@ -410,7 +410,7 @@ namespace Order.Client.Engine
 
                 requestResult = msgReceive.EnumResult;
 
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = msgReceive.BizObject;
@@ -457,17 +457,17 @@ namespace Order.Client.Engine
 
                 MessageObject msgSend = new MessageObject();//待发送的消息包
                 MessageObject msgReceive;//接收消息包
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgSend.BizObject = strId;
-                msgSend.ActionId = EnumActionId.get56;//56
+                msgSend.ActionId = EnumActionId.Tb_OrderItemRePrint;//56
                 msgSend.FunctionId = EnumFunctionId.Delete;
 
                 msgReceive = Ticket.GateWayClient.GateWayClient.Services(msgSend);
 
                 requestResult = msgReceive.EnumResult;
 
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (int)msgReceive.BizObject;
@@ -534,18 +534,18 @@ namespace Order.Client.Engine
 
                 MessageObject msgSend = new MessageObject();//待发送的消息包
                 MessageObject msgReceive;//接收消息包
-                EnumRequestResult requestResult = EnumRequestResult.fail;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgSend.BizObject = parameter;
-                msgSend.ActionId = EnumActionId.get56;//56
-                msgSend.FunctionId = EnumFunctionId.ExecuteStored;
+                msgSend.ActionId = EnumActionId.Tb_OrderItemRePrint;//56
+                msgSend.FunctionId = EnumFunctionId.Update;
                 msgSend.FunctionIdCode = storSeq;
 
                 msgReceive = Ticket.GateWayClient.GateWayClient.Services(msgSend);
 
                 requestResult = msgReceive.EnumResult;
 
-                if (requestResult == EnumRequestResult.success)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // An unboxing cast: the service must return a boxed int, otherwise

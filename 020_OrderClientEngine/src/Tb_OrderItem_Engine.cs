@@ -56,12 +56,12 @@ namespace Order.Client.Engine
                 MessageObject Src_MsgObject = new MessageObject();
                 MessageObject Rtn_MsgObject = new MessageObject();
 
-                EnumRequestResult enumResult = EnumRequestResult.UnSuccess;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 Src_MsgObject.BizObject = parameter;
                 // ActionId Order routes the request to the order-item side of the gateway; the
                 // check-log engine sends the same FunctionIds under OrderCheckLog instead.
-                Src_MsgObject.ActionId = EnumActionId.Order;
+                Src_MsgObject.ActionId = EnumActionId.Tb_OrderItem;
                 Src_MsgObject.FunctionId = EnumFunctionId.GetDataSet;
                 // storSeq travels as FunctionIdCode to pick which stored procedure the gateway
                 // runs for GetDataSet; it is passed through as given, with no check here.
@@ -106,7 +106,7 @@ namespace Order.Client.Engine
             string msgCode = "";
 
             RequestParameter parameter = new RequestParameter();
-            // Sequence 0 selects SelectAll_sp100, so the parameterless overload always runs the
+            // Sequence 0 selects SelectAll, so the parameterless overload always runs the
             // first list procedure with an empty RequestParameter.
             int storSeq = 0;
 
@@ -144,46 +144,46 @@ namespace Order.Client.Engine
                 MessageObject Src_MsgObject = new MessageObject();
                 MessageObject Rtn_MsgObject = new MessageObject();
 
-                EnumRequestResult enumResult = EnumRequestResult.UnSuccess;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 Src_MsgObject.BizObject = parameter;
-                Src_MsgObject.ActionId = EnumActionId.Order;
+                Src_MsgObject.ActionId = EnumActionId.Tb_OrderItem;
 
-                // storSeq maps one-to-one onto the FunctionIds, 0 to SelectAll_sp100 up to 9 to
-                // SelectAll_sp109, e.g. 3 gives SelectAll_sp103. A value outside 0 to 9 matches no
+                // storSeq maps one-to-one onto the FunctionIds, 0 to SelectAll up to 9 to
+                // SelectAll_9, e.g. 3 gives SelectAll_3. A value outside 0 to 9 matches no
                 // case and leaves FunctionId at whatever a new MessageObject holds, so the request
                 // is still sent.
                 switch (storSeq)
                 {
                     case 0:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp100; //sp100
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll; //sp100
                         break;
                     case 1:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp101;//sp101
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_1;//sp101
                         break;
                     case 2:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp102;//sp102
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_2;//sp102
                         break;
                     case 3:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp103;//sp103
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_3;//sp103
                         break;
                     case 4:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp104;//sp104
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_4;//sp104
                         break;
                     case 5:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp105;//sp105
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_5;//sp105
                         break;
                     case 6:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp106;//sp106
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_6;//sp106
                         break;
                     case 7:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp107;//sp107
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_7;//sp107
                         break;
                     case 8:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp108;//sp108
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_8;//sp108
                         break;
                     case 9:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_sp109;//sp109
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectAll_9;//sp109
                         break;
                 }
 
@@ -252,49 +252,49 @@ namespace Order.Client.Engine
                 MessageObject Src_MsgObject = new MessageObject();
                 MessageObject Rtn_MsgObject = new MessageObject();
 
-                EnumRequestResult enumResult = EnumRequestResult.UnSuccess;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 Src_MsgObject.BizObject = parameter;
-                Src_MsgObject.ActionId = EnumActionId.Order;
+                Src_MsgObject.ActionId = EnumActionId.Tb_OrderItem;
                 // PageIndex and PageSize are passed through without checks, so their base and
                 // valid range are whatever the gateway side accepts.
                 Src_MsgObject.PageIndex = pageIndex;
                 Src_MsgObject.PageSize = pageSize;
                 
-                // Same 0 to 9 mapping as SelectAll, but onto SelectList_sp200 through
-                // SelectList_sp209, e.g. 5 gives SelectList_sp205; out-of-range values are sent
+                // Same 0 to 9 mapping as SelectAll, but onto SelectList through
+                // SelectList_9, e.g. 5 gives SelectList_5; out-of-range values are sent
                 // without an assigned FunctionId.
                 switch (storSeq)
                 {
                     case 0:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp200;//sp200
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList;//sp200
                         break;
                     case 1:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp201;//sp201
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_1;//sp201
                         break;
                     case 2:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp202;//sp202
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_2;//sp202
                         break;
                     case 3:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp203;//sp203
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_3;//sp203
                         break;
                     case 4:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp204;//sp204
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_4;//sp204
                         break;
                     case 5:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp205;//sp205
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_5;//sp205
                         break;
                     case 6:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp206;//sp206
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_6;//sp206
                         break;
                     case 7:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp207;//sp207
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_7;//sp207
                         break;
                     case 8:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp208;//sp208
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_8;//sp208
                         break;
                     case 9:
-                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_sp209;//sp209
+                        Src_MsgObject.FunctionId = EnumFunctionId.SelectList_9;//sp209
                         break;
                 }                
 
@@ -353,12 +353,12 @@ namespace Order.Client.Engine
                 MessageObject Src_MsgObject = new MessageObject();
                 MessageObject Rtn_MsgObject = new MessageObject();
 
-                EnumRequestResult enumResult = EnumRequestResult.UnSuccess;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 // The bare id is sent as the payload, not wrapped in a RequestParameter as the
                 // list queries are.
                 Src_MsgObject.BizObject = f_Id;
-                Src_MsgObject.ActionId = EnumActionId.Order;
+                Src_MsgObject.ActionId = EnumActionId.Tb_OrderItem;
                 Src_MsgObject.FunctionId = EnumFunctionId.GetSingleObject;//sp300
 
                 Rtn_MsgObject = GateWayClient.Services(Src_MsgObject);
@@ -413,13 +413,13 @@ namespace Order.Client.Engine
                 MessageObject Src_MsgObject = new MessageObject();
                 MessageObject Rtn_MsgObject = new MessageObject();
 
-                EnumRequestResult enumResult = EnumRequestResult.UnSuccess;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 Src_MsgObject.BizObject = obj;
-                Src_MsgObject.ActionId = EnumActionId.Order;
+                Src_MsgObject.ActionId = EnumActionId.Tb_OrderItem;
                 // The same Single function handles both insert and update; which one happens is
                 // decided on the gateway side from the entity sent.
-                Src_MsgObject.FunctionId = EnumFunctionId.Single;//sp1
+                Src_MsgObject.FunctionId = EnumFunctionId.Save;//sp1
 
                 Rtn_MsgObject = GateWayClient.Services(Src_MsgObject);
                 enumResult = Rtn_MsgObject.EnumResult;
@@ -465,14 +465,14 @@ namespace Order.Client.Engine
                 MessageObject Src_MsgObject = new MessageObject();
                 MessageObject Rtn_MsgObject = new MessageObject();
 
-                EnumRequestResult enumResult = EnumRequestResult.UnSuccess;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 // obj is sent untyped and the result is returned untyped, so the caller must know
                 // what the List function expects for the given functionIdCode and what it gives
                 // back.
                 Src_MsgObject.BizObject = obj;
-                Src_MsgObject.ActionId = EnumActionId.Order;
-                Src_MsgObject.FunctionId = EnumFunctionId.List;//sp2
+                Src_MsgObject.ActionId = EnumActionId.Tb_OrderItem;
+                Src_MsgObject.FunctionId = EnumFunctionId.SaveList;//sp2
                 Src_MsgObject.FunctionIdCode = functionIdCode;
 
                 Rtn_MsgObject = GateWayClient.Services(Src_MsgObject);
@@ -530,12 +530,12 @@ namespace Order.Client.Engine
                 MessageObject Src_MsgObject = new MessageObject();
                 MessageObject Rtn_MsgObject = new MessageObject();
 
-                EnumRequestResult enumResult = EnumRequestResult.UnSuccess;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 // The id travels as a string; the int overloads below convert with ToString, so
                 // both forms reach the gateway in the same shape.
                 Src_MsgObject.BizObject = strId;
-                Src_MsgObject.ActionId = EnumActionId.Order;
+                Src_MsgObject.ActionId = EnumActionId.Tb_OrderItem;
                 Src_MsgObject.FunctionId = EnumFunctionId.Delete;//sp5
 
                 Rtn_MsgObject = GateWayClient.Services(Src_MsgObject);
@@ -612,10 +612,10 @@ namespace Order.Client.Engine
                 MessageObject Src_MsgObject = new MessageObject();
                 MessageObject Rtn_MsgObject = new MessageObject();
 
-                EnumRequestResult enumResult = EnumRequestResult.UnSuccess;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 Src_MsgObject.BizObject = parameter;
-                Src_MsgObject.ActionId = EnumActionId.Order;
+                Src_MsgObject.ActionId = EnumActionId.Tb_OrderItem;
                 Src_MsgObject.FunctionId = EnumFunctionId.Update;
                 // Unlike SelectAll and SelectList, the procedure is chosen by the storSeq string
                 // passed as FunctionIdCode, not by a fixed FunctionId per number.

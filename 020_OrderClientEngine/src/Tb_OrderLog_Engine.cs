@@ -29,7 +29,7 @@ namespace Order.Client.Engine
         }
         /// <summary>
         /// Returns null with isSuccess false and msgCode set to the gateway's Error_Code when the
-        /// result is anything but Successful. The out values are set inside the try, so they are
+        /// result is anything but Success. The out values are set inside the try, so they are
         /// always assigned before any return.
         /// </summary>
         public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
@@ -42,11 +42,11 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.Order;
-                requestMessage.FunctionId = EnumFunctionId.DYS_GetList;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderLog;
+                requestMessage.FunctionId = EnumFunctionId.GetDataSet;
                 // For this call the variant travels as a string in FunctionIdCode rather than
                 // through a switch on FunctionId. Any string is passed through unchanged.
                 requestMessage.FunctionIdCode = storSeq;
@@ -55,11 +55,11 @@ namespace Order.Client.Engine
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
-                    // The cast assumes the gateway put a DataSet in BizObject for DYS_GetList. Any
+                    // The cast assumes the gateway put a DataSet in BizObject for GetDataSet. Any
                     // other type throws InvalidCastException, which goes to the catch below.
                     returnData = (DataSet)responseMessage.BizObject;
                 }
@@ -113,13 +113,13 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.Order;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderLog;
 
                 // storSeq picks which numbered select function the gateway runs: 0 maps to
-                // SelectAll and 1 to 9 map to SelectAll1 to SelectAll9. Any other value matches no
+                // SelectAll and 1 to 9 map to SelectAll_1 to SelectAll_9. Any other value matches no
                 // case, so FunctionId is never assigned here and the request goes out with
                 // whatever value MessageObject starts with.
                 switch (storSeq)
@@ -128,31 +128,31 @@ namespace Order.Client.Engine
                         requestMessage.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll1;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll2;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll3;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll4;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll5;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll6;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll7;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll8;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll9;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
 
                 }
@@ -161,7 +161,7 @@ namespace Order.Client.Engine
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -210,47 +210,47 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.Order;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderLog;
                 requestMessage.PageIndex = pageIndex;
                 requestMessage.PageSize = pageSize;
 
-                // storSeq picks the paged query variant: 0 maps to GetList and 1 to 9 map to
-                // GetList1 to GetList9. A value outside 0 to 9 leaves FunctionId unassigned, so
+                // storSeq picks the paged query variant: 0 maps to SelectList and 1 to 9 map to
+                // SelectList_1 to SelectList_9. A value outside 0 to 9 leaves FunctionId unassigned, so
                 // keep the callers and these cases in step.
                 switch (storSeq)
                 {
                     case 0:
-                        requestMessage.FunctionId = EnumFunctionId.GetList;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        requestMessage.FunctionId = EnumFunctionId.GetList1;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        requestMessage.FunctionId = EnumFunctionId.GetList2;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        requestMessage.FunctionId = EnumFunctionId.GetList3;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        requestMessage.FunctionId = EnumFunctionId.GetList4;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        requestMessage.FunctionId = EnumFunctionId.GetList5;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        requestMessage.FunctionId = EnumFunctionId.GetList6;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        requestMessage.FunctionId = EnumFunctionId.GetList7;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        requestMessage.FunctionId = EnumFunctionId.GetList8;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        requestMessage.FunctionId = EnumFunctionId.GetList9;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_9;
                         break;
 
                 }
@@ -259,7 +259,7 @@ namespace Order.Client.Engine
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -302,17 +302,17 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = f_Id;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.Order;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderLog;
                 requestMessage.FunctionId = EnumFunctionId.GetSingleObject;
 
                 responseMessage = GateWayClient.Services(requestMessage);
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -351,17 +351,17 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = obj;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.Order;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderLog;
                 requestMessage.FunctionId = EnumFunctionId.Save;
 
                 responseMessage = GateWayClient.Services(requestMessage);
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -397,10 +397,10 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = obj;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.Order;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderLog;
                 requestMessage.FunctionId = EnumFunctionId.SaveList;
                 requestMessage.FunctionIdCode = functionIdCode;
 
@@ -408,7 +408,7 @@ namespace Order.Client.Engine
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -449,17 +449,17 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = strId;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.Order;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderLog;
                 requestMessage.FunctionId = EnumFunctionId.Delete;
 
                 responseMessage = GateWayClient.Services(requestMessage);
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -506,11 +506,11 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.Order;
-                requestMessage.FunctionId = EnumFunctionId.NonQuery;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderLog;
+                requestMessage.FunctionId = EnumFunctionId.Update;
                 // Update reuses the NonQuery function, and storSeq names the statement to run as a
                 // string in FunctionIdCode. The int result is whatever count the gateway returns
                 // in BizObject.
@@ -520,7 +520,7 @@ namespace Order.Client.Engine
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 

@@ -51,8 +51,8 @@ namespace Order.Client.Engine
                 MessageObject objReturn = new MessageObject();
                 EnumRequestResult result = new EnumRequestResult();
                 objParameter.BizObject = parameter;
-                objParameter.ActionId = Global.Common.Model.EnumActionId.Order;
-                objParameter.FunctionId = EnumFunctionId.order_oaworkflow_sqlstoragedprocedure;
+                objParameter.ActionId = Global.Common.Model.EnumActionId.Tb_OrderOaWorkflow;
+                objParameter.FunctionId = EnumFunctionId.GetDataSet;
                 // FunctionIdCode carries the procedure code, letting one function id reach many
                 // server procedures.
                 objParameter.FunctionIdCode = storSeq;
@@ -129,40 +129,40 @@ namespace Order.Client.Engine
                 MessageObject objReturn = new MessageObject();
                 EnumRequestResult result = new EnumRequestResult();
                 objParameter.BizObject = parameter;
-                objParameter.ActionId = Global.Common.Model.EnumActionId.Order;
+                objParameter.ActionId = Global.Common.Model.EnumActionId.Tb_OrderOaWorkflow;
                 // Each storSeq from 0 to 9 maps to its own select-all function id on the gateway,
                 // so adding a new server query means adding a case here.
                 switch (storSeq)
                 {
                     case 0:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectall_0;
+                        objParameter.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectall_1;
+                        objParameter.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectall_2;
+                        objParameter.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectall_3;
+                        objParameter.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectall_4;
+                        objParameter.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectall_5;
+                        objParameter.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectall_6;
+                        objParameter.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectall_7;
+                        objParameter.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectall_8;
+                        objParameter.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectall_9;
+                        objParameter.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 objReturn = GateWayClient.Services(objParameter);
@@ -228,7 +228,7 @@ namespace Order.Client.Engine
                 MessageObject objReturn = new MessageObject();
                 EnumRequestResult result = new EnumRequestResult();
                 objParameter.BizObject = parameter;
-                objParameter.ActionId = Global.Common.Model.EnumActionId.Order;
+                objParameter.ActionId = Global.Common.Model.EnumActionId.Tb_OrderOaWorkflow;
                 // Paging is left to the gateway here; this method does not compute row numbers,
                 // unlike the DTO methods.
                 objParameter.PageIndex = pageIndex;
@@ -237,34 +237,34 @@ namespace Order.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectlist_0;
+                        objParameter.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectlist_1;
+                        objParameter.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectlist_2;
+                        objParameter.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectlist_3;
+                        objParameter.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectlist_4;
+                        objParameter.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectlist_5;
+                        objParameter.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectlist_6;
+                        objParameter.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectlist_7;
+                        objParameter.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectlist_8;
+                        objParameter.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        objParameter.FunctionId = EnumFunctionId.order_oaworkflow_selectlist_9;
+                        objParameter.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 objReturn = GateWayClient.Services(objParameter);
@@ -473,8 +473,8 @@ namespace Order.Client.Engine
                 EnumRequestResult result = new EnumRequestResult();
                 // The id alone is sent as the business object.
                 objParameter.BizObject = f_Id;
-                objParameter.ActionId = Global.Common.Model.EnumActionId.Order;
-                objParameter.FunctionId = EnumFunctionId.order_oaworkflow_single;
+                objParameter.ActionId = Global.Common.Model.EnumActionId.Tb_OrderOaWorkflow;
+                objParameter.FunctionId = EnumFunctionId.GetSingleObject;
                 objReturn = GateWayClient.Services(objParameter);
                 result = objReturn.EnumResult;
                 if (result == Global.Common.Model.EnumRequestResult.Success)
@@ -533,8 +533,8 @@ namespace Order.Client.Engine
                 MessageObject objReturn = new MessageObject();
                 EnumRequestResult result = new EnumRequestResult();
                 objParameter.BizObject = obj;
-                objParameter.ActionId = Global.Common.Model.EnumActionId.Order;
-                objParameter.FunctionId = EnumFunctionId.order_oaworkflow_insert;
+                objParameter.ActionId = Global.Common.Model.EnumActionId.Tb_OrderOaWorkflow;
+                objParameter.FunctionId = EnumFunctionId.Save;
                 objReturn = GateWayClient.Services(objParameter);
                 result = objReturn.EnumResult;
                 if (result == Global.Common.Model.EnumRequestResult.Success)
@@ -577,8 +577,8 @@ namespace Order.Client.Engine
                 // obj may be a single record or a list; the server tells them apart through
                 // functionIdCode.
                 objParameter.BizObject = obj;
-                objParameter.ActionId = Global.Common.Model.EnumActionId.Order;
-                objParameter.FunctionId = EnumFunctionId.order_oaworkflow_insert_0;
+                objParameter.ActionId = Global.Common.Model.EnumActionId.Tb_OrderOaWorkflow;
+                objParameter.FunctionId = EnumFunctionId.SaveList;
                 objParameter.FunctionIdCode = functionIdCode;
                 objReturn = GateWayClient.Services(objParameter);
                 result = objReturn.EnumResult;
@@ -639,8 +639,8 @@ namespace Order.Client.Engine
                 EnumRequestResult result = new EnumRequestResult();
                 // The id travels as a string, so the int overloads convert to it first.
                 objParameter.BizObject = strId;
-                objParameter.ActionId = Global.Common.Model.EnumActionId.Order;
-                objParameter.FunctionId = EnumFunctionId.order_oaworkflow_delete;
+                objParameter.ActionId = Global.Common.Model.EnumActionId.Tb_OrderOaWorkflow;
+                objParameter.FunctionId = EnumFunctionId.Delete;
                 objReturn = GateWayClient.Services(objParameter);
                 result = objReturn.EnumResult;
                 if (result == Global.Common.Model.EnumRequestResult.Success)
@@ -718,10 +718,10 @@ namespace Order.Client.Engine
                 MessageObject objReturn = new MessageObject();
                 EnumRequestResult result = new EnumRequestResult();
                 objParameter.BizObject = parameter;
-                objParameter.ActionId = Global.Common.Model.EnumActionId.Order;
+                objParameter.ActionId = Global.Common.Model.EnumActionId.Tb_OrderOaWorkflow;
                 // A single update function id is used, and storSeq chooses the server procedure
                 // through FunctionIdCode.
-                objParameter.FunctionId = EnumFunctionId.order_oaworkflow_update;
+                objParameter.FunctionId = EnumFunctionId.Update;
                 objParameter.FunctionIdCode = storSeq;
                 objReturn = GateWayClient.Services(objParameter);
                 result = objReturn.EnumResult;

@@ -51,11 +51,11 @@ namespace Order.Client.Engine
                 MessageObject _messageObject_Send = new MessageObject();
                 //构造消息对象
                 MessageObject _messageObject_Get = new MessageObject();
-                EnumRequestResult _requestResult = EnumRequestResult.fail;
+                EnumRequestResult _requestResult = EnumRequestResult.None;
                 _messageObject_Send.BizObject = parameter;
-                // Inside_Order is the ActionId every payment-record call here uses. The report
+                // Tb_OrderPayInfo is the ActionId every payment-record call here uses. The report
                 // engine uses Inside, so the two must not be swapped.
-                _messageObject_Send.ActionId = EnumActionId.Inside_Order;
+                _messageObject_Send.ActionId = EnumActionId.Tb_OrderPayInfo;
                 _messageObject_Send.FunctionId = EnumFunctionId.GetDataSet;
                 // The query choice travels in FunctionIdCode as free text, passed straight
                 // through.
@@ -64,7 +64,7 @@ namespace Order.Client.Engine
                 _messageObject_Get = GateWayClient.Services(_messageObject_Send);
 
                 _requestResult = _messageObject_Get.EnumResult;
-                if (_requestResult == EnumRequestResult.success)
+                if (_requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     dataSet = _messageObject_Get.BizObject as DataSet;
@@ -93,7 +93,7 @@ namespace Order.Client.Engine
             bool _isSuccess;
             string _msgCode;
             RequestParameter _parameter = new RequestParameter();
-            // 0 selects SelectAll_0 in the full overload.
+            // 0 selects SelectAll in the full overload.
             int _storSeq = 0;
             return SelectAll(_parameter, _storSeq, out _isSuccess, out _msgCode);
         }
@@ -131,15 +131,15 @@ namespace Order.Client.Engine
                 MessageObject _messageObject_Send = new MessageObject();
                 //构造消息对象
                 MessageObject _messageObject_Get = new MessageObject();
-                EnumRequestResult _requestResult = EnumRequestResult.fail;
+                EnumRequestResult _requestResult = EnumRequestResult.None;
                 _messageObject_Send.BizObject = parameter;
-                _messageObject_Send.ActionId = EnumActionId.Inside_Order;
+                _messageObject_Send.ActionId = EnumActionId.Tb_OrderPayInfo;
                 // Only 0 through 9 are mapped, each to SelectAll_n. Other values match no case and
                 // leave FunctionId as MessageObject initialised it.
                 switch (storSeq)
                 {
                     case 0:
-                        _messageObject_Send.FunctionId = EnumFunctionId.SelectAll_0;
+                        _messageObject_Send.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
                         _messageObject_Send.FunctionId = EnumFunctionId.SelectAll_1;
@@ -173,7 +173,7 @@ namespace Order.Client.Engine
                 _messageObject_Get = GateWayClient.Services(_messageObject_Send);
 
                 _requestResult = _messageObject_Get.EnumResult;
-                if (_requestResult == EnumRequestResult.success)
+                if (_requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A successful reply with an unexpected payload type still reports success but
@@ -231,9 +231,9 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject _messageObject_Send = new MessageObject();
                 MessageObject _messageObject_Get = new MessageObject();
-                EnumRequestResult _requestResult = EnumRequestResult.fail;
+                EnumRequestResult _requestResult = EnumRequestResult.None;
                 _messageObject_Send.BizObject = parameter;
-                _messageObject_Send.ActionId = EnumActionId.Inside_Order;
+                _messageObject_Send.ActionId = EnumActionId.Tb_OrderPayInfo;
                 // Page position and size ride in the envelope, separate from the filter parameter.
                 _messageObject_Send.PageIndex = pageIndex;
                 _messageObject_Send.PageSize = pageSize;
@@ -242,7 +242,7 @@ namespace Order.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        _messageObject_Send.FunctionId = EnumFunctionId.SelectList_0;
+                        _messageObject_Send.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
                         _messageObject_Send.FunctionId = EnumFunctionId.SelectList_1;
@@ -276,7 +276,7 @@ namespace Order.Client.Engine
                 _messageObject_Get = GateWayClient.Services(_messageObject_Send);
 
                 _requestResult = _messageObject_Get.EnumResult;
-                if (_requestResult == EnumRequestResult.success)
+                if (_requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     _o = _messageObject_Get.BizObject as List<Tb_OrderPayInfo>;
@@ -324,16 +324,16 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject _messageObject_Send = new MessageObject();
                 MessageObject _messageObject_Get = new MessageObject();
-                EnumRequestResult _requestResult = EnumRequestResult.fail;
+                EnumRequestResult _requestResult = EnumRequestResult.None;
                 // The key is boxed into the BizObject with no wrapper.
                 _messageObject_Send.BizObject = f_Id;
-                _messageObject_Send.ActionId = EnumActionId.Inside_Order;
-                _messageObject_Send.FunctionId = EnumFunctionId.GetSingle;
+                _messageObject_Send.ActionId = EnumActionId.Tb_OrderPayInfo;
+                _messageObject_Send.FunctionId = EnumFunctionId.GetSingleObject;
 
                 _messageObject_Get = GateWayClient.Services(_messageObject_Send);
 
                 _requestResult = _messageObject_Get.EnumResult;
-                if (_requestResult == EnumRequestResult.success)
+                if (_requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The "as" cast returns null if the payload is not a Tb_OrderPayInfo, even
@@ -380,15 +380,15 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject _messageObject_Send = new MessageObject();
                 MessageObject _messageObject_Get = new MessageObject();
-                EnumRequestResult _requestResult = EnumRequestResult.fail;
+                EnumRequestResult _requestResult = EnumRequestResult.None;
                 _messageObject_Send.BizObject = obj;
-                _messageObject_Send.ActionId = EnumActionId.Inside_Order;
+                _messageObject_Send.ActionId = EnumActionId.Tb_OrderPayInfo;
                 _messageObject_Send.FunctionId = EnumFunctionId.Save;
 
                 _messageObject_Get = GateWayClient.Services(_messageObject_Send);
 
                 _requestResult = _messageObject_Get.EnumResult;
-                if (_requestResult == EnumRequestResult.success)
+                if (_requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The unboxing cast throws on a null or non-int payload, and that exception is
@@ -424,9 +424,9 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject _messageObject_Send = new MessageObject();
                 MessageObject _messageObject_Get = new MessageObject();
-                EnumRequestResult _requestResult = EnumRequestResult.fail;
+                EnumRequestResult _requestResult = EnumRequestResult.None;
                 _messageObject_Send.BizObject = obj;
-                _messageObject_Send.ActionId = EnumActionId.Inside_Order;
+                _messageObject_Send.ActionId = EnumActionId.Tb_OrderPayInfo;
                 _messageObject_Send.FunctionId = EnumFunctionId.SaveList;
                 // functionIdCode selects the server-side batch operation.
                 _messageObject_Send.FunctionIdCode = functionIdCode;
@@ -434,7 +434,7 @@ namespace Order.Client.Engine
                 _messageObject_Get = GateWayClient.Services(_messageObject_Send);
 
                 _requestResult = _messageObject_Get.EnumResult;
-                if (_requestResult == EnumRequestResult.success)
+                if (_requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The payload is returned unchanged, with no cast.
@@ -480,17 +480,17 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject _messageObject_Send = new MessageObject();
                 MessageObject _messageObject_Get = new MessageObject();
-                EnumRequestResult _requestResult = EnumRequestResult.fail;
+                EnumRequestResult _requestResult = EnumRequestResult.None;
                 // The identifier is sent as a string so that the int overloads can share this
                 // path.
                 _messageObject_Send.BizObject = strId;
-                _messageObject_Send.ActionId = EnumActionId.Inside_Order;
-                _messageObject_Send.FunctionId = EnumFunctionId.DeleteSingle;
+                _messageObject_Send.ActionId = EnumActionId.Tb_OrderPayInfo;
+                _messageObject_Send.FunctionId = EnumFunctionId.Delete;
 
                 _messageObject_Get = GateWayClient.Services(_messageObject_Send);
 
                 _requestResult = _messageObject_Get.EnumResult;
-                if (_requestResult == EnumRequestResult.success)
+                if (_requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The reply must be a boxed int on success, or the unboxing throws.
@@ -561,17 +561,17 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject _messageObject_Send = new MessageObject();
                 MessageObject _messageObject_Get = new MessageObject();
-                EnumRequestResult _requestResult = EnumRequestResult.fail;
+                EnumRequestResult _requestResult = EnumRequestResult.None;
                 _messageObject_Send.BizObject = parameter;
-                _messageObject_Send.ActionId = EnumActionId.Inside_Order;
-                _messageObject_Send.FunctionId = EnumFunctionId.UpdateSingle;
+                _messageObject_Send.ActionId = EnumActionId.Tb_OrderPayInfo;
+                _messageObject_Send.FunctionId = EnumFunctionId.Update;
                 // The update statement is chosen by this free-text code, passed through unchanged.
                 _messageObject_Send.FunctionIdCode = storSeq;
 
                 _messageObject_Get = GateWayClient.Services(_messageObject_Send);
 
                 _requestResult = _messageObject_Get.EnumResult;
-                if (_requestResult == EnumRequestResult.success)
+                if (_requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A null payload on success throws at this unboxing and reaches the caller.

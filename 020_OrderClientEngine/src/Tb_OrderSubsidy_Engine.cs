@@ -39,7 +39,7 @@ namespace Order.Client.Engine
         /// <returns>返回实体集合</returns>
         public static DataSet GetDataSet(RequestParameter parameter,string storSeq, out bool isSuccess, out string msgCode)
         {
-            // Stays null unless the gateway reports Operation_Sucess, so callers must check for
+            // Stays null unless the gateway reports Success, so callers must check for
             // null before reading tables.
             DataSet obj = null;
             try
@@ -56,14 +56,14 @@ namespace Order.Client.Engine
                 // what the procedure selected by storSeq expects.
                 _sendMessage.BizObject = parameter;
                 //订单眷城补助
-                _sendMessage.ActionId = EnumActionId.TM_Tb_OrderSubsidy_Action;
+                _sendMessage.ActionId = EnumActionId.Tb_OrderSubsidy;
                 _sendMessage.FunctionId = EnumFunctionId.GetDataSet;
                 // For GetDataSet the procedure is chosen by this string, not by FunctionId.
                 // SelectListExport passes "Export" here.
                 _sendMessage.FunctionIdCode = storSeq;//用于指定ToolCall里的PROCEDURE
                 _receiveMessage = GateWayClient.Services(_sendMessage);
                 _enumResult = _receiveMessage.EnumResult;
-                if (_enumResult == EnumRequestResult.Operation_Sucess)
+                if (_enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The cast assumes the gateway returns a DataSet for GetDataSet. Any other
@@ -136,7 +136,7 @@ namespace Order.Client.Engine
                 EnumRequestResult _enumResult = new EnumRequestResult();
                 _sendMessage.BizObject = parameter;
                 //订单眷城补助
-                _sendMessage.ActionId = EnumActionId.TM_Tb_OrderSubsidy_Action;
+                _sendMessage.ActionId = EnumActionId.Tb_OrderSubsidy;
                 // storSeq picks one of ten function variants, 0 to 9, each mapped to its own
                 // EnumFunctionId. Adding a variant needs both a new enum member and a new case
                 // here.
@@ -175,7 +175,7 @@ namespace Order.Client.Engine
                 }
                 _receiveMessage = GateWayClient.Services(_sendMessage);
                 _enumResult = _receiveMessage.EnumResult;
-                if (_enumResult == EnumRequestResult.Operation_Sucess)
+                if (_enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The gateway must return a List<Tb_OrderSubsidy> for the selected variant, or
@@ -240,7 +240,7 @@ namespace Order.Client.Engine
                 EnumRequestResult _enumResult = new EnumRequestResult();
                 _sendMessage.BizObject = parameter;
                 //订单眷城补助
-                _sendMessage.ActionId = EnumActionId.TM_Tb_OrderSubsidy_Action;
+                _sendMessage.ActionId = EnumActionId.Tb_OrderSubsidy;
                 // Paging is passed as message fields, not inside the parameter. How pageIndex is
                 // numbered is up to the gateway side.
                 _sendMessage.PageIndex = pageIndex;
@@ -281,7 +281,7 @@ namespace Order.Client.Engine
                 }
                 _receiveMessage = GateWayClient.Services(_sendMessage);
                 _enumResult = _receiveMessage.EnumResult;
-                if (_enumResult == EnumRequestResult.Operation_Sucess)
+                if (_enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     obj = (List<Tb_OrderSubsidy>)_receiveMessage.BizObject;
@@ -406,11 +406,11 @@ namespace Order.Client.Engine
                 f_Id;
                 
                 //订单眷城补助
-                _sendMessage.ActionId = EnumActionId.TM_Tb_OrderSubsidy_Action;
+                _sendMessage.ActionId = EnumActionId.Tb_OrderSubsidy;
                 _sendMessage.FunctionId = EnumFunctionId.GetSingleObject;
                 _receiveMessage = GateWayClient.Services(_sendMessage);
                 _enumResult = _receiveMessage.EnumResult;
-                if (_enumResult == EnumRequestResult.Operation_Sucess)
+                if (_enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Null on failure. On success the value is whatever the gateway returns, which
@@ -468,11 +468,11 @@ namespace Order.Client.Engine
                 obj;
                 
                 //订单眷城补助
-                _sendMessage.ActionId = EnumActionId.TM_Tb_OrderSubsidy_Action;
+                _sendMessage.ActionId = EnumActionId.Tb_OrderSubsidy;
                 _sendMessage.FunctionId = EnumFunctionId.Save;
                 _receiveMessage = GateWayClient.Services(_sendMessage);
                 _enumResult = _receiveMessage.EnumResult;
-                if (_enumResult == EnumRequestResult.Operation_Sucess)
+                if (_enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The gateway must return a boxed int. Unboxing any other type throws.
@@ -519,14 +519,14 @@ namespace Order.Client.Engine
                 EnumRequestResult _enumResult = new EnumRequestResult();
                 _sendMessage.BizObject = obj;
                 //订单眷城补助
-                _sendMessage.ActionId = EnumActionId.TM_Tb_OrderSubsidy_Action;
+                _sendMessage.ActionId = EnumActionId.Tb_OrderSubsidy;
                 // SaveList selects its procedure through FunctionIdCode, like GetDataSet and
                 // Update.
                 _sendMessage.FunctionId = EnumFunctionId.SaveList;
                 _sendMessage.FunctionIdCode = functionIdCode;//用于指定ToolCall里的PROCEDURE
                 _receiveMessage = GateWayClient.Services(_sendMessage);
                 _enumResult = _receiveMessage.EnumResult;
-                if (_enumResult == EnumRequestResult.Operation_Sucess)
+                if (_enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     retobj = _receiveMessage.BizObject;
@@ -586,11 +586,11 @@ namespace Order.Client.Engine
                 _sendMessage.BizObject = strId;
                 
                 //订单眷城补助
-                _sendMessage.ActionId = EnumActionId.TM_Tb_OrderSubsidy_Action;
-                _sendMessage.FunctionId = EnumFunctionId.DeleteObject;
+                _sendMessage.ActionId = EnumActionId.Tb_OrderSubsidy;
+                _sendMessage.FunctionId = EnumFunctionId.Delete;
                 _receiveMessage = GateWayClient.Services(_sendMessage);
                 _enumResult = _receiveMessage.EnumResult;
-                if (_enumResult == EnumRequestResult.Operation_Sucess)
+                if (_enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The reply must be a boxed int; 0 is also returned on failure.
@@ -667,12 +667,12 @@ namespace Order.Client.Engine
                 _sendMessage.BizObject = parameter;
                 
                 //订单眷城补助
-                _sendMessage.ActionId = EnumActionId.TM_Tb_OrderSubsidy_Action;
-                _sendMessage.FunctionId = EnumFunctionId.UpdateObject;
+                _sendMessage.ActionId = EnumActionId.Tb_OrderSubsidy;
+                _sendMessage.FunctionId = EnumFunctionId.Update;
                 _sendMessage.FunctionIdCode = storSeq ;//用于指定ToolCall里的PROCEDURE
                 _receiveMessage = GateWayClient.Services(_sendMessage);
                 _enumResult = _receiveMessage.EnumResult;
-                if (_enumResult == EnumRequestResult.Operation_Sucess)
+                if (_enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The reply must be a boxed int; 0 is also what a failure returns.

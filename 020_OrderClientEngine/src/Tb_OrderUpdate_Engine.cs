@@ -520,21 +520,21 @@ namespace Order.Client.Engine
                 MessageObject msgRsp = new MessageObject();
                 // The status starts as the undefined error, so any path that does not reach a
                 // result reads as failure.
-                EnumRequestResult result = EnumRequestResult.其他未定义错误;
+                EnumRequestResult result = EnumRequestResult.None;
                 msgReq.BizObject = parameter;
-                msgReq.ActionId = EnumActionId.商品订单;
-                msgReq.FunctionId = EnumFunctionId.开放的储存过程;
+                msgReq.ActionId = EnumActionId.Tb_OrderUpdate;
+                msgReq.FunctionId = EnumFunctionId.GetDataSet;
                 msgReq.FunctionIdCode = storSeq;
                 // Queries are sent to the read database.
                 msgReq.DbSourceType = EnumDbSourceType.ReadDb;
                 msgRsp = GateWayClient.Services(msgReq);
                 result = msgRsp.EnumResult;
-                if (result == EnumRequestResult.成功)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     ds = (DataSet)msgRsp.BizObject;
                 }
-                else if (result == EnumRequestResult.Socket断开)
+                else if (result == EnumRequestResult.ConnectionFail)
                 {
                     // A dropped socket gets a fixed network message instead of the server's error
                     // code.
@@ -560,7 +560,7 @@ namespace Order.Client.Engine
 
 
         /// <summary>
-        /// 查询所有订单修改记录
+        /// SelectAll
         /// </summary>
         public static List<Tb_OrderUpdate> SelectAll()
         {
@@ -569,7 +569,7 @@ namespace Order.Client.Engine
                 return SelectAll(new RequestParameter(), 0, out isSuccess, out outMsg);
         }
         /// <summary>
-        /// 查询所有订单修改记录
+        /// SelectAll
         /// </summary>
         public static List<Tb_OrderUpdate> SelectAll(RequestParameter parameter, int storSeq)
         {
@@ -591,27 +591,27 @@ namespace Order.Client.Engine
                 MessageObject msgReq = new MessageObject();
                 MessageObject msgRsp = new MessageObject();
 
-                EnumRequestResult result = EnumRequestResult.其他未定义错误;
+                EnumRequestResult result = EnumRequestResult.None;
                 msgReq.BizObject = parameter;
-                msgReq.ActionId = EnumActionId.商品订单;
+                msgReq.ActionId = EnumActionId.Tb_OrderUpdate;
                 // storSeq 0 to 9 chooses the server function. Any other value leaves FunctionId
                 // unset on the request.
                 switch (storSeq)
                 {
-                    case 0: msgReq.FunctionId = EnumFunctionId.查询所有订单修改记录; break;
-                    case 1: msgReq.FunctionId = EnumFunctionId.查询指定条件所有订单修改记录; break;
-                    case 2: msgReq.FunctionId = EnumFunctionId.查询制定订单的所有修改记录; break;
-                    case 3: msgReq.FunctionId = EnumFunctionId.查询修改记录接收短信的手机号码列表; break;
-                    case 4: msgReq.FunctionId = EnumFunctionId.查询使用储值返回金额最大值; break;
-                    case 5: msgReq.FunctionId = EnumFunctionId.销售查询总计; break;
-                    case 6: msgReq.FunctionId = EnumFunctionId.查询订单修改记录_根据销售单ID; break;
-                    case 7: msgReq.FunctionId = EnumFunctionId.查询修改记录通过订单ID; break;
-                    case 8: msgReq.FunctionId = EnumFunctionId.批量更新订单修改记录4; break;
-                    case 9: msgReq.FunctionId = EnumFunctionId.更新订单2014; break;
+                    case 0: msgReq.FunctionId = EnumFunctionId.SelectAll; break;
+                    case 1: msgReq.FunctionId = EnumFunctionId.SelectAll_1; break;
+                    case 2: msgReq.FunctionId = EnumFunctionId.SelectAll_2; break;
+                    case 3: msgReq.FunctionId = EnumFunctionId.SelectAll_3; break;
+                    case 4: msgReq.FunctionId = EnumFunctionId.SelectAll_4; break;
+                    case 5: msgReq.FunctionId = EnumFunctionId.SelectAll_5; break;
+                    case 6: msgReq.FunctionId = EnumFunctionId.SelectAll_6; break;
+                    case 7: msgReq.FunctionId = EnumFunctionId.SelectAll_7; break;
+                    case 8: msgReq.FunctionId = EnumFunctionId.SelectAll_8; break;
+                    case 9: msgReq.FunctionId = EnumFunctionId.SelectAll_9; break;
                 }
                 msgRsp = GateWayClient.Services(msgReq);
                 result = msgRsp.EnumResult;
-                if (result == EnumRequestResult.成功)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The response object must be a list of Tb_OrderUpdate, or the cast throws and
@@ -656,29 +656,29 @@ namespace Order.Client.Engine
                 MessageObject msgReq = new MessageObject();
                 MessageObject msgRsp = new MessageObject();
 
-                EnumRequestResult result = EnumRequestResult.其他未定义错误;
+                EnumRequestResult result = EnumRequestResult.None;
                 msgReq.BizObject = parameter;
-                msgReq.ActionId = EnumActionId.商品订单;
+                msgReq.ActionId = EnumActionId.Tb_OrderUpdate;
                 // Paging values are passed to the server as given. This method does not check
                 // them.
                 msgReq.PageIndex = pageIndex;
                 msgReq.PageSize = pageSize;
                 switch (storSeq)
                 {
-                    case 0: msgReq.FunctionId = EnumFunctionId.查询分页所有订单修改记录; break;
-                    case 1: msgReq.FunctionId = EnumFunctionId.查询分页指定条件所有订单修改记录; break;
-                    case 2: msgReq.FunctionId = EnumFunctionId.查询分页制定订单的所有修改记录; break;
-                    case 3: msgReq.FunctionId = EnumFunctionId.查询分页修改记录接收短信的手机号码列表; break;
-                    case 4: msgReq.FunctionId = EnumFunctionId.查询分页使用储值返回金额最大值; break;
-                    case 5: msgReq.FunctionId = EnumFunctionId.销售查询分页总计; break;
-                    case 6: msgReq.FunctionId = EnumFunctionId.查询分页订单修改记录_根据销售单ID; break;
-                    case 7: msgReq.FunctionId = EnumFunctionId.查询分页修改记录通过订单ID; break;
-                    case 8: msgReq.FunctionId = EnumFunctionId.查询分页订单修改记录4; break;
-                    case 9: msgReq.FunctionId = EnumFunctionId.查询分页订单开关2014; break;
+                    case 0: msgReq.FunctionId = EnumFunctionId.SelectList; break;
+                    case 1: msgReq.FunctionId = EnumFunctionId.SelectList_1; break;
+                    case 2: msgReq.FunctionId = EnumFunctionId.SelectList_2; break;
+                    case 3: msgReq.FunctionId = EnumFunctionId.SelectList_3; break;
+                    case 4: msgReq.FunctionId = EnumFunctionId.SelectList_4; break;
+                    case 5: msgReq.FunctionId = EnumFunctionId.SelectList_5; break;
+                    case 6: msgReq.FunctionId = EnumFunctionId.SelectList_6; break;
+                    case 7: msgReq.FunctionId = EnumFunctionId.SelectList_7; break;
+                    case 8: msgReq.FunctionId = EnumFunctionId.SelectList_8; break;
+                    case 9: msgReq.FunctionId = EnumFunctionId.SelectList_9; break;
                 }
                 msgRsp = GateWayClient.Services(msgReq);
                 result = msgRsp.EnumResult;
-                if (result == EnumRequestResult.成功)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     list = (List<Tb_OrderUpdate>)msgRsp.BizObject;
@@ -722,15 +722,15 @@ namespace Order.Client.Engine
                 MessageObject msgReq = new MessageObject();
                 MessageObject msgRsp = new MessageObject();
 
-                EnumRequestResult result = EnumRequestResult.其他未定义错误;
+                EnumRequestResult result = EnumRequestResult.None;
                 // The request body is the bare id. The server replies with a single entity, or
                 // null.
                 msgReq.BizObject = f_Id;
-                msgReq.ActionId = EnumActionId.商品订单;
-                msgReq.FunctionId = EnumFunctionId.获取单个订单修改记录;
+                msgReq.ActionId = EnumActionId.Tb_OrderUpdate;
+                msgReq.FunctionId = EnumFunctionId.GetSingleObject;
                 msgRsp = GateWayClient.Services(msgReq);
                 result = msgRsp.EnumResult;
-                if (result == EnumRequestResult.成功)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     obj = (Tb_OrderUpdate)msgRsp.BizObject;
@@ -773,13 +773,13 @@ namespace Order.Client.Engine
                 MessageObject msgReq = new MessageObject();
                 MessageObject msgRsp = new MessageObject();
 
-                EnumRequestResult er = EnumRequestResult.其他未定义错误;
+                EnumRequestResult er = EnumRequestResult.None;
                 msgReq.BizObject = obj;
-                msgReq.ActionId = EnumActionId.商品订单;
-                msgReq.FunctionId = EnumFunctionId.保存订单;
+                msgReq.ActionId = EnumActionId.Tb_OrderUpdate;
+                msgReq.FunctionId = EnumFunctionId.Save;
                 msgRsp = GateWayClient.Services(msgReq);
                 er = msgRsp.EnumResult;
-                if (er == EnumRequestResult.成功)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The server must return a boxed int here. Any other type makes the cast
@@ -813,14 +813,14 @@ namespace Order.Client.Engine
                 MessageObject msgReq = new MessageObject();
                 MessageObject msgRsp = new MessageObject();
 
-                EnumRequestResult er = EnumRequestResult.其他未定义错误;
+                EnumRequestResult er = EnumRequestResult.None;
                 msgReq.BizObject = obj;
-                msgReq.ActionId = EnumActionId.商品订单;
-                msgReq.FunctionId = EnumFunctionId.保存接口订单业务;
+                msgReq.ActionId = EnumActionId.Tb_OrderUpdate;
+                msgReq.FunctionId = EnumFunctionId.SaveList;
                 msgReq.FunctionIdCode = functionIdCode;
                 msgRsp = GateWayClient.Services(msgReq);
                 er = msgRsp.EnumResult;
-                if (er == EnumRequestResult.成功)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = msgRsp.BizObject;
@@ -862,15 +862,15 @@ namespace Order.Client.Engine
                 MessageObject msgReq = new MessageObject();
                 MessageObject msgRsp = new MessageObject();
 
-                EnumRequestResult er = EnumRequestResult.其他未定义错误;
+                EnumRequestResult er = EnumRequestResult.None;
                 // The id is sent as a string, so the int overloads convert first and share this
                 // path.
                 msgReq.BizObject = strId;
-                msgReq.ActionId = EnumActionId.商品订单;
-                msgReq.FunctionId = EnumFunctionId.删除订单修改记录;
+                msgReq.ActionId = EnumActionId.Tb_OrderUpdate;
+                msgReq.FunctionId = EnumFunctionId.Delete;
                 msgRsp = GateWayClient.Services(msgReq);
                 er = msgRsp.EnumResult;
-                if (er == EnumRequestResult.成功)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (int)msgRsp.BizObject;
@@ -924,16 +924,16 @@ namespace Order.Client.Engine
                 MessageObject msgReq = new MessageObject();
                 MessageObject msgRsp = new MessageObject();
 
-                EnumRequestResult er = EnumRequestResult.其他未定义错误;
+                EnumRequestResult er = EnumRequestResult.None;
                 // Runs a custom update on the server, named by storSeq, and returns the int the
                 // server reports.
                 msgReq.BizObject = parameter;
-                msgReq.ActionId = EnumActionId.商品订单;
-                msgReq.FunctionId = EnumFunctionId.自定义执行订单修改记录;
+                msgReq.ActionId = EnumActionId.Tb_OrderUpdate;
+                msgReq.FunctionId = EnumFunctionId.Update;
                 msgReq.FunctionIdCode = storSeq;
                 msgRsp = GateWayClient.Services(msgReq);
                 er = msgRsp.EnumResult;
-                if (er == EnumRequestResult.成功)
+                if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (int)msgRsp.BizObject;

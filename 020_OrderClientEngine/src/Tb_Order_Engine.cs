@@ -555,11 +555,11 @@ namespace Order.Client.Engine
 
                 MessageObject ms = new MessageObject();
                 MessageObject ms_Rturn = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Error;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 ms.BizObject = parameter;
-                ms.ActionId = EnumActionId.ExecSQLProc;
-                ms.FunctionId = EnumFunctionId.GetDataSetBySqlMine;
+                ms.ActionId = EnumActionId.Tb_Order;
+                ms.FunctionId = EnumFunctionId.GetDataSet;
                 ms.FunctionIdCode = storSeq;
                 ms.DbSourceType = dbSouceType;
                 ms_Rturn = GateWayClient.Services(ms);
@@ -619,33 +619,33 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject ms = new MessageObject();
                 MessageObject ms_Rturn = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Error;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 ms.BizObject = parameter;
-                ms.ActionId = EnumActionId.ExecSQLProc;
+                ms.ActionId = EnumActionId.Tb_Order;
                 // storSeq picks one of ten fixed query variants. Values outside 0 to 9 leave
                 // FunctionId at its default, and the gateway is still called.
                 switch (storSeq)
                 {
-                    case 0: ms.FunctionId = EnumFunctionId.Tb_OrderSelectAll;
+                    case 0: ms.FunctionId = EnumFunctionId.SelectAll;
                         break;
-                    case 1: ms.FunctionId = EnumFunctionId.Tb_OrderSelectAll_1;
+                    case 1: ms.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
-                    case 2: ms.FunctionId = EnumFunctionId.Tb_OrderSelectAll_2;
+                    case 2: ms.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
-                    case 3: ms.FunctionId = EnumFunctionId.Tb_OrderSelectAll_3;
+                    case 3: ms.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
-                    case 4: ms.FunctionId = EnumFunctionId.Tb_OrderSelectAll_4;
+                    case 4: ms.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
-                    case 5: ms.FunctionId = EnumFunctionId.Tb_OrderSelectAll_5;
+                    case 5: ms.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
-                    case 6: ms.FunctionId = EnumFunctionId.Tb_OrderSelectAll_6;
+                    case 6: ms.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
-                    case 7: ms.FunctionId = EnumFunctionId.Tb_OrderSelectAll_7;
+                    case 7: ms.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
-                    case 8: ms.FunctionId = EnumFunctionId.Tb_OrderSelectAll_8;
+                    case 8: ms.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
-                    case 9: ms.FunctionId = EnumFunctionId.Tb_OrderSelectAll_9;
+                    case 9: ms.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 ms_Rturn = GateWayClient.Services(ms);
@@ -708,35 +708,35 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject ms = new MessageObject();
                 MessageObject ms_Rturn = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Error;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 ms.BizObject = parameter;
-                ms.ActionId = EnumActionId.ExecSQLProc;
+                ms.ActionId = EnumActionId.Tb_Order;
                 ms.PageIndex = pageIndex;
                 ms.PageSize = pageSize;
                 // storSeq picks one of ten paged query variants. Values outside 0 to 9 leave
                 // FunctionId unset, and totalCount stays 0 unless the call succeeds.
                 switch (storSeq)
                 {
-                    case 0: ms.FunctionId = EnumFunctionId.Tb_OrderSelectList;
+                    case 0: ms.FunctionId = EnumFunctionId.SelectList;
                         break;
-                    case 1: ms.FunctionId = EnumFunctionId.Tb_OrderSelectList_1;
+                    case 1: ms.FunctionId = EnumFunctionId.SelectList_1;
                         break;
-                    case 2: ms.FunctionId = EnumFunctionId.Tb_OrderSelectList_2;
+                    case 2: ms.FunctionId = EnumFunctionId.SelectList_2;
                         break;
-                    case 3: ms.FunctionId = EnumFunctionId.Tb_OrderSelectList_3;
+                    case 3: ms.FunctionId = EnumFunctionId.SelectList_3;
                         break;
-                    case 4: ms.FunctionId = EnumFunctionId.Tb_OrderSelectList_4;
+                    case 4: ms.FunctionId = EnumFunctionId.SelectList_4;
                         break;
-                    case 5: ms.FunctionId = EnumFunctionId.Tb_OrderSelectList_5;
+                    case 5: ms.FunctionId = EnumFunctionId.SelectList_5;
                         break;
-                    case 6: ms.FunctionId = EnumFunctionId.Tb_OrderSelectList_6;
+                    case 6: ms.FunctionId = EnumFunctionId.SelectList_6;
                         break;
-                    case 7: ms.FunctionId = EnumFunctionId.Tb_OrderSelectList_7;
+                    case 7: ms.FunctionId = EnumFunctionId.SelectList_7;
                         break;
-                    case 8: ms.FunctionId = EnumFunctionId.Tb_OrderSelectList_8;
+                    case 8: ms.FunctionId = EnumFunctionId.SelectList_8;
                         break;
-                    case 9: ms.FunctionId = EnumFunctionId.Tb_OrderSelectList_9;
+                    case 9: ms.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 ms_Rturn = GateWayClient.Services(ms);
@@ -794,13 +794,13 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject ms = new MessageObject();
                 MessageObject ms_Rturn = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Error;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 // The bare id is the request body, unlike the list queries, which send a
                 // RequestParameter.
                 ms.BizObject = f_Id;
-                ms.ActionId = EnumActionId.ExecSQLProc;
-                ms.FunctionId = EnumFunctionId.Tb_OrderSelectObject;
+                ms.ActionId = EnumActionId.Tb_Order;
+                ms.FunctionId = EnumFunctionId.GetSingleObject;
                 ms_Rturn = GateWayClient.Services(ms);
                 er = ms_Rturn.EnumResult;
 
@@ -856,11 +856,11 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject ms = new MessageObject();
                 MessageObject ms_Rturn = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Error;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 ms.BizObject = obj;
-                ms.ActionId = EnumActionId.ExecSQLProc;
-                ms.FunctionId = EnumFunctionId.Tb_OrderSave;
+                ms.ActionId = EnumActionId.Tb_Order;
+                ms.FunctionId = EnumFunctionId.Save;
                 ms_Rturn = GateWayClient.Services(ms);
                 er = ms_Rturn.EnumResult;
 
@@ -903,13 +903,13 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject ms = new MessageObject();
                 MessageObject ms_Rturn = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Error;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 ms.BizObject = obj;
-                ms.ActionId = EnumActionId.ExecSQLProc;
+                ms.ActionId = EnumActionId.Tb_Order;
                 // The payload layout of obj depends on functionIdCode and is passed through
                 // untouched.
-                ms.FunctionId = EnumFunctionId.Tb_OrderSaveList;
+                ms.FunctionId = EnumFunctionId.SaveList;
                 ms.FunctionIdCode = functionIdCode;
                 ms_Rturn = GateWayClient.Services(ms);
                 er = ms_Rturn.EnumResult;
@@ -962,13 +962,13 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject ms = new MessageObject();
                 MessageObject ms_Rturn = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Error;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 // Ids go as a string, so the int overloads below convert to text and share this
                 // path.
                 ms.BizObject = strId;
-                ms.ActionId = EnumActionId.ExecSQLProc;
-                ms.FunctionId = EnumFunctionId.Tb_OrderDelete;
+                ms.ActionId = EnumActionId.Tb_Order;
+                ms.FunctionId = EnumFunctionId.Delete;
                 ms_Rturn = GateWayClient.Services(ms);
                 er = ms_Rturn.EnumResult;
                 if (er == EnumRequestResult.Success)
@@ -1050,11 +1050,11 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject ms = new MessageObject();
                 MessageObject ms_Rturn = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Error;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 ms.BizObject = parameter;
-                ms.ActionId = EnumActionId.ExecSQLProc;
-                ms.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                ms.ActionId = EnumActionId.Tb_Order;
+                ms.FunctionId = EnumFunctionId.Update;
                 // storSeq names the update action on the server; the reply must be an int or the
                 // cast throws.
                 ms.FunctionIdCode = storSeq;
@@ -1092,11 +1092,11 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject ms = new MessageObject();
                 MessageObject ms_Rturn = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Error;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 ms.BizObject = parameter;
-                ms.ActionId = EnumActionId.ExecSQLProc;
-                ms.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                ms.ActionId = EnumActionId.Tb_Order;
+                ms.FunctionId = EnumFunctionId.Update;
                 ms.FunctionIdCode = storSeq;
                 ms_Rturn = GateWayClient.Services(ms);
                 er = ms_Rturn.EnumResult;
@@ -1171,13 +1171,13 @@ namespace Order.Client.Engine
 
 
                 MessageObject ms_Rturn = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Error;
-                ms.ActionId = EnumActionId.ExecSQLProc;
+                EnumRequestResult er = EnumRequestResult.None;
+                ms.ActionId = EnumActionId.Tb_Order;
 
                 ms.BizObject = f_Id;
                 // The detail query reuses the SelectAll_4 function with a bare id. Its reply is an
                 // object array of the order followed by its item list.
-                ms.FunctionId = EnumFunctionId.Tb_OrderSelectAll_4;
+                ms.FunctionId = EnumFunctionId.SelectAll_4;
 
                 ms_Rturn = GateWayClient.Services(ms);
                 er = ms_Rturn.EnumResult;
@@ -1226,15 +1226,15 @@ namespace Order.Client.Engine
                 Tb_OrderParameter orderParameter = new Tb_OrderParameter();
                 RequestParameter tempParameter = new RequestParameter();
                 MessageObject mo_Reply = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Error;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 tempParameter.Add(orderParameter.F_Id_0, orderId);
                 tempParameter.Add(orderParameter.F_PrintOrganId_29, cancelOrganId);
                 tempParameter.Add(orderParameter.F_PrintUser_30, cancelUser);
                 tempParameter.Add(orderParameter.F_OrderNo_1, orderNo);
-                mo_Send.ActionId = EnumActionId.ExecSQLProc;
+                mo_Send.ActionId = EnumActionId.Tb_Order;
                 mo_Send.BizObject = tempParameter;
-                mo_Send.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                mo_Send.FunctionId = EnumFunctionId.Update;
                 mo_Send.FunctionIdCode = "BookSeatCancelByAdminVer2_1";
                 mo_Reply = GateWayClient.Services(mo_Send);
                 er = mo_Reply.EnumResult;
@@ -1371,8 +1371,8 @@ namespace Order.Client.Engine
                 // and old order. "-1" fills the seat id slot because these orders hold no seats.
                 mo_Send.BizObject = new object[6] { order, strItemIds, oItemAddList, "-1", oitemList,orderOld};
 
-                mo_Send.ActionId = EnumActionId.ExecSQLSingle;
-                mo_Send.FunctionId = EnumFunctionId.Tb_OrderSaveList;
+                mo_Send.ActionId = EnumActionId.Tb_Order;
+                mo_Send.FunctionId = EnumFunctionId.SaveList;
 
                 MessageObject mo_Reply = GateWayClient.Services(mo_Send);
                 EnumRequestResult er = mo_Reply.EnumResult;
@@ -1421,15 +1421,15 @@ namespace Order.Client.Engine
                 Tb_OrderParameter orderParameter = new Tb_OrderParameter();
                 RequestParameter tempParameter = new RequestParameter();
                 MessageObject mo_Reply = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Error;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 tempParameter.Add(orderParameter.F_Id_0, orderId);
                 tempParameter.Add(orderParameter.F_PrintOrganId_29, cancelOrganId);
                 tempParameter.Add(orderParameter.F_PrintUser_30, cancelUser);
                 tempParameter.Add(orderParameter.F_OrderNo_1, orderNo);
-                mo_Send.ActionId = EnumActionId.ExecSQLProc;
+                mo_Send.ActionId = EnumActionId.Tb_Order;
                 mo_Send.BizObject = tempParameter;
-                mo_Send.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                mo_Send.FunctionId = EnumFunctionId.Update;
                 mo_Send.FunctionIdCode = "DiscountBookSeatBackByAdminVer2_1";
                 mo_Reply = GateWayClient.Services(mo_Send);
                 er = mo_Reply.EnumResult;
@@ -1493,15 +1493,15 @@ namespace Order.Client.Engine
                 Tb_OrderParameter orderParameter = new Tb_OrderParameter();
                 RequestParameter tempParameter = new RequestParameter();
                 MessageObject mo_Reply = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Error;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 tempParameter.Add(orderParameter.F_Id_0, orderId);
                 tempParameter.Add(orderParameter.F_PrintOrganId_29, reviewOrganId);
                 tempParameter.Add(orderParameter.F_PrintUser_30, reviewUser);
                 tempParameter.Add(orderParameter.F_OrderNo_1, orderNo);
-                mo_Send.ActionId = EnumActionId.ExecSQLProc;
+                mo_Send.ActionId = EnumActionId.Tb_Order;
                 mo_Send.BizObject = tempParameter;
-                mo_Send.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                mo_Send.FunctionId = EnumFunctionId.Update;
                 mo_Send.FunctionIdCode = "DiscountBookOrderReviewByAdminVer2_1";
                 mo_Reply = GateWayClient.Services(mo_Send);
                 er = mo_Reply.EnumResult;
@@ -1566,15 +1566,15 @@ namespace Order.Client.Engine
                 Tb_OrderParameter orderParameter = new Tb_OrderParameter();
                 RequestParameter tempParameter = new RequestParameter();
                 MessageObject mo_Reply = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Error;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 // Reuses the update function to ask for the order count of one play; the reply
                 // must be an int.
                 tempParameter.Add(orderParameter.F_PrjPlayId_2, prjPlayId);
 
-                mo_Send.ActionId = EnumActionId.ExecSQLProc;
+                mo_Send.ActionId = EnumActionId.Tb_Order;
                 mo_Send.BizObject = tempParameter;
-                mo_Send.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                mo_Send.FunctionId = EnumFunctionId.Update;
                 mo_Send.FunctionIdCode = "GetPrjPlayOrderCount";
                 mo_Reply = GateWayClient.Services(mo_Send);
                 er = mo_Reply.EnumResult;
@@ -1648,8 +1648,8 @@ namespace Order.Client.Engine
                 pars_LockTime.Add("@F_UserLockNo", tmpLockCode);
 
                 mo_Send.BizObject = pars_LockTime;
-                mo_Send.ActionId = EnumActionId.ExecSQLText;
-                mo_Send.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                mo_Send.ActionId = EnumActionId.Tb_Order;
+                mo_Send.FunctionId = EnumFunctionId.Update;
                 mo_Send.FunctionIdCode = "LockTimeV2_3";
                 MessageObject mo_Reply_LockTime = GateWayClient.Services(mo_Send);
                 EnumRequestResult er_LockTime = mo_Reply_LockTime.EnumResult;
@@ -1732,8 +1732,8 @@ namespace Order.Client.Engine
                 pars_LockTime.Add("@F_UserLockNo", tmpLockCode);
 
                 mo_Send.BizObject = pars_LockTime;
-                mo_Send.ActionId = EnumActionId.ExecSQLText;
-                mo_Send.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                mo_Send.ActionId = EnumActionId.Tb_Order;
+                mo_Send.FunctionId = EnumFunctionId.Update;
                 mo_Send.FunctionIdCode = "UnLock";
                 MessageObject mo_Reply_LockTime = GateWayClient.Services(mo_Send);
                 EnumRequestResult er_LockTime = mo_Reply_LockTime.EnumResult;
@@ -1774,8 +1774,8 @@ namespace Order.Client.Engine
             returnOrder = order;
             #region 后台据价格政策保存到数据库
             MessageObject messageObject = new MessageObject();
-            messageObject.ActionId = EnumActionId.ExecSQLProc;
-            messageObject.FunctionId = EnumFunctionId.Tb_OrderSaveList;
+            messageObject.ActionId = EnumActionId.Tb_Order;
+            messageObject.FunctionId = EnumFunctionId.SaveList;
             messageObject.BizObject = new object[5] { order, order.OrderItemList, tmpLockCode, oitemPriceList, policyExSeat };
             // Result carries the project id to the server as an extra value, since BizObject is
             // already the array.
@@ -1839,8 +1839,8 @@ namespace Order.Client.Engine
             returnOrder = order;
 
             MessageObject messageObject = new MessageObject();
-            messageObject.ActionId = EnumActionId.ExecSQLProc;
-            messageObject.FunctionId = EnumFunctionId.Tb_OrderSaveList;
+            messageObject.ActionId = EnumActionId.Tb_Order;
+            messageObject.FunctionId = EnumFunctionId.SaveList;
             messageObject.BizObject = new object[9] { order, order.OrderItemList, tmpLockCode, oitemPriceList, policyPrjPlayFace, prjPlayMode, saleOrgan, prjPlayVenue, policyExSeat };
             messageObject.FunctionIdCode = "BookETicket";
             messageObject.Result = prjPlay.F_PrjId.ToString();
@@ -1878,8 +1878,8 @@ namespace Order.Client.Engine
             //【1】预订订单
             returnOrder = order;
             MessageObject messageObject = new MessageObject();
-            messageObject.ActionId = EnumActionId.ExecSQLProc;
-            messageObject.FunctionId = EnumFunctionId.Tb_OrderSaveList;
+            messageObject.ActionId = EnumActionId.Tb_Order;
+            messageObject.FunctionId = EnumFunctionId.SaveList;
             // The array is padded to nine slots with nulls so it has the same shape as the
             // e-ticket payload.
             messageObject.BizObject = new object[9] { order, order.OrderItemList, tmpLockCode, oitemPriceList, policyExSeat, null, null, null, null };
@@ -1948,8 +1948,8 @@ namespace Order.Client.Engine
                 order.F_StateId = payF_StateId;
                 order.F_TotalSaleMoney = F_TotalSaleMoney;
 
-                ms_APISend.ActionId = EnumActionId.ExecSQLProc;
-                ms_APISend.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                ms_APISend.ActionId = EnumActionId.Tb_Order;
+                ms_APISend.FunctionId = EnumFunctionId.Update;
                 object[] paraObj = new object[5];
                 RequestParameter parameter = new RequestParameter();
                 Order.Model.Parameter.Tb_OrderParameter parameterOrder = new Tb_OrderParameter();
@@ -2000,8 +2000,8 @@ namespace Order.Client.Engine
                     paraObj[3] = oldF_StateStatus;
                     paraObj[4] = order;
                     ms_APISend.BizObject = paraObj;
-                    ms_APISend.ActionId = EnumActionId.ExecSQLProc;
-                    ms_APISend.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                    ms_APISend.ActionId = EnumActionId.Tb_Order;
+                    ms_APISend.FunctionId = EnumFunctionId.Update;
                     ms_APISend.FunctionIdCode = "PayOrderForBeforePaySyncVer2_6";
                 }
                 else
@@ -2018,8 +2018,8 @@ namespace Order.Client.Engine
                     paraObj[3] = oldF_StateStatus;
                     paraObj[4] = order;
                     ms_APISend.BizObject = paraObj;
-                    ms_APISend.ActionId = EnumActionId.ExecSQLProc;
-                    ms_APISend.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                    ms_APISend.ActionId = EnumActionId.Tb_Order;
+                    ms_APISend.FunctionId = EnumFunctionId.Update;
                     ms_APISend.FunctionIdCode = "BeforePayBookOrderCancelVer2_3";
                 }
 
@@ -2118,8 +2118,8 @@ namespace Order.Client.Engine
                 order.F_StateId = payInfo.F_StateId;
                 order.F_TotalSaleMoney = payInfo.OrderPayTotalMoney;
 
-                ms_APISend.ActionId = EnumActionId.ExecSQLProc;
-                ms_APISend.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                ms_APISend.ActionId = EnumActionId.Tb_Order;
+                ms_APISend.FunctionId = EnumFunctionId.Update;
                 object[] paraObj = new object[5];
                 if ((int)payInfo.PayStateId == (int)EnumOrderState.OrderPrinted ||
                     (int)payInfo.PayStateId == (int)EnumOrderState.OnlinePayWaitEticketConfirm)
@@ -2131,8 +2131,8 @@ namespace Order.Client.Engine
                     paraObj[3] = oldF_StateStatus;
                     paraObj[4] = order;
                     ms_APISend.BizObject = paraObj;
-                    ms_APISend.ActionId = EnumActionId.ExecSQLProc;
-                    ms_APISend.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                    ms_APISend.ActionId = EnumActionId.Tb_Order;
+                    ms_APISend.FunctionId = EnumFunctionId.Update;
                     ms_APISend.FunctionIdCode = "PayOrderForBeforePaySyncVer3_3";
                 }
                 else
@@ -2152,8 +2152,8 @@ namespace Order.Client.Engine
                     paraObj[3] = oldF_StateStatus;
                     paraObj[4] = order;
                     ms_APISend.BizObject = paraObj;
-                    ms_APISend.ActionId = EnumActionId.ExecSQLProc;
-                    ms_APISend.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                    ms_APISend.ActionId = EnumActionId.Tb_Order;
+                    ms_APISend.FunctionId = EnumFunctionId.Update;
                     ms_APISend.FunctionIdCode = "BeforePayBookOrderCancelVer2_3";
                 }
 
@@ -2221,16 +2221,16 @@ namespace Order.Client.Engine
             {
 
                 MessageObject ms_APISend = new MessageObject();
-                ms_APISend.ActionId = EnumActionId.ExecSQLProc;
-                ms_APISend.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                ms_APISend.ActionId = EnumActionId.Tb_Order;
+                ms_APISend.FunctionId = EnumFunctionId.Update;
                 RequestParameter parameter = new RequestParameter();
                 //线上支付成功或者线上支付已经提取凭证后扫码
                 parameter.Add("@F_Id", orderId);
                 parameter.Add("@F_PrjPlayId", prjplayId);
                 ms_APISend.BizObject = parameter;
 
-                ms_APISend.ActionId = EnumActionId.ExecSQLProc;
-                ms_APISend.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                ms_APISend.ActionId = EnumActionId.Tb_Order;
+                ms_APISend.FunctionId = EnumFunctionId.Update;
                 ms_APISend.FunctionIdCode = "PayOrderForBeforePayOtherApiSync";
                 MessageObject ms_APIReplay = GateWayClient.Services(ms_APISend);
                 EnumRequestResult er_APIReplay = ms_APIReplay.EnumResult;
@@ -2262,8 +2262,8 @@ namespace Order.Client.Engine
             {
                 MessageObject ms = new MessageObject();
                 ms.BizObject = new object[3] { orderNo, user, organIdList };
-                ms.ActionId = EnumActionId.ExecSQLProc;
-                ms.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                ms.ActionId = EnumActionId.Tb_Order;
+                ms.FunctionId = EnumFunctionId.Update;
                 ms.FunctionIdCode = "OrderRefundByOrderNo";
                 MessageObject ms_API = GateWayClient.Services(ms);
                 EnumRequestResult er = ms_API.EnumResult;
@@ -2424,8 +2424,8 @@ namespace Order.Client.Engine
                 }
 
                 mo_send.BizObject = new object[6] { order, strOrderItemId, oItemAddList, strtbId, itemList, orderOld };
-                mo_send.ActionId = EnumActionId.ExecSQLSingle;
-                mo_send.FunctionId = EnumFunctionId.Tb_OrderSaveList;
+                mo_send.ActionId = EnumActionId.Tb_Order;
+                mo_send.FunctionId = EnumFunctionId.SaveList;
                 mo_send.FunctionIdCode = "Back";
 
                 MessageObject mo_reply = GateWayClient.Services(mo_send);
@@ -2518,8 +2518,8 @@ namespace Order.Client.Engine
                 order.F_StateId = (byte)EnumOrderState.OrderRepeal;//已作废
 
                 mo_send.BizObject = new object[6] { order, strOrderItemId, ui_OrderItemErrsAdd, strtbId, itemList, orderOld };
-                mo_send.ActionId = EnumActionId.ExecSQLSingle;
-                mo_send.FunctionId = EnumFunctionId.Tb_OrderSaveList;
+                mo_send.ActionId = EnumActionId.Tb_Order;
+                mo_send.FunctionId = EnumFunctionId.SaveList;
                 mo_send.FunctionIdCode = "Repeal";
                 MessageObject mo_reply = GateWayClient.Services(mo_send);
                 EnumRequestResult er = mo_reply.EnumResult;
@@ -2567,8 +2567,8 @@ namespace Order.Client.Engine
                 tempParameter.Add("@changeUser", changeUser);
                 tempParameter.Add("@changeOrganId", changeOrganId);
                 mo_Send.BizObject = tempParameter;
-                mo_Send.ActionId = EnumActionId.ExecSQLProc;
-                mo_Send.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                mo_Send.ActionId = EnumActionId.Tb_Order;
+                mo_Send.FunctionId = EnumFunctionId.Update;
                 mo_Send.FunctionIdCode = "ChangeInvoiceStateId";
                 MessageObject mo_Reply = GateWayClient.Services(mo_Send);
                 EnumRequestResult er = mo_Reply.EnumResult;
@@ -2618,8 +2618,8 @@ namespace Order.Client.Engine
                     MessageObject ms_Send = new MessageObject();
                     // The empty string fills a slot in the server's four-part payload.
                     ms_Send.BizObject = new object[4] { order, "", mUser, mOrgan };
-                    ms_Send.ActionId = EnumActionId.ExecSQLProc;
-                    ms_Send.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                    ms_Send.ActionId = EnumActionId.Tb_Order;
+                    ms_Send.FunctionId = EnumFunctionId.Update;
                     ms_Send.FunctionIdCode = "RESEND";
                     MessageObject ms_Rturn = GateWayClient.Services(ms_Send);
                     EnumRequestResult er = ms_Rturn.EnumResult;
@@ -2710,8 +2710,8 @@ namespace Order.Client.Engine
                 ms_API.BizObject = new object[3] { oitemModle, orderChickInfo, isNoSeat };
                 // Sent as a transaction, so the item update and the check record are written
                 // together.
-                ms_API.ActionId = EnumActionId.ExecSQLTran;
-                ms_API.FunctionId = EnumFunctionId.Tb_OrderUpdate;
+                ms_API.ActionId = EnumActionId.Tb_Order;
+                ms_API.FunctionId = EnumFunctionId.Update;
                 ms_API.FunctionIdCode = "CheckTicket";
                 #endregion
                 MessageObject mg = GateWayClient.Services(ms_API);

@@ -56,12 +56,12 @@ namespace Order.Client.Engine
                 MessageObject _messageObject_Get = new MessageObject();
                 // This starts as fail so that only an explicit success from the reply marks the
                 // call successful.
-                EnumRequestResult _requestResult = EnumRequestResult.fail;
+                EnumRequestResult _requestResult = EnumRequestResult.None;
                 _messageObject_Send.BizObject = parameter;
                 // Inside is the ActionId every report-row call in this class uses. The
                 // payment-record class uses Inside_Order instead, so the two must not be mixed
                 // when copying methods.
-                _messageObject_Send.ActionId = EnumActionId.Inside;
+                _messageObject_Send.ActionId = EnumActionId.Tb_ProjectSaleTicketReport;
                 _messageObject_Send.FunctionId = EnumFunctionId.GetDataSet;
                 // For GetDataSet, the query choice travels in FunctionIdCode as free text.
                 // SelectAll and SelectList map an integer to a fixed FunctionId instead.
@@ -74,7 +74,7 @@ namespace Order.Client.Engine
                 // Success is judged only by EnumResult. Error_Code is read only on the failure
                 // branch, so msgCode stays empty whenever isSuccess is true.
                 _requestResult = _messageObject_Get.EnumResult;
-                if (_requestResult == EnumRequestResult.success)
+                if (_requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     dataSet = _messageObject_Get.BizObject as DataSet;
@@ -105,11 +105,11 @@ namespace Order.Client.Engine
         public static List<Tb_ProjectSaleTicketReport> SelectAll()
         {
             // The shortest overload queries with an empty RequestParameter and query 0, so it
-            // always selects through SelectAll_0.
+            // always selects through SelectAll.
             bool _isSuccess;
             string _msgCode;
             RequestParameter _parameter = new RequestParameter();
-            // 0 maps to EnumFunctionId.SelectAll_0 in the switch of the full overload.
+            // 0 maps to EnumFunctionId.SelectAll in the switch of the full overload.
             int _storSeq = 0;
             return SelectAll(_parameter, _storSeq, out _isSuccess, out _msgCode);
         }
@@ -150,16 +150,16 @@ namespace Order.Client.Engine
                 MessageObject _messageObject_Send = new MessageObject();
                 //构造消息对象
                 MessageObject _messageObject_Get = new MessageObject();
-                EnumRequestResult _requestResult = EnumRequestResult.fail;
+                EnumRequestResult _requestResult = EnumRequestResult.None;
                 _messageObject_Send.BizObject = parameter;
-                _messageObject_Send.ActionId = EnumActionId.Inside;
+                _messageObject_Send.ActionId = EnumActionId.Tb_ProjectSaleTicketReport;
                 // Only storSeq 0 through 9 are mapped. Each picks the matching SelectAll_n
                 // function, for example 4 picks SelectAll_4. Any other value matches no case and
                 // leaves FunctionId at whatever MessageObject starts with.
                 switch (storSeq)
                 {
                     case 0:
-                        _messageObject_Send.FunctionId = EnumFunctionId.SelectAll_0;
+                        _messageObject_Send.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
                         _messageObject_Send.FunctionId = EnumFunctionId.SelectAll_1;
@@ -194,7 +194,7 @@ namespace Order.Client.Engine
                 _messageObject_Get = GateWayClient.Services(_messageObject_Send);
 
                 _requestResult = _messageObject_Get.EnumResult;
-                if (_requestResult == EnumRequestResult.success)
+                if (_requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A successful reply whose BizObject is of another type still sets isSuccess
@@ -259,20 +259,20 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject _messageObject_Send = new MessageObject();
                 MessageObject _messageObject_Get = new MessageObject();
-                EnumRequestResult _requestResult = EnumRequestResult.fail;
+                EnumRequestResult _requestResult = EnumRequestResult.None;
                 _messageObject_Send.BizObject = parameter;
-                _messageObject_Send.ActionId = EnumActionId.Inside;
+                _messageObject_Send.ActionId = EnumActionId.Tb_ProjectSaleTicketReport;
                 // Paging travels in the message envelope, not in the RequestParameter, so the
                 // parameter object carries only filter values.
                 _messageObject_Send.PageIndex = pageIndex;
                 _messageObject_Send.PageSize = pageSize;
 
-                // As in SelectAll, only 0 through 9 are mapped, here to SelectList_0 through
+                // As in SelectAll, only 0 through 9 are mapped, here to SelectList through
                 // SelectList_9. Other values match no case.
                 switch (storSeq)
                 {
                     case 0:
-                        _messageObject_Send.FunctionId = EnumFunctionId.SelectList_0;
+                        _messageObject_Send.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
                         _messageObject_Send.FunctionId = EnumFunctionId.SelectList_1;
@@ -306,7 +306,7 @@ namespace Order.Client.Engine
                 _messageObject_Get = GateWayClient.Services(_messageObject_Send);
 
                 _requestResult = _messageObject_Get.EnumResult;
-                if (_requestResult == EnumRequestResult.success)
+                if (_requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     _o = _messageObject_Get.BizObject as List<Tb_ProjectSaleTicketReport>;
@@ -358,16 +358,16 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject _messageObject_Send = new MessageObject();
                 MessageObject _messageObject_Get = new MessageObject();
-                EnumRequestResult _requestResult = EnumRequestResult.fail;
+                EnumRequestResult _requestResult = EnumRequestResult.None;
                 // The key is sent boxed as the BizObject itself, with no RequestParameter wrapper.
                 _messageObject_Send.BizObject = f_Id;
-                _messageObject_Send.ActionId = EnumActionId.Inside;
-                _messageObject_Send.FunctionId = EnumFunctionId.GetSingle;
+                _messageObject_Send.ActionId = EnumActionId.Tb_ProjectSaleTicketReport;
+                _messageObject_Send.FunctionId = EnumFunctionId.GetSingleObject;
 
                 _messageObject_Get = GateWayClient.Services(_messageObject_Send);
 
                 _requestResult = _messageObject_Get.EnumResult;
-                if (_requestResult == EnumRequestResult.success)
+                if (_requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     _o = _messageObject_Get.BizObject as Tb_ProjectSaleTicketReport;
@@ -416,15 +416,15 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject _messageObject_Send = new MessageObject();
                 MessageObject _messageObject_Get = new MessageObject();
-                EnumRequestResult _requestResult = EnumRequestResult.fail;
+                EnumRequestResult _requestResult = EnumRequestResult.None;
                 _messageObject_Send.BizObject = obj;
-                _messageObject_Send.ActionId = EnumActionId.Inside;
+                _messageObject_Send.ActionId = EnumActionId.Tb_ProjectSaleTicketReport;
                 _messageObject_Send.FunctionId = EnumFunctionId.Save;
 
                 _messageObject_Get = GateWayClient.Services(_messageObject_Send);
 
                 _requestResult = _messageObject_Get.EnumResult;
-                if (_requestResult == EnumRequestResult.success)
+                if (_requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // This is an unboxing cast. A null or non-int BizObject on a successful reply
@@ -461,9 +461,9 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject _messageObject_Send = new MessageObject();
                 MessageObject _messageObject_Get = new MessageObject();
-                EnumRequestResult _requestResult = EnumRequestResult.fail;
+                EnumRequestResult _requestResult = EnumRequestResult.None;
                 _messageObject_Send.BizObject = obj;
-                _messageObject_Send.ActionId = EnumActionId.Inside;
+                _messageObject_Send.ActionId = EnumActionId.Tb_ProjectSaleTicketReport;
                 _messageObject_Send.FunctionId = EnumFunctionId.SaveList;
                 // functionIdCode picks the batch operation on the server side, just as storSeq
                 // does for GetDataSet and Update.
@@ -472,7 +472,7 @@ namespace Order.Client.Engine
                 _messageObject_Get = GateWayClient.Services(_messageObject_Send);
 
                 _requestResult = _messageObject_Get.EnumResult;
-                if (_requestResult == EnumRequestResult.success)
+                if (_requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The reply payload is passed back unchanged and uncast.
@@ -521,17 +521,17 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject _messageObject_Send = new MessageObject();
                 MessageObject _messageObject_Get = new MessageObject();
-                EnumRequestResult _requestResult = EnumRequestResult.fail;
+                EnumRequestResult _requestResult = EnumRequestResult.None;
                 // The identifier is sent as a string, which lets the int overloads below share
                 // this path.
                 _messageObject_Send.BizObject = strId;
-                _messageObject_Send.ActionId = EnumActionId.Inside;
-                _messageObject_Send.FunctionId = EnumFunctionId.DeleteSingle;
+                _messageObject_Send.ActionId = EnumActionId.Tb_ProjectSaleTicketReport;
+                _messageObject_Send.FunctionId = EnumFunctionId.Delete;
 
                 _messageObject_Get = GateWayClient.Services(_messageObject_Send);
 
                 _requestResult = _messageObject_Get.EnumResult;
-                if (_requestResult == EnumRequestResult.success)
+                if (_requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The reply must carry a boxed int on success, or the unboxing throws and is
@@ -605,10 +605,10 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject _messageObject_Send = new MessageObject();
                 MessageObject _messageObject_Get = new MessageObject();
-                EnumRequestResult _requestResult = EnumRequestResult.fail;
+                EnumRequestResult _requestResult = EnumRequestResult.None;
                 _messageObject_Send.BizObject = parameter;
-                _messageObject_Send.ActionId = EnumActionId.Inside;
-                _messageObject_Send.FunctionId = EnumFunctionId.UpdateSingle;
+                _messageObject_Send.ActionId = EnumActionId.Tb_ProjectSaleTicketReport;
+                _messageObject_Send.FunctionId = EnumFunctionId.Update;
                 // As in GetDataSet, the update statement is chosen by this free-text code rather
                 // than by a fixed FunctionId.
                 _messageObject_Send.FunctionIdCode = storSeq;
@@ -616,7 +616,7 @@ namespace Order.Client.Engine
                 _messageObject_Get = GateWayClient.Services(_messageObject_Send);
 
                 _requestResult = _messageObject_Get.EnumResult;
-                if (_requestResult == EnumRequestResult.success)
+                if (_requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The integer reply is unboxed as-is. A null payload on success throws and is

@@ -38,13 +38,13 @@ namespace PrjPlay.Client.Engine
                 msgCode = ""; 
                 MessageObject _request = new MessageObject(); 
                 MessageObject _response = new MessageObject(); 
-                EnumRequestResult _requestResult = EnumRequestResult.Fail; 
+                EnumRequestResult _requestResult = EnumRequestResult.None; 
                 //進入點參數 
                 _request.BizObject = parameter; 
                 //設定動作類型 
                 _request.ActionId = EnumActionId.Tb_PrjPlayAdvanceLic; 
                 //設定目標元件類型 
-                _request.FunctionId = EnumFunctionId.GETDATASET; 
+                _request.FunctionId = EnumFunctionId.GetDataSet; 
                 // storSeq is passed to the gateway as text in FunctionIdCode. It is not checked or
                 // mapped here, unlike the integer storSeq used by SelectAll and SelectList.
                 _request.FunctionIdCode = storSeq; 
@@ -83,7 +83,7 @@ namespace PrjPlay.Client.Engine
             bool isSuccess = false; 
             string msgCode = ""; 
             RequestParameter parameter = new RequestParameter(); 
-            // 0 selects the plain SELECT_ALL query. The empty RequestParameter sends no
+            // 0 selects the plain SelectAll query. The empty RequestParameter sends no
             // conditions.
             int storSeq = 0; 
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode); 
@@ -112,7 +112,7 @@ namespace PrjPlay.Client.Engine
                 msgCode = ""; 
                 MessageObject _request = new MessageObject(); 
                 MessageObject _response = new MessageObject(); 
-                EnumRequestResult _requestResult = EnumRequestResult.Fail; 
+                EnumRequestResult _requestResult = EnumRequestResult.None; 
                 //進入點參數 
                 _request.BizObject = parameter; 
                 //設定動作類型 
@@ -123,34 +123,34 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq) 
                 { 
                     case 0: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL; 
+                        _request.FunctionId = EnumFunctionId.SelectAll; 
                         break; 
                     case 1: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_01; 
+                        _request.FunctionId = EnumFunctionId.SelectAll_1; 
                         break; 
 					 case 2: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_02; 
+                        _request.FunctionId = EnumFunctionId.SelectAll_2; 
                         break; 
 					 case 3: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_03; 
+                        _request.FunctionId = EnumFunctionId.SelectAll_3; 
                         break; 
 					 case 4: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_04; 
+                        _request.FunctionId = EnumFunctionId.SelectAll_4; 
                         break; 
 					 case 5: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_05; 
+                        _request.FunctionId = EnumFunctionId.SelectAll_5; 
                         break; 
 					 case 6: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_06; 
+                        _request.FunctionId = EnumFunctionId.SelectAll_6; 
                         break; 
 					 case 7: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_07; 
+                        _request.FunctionId = EnumFunctionId.SelectAll_7; 
                         break; 
 					 case 8: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_08; 
+                        _request.FunctionId = EnumFunctionId.SelectAll_8; 
                         break; 
 					 case 9: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_09; 
+                        _request.FunctionId = EnumFunctionId.SelectAll_9; 
                         break; 
                 } 
                 _response = Ticket.GateWayClient.GateWayClient.Services(_request); 
@@ -202,7 +202,7 @@ namespace PrjPlay.Client.Engine
                 msgCode = ""; 
                 MessageObject _request = new MessageObject(); 
                 MessageObject _response = new MessageObject(); 
-                EnumRequestResult _requestResult = EnumRequestResult.Fail; 
+                EnumRequestResult _requestResult = EnumRequestResult.None; 
                 //進入點參數 
                 _request.BizObject = parameter; 
                 //設定動作類型 
@@ -216,34 +216,34 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq) 
                 { 
                     case 0: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_PAGELIST; 
+                        _request.FunctionId = EnumFunctionId.SelectList; 
                         break; 
                     case 1: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_PAGELIST_01; 
+                        _request.FunctionId = EnumFunctionId.SelectList_1; 
                         break; 
 					 case 2: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_PAGELIST_02; 
+                        _request.FunctionId = EnumFunctionId.SelectList_2; 
                         break; 
 					 case 3: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_PAGELIST_03; 
+                        _request.FunctionId = EnumFunctionId.SelectList_3; 
                         break; 
 					 case 4: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_PAGELIST_04; 
+                        _request.FunctionId = EnumFunctionId.SelectList_4; 
                         break; 
 					 case 5: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_PAGELIST_05; 
+                        _request.FunctionId = EnumFunctionId.SelectList_5; 
                         break; 
 					 case 6: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_PAGELIST_06; 
+                        _request.FunctionId = EnumFunctionId.SelectList_6; 
                         break; 
 					 case 7: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_PAGELIST_07; 
+                        _request.FunctionId = EnumFunctionId.SelectList_7; 
                         break; 
 					 case 8: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_PAGELIST_08; 
+                        _request.FunctionId = EnumFunctionId.SelectList_8; 
                         break; 
 					 case 9: 
-                        _request.FunctionId = EnumFunctionId.SELECT_ALL_PAGELIST_09; 
+                        _request.FunctionId = EnumFunctionId.SelectList_9; 
                         break; 
                 } 
                 _response = Ticket.GateWayClient.GateWayClient.Services(_request); 
@@ -295,14 +295,14 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject _request = new MessageObject();
                 MessageObject _response = new MessageObject();
-                EnumRequestResult _requestResult = EnumRequestResult.Fail;
+                EnumRequestResult _requestResult = EnumRequestResult.None;
                 //進入點參數
                 _request.BizObject = f_Id;
 
                 //設定動作類型
                 _request.ActionId = EnumActionId.Tb_PrjPlayAdvanceLic;
                 //設定目標元件類型
-                _request.FunctionId = EnumFunctionId.GET_SINGLE_DATABYID;
+                _request.FunctionId = EnumFunctionId.GetSingleObject;
 
                 _response = Ticket.GateWayClient.GateWayClient.Services(_request);
                 _requestResult = _response.EnumResult;
@@ -349,14 +349,14 @@ namespace PrjPlay.Client.Engine
                 msgCode = ""; 
                 MessageObject _request = new MessageObject(); 
                 MessageObject _response = new MessageObject(); 
-                EnumRequestResult _requestResult = EnumRequestResult.Fail; 
+                EnumRequestResult _requestResult = EnumRequestResult.None; 
                 //進入點參數 
                 _request.BizObject = obj; 
 
                 //設定動作類型 
                 _request.ActionId = EnumActionId.Tb_PrjPlayAdvanceLic; 
                 //設定目標元件類型 
-                _request.FunctionId = EnumFunctionId.SAVE;
+                _request.FunctionId = EnumFunctionId.Save;
 
                 _response = Ticket.GateWayClient.GateWayClient.Services(_request); 
                 _requestResult = _response.EnumResult; 
@@ -393,14 +393,14 @@ namespace PrjPlay.Client.Engine
                 msgCode = ""; 
                 MessageObject _request = new MessageObject(); 
                 MessageObject _response = new MessageObject(); 
-                EnumRequestResult _requestResult = EnumRequestResult.Fail; 
+                EnumRequestResult _requestResult = EnumRequestResult.None; 
                 //進入點參數 
                 _request.BizObject = obj; 
 
                 //設定動作類型 
                 _request.ActionId = EnumActionId.Tb_PrjPlayAdvanceLic; 
                 //設定目標元件類型 
-                _request.FunctionId = EnumFunctionId.SAVE_LIST; 
+                _request.FunctionId = EnumFunctionId.SaveList; 
                 _request.FunctionIdCode = functionIdCode; 
 
                 _response = Ticket.GateWayClient.GateWayClient.Services(_request); 
@@ -448,14 +448,14 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject _request = new MessageObject();
                 MessageObject _response = new MessageObject();
-                EnumRequestResult _requestResult = EnumRequestResult.Fail;
+                EnumRequestResult _requestResult = EnumRequestResult.None;
                 //進入點參數
                 _request.BizObject = strId;
 
                 //設定動作類型
                 _request.ActionId = EnumActionId.Tb_PrjPlayAdvanceLic;
                 //設定目標元件類型
-                _request.FunctionId = EnumFunctionId.DELETE;
+                _request.FunctionId = EnumFunctionId.Delete;
 
 
                 _response = Ticket.GateWayClient.GateWayClient.Services(_request);
@@ -524,14 +524,14 @@ namespace PrjPlay.Client.Engine
                 msgCode = ""; 
                 MessageObject _request = new MessageObject(); 
                 MessageObject _response = new MessageObject(); 
-                EnumRequestResult _requestResult = EnumRequestResult.Fail; 
+                EnumRequestResult _requestResult = EnumRequestResult.None; 
                 //進入點參數 
                 _request.BizObject = parameter; 
 
                 //設定動作類型 
                 _request.ActionId = EnumActionId.Tb_PrjPlayAdvanceLic; 
                 //設定目標元件類型 
-                _request.FunctionId = EnumFunctionId.UPDATEDATASET;
+                _request.FunctionId = EnumFunctionId.Update;
 
                 // Here storSeq is a string passed straight into FunctionIdCode, in the same way as
                 // in GetDataSet.

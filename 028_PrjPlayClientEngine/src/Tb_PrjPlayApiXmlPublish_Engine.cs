@@ -44,17 +44,17 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject messageObject =new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject messageResult = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.Exception;
+                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = Global.Common.Model.EnumActionId.PrjPlayApiXmlPublishAction;
-                messageObject.FunctionId = Global.Common.Model.EnumFunctionId.GetDataSetFuncId;
+                messageObject.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlayApiXmlPublish;
+                messageObject.FunctionId = Global.Common.Model.EnumFunctionId.GetDataSet;
                 // Here storSeq is a string code passed straight through as FunctionIdCode, unlike
                 // SelectAll and SelectList, where an int picks the FunctionId.
                 messageObject.FunctionIdCode = storSeq;
 
 
-                // Every call in this class goes through the one PrjPlayApiXmlPublishAction.
+                // Every call in this class goes through the one Tb_PrjPlayApiXmlPublish.
                 // FunctionId (and FunctionIdCode where it is set) choose the server-side
                 // operation, so the pair must stay in step with the server.
                 messageResult = GateWayClient.Services(messageObject);
@@ -65,7 +65,7 @@ namespace PrjPlay.Client.Engine
                 if (enumResult == Global.Common.Model.EnumRequestResult.Success)
                 {
                     isSuccess = true;
-                    // The cast expects the gateway to return a DataSet for GetDataSetFuncId. Any
+                    // The cast expects the gateway to return a DataSet for GetDataSet. Any
                     // other type throws InvalidCastException, which the catch reports and
                     // rethrows.
                     obj = (DataSet)messageResult.BizObject;
@@ -128,10 +128,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject messageObject =new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject messageResult = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.Exception;
+                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = Global.Common.Model.EnumActionId.PrjPlayApiXmlPublishAction;
+                messageObject.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlayApiXmlPublish;
                 // storSeq picks which of ten SelectAll function ids the gateway runs: 0 maps to
                 // the plain SelectAll id and 1 through 9 to the numbered variants. No other value
                 // has a case, so for it this method sets no FunctionId and the request goes out
@@ -139,34 +139,34 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectAllFuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectAll1FuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectAll2FuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectAll3FuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectAll4FuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectAll5FuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectAll6FuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectAll7FuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectAll8FuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectAll9FuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -224,10 +224,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject messageObject =new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject messageResult = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.Exception;
+                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = Global.Common.Model.EnumActionId.PrjPlayApiXmlPublishAction;
+                messageObject.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlayApiXmlPublish;
                 messageObject.PageIndex = pageIndex;
                 messageObject.PageSize = pageSize;
                 // Same mapping as SelectAll, but to the SelectList ids: 0 is the plain one, 1
@@ -236,34 +236,34 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectListFuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectList1FuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectList2FuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectList3FuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectList4FuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectList5FuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectList6FuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectList7FuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectList8FuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSelectList9FuncId;
+                        messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -320,12 +320,12 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject messageObject =new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject messageResult = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.Exception;
+                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.None;
 
                 // The id is sent boxed as an int, whereas Delete sends its id as a string.
                 messageObject.BizObject = f_Id;
-                messageObject.ActionId = Global.Common.Model.EnumActionId.PrjPlayApiXmlPublishAction;
-                messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishGetSingleObjectFuncId;
+                messageObject.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlayApiXmlPublish;
+                messageObject.FunctionId = Global.Common.Model.EnumFunctionId.GetSingleObject;
 
 
                 messageResult = GateWayClient.Services(messageObject);
@@ -377,11 +377,11 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject messageObject =new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject messageResult = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.Exception;
+                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.None;
 
                 messageObject.BizObject = obj;
-                messageObject.ActionId = Global.Common.Model.EnumActionId.PrjPlayApiXmlPublishAction;
-				messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSaveFuncId;
+                messageObject.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlayApiXmlPublish;
+				messageObject.FunctionId = Global.Common.Model.EnumFunctionId.Save;
 
                 messageResult = GateWayClient.Services(messageObject);
                 enumResult = messageResult.EnumResult;
@@ -420,11 +420,11 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject messageObject =new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject messageResult = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.Exception;
+                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.None;
 
                 messageObject.BizObject = obj;
-                messageObject.ActionId = Global.Common.Model.EnumActionId.PrjPlayApiXmlPublishAction;
-				messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishSaveListFuncId;
+                messageObject.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlayApiXmlPublish;
+				messageObject.FunctionId = Global.Common.Model.EnumFunctionId.SaveList;
 				// functionIdCode selects the batch operation on the server. obj and the result are
 				// untyped, so callers must agree with the server on both shapes.
 				messageObject.FunctionIdCode=functionIdCode;
@@ -477,13 +477,13 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject messageObject =new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject messageResult = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.Exception;
+                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.None;
 
                 // The string id is sent as given. The int overloads call ToString, so 42 is sent
                 // as "42".
                 messageObject.BizObject = strId;
-                messageObject.ActionId = Global.Common.Model.EnumActionId.PrjPlayApiXmlPublishAction;
-                messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishDeleteFuncId;
+                messageObject.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlayApiXmlPublish;
+                messageObject.FunctionId = Global.Common.Model.EnumFunctionId.Delete;
 
 
                 messageResult = GateWayClient.Services(messageObject);
@@ -561,11 +561,11 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject messageObject =new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject messageResult = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.Exception;
+                Global.Common.Model.EnumRequestResult enumResult = Global.Common.Model.EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = Global.Common.Model.EnumActionId.PrjPlayApiXmlPublishAction;
-                messageObject.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlayApiXmlPublishUpdateFuncId;
+                messageObject.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlayApiXmlPublish;
+                messageObject.FunctionId = Global.Common.Model.EnumFunctionId.Update;
                 // FunctionIdCode tells the server which update to run against the parameter. The
                 // result is the int the gateway returns, read as a count only by convention of the
                 // server.

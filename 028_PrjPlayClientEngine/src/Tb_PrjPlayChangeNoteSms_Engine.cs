@@ -26,7 +26,7 @@ namespace PrjPlay.Client.Engine
         }
 
         /// <summary>
-        /// Returns the DataSet for the stored-procedure variant named by storSeq, only on C1.
+        /// Returns the DataSet for the stored-procedure variant named by storSeq, only on Success.
         /// Otherwise it returns null with msgCode set to the gateway's Error_Code.
         /// </summary>
         public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
@@ -38,14 +38,14 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.C2;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = parameter;
                 messageObject.ActionId = EnumActionId.Tb_PrjPlayChangeNoteSms;
                 messageObject.FunctionId = EnumFunctionId.GetDataSet;
                 messageObject.FunctionIdCode = storSeq;
                 messageObject2 = GateWayClient.Services(messageObject);
                 enumResult = messageObject2.EnumResult;
-                if (enumResult == EnumRequestResult.C1)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     bizObject = (DataSet) messageObject2.BizObject;
@@ -99,7 +99,7 @@ namespace PrjPlay.Client.Engine
         }
 
         /// <summary>
-        /// Saves one SMS record. The int result comes from the gateway on C1, and is 0 otherwise.
+        /// Saves one SMS record. The int result comes from the gateway on Success, and is 0 otherwise.
         /// </summary>
         public static int Save(Tb_PrjPlayChangeNoteSms obj, out bool isSuccess, out string msgCode)
         {
@@ -110,13 +110,13 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.C2;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = obj;
                 messageObject.ActionId = EnumActionId.Tb_PrjPlayChangeNoteSms;
                 messageObject.FunctionId = EnumFunctionId.Save;
                 messageObject2 = GateWayClient.Services(messageObject);
                 enumResult = messageObject2.EnumResult;
-                if (enumResult == EnumRequestResult.C1)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     bizObject = (int) messageObject2.BizObject;
@@ -149,14 +149,14 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.C2;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = obj;
                 messageObject.ActionId = EnumActionId.Tb_PrjPlayChangeNoteSms;
                 messageObject.FunctionId = EnumFunctionId.SaveList;
                 messageObject.FunctionIdCode = functionIdCode;
                 messageObject2 = GateWayClient.Services(messageObject);
                 enumResult = messageObject2.EnumResult;
-                if (enumResult == EnumRequestResult.C1)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     bizObject = messageObject2.BizObject;
@@ -208,7 +208,7 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.C2;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = parameter;
                 messageObject.ActionId = EnumActionId.Tb_PrjPlayChangeNoteSms;
                 switch (storSeq)
@@ -255,7 +255,7 @@ namespace PrjPlay.Client.Engine
                 }
                 messageObject2 = GateWayClient.Services(messageObject);
                 enumResult = messageObject2.EnumResult;
-                if (enumResult == EnumRequestResult.C1)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     bizObject = (List<Tb_PrjPlayChangeNoteSms>) messageObject2.BizObject;
@@ -293,7 +293,7 @@ namespace PrjPlay.Client.Engine
         public static List<Tb_PrjPlayChangeNoteSms> SelectList(int pageIndex, int pageSize, RequestParameter parameter, int storSeq, out int totalCount, out bool isSuccess, out string msgCode)
         {
             List<Tb_PrjPlayChangeNoteSms> bizObject = null;
-            // Set before the try block so that every non-C1 return reports 0.
+            // Set before the try block so that every non-Success return reports 0.
             totalCount = 0;
             try
             {
@@ -301,7 +301,7 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.C2;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = parameter;
                 messageObject.ActionId = EnumActionId.Tb_PrjPlayChangeNoteSms;
                 messageObject.PageIndex = pageIndex;
@@ -350,7 +350,7 @@ namespace PrjPlay.Client.Engine
                 }
                 messageObject2 = GateWayClient.Services(messageObject);
                 enumResult = messageObject2.EnumResult;
-                if (enumResult == EnumRequestResult.C1)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     bizObject = (List<Tb_PrjPlayChangeNoteSms>) messageObject2.BizObject;
@@ -379,7 +379,7 @@ namespace PrjPlay.Client.Engine
         }
 
         /// <summary>
-        /// Single fetch by id through SelectModel. It returns null on a non-C1 result.
+        /// Single fetch by id through GetSingleObject. It returns null on a non-Success result.
         /// </summary>
         public static Tb_PrjPlayChangeNoteSms GetSingleObject(int f_Id, out bool isSuccess, out string msgCode)
         {
@@ -390,13 +390,13 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.C2;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = f_Id;
                 messageObject.ActionId = EnumActionId.Tb_PrjPlayChangeNoteSms;
-                messageObject.FunctionId = EnumFunctionId.SelectModel;
+                messageObject.FunctionId = EnumFunctionId.GetSingleObject;
                 messageObject2 = GateWayClient.Services(messageObject);
                 enumResult = messageObject2.EnumResult;
-                if (enumResult == EnumRequestResult.C1)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     bizObject = (Tb_PrjPlayChangeNoteSms) messageObject2.BizObject;
@@ -426,7 +426,7 @@ namespace PrjPlay.Client.Engine
 
         /// <summary>
         /// The update is parameter-driven, and storSeq selects the variant on the gateway side. The
-        /// int result comes from the gateway on C1, and is 0 otherwise.
+        /// int result comes from the gateway on Success, and is 0 otherwise.
         /// </summary>
         public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         {
@@ -437,14 +437,14 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.C2;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = parameter;
                 messageObject.ActionId = EnumActionId.Tb_PrjPlayChangeNoteSms;
-                messageObject.FunctionId = EnumFunctionId.UpdateModel;
+                messageObject.FunctionId = EnumFunctionId.Update;
                 messageObject.FunctionIdCode = storSeq;
                 messageObject2 = GateWayClient.Services(messageObject);
                 enumResult = messageObject2.EnumResult;
-                if (enumResult == EnumRequestResult.C1)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     bizObject = (int) messageObject2.BizObject;
@@ -482,7 +482,7 @@ namespace PrjPlay.Client.Engine
         }
 
         /// <summary>
-        /// The id is sent as a string. The returned int comes from the gateway on C1, and is 0
+        /// The id is sent as a string. The returned int comes from the gateway on Success, and is 0
         /// otherwise.
         /// </summary>
         public static int Delete(string strId, out bool isSuccess, out string msgCode)
@@ -494,13 +494,13 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.C2;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = strId;
                 messageObject.ActionId = EnumActionId.Tb_PrjPlayChangeNoteSms;
                 messageObject.FunctionId = EnumFunctionId.Delete;
                 messageObject2 = GateWayClient.Services(messageObject);
                 enumResult = messageObject2.EnumResult;
-                if (enumResult == EnumRequestResult.C1)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     bizObject = (int) messageObject2.BizObject;

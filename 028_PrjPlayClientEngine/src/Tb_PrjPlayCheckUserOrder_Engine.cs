@@ -67,13 +67,13 @@ namespace PrjPlay.Client.Engine
 
                 var messageObject1 = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Fail;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 // The request is told apart only by ActionId plus FunctionId, with FunctionIdCode
-                // choosing among the server's variants. PrjPlay_DAL sends it to this table's
+                // choosing among the server's variants. Tb_PrjPlayCheckUserOrder sends it to this table's
                 // handler and not to the project one.
                 messageObject1.BizObject = parameter;
-                messageObject1.ActionId = EnumActionId.PrjPlay_DAL;
+                messageObject1.ActionId = EnumActionId.Tb_PrjPlayCheckUserOrder;
                 messageObject1.FunctionId = EnumFunctionId.GetDataSet;
                 messageObject1.FunctionIdCode = storSeq;
 
@@ -152,52 +152,52 @@ namespace PrjPlay.Client.Engine
 
                 var messageObject1 = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Fail;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject1.BizObject = parameter;
-                messageObject1.ActionId = EnumActionId.PrjPlay_DAL;
+                messageObject1.ActionId = EnumActionId.Tb_PrjPlayCheckUserOrder;
                 // The switch covers only 0 through 9 and has no default. Any other storSeq leaves
                 // FunctionId at the value a new MessageObject holds, and the request is still
                 // sent.
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll0;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll;
                         break;
 
                     case 1:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll1;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
 
                     case 2:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll2;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
 
                     case 3:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll3;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
 
                     case 4:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll4;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
 
                     case 5:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll5;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
 
                     case 6:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll6;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
 
                     case 7:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll7;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
 
                     case 8:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll8;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
 
                     case 9:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll9;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 // The reply object replaces the one built above, so the earlier allocation is
@@ -267,10 +267,10 @@ namespace PrjPlay.Client.Engine
 
                 var messageObject1 = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Fail;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 
                 messageObject1.BizObject = parameter;
-                messageObject1.ActionId = EnumActionId.PrjPlay_DAL;
+                messageObject1.ActionId = EnumActionId.Tb_PrjPlayCheckUserOrder;
                 // The paging values are passed to the gateway unchanged. Their base (0 or 1) and
                 // the range they accept are decided by the server, not here.
                 messageObject1.PageIndex = pageIndex;
@@ -281,43 +281,43 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList0;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList;
                         break;
 
                     case 1:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList1;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList_1;
                         break;
 
                     case 2:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList2;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList_2;
                         break;
 
                     case 3:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList3;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList_3;
                         break;
 
                     case 4:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList4;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList_4;
                         break;
 
                     case 5:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList5;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList_5;
                         break;
 
                     case 6:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList6;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList_6;
                         break;
 
                     case 7:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList7;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList_7;
                         break;
 
                     case 8:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList8;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList_8;
                         break;
 
                     case 9:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList9;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 messageObject2 = GateWayClient.Services(messageObject1);
@@ -373,12 +373,12 @@ namespace PrjPlay.Client.Engine
 
                 var messageObject1 = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Fail;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 // The key is sent boxed as an int, while Delete sends its key as a string. The
                 // server handler expects each shape as shown.
                 messageObject1.BizObject = f_Id;
-                messageObject1.ActionId = EnumActionId.PrjPlay_DAL;
+                messageObject1.ActionId = EnumActionId.Tb_PrjPlayCheckUserOrder;
                 messageObject1.FunctionId = EnumFunctionId.GetSingleObject;
                 messageObject2 = GateWayClient.Services(messageObject1);
                 enumResult = messageObject2.EnumResult;
@@ -433,12 +433,12 @@ namespace PrjPlay.Client.Engine
 
                 var messageObject1 = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Fail;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 // Per the summary, whether this is an insert or an update depends on the object's
                 // primary key: 0 means insert, anything else means update.
                 messageObject1.BizObject = obj;
-                messageObject1.ActionId = EnumActionId.PrjPlay_DAL;
+                messageObject1.ActionId = EnumActionId.Tb_PrjPlayCheckUserOrder;
                 messageObject1.FunctionId = EnumFunctionId.Save;
                 messageObject2 = GateWayClient.Services(messageObject1);
                 enumResult = messageObject2.EnumResult;
@@ -482,9 +482,9 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 var messageObject1 = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Fail;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject1.BizObject = obj;
-                messageObject1.ActionId = EnumActionId.PrjPlay_DAL;
+                messageObject1.ActionId = EnumActionId.Tb_PrjPlayCheckUserOrder;
                 messageObject1.FunctionId = EnumFunctionId.SaveList;
                 // functionIdCode picks the server-side procedure that decides how obj is saved.
                 // This client does not inspect obj at all.
@@ -541,12 +541,12 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 var messageObject1 = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Fail;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 // The key travels as a string, and the int overloads format it with ToString().
                 // For example, 42 is sent as "42".
                 messageObject1.BizObject = strId;
-                messageObject1.ActionId = EnumActionId.PrjPlay_DAL;
+                messageObject1.ActionId = EnumActionId.Tb_PrjPlayCheckUserOrder;
                 messageObject1.FunctionId = EnumFunctionId.Delete;
                 messageObject2 = GateWayClient.Services(messageObject1);
                 enumResult = messageObject2.EnumResult;
@@ -635,10 +635,10 @@ namespace PrjPlay.Client.Engine
 
                 var messageObject1 = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Fail;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 messageObject1.BizObject = parameter;
-                messageObject1.ActionId = EnumActionId.PrjPlay_DAL;
+                messageObject1.ActionId = EnumActionId.Tb_PrjPlayCheckUserOrder;
                 messageObject1.FunctionId = EnumFunctionId.Update;
                 // All Update variants share FunctionId.Update, and only this code picks between
                 // direct execution and the numbered procedures on the server.

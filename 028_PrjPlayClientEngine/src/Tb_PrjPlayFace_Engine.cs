@@ -9,7 +9,7 @@ namespace PrjPlay.Client.Engine
 {
     /// <summary>
     /// Client for face records. It follows the same request pattern as the sale-credit engine but
-    /// uses ActionId OVO_Class. Exceptions are only rethrown here and no e-mail is sent.
+    /// uses ActionId Tb_PrjPlayFace. Exceptions are only rethrown here and no e-mail is sent.
     /// </summary>
     public class Tb_PrjPlayFace_Engine
     {
@@ -26,7 +26,7 @@ namespace PrjPlay.Client.Engine
             return GetDataSet(parameter, storSeq, out isSuccess, out msgCode);
         }
         /// <summary>
-        /// The FunctionId is fixed to Tb_FieldWeek_GetDataSetAll under ActionId OVO_Class. storSeq
+        /// The FunctionId is fixed to GetDataSet under ActionId Tb_PrjPlayFace. storSeq
         /// goes through unchanged as FunctionIdCode.
         /// </summary>
         public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
@@ -41,15 +41,15 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult strResult = new EnumRequestResult();
 
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.OVO_Class;
-                msg.FunctionId = EnumFunctionId.Tb_FieldWeek_GetDataSetAll;
+                msg.ActionId = EnumActionId.Tb_PrjPlayFace;
+                msg.FunctionId = EnumFunctionId.GetDataSet;
                 msg.FunctionIdCode = storSeq;
                 objResponse = GateWayClient.Services(msg);
                 strResult = objResponse.EnumResult;
 
-                // Only Found counts as success. Any other result returns null and copies the
+                // Only Success counts as success. Any other result returns null and copies the
                 // gateway's Error_Code into msgCode.
-                if (strResult == EnumRequestResult.Found)
+                if (strResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     ds = (DataSet)objResponse.BizObject;
@@ -72,7 +72,7 @@ namespace PrjPlay.Client.Engine
 
         /// <summary>
         /// Uses an empty RequestParameter and storSeq 0, which selects
-        /// Tb_PrjPlayFace_SelectAllTest.
+        /// SelectAll.
         /// </summary>
         public static List<PrjPlay.Model.Tb_PrjPlayFace> SelectAll()
         {
@@ -90,7 +90,7 @@ namespace PrjPlay.Client.Engine
         }
         /// <summary>
         /// storSeq 0 selects SelectAllTest and 1 to 9 select SelectAllTest1 to SelectAllTest9.
-        /// Returns null unless the result is Found.
+        /// Returns null unless the result is Success.
         /// </summary>
         public static List<PrjPlay.Model.Tb_PrjPlayFace> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
         {
@@ -104,46 +104,46 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult strResult = new EnumRequestResult();
 
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.OVO_Class;
+                msg.ActionId = EnumActionId.Tb_PrjPlayFace;
                 // Values outside 0 to 9 match no case, so FunctionId keeps its initial value and
                 // the request is still sent.
                 switch (storSeq)
                 {
                     case 0:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectAllTest;
+                        msg.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectAllTest1;
+                        msg.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectAllTest2;
+                        msg.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectAllTest3;
+                        msg.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectAllTest4;
+                        msg.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectAllTest5;
+                        msg.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectAllTest6;
+                        msg.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectAllTest7;
+                        msg.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectAllTest8;
+                        msg.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectAllTest9;
+                        msg.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 objResponse = GateWayClient.Services(msg);
                 strResult = objResponse.EnumResult;
 
-                if (strResult == EnumRequestResult.Found)
+                if (strResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The cast requires BizObject to be a List of Tb_PrjPlayFace. A mismatch
@@ -180,7 +180,7 @@ namespace PrjPlay.Client.Engine
         public static List<PrjPlay.Model.Tb_PrjPlayFace> SelectList(int pageIndex, int pageSize, RequestParameter parameter, int storSeq, out int totalCount, out bool isSuccess, out string msgCode)
         {
             List<PrjPlay.Model.Tb_PrjPlayFace> list = null;
-            // Assigned before the try, so it stays 0 unless the result is Found.
+            // Assigned before the try, so it stays 0 unless the result is Success.
             totalCount = 0;
             try
             {
@@ -191,47 +191,47 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult strResult = new EnumRequestResult();
 
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.OVO_Class;
+                msg.ActionId = EnumActionId.Tb_PrjPlayFace;
                 msg.PageIndex = pageIndex;
                 msg.PageSize = pageSize;
                 // Values outside 0 to 9 leave FunctionId at its initial value.
                 switch (storSeq)
                 {
                     case 0:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectListTest;
+                        msg.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectListTest1;
+                        msg.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectListTest2;
+                        msg.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectListTest3;
+                        msg.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectListTest4;
+                        msg.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectListTest5;
+                        msg.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectListTest6;
+                        msg.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectListTest7;
+                        msg.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectListTest8;
+                        msg.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SelectListTest9;
+                        msg.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 objResponse = GateWayClient.Services(msg);
                 strResult = objResponse.EnumResult;
 
-                if (strResult == EnumRequestResult.Found)
+                if (strResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     list = (List<PrjPlay.Model.Tb_PrjPlayFace>)objResponse.BizObject;
@@ -277,12 +277,12 @@ namespace PrjPlay.Client.Engine
 
                 // The bare id is sent as BizObject.
                 msg.BizObject = f_Id;
-                msg.ActionId = EnumActionId.OVO_Class;
-                msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_GetSingleObject;
+                msg.ActionId = EnumActionId.Tb_PrjPlayFace;
+                msg.FunctionId = EnumFunctionId.GetSingleObject;
                 objResponse = GateWayClient.Services(msg);
                 strResult = objResponse.EnumResult;
 
-                if (strResult == EnumRequestResult.Found)
+                if (strResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     request = (PrjPlay.Model.Tb_PrjPlayFace)objResponse.BizObject;
@@ -302,7 +302,7 @@ namespace PrjPlay.Client.Engine
 
 
         /// <summary>
-        /// Returns 0 on any result other than Found.
+        /// Returns 0 on any result other than Success.
         /// </summary>
         public static int Save(PrjPlay.Model.Tb_PrjPlayFace obj)
         {
@@ -323,15 +323,15 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult strResult = new EnumRequestResult();
 
                 msg.BizObject = obj;
-                msg.ActionId = EnumActionId.OVO_Class;
-                msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_Save;
+                msg.ActionId = EnumActionId.Tb_PrjPlayFace;
+                msg.FunctionId = EnumFunctionId.Save;
                 objResponse = GateWayClient.Services(msg);
                 strResult = objResponse.EnumResult;
 
-                if (strResult == EnumRequestResult.Found)
+                if (strResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
-                    // On Found the BizObject must be a boxed int, or the cast throws.
+                    // On Success the BizObject must be a boxed int, or the cast throws.
                     request = (int)objResponse.BizObject;
                 }
                 else
@@ -363,13 +363,13 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult strResult = new EnumRequestResult();
 
                 msg.BizObject = obj;
-                msg.ActionId = EnumActionId.OVO_Class;
-                msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_SaveList;
+                msg.ActionId = EnumActionId.Tb_PrjPlayFace;
+                msg.FunctionId = EnumFunctionId.SaveList;
                 msg.FunctionIdCode = functionIdCode;
                 objResponse = GateWayClient.Services(msg);
                 strResult = objResponse.EnumResult;
 
-                if (strResult == EnumRequestResult.Found)
+                if (strResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     request = objResponse.BizObject;
@@ -410,16 +410,16 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult strResult = new EnumRequestResult();
 
                 msg.BizObject = strId;
-                msg.ActionId = EnumActionId.OVO_Class;
-                msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_Delete;
+                msg.ActionId = EnumActionId.Tb_PrjPlayFace;
+                msg.FunctionId = EnumFunctionId.Delete;
                 objResponse = GateWayClient.Services(msg);
                 strResult = objResponse.EnumResult;
 
-                if (strResult == EnumRequestResult.Found)
+                if (strResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The returned int comes from the gateway. It is 0 on any result other than
-                    // Found.
+                    // Success.
                     request = (int)objResponse.BizObject;
                 }
                 else
@@ -469,16 +469,16 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult strResult = new EnumRequestResult();
 
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.OVO_Class;
-                msg.FunctionId = EnumFunctionId.Tb_PrjPlayFace_Update;
+                msg.ActionId = EnumActionId.Tb_PrjPlayFace;
+                msg.FunctionId = EnumFunctionId.Update;
                 msg.FunctionIdCode = storSeq;
                 objResponse = GateWayClient.Services(msg);
                 strResult = objResponse.EnumResult;
 
-                if (strResult == EnumRequestResult.Found)
+                if (strResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
-                    // On Found the BizObject must be a boxed int, or the cast throws.
+                    // On Success the BizObject must be a boxed int, or the cast throws.
                     request = (int)objResponse.BizObject;
                 }
                 else

@@ -39,10 +39,10 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject inMo = new MessageObject();
                 MessageObject outMo = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Unknown;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 inMo.BizObject = parameter;
-                inMo.ActionId = EnumActionId.PrjPlayLicense;
+                inMo.ActionId = EnumActionId.Tb_PrjPlayLicense;
                 inMo.FunctionId = EnumFunctionId.GetDataSet;
                 inMo.FunctionIdCode = storSeq;
 
@@ -103,24 +103,24 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject inMo = new MessageObject();
                 MessageObject outMo = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Unknown;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 inMo.BizObject = parameter;
-                inMo.ActionId = EnumActionId.PrjPlayLicense;
+                inMo.ActionId = EnumActionId.Tb_PrjPlayLicense;
                 // storSeq values outside 0 to 9 leave FunctionId unset and the request is still
                 // sent.
                 switch (storSeq)
                 {
                     case 0: inMo.FunctionId = EnumFunctionId.SelectAll; break;
-                    case 1: inMo.FunctionId = EnumFunctionId.SelectAll1; break;
-                    case 2: inMo.FunctionId = EnumFunctionId.SelectAll2; break;
-                    case 3: inMo.FunctionId = EnumFunctionId.SelectAll3; break;
-                    case 4: inMo.FunctionId = EnumFunctionId.SelectAll4; break;
-                    case 5: inMo.FunctionId = EnumFunctionId.SelectAll5; break;
-                    case 6: inMo.FunctionId = EnumFunctionId.SelectAll6; break;
-                    case 7: inMo.FunctionId = EnumFunctionId.SelectAll7; break;
-                    case 8: inMo.FunctionId = EnumFunctionId.SelectAll8; break;
-                    case 9: inMo.FunctionId = EnumFunctionId.SelectAll9; break;
+                    case 1: inMo.FunctionId = EnumFunctionId.SelectAll_1; break;
+                    case 2: inMo.FunctionId = EnumFunctionId.SelectAll_2; break;
+                    case 3: inMo.FunctionId = EnumFunctionId.SelectAll_3; break;
+                    case 4: inMo.FunctionId = EnumFunctionId.SelectAll_4; break;
+                    case 5: inMo.FunctionId = EnumFunctionId.SelectAll_5; break;
+                    case 6: inMo.FunctionId = EnumFunctionId.SelectAll_6; break;
+                    case 7: inMo.FunctionId = EnumFunctionId.SelectAll_7; break;
+                    case 8: inMo.FunctionId = EnumFunctionId.SelectAll_8; break;
+                    case 9: inMo.FunctionId = EnumFunctionId.SelectAll_9; break;
                 }
 
                 outMo = Ticket.GateWayClient.GateWayClient.Services(inMo);
@@ -169,25 +169,25 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject inMo = new MessageObject();
                 MessageObject outMo = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Unknown;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 inMo.BizObject = parameter;
-                inMo.ActionId = EnumActionId.PrjPlayLicense;
+                inMo.ActionId = EnumActionId.Tb_PrjPlayLicense;
                 inMo.PageIndex = pageIndex;
                 inMo.PageSize = pageSize;
                 // The sequence number selects the paged Select id variant 0 to 9.
                 switch (storSeq)
                 {
-                    case 0: inMo.FunctionId = EnumFunctionId.Select; break;
-                    case 1: inMo.FunctionId = EnumFunctionId.Select1; break;
-                    case 2: inMo.FunctionId = EnumFunctionId.Select2; break;
-                    case 3: inMo.FunctionId = EnumFunctionId.Select3; break;
-                    case 4: inMo.FunctionId = EnumFunctionId.Select4; break;
-                    case 5: inMo.FunctionId = EnumFunctionId.Select5; break;
-                    case 6: inMo.FunctionId = EnumFunctionId.Select6; break;
-                    case 7: inMo.FunctionId = EnumFunctionId.Select7; break;
-                    case 8: inMo.FunctionId = EnumFunctionId.Select8; break;
-                    case 9: inMo.FunctionId = EnumFunctionId.Select9; break;
+                    case 0: inMo.FunctionId = EnumFunctionId.SelectList; break;
+                    case 1: inMo.FunctionId = EnumFunctionId.SelectList_1; break;
+                    case 2: inMo.FunctionId = EnumFunctionId.SelectList_2; break;
+                    case 3: inMo.FunctionId = EnumFunctionId.SelectList_3; break;
+                    case 4: inMo.FunctionId = EnumFunctionId.SelectList_4; break;
+                    case 5: inMo.FunctionId = EnumFunctionId.SelectList_5; break;
+                    case 6: inMo.FunctionId = EnumFunctionId.SelectList_6; break;
+                    case 7: inMo.FunctionId = EnumFunctionId.SelectList_7; break;
+                    case 8: inMo.FunctionId = EnumFunctionId.SelectList_8; break;
+                    case 9: inMo.FunctionId = EnumFunctionId.SelectList_9; break;
                 }
 
                 outMo = Ticket.GateWayClient.GateWayClient.Services(inMo);
@@ -237,11 +237,11 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject inMo = new MessageObject();
                 MessageObject outMo = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Unknown;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 inMo.BizObject = f_Id;
-                inMo.ActionId = EnumActionId.PrjPlayLicense;
-                inMo.FunctionId = EnumFunctionId.SelectSingle;
+                inMo.ActionId = EnumActionId.Tb_PrjPlayLicense;
+                inMo.FunctionId = EnumFunctionId.GetSingleObject;
 
                 outMo = Ticket.GateWayClient.GateWayClient.Services(inMo);
                 er = outMo.EnumResult;
@@ -284,11 +284,11 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject inMo = new MessageObject();
                 MessageObject outMo = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Unknown;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 inMo.BizObject = obj;
-                inMo.ActionId = EnumActionId.PrjPlayLicense;
-                inMo.FunctionId = EnumFunctionId.Insert;
+                inMo.ActionId = EnumActionId.Tb_PrjPlayLicense;
+                inMo.FunctionId = EnumFunctionId.Save;
 
                 outMo = Ticket.GateWayClient.GateWayClient.Services(inMo);
                 er = outMo.EnumResult;
@@ -322,10 +322,10 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject inMo = new MessageObject();
                 MessageObject outMo = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Unknown;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 inMo.BizObject = obj;
-                inMo.ActionId = EnumActionId.PrjPlayLicense;
+                inMo.ActionId = EnumActionId.Tb_PrjPlayLicense;
                 inMo.FunctionId = EnumFunctionId.SaveList;
                 // functionIdCode picks the server-side batch routine; the returned object is
                 // passed through without a cast.
@@ -370,11 +370,11 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject inMo = new MessageObject();
                 MessageObject outMo = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Unknown;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 // String ids are sent as given; the int overloads pass the decimal form.
                 inMo.BizObject = strId;
-                inMo.ActionId = EnumActionId.PrjPlayLicense;
+                inMo.ActionId = EnumActionId.Tb_PrjPlayLicense;
                 inMo.FunctionId = EnumFunctionId.Delete;
 
                 outMo = Ticket.GateWayClient.GateWayClient.Services(inMo);
@@ -427,10 +427,10 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject inMo = new MessageObject();
                 MessageObject outMo = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Unknown;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 inMo.BizObject = parameter;
-                inMo.ActionId = EnumActionId.PrjPlayLicense;
+                inMo.ActionId = EnumActionId.Tb_PrjPlayLicense;
                 inMo.FunctionId = EnumFunctionId.Update;
                 // storSeq is a string code here, while SelectAll and SelectList take an int that
                 // is mapped to an enum.

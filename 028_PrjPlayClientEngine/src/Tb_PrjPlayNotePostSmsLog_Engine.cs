@@ -41,10 +41,10 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject inMo = new MessageObject();
                 MessageObject outMo = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Unknown;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 inMo.BizObject = parameter;
-                inMo.ActionId = EnumActionId.PrjPlayNotePostSmsLog;
+                inMo.ActionId = EnumActionId.Tb_PrjPlayNotePostSmsLog;
                 inMo.FunctionId = EnumFunctionId.GetDataSet;
                 // storSeq travels as a string code rather than being mapped to a function id, so
                 // any value is passed through unchecked.
@@ -113,24 +113,24 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject inMo = new MessageObject();
                 MessageObject outMo = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Unknown;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 inMo.BizObject = parameter;
-                inMo.ActionId = EnumActionId.PrjPlayNotePostSmsLog;
+                inMo.ActionId = EnumActionId.Tb_PrjPlayNotePostSmsLog;
                 // Only 0 to 9 set FunctionId; any other storSeq leaves the MessageObject's default
                 // function id, whatever it is, and the request is still sent.
                 switch (storSeq)
                 { 
                     case 0: inMo.FunctionId = EnumFunctionId.SelectAll;break;
-                    case 1: inMo.FunctionId = EnumFunctionId.SelectAll1;break;
-                    case 2: inMo.FunctionId = EnumFunctionId.SelectAll2;break;
-                    case 3: inMo.FunctionId = EnumFunctionId.SelectAll3;break;
-                    case 4: inMo.FunctionId = EnumFunctionId.SelectAll4;break;
-                    case 5: inMo.FunctionId = EnumFunctionId.SelectAll5; break;
-                    case 6: inMo.FunctionId = EnumFunctionId.SelectAll6; break;
-                    case 7: inMo.FunctionId = EnumFunctionId.SelectAll7; break;
-                    case 8: inMo.FunctionId = EnumFunctionId.SelectAll8; break;
-                    case 9: inMo.FunctionId = EnumFunctionId.SelectAll9; break;
+                    case 1: inMo.FunctionId = EnumFunctionId.SelectAll_1;break;
+                    case 2: inMo.FunctionId = EnumFunctionId.SelectAll_2;break;
+                    case 3: inMo.FunctionId = EnumFunctionId.SelectAll_3;break;
+                    case 4: inMo.FunctionId = EnumFunctionId.SelectAll_4;break;
+                    case 5: inMo.FunctionId = EnumFunctionId.SelectAll_5; break;
+                    case 6: inMo.FunctionId = EnumFunctionId.SelectAll_6; break;
+                    case 7: inMo.FunctionId = EnumFunctionId.SelectAll_7; break;
+                    case 8: inMo.FunctionId = EnumFunctionId.SelectAll_8; break;
+                    case 9: inMo.FunctionId = EnumFunctionId.SelectAll_9; break;
                 }
 
                 outMo = Ticket.GateWayClient.GateWayClient.Services(inMo);
@@ -182,28 +182,28 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject inMo = new MessageObject();
                 MessageObject outMo = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Unknown;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 inMo.BizObject = parameter;
-                inMo.ActionId = EnumActionId.PrjPlayNotePostSmsLog;
+                inMo.ActionId = EnumActionId.Tb_PrjPlayNotePostSmsLog;
                 // Page index and size are passed through without checks; their base (0 or 1) and
                 // the handling of zero or negative values depend on the gateway.
                 inMo.PageIndex = pageIndex;
                 inMo.PageSize = pageSize;
                 // Same 0 to 9 mapping as SelectAll, but onto the paged Select ids; storSeq 3 sends
-                // Select3.
+                // SelectList_3.
                 switch (storSeq)
                 { 
-                    case 0: inMo.FunctionId = EnumFunctionId.Select;break;
-                    case 1: inMo.FunctionId = EnumFunctionId.Select1;break;
-                    case 2: inMo.FunctionId = EnumFunctionId.Select2;break;
-                    case 3: inMo.FunctionId = EnumFunctionId.Select3;break;
-                    case 4: inMo.FunctionId = EnumFunctionId.Select4;break;
-                    case 5: inMo.FunctionId = EnumFunctionId.Select5; break;
-                    case 6: inMo.FunctionId = EnumFunctionId.Select6; break;
-                    case 7: inMo.FunctionId = EnumFunctionId.Select7; break;
-                    case 8: inMo.FunctionId = EnumFunctionId.Select8; break;
-                    case 9: inMo.FunctionId = EnumFunctionId.Select9; break;
+                    case 0: inMo.FunctionId = EnumFunctionId.SelectList;break;
+                    case 1: inMo.FunctionId = EnumFunctionId.SelectList_1;break;
+                    case 2: inMo.FunctionId = EnumFunctionId.SelectList_2;break;
+                    case 3: inMo.FunctionId = EnumFunctionId.SelectList_3;break;
+                    case 4: inMo.FunctionId = EnumFunctionId.SelectList_4;break;
+                    case 5: inMo.FunctionId = EnumFunctionId.SelectList_5; break;
+                    case 6: inMo.FunctionId = EnumFunctionId.SelectList_6; break;
+                    case 7: inMo.FunctionId = EnumFunctionId.SelectList_7; break;
+                    case 8: inMo.FunctionId = EnumFunctionId.SelectList_8; break;
+                    case 9: inMo.FunctionId = EnumFunctionId.SelectList_9; break;
                 }
 
                 outMo = Ticket.GateWayClient.GateWayClient.Services(inMo);
@@ -254,13 +254,13 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject inMo = new MessageObject();
                 MessageObject outMo = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Unknown;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 // The bare int id is the payload here, unlike the list calls, which send a
                 // RequestParameter.
                 inMo.BizObject = f_Id;
-                inMo.ActionId = EnumActionId.PrjPlayNotePostSmsLog;
-                inMo.FunctionId = EnumFunctionId.SelectSingle;
+                inMo.ActionId = EnumActionId.Tb_PrjPlayNotePostSmsLog;
+                inMo.FunctionId = EnumFunctionId.GetSingleObject;
 
                 outMo = Ticket.GateWayClient.GateWayClient.Services(inMo);
                 er = outMo.EnumResult;
@@ -306,11 +306,11 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject inMo = new MessageObject();
                 MessageObject outMo = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Unknown;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 inMo.BizObject = obj;
-                inMo.ActionId = EnumActionId.PrjPlayNotePostSmsLog;
-                inMo.FunctionId = EnumFunctionId.Insert;
+                inMo.ActionId = EnumActionId.Tb_PrjPlayNotePostSmsLog;
+                inMo.FunctionId = EnumFunctionId.Save;
 
                 outMo = Ticket.GateWayClient.GateWayClient.Services(inMo);
                 er = outMo.EnumResult;
@@ -353,10 +353,10 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject inMo = new MessageObject();
                 MessageObject outMo = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Unknown;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 inMo.BizObject = obj;
-                inMo.ActionId = EnumActionId.PrjPlayNotePostSmsLog;
+                inMo.ActionId = EnumActionId.Tb_PrjPlayNotePostSmsLog;
                 inMo.FunctionId = EnumFunctionId.SaveList;
                 inMo.FunctionIdCode = functionIdCode;
 
@@ -406,12 +406,12 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject inMo = new MessageObject();
                 MessageObject outMo = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Unknown;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 // Ids go as a string, so the int overloads below convert to a decimal string, e.g.
                 // 42 becomes "42".
                 inMo.BizObject = strId;
-                inMo.ActionId = EnumActionId.PrjPlayNotePostSmsLog;
+                inMo.ActionId = EnumActionId.Tb_PrjPlayNotePostSmsLog;
                 inMo.FunctionId = EnumFunctionId.Delete;
 
                 outMo = Ticket.GateWayClient.GateWayClient.Services(inMo);
@@ -476,12 +476,12 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject inMo = new MessageObject();
                 MessageObject outMo = new MessageObject();
-                EnumRequestResult er = EnumRequestResult.Unknown;
+                EnumRequestResult er = EnumRequestResult.None;
 
                 // The parameter carries both the filter and the new values; storSeq picks the
                 // update routine by code.
                 inMo.BizObject = parameter;
-                inMo.ActionId = EnumActionId.PrjPlayNotePostSmsLog;
+                inMo.ActionId = EnumActionId.Tb_PrjPlayNotePostSmsLog;
                 inMo.FunctionId = EnumFunctionId.Update;
                 inMo.FunctionIdCode = storSeq;
 

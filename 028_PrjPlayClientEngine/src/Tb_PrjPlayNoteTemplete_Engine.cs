@@ -44,13 +44,13 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
 				MessageObject messageObject = new MessageObject();
 				MessageObject returnMessageObject = new MessageObject();
-				EnumRequestResult enmResult = EnumRequestResult.Error;
+				EnumRequestResult enmResult = EnumRequestResult.None;
 
 				messageObject.BizObject = parameter;
 				//业务实体类ID
 				messageObject.ActionId = EnumActionId.Tb_PrjPlayNoteTemplete;
 				//业务实体方法ID
-				messageObject.FunctionId = EnumFunctionId.SelectDataSet;
+				messageObject.FunctionId = EnumFunctionId.GetDataSet;
 				//存储过程标识
                 messageObject.FunctionIdCode = storSeq;
 
@@ -120,7 +120,7 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
 				MessageObject messageObject = new MessageObject();
 				MessageObject returnMessageObject = new MessageObject();
-				EnumRequestResult enmResult = EnumRequestResult.Error;
+				EnumRequestResult enmResult = EnumRequestResult.None;
 
 				messageObject.BizObject = parameter;
 				//业务实体类ID
@@ -134,39 +134,39 @@ namespace PrjPlay.Client.Engine
                         break;
                     case 1:
                         //业务实体方法ID
-                        messageObject.FunctionId = EnumFunctionId.SelectAll_P01;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
                         //业务实体方法ID
-                        messageObject.FunctionId = EnumFunctionId.SelectAll_P02;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
                         //业务实体方法ID
-                        messageObject.FunctionId = EnumFunctionId.SelectAll_P03;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
                         //业务实体方法ID
-                        messageObject.FunctionId = EnumFunctionId.SelectAll_P04;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
                         //业务实体方法ID
-                        messageObject.FunctionId = EnumFunctionId.SelectAll_P05;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
                         //业务实体方法ID
-                        messageObject.FunctionId = EnumFunctionId.SelectAll_P06;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
                         //业务实体方法ID
-                        messageObject.FunctionId = EnumFunctionId.SelectAll_P07;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
                         //业务实体方法ID
-                        messageObject.FunctionId = EnumFunctionId.SelectAll_P08;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
                         //业务实体方法ID
-                        messageObject.FunctionId = EnumFunctionId.SelectAll_P09;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 				returnMessageObject = GateWayClient.Services(messageObject);
@@ -231,7 +231,7 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
 				MessageObject messageObject = new MessageObject();
 				MessageObject returnMessageObject = new MessageObject();
-				EnumRequestResult enmResult = EnumRequestResult.Error;
+				EnumRequestResult enmResult = EnumRequestResult.None;
 
 				messageObject.BizObject = parameter;
 				//业务实体类ID
@@ -247,39 +247,39 @@ namespace PrjPlay.Client.Engine
                         break;
                     case 1:
                         //业务实体方法ID
-				        messageObject.FunctionId = EnumFunctionId.SelectList_P01;
+				        messageObject.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
                         //业务实体方法ID
-                        messageObject.FunctionId = EnumFunctionId.SelectList_P02;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
                         //业务实体方法ID
-                        messageObject.FunctionId = EnumFunctionId.SelectList_P03;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
                         //业务实体方法ID
-                        messageObject.FunctionId = EnumFunctionId.SelectList_P04;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
                         //业务实体方法ID
-                        messageObject.FunctionId = EnumFunctionId.SelectList_P05;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
                         //业务实体方法ID
-                        messageObject.FunctionId = EnumFunctionId.SelectList_P06;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
                         //业务实体方法ID
-                        messageObject.FunctionId = EnumFunctionId.SelectList_P07;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
                         //业务实体方法ID
-                        messageObject.FunctionId = EnumFunctionId.SelectList_P08;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
                         //业务实体方法ID
-                        messageObject.FunctionId = EnumFunctionId.SelectList_P09;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -335,7 +335,7 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
 				MessageObject messageObject = new MessageObject();
 				MessageObject returnMessageObject = new MessageObject();
-				EnumRequestResult enmResult = EnumRequestResult.Error;
+				EnumRequestResult enmResult = EnumRequestResult.None;
 
                 messageObject.BizObject = f_Id;
 				//业务实体类ID
@@ -394,7 +394,7 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject returnMessageObject = new MessageObject();
-                EnumRequestResult enmResult = EnumRequestResult.Error;
+                EnumRequestResult enmResult = EnumRequestResult.None;
 
                 messageObject.BizObject = obj;
                 //业务实体类ID
@@ -443,7 +443,7 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject returnMessageObject = new MessageObject();
-                EnumRequestResult enmResult = EnumRequestResult.Error;
+                EnumRequestResult enmResult = EnumRequestResult.None;
 
                 messageObject.BizObject = obj;
                 //业务实体类ID
@@ -504,7 +504,7 @@ namespace PrjPlay.Client.Engine
 				msgCode = "";
 				MessageObject messageObject = new MessageObject();
 				MessageObject returnMessageObject = new MessageObject();
-				EnumRequestResult enmResult = EnumRequestResult.Error;
+				EnumRequestResult enmResult = EnumRequestResult.None;
 
 				messageObject.BizObject = strId;
 				//业务实体类ID
@@ -585,7 +585,7 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject returnMessageObject = new MessageObject();
-                EnumRequestResult enmResult = EnumRequestResult.Error;
+                EnumRequestResult enmResult = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
                 // 业务实体类ID

@@ -85,7 +85,7 @@ namespace PrjPlay.Client.Engine
             string msgCode = "";
 
             RequestParameter parameter = new RequestParameter();
-            // Sequence 0 selects SelectAll_0.
+            // Sequence 0 selects SelectAll.
             int storSeq = 0;
 
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
@@ -131,7 +131,7 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        objSend.FunctionId = EnumFunctionId.SelectAll_0;
+                        objSend.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
                         objSend.FunctionId = EnumFunctionId.SelectAll_1;
@@ -237,7 +237,7 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        objSend.FunctionId = EnumFunctionId.SelectList_0;
+                        objSend.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
                         objSend.FunctionId = EnumFunctionId.SelectList_1;

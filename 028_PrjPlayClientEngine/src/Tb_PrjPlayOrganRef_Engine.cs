@@ -13,7 +13,7 @@ namespace PrjPlay.Client.Engine
     /// <summary>
     /// Each public method sends one MessageObject through the gateway with ActionId fixed to
     /// Tb_PrjPlayOrganRef and the operation chosen by FunctionId. Each returns the gateway's
-    /// BizObject, cast to the expected type only when EnumResult is OK.
+    /// BizObject, cast to the expected type only when EnumResult is Success.
     /// </summary>
     public class Tb_PrjPlayOrganRef_Engine
     {
@@ -37,18 +37,18 @@ namespace PrjPlay.Client.Engine
             DataSet ds = null;
             try
             {
-                // The out values are reset first so that every non-OK path reports isSuccess
+                // The out values are reset first so that every non-Success path reports isSuccess
                 // false, with msgCode holding only the gateway's Error_Code.
                 isSuccess = false; msgCode = "";
 
                 MessageObject mo1 = new MessageObject();
                 MessageObject mo2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 mo1.BizObject = parameter;
                 mo1.ActionId = EnumActionId.Tb_PrjPlayOrganRef;
 
-                mo1.FunctionId = EnumFunctionId.GetDataTable;
+                mo1.FunctionId = EnumFunctionId.GetDataSet;
                 // For the table query, the variant is passed as the string code in FunctionIdCode
                 // rather than mapped to a FunctionId, as SelectAll and SelectList do.
                 mo1.FunctionIdCode = storSeq;
@@ -56,9 +56,9 @@ namespace PrjPlay.Client.Engine
                 mo2 = Ticket.GateWayClient.GateWayClient.Services(mo1);
                 result = mo2.EnumResult;
 
-                if (result == EnumRequestResult.OK)
+                if (result == EnumRequestResult.Success)
                 {
-                    // On OK the payload must be a DataSet, or the cast throws
+                    // On Success the payload must be a DataSet, or the cast throws
                     // InvalidCastException. That exception reaches the caller through the catch
                     // below.
                     isSuccess = true; ds = (DataSet)mo2.BizObject;
@@ -67,7 +67,7 @@ namespace PrjPlay.Client.Engine
                 else { msgCode = mo2.Error_Code; }
             }
             catch (Exception ex) { throw ex; }
-            // Stays null whenever the result is not OK.
+            // Stays null whenever the result is not Success.
             return ds;
         }
 
@@ -107,7 +107,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject mo1 = new MessageObject();
                 MessageObject mo2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
         
                 mo1.BizObject = parameter;
                 mo1.ActionId = EnumActionId.Tb_PrjPlayOrganRef;
@@ -151,9 +151,9 @@ namespace PrjPlay.Client.Engine
                 result = mo2.EnumResult;
 
 
-                if (result == EnumRequestResult.OK)
+                if (result == EnumRequestResult.Success)
                 {
-                    // On OK the payload must be exactly a List of Tb_PrjPlayOrganRef, or the cast
+                    // On Success the payload must be exactly a List of Tb_PrjPlayOrganRef, or the cast
                     // throws.
                     isSuccess = true; lists = (List<Tb_PrjPlayOrganRef>)mo2.BizObject;
 
@@ -185,7 +185,7 @@ namespace PrjPlay.Client.Engine
         {
             List<Tb_PrjPlayOrganRef> lists = null;
             // totalCount is set before the try so that it reads 0 whenever the gateway does not
-            // answer OK.
+            // answer Success.
             totalCount = 0;
             try
             {
@@ -193,7 +193,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject mo1 = new MessageObject();
                 MessageObject mo2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
        
                 mo1.BizObject = parameter;
                 mo1.ActionId = EnumActionId.Tb_PrjPlayOrganRef;
@@ -242,7 +242,7 @@ namespace PrjPlay.Client.Engine
                 mo2 = Ticket.GateWayClient.GateWayClient.Services(mo1);
                 result = mo2.EnumResult;
 
-                if (result == EnumRequestResult.OK)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true; lists = (List<Tb_PrjPlayOrganRef>)mo2.BizObject;
                     // TotalCount is the gateway's figure for all matching rows, not the length of
@@ -277,20 +277,20 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject mo1 = new MessageObject();
                 MessageObject mo2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 // The key is sent as a boxed int, unlike Delete, which sends the key as a string.
                 mo1.BizObject = f_Id;
                 mo1.ActionId = EnumActionId.Tb_PrjPlayOrganRef;
 
-                mo1.FunctionId = EnumFunctionId.SelectByKeyID;
+                mo1.FunctionId = EnumFunctionId.GetSingleObject;
                 mo2 = Ticket.GateWayClient.GateWayClient.Services(mo1);
                 result = mo2.EnumResult;
 
 
-                if (result == EnumRequestResult.OK)
+                if (result == EnumRequestResult.Success)
                 {
-                    // Returns null when the result is not OK.
+                    // Returns null when the result is not Success.
                     isSuccess = true; model = (Tb_PrjPlayOrganRef)mo2.BizObject;
 
                 }
@@ -322,7 +322,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject mo1 = new MessageObject();
                 MessageObject mo2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 mo1.BizObject = obj;
                 mo1.ActionId = EnumActionId.Tb_PrjPlayOrganRef;
@@ -332,10 +332,10 @@ namespace PrjPlay.Client.Engine
                 result = mo2.EnumResult;
 
 
-                if (result == EnumRequestResult.OK)
+                if (result == EnumRequestResult.Success)
                 {
                     // The gateway's int result is returned as is; it is 0 whenever the result is
-                    // not OK.
+                    // not Success.
                     isSuccess = true; num = (int)mo2.BizObject;
                 }
                 else { msgCode = mo2.Error_Code; }
@@ -358,7 +358,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject mo1 = new MessageObject();
                 MessageObject mo2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 mo1.BizObject = obj;
                 mo1.ActionId = EnumActionId.Tb_PrjPlayOrganRef;
@@ -368,7 +368,7 @@ namespace PrjPlay.Client.Engine
                 mo1.FunctionIdCode = functionIdCode;
                 mo2 = Ticket.GateWayClient.GateWayClient.Services(mo1);
                 result = mo2.EnumResult;
-                if (result == EnumRequestResult.OK)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result_object = mo2.BizObject;
@@ -402,7 +402,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject mo1 = new MessageObject();
                 MessageObject mo2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 // The id is sent as a string, so both the int and string overloads produce the
                 // same request. For example, id 42 is sent as "42".
@@ -414,7 +414,7 @@ namespace PrjPlay.Client.Engine
                 result = mo2.EnumResult;
 
 
-                if (result == EnumRequestResult.OK)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true; num = (int)mo2.BizObject;
                 }
@@ -462,7 +462,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject mo1 = new MessageObject();
                 MessageObject mo2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 mo1.BizObject = parameter;
                 mo1.ActionId = EnumActionId.Tb_PrjPlayOrganRef;
@@ -475,7 +475,7 @@ namespace PrjPlay.Client.Engine
                 result = mo2.EnumResult;
 
 
-                if (result == EnumRequestResult.OK)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true; num = (int)mo2.BizObject;
                 }

@@ -36,8 +36,8 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult flag = new EnumRequestResult();
 
                 msgObject.BizObject = parameter;
-                msgObject.ActionId = EnumActionId.ActionId_PrjPlayOther;
-                msgObject.FunctionId =  EnumFunctionId.f26;
+                msgObject.ActionId = EnumActionId.Tb_PrjPlayOtherTicketCode;
+                msgObject.FunctionId =  EnumFunctionId.GetDataSet;
                 // storSeq is passed as FunctionIdCode to choose which data set the gateway
                 // returns. The upload code passes "MetaDate" here to get the table schema.
                 msgObject.FunctionIdCode = storSeq;
@@ -46,7 +46,7 @@ namespace PrjPlay.Client.Engine
                 flag = returnObject.EnumResult;
                 // On failure, ds stays null and only msgCode is set. Transport exceptions still
                 // propagate to the caller.
-                if (flag == EnumRequestResult.Sucess)
+                if (flag == EnumRequestResult.Success)
                 {//执行成功
                     isSuccess = true;
                     ds = (DataSet)returnObject.BizObject;
@@ -64,7 +64,7 @@ namespace PrjPlay.Client.Engine
         }
 
 		/// <summary>
-		/// Uses an empty parameter with storSeq 0, which is the default f3 listing.
+		/// Uses an empty parameter with storSeq 0, which is the default SelectAll listing.
 		/// </summary>
 		public static List<Tb_PrjPlayOtherTicketCode> SelectAll()
 		{
@@ -93,46 +93,46 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult flag = new EnumRequestResult();
 
                 msgObject.BizObject = parameter;
-                msgObject.ActionId = EnumActionId.ActionId_PrjPlayOther;
-                // storSeq values 0 to 9 choose functions f3 to f12. Any other value leaves
+                msgObject.ActionId = EnumActionId.Tb_PrjPlayOtherTicketCode;
+                // storSeq values 0 to 9 choose functions SelectAll to SelectAll_9. Any other value leaves
                 // FunctionId at the default of a new MessageObject.
                 switch (storSeq)
                 {
                     case 0:
-                        msgObject.FunctionId = EnumFunctionId.f3;//默认的
+                        msgObject.FunctionId = EnumFunctionId.SelectAll;//默认的
                         break;
                     case 1:
-                        msgObject.FunctionId = EnumFunctionId.f4;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        msgObject.FunctionId = EnumFunctionId.f5;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        msgObject.FunctionId = EnumFunctionId.f6;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        msgObject.FunctionId = EnumFunctionId.f7;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        msgObject.FunctionId = EnumFunctionId.f8;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        msgObject.FunctionId = EnumFunctionId.f9;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        msgObject.FunctionId = EnumFunctionId.f10;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        msgObject.FunctionId = EnumFunctionId.f11;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        msgObject.FunctionId = EnumFunctionId.f12;
+                        msgObject.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 returnObject = GateWayClient.Services(msgObject);
 
                 flag = returnObject.EnumResult;
-                if (flag == EnumRequestResult.Sucess)
+                if (flag == EnumRequestResult.Success)
                 {//执行成功
                     isSuccess = true;
                     empList = (List<Tb_PrjPlayOtherTicketCode>)returnObject.BizObject;
@@ -168,48 +168,48 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult flag = new EnumRequestResult();
 
                 msgObject.BizObject = parameter;
-                msgObject.ActionId = EnumActionId.ActionId_PrjPlayOther;
+                msgObject.ActionId = EnumActionId.Tb_PrjPlayOtherTicketCode;
                 msgObject.PageIndex = pageIndex;
                 msgObject.PageSize = pageSize;
-                // Same pattern as SelectAll, with values 0 to 9 choosing paged functions f13 to
-                // f22. Values outside that range are not mapped.
+                // Same pattern as SelectAll, with values 0 to 9 choosing paged functions SelectList to
+                // SelectList_9. Values outside that range are not mapped.
                 switch (storSeq)
                 {
                     case 0:
-                        msgObject.FunctionId = EnumFunctionId.f13;//默认的
+                        msgObject.FunctionId = EnumFunctionId.SelectList;//默认的
                         break;
                     case 1:
-                        msgObject.FunctionId = EnumFunctionId.f14;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        msgObject.FunctionId = EnumFunctionId.f15;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        msgObject.FunctionId = EnumFunctionId.f16;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        msgObject.FunctionId = EnumFunctionId.f17;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        msgObject.FunctionId = EnumFunctionId.f18;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        msgObject.FunctionId = EnumFunctionId.f19;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        msgObject.FunctionId = EnumFunctionId.f20;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        msgObject.FunctionId = EnumFunctionId.f21;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        msgObject.FunctionId = EnumFunctionId.f22;
+                        msgObject.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 returnObject = GateWayClient.Services(msgObject);
 
                 flag = returnObject.EnumResult;
-                if (flag == EnumRequestResult.Sucess)
+                if (flag == EnumRequestResult.Success)
                 {//执行成功
                     isSuccess = true;
                     empList = (List<Tb_PrjPlayOtherTicketCode>)returnObject.BizObject;
@@ -252,12 +252,12 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult flag = new EnumRequestResult();
 
                 msgObject.BizObject = f_Id;
-                msgObject.ActionId = EnumActionId.ActionId_PrjPlayOther;
-                msgObject.FunctionId =  EnumFunctionId.f25;
+                msgObject.ActionId = EnumActionId.Tb_PrjPlayOtherTicketCode;
+                msgObject.FunctionId =  EnumFunctionId.GetSingleObject;
                 returnObject = GateWayClient.Services(msgObject);
 
                 flag = returnObject.EnumResult;
-                if (flag == EnumRequestResult.Sucess)
+                if (flag == EnumRequestResult.Success)
                 {//执行成功
                     isSuccess = true;
                     returnObj = (Tb_PrjPlayOtherTicketCode)returnObject.BizObject;
@@ -292,12 +292,12 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult flag = new EnumRequestResult();
 
                 msgObject.BizObject = obj;
-                msgObject.ActionId = EnumActionId.ActionId_PrjPlayOther;
-                msgObject.FunctionId = EnumFunctionId.f1;
+                msgObject.ActionId = EnumActionId.Tb_PrjPlayOtherTicketCode;
+                msgObject.FunctionId = EnumFunctionId.Save;
                 returnObject = GateWayClient.Services(msgObject);
 
                 flag = returnObject.EnumResult;
-                if (flag == EnumRequestResult.Sucess)
+                if (flag == EnumRequestResult.Success)
                 {//执行成功
                     isSuccess = true;
                     // On success, the gateway's BizObject must be a boxed int. Any other type
@@ -327,13 +327,13 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult flag = new EnumRequestResult();
 
                 msgObject.BizObject = obj;
-                msgObject.ActionId = EnumActionId.ActionId_PrjPlayOther;
-                msgObject.FunctionId = EnumFunctionId.f2;
+                msgObject.ActionId = EnumActionId.Tb_PrjPlayOtherTicketCode;
+                msgObject.FunctionId = EnumFunctionId.SaveList;
                 msgObject.FunctionIdCode = functionIdCode;
                 returnObject = GateWayClient.Services(msgObject);
 
                 flag = returnObject.EnumResult;
-                if (flag == EnumRequestResult.Sucess)
+                if (flag == EnumRequestResult.Success)
                 {//执行成功
                     isSuccess = true;
                     returnflag = returnObject.BizObject;
@@ -368,12 +368,12 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult flag = new EnumRequestResult();
 
                 msgObject.BizObject = strId;
-                msgObject.ActionId = EnumActionId.ActionId_PrjPlayOther;
-                msgObject.FunctionId = EnumFunctionId.f23;
+                msgObject.ActionId = EnumActionId.Tb_PrjPlayOtherTicketCode;
+                msgObject.FunctionId = EnumFunctionId.Delete;
                 returnObject = GateWayClient.Services(msgObject);
 
                 flag = returnObject.EnumResult;
-                if (flag == EnumRequestResult.Sucess)
+                if (flag == EnumRequestResult.Success)
                 {//执行成功
                     isSuccess = true;
                     returnflag = (int)returnObject.BizObject;
@@ -394,7 +394,7 @@ namespace PrjPlay.Client.Engine
 		public static int Delete(int f_Id)
 		{
 			// The int id is sent as its decimal string, so both Delete overloads go through the
-			// same f23 call.
+			// same Delete call.
 			return Delete(f_Id.ToString());
 		}
         public static int Delete(int f_Id, out bool isSuccess, out string msgCode)
@@ -419,15 +419,15 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult flag = new EnumRequestResult();
 
                 msgObject.BizObject = parameter;
-                msgObject.ActionId = EnumActionId.ActionId_PrjPlayOther;
-                msgObject.FunctionId = EnumFunctionId.f24;
+                msgObject.ActionId = EnumActionId.Tb_PrjPlayOtherTicketCode;
+                msgObject.FunctionId = EnumFunctionId.Update;
                 // storSeq travels as FunctionIdCode, which tells the gateway which update to apply
                 // to the parameter.
                 msgObject.FunctionIdCode = storSeq;
                 returnObject = GateWayClient.Services(msgObject);
 
                 flag = returnObject.EnumResult;
-                if (flag == EnumRequestResult.Sucess)
+                if (flag == EnumRequestResult.Success)
                 {//执行成功
                     isSuccess = true;
                     returnflag = (int)returnObject.BizObject;
@@ -796,17 +796,17 @@ namespace PrjPlay.Client.Engine
                     EnumRequestResult enumResult = new EnumRequestResult();
 
                     // The batch goes as a two-element array of play id and table. FunctionIdCode
-                    // "DataTable" marks this shape for f2, which is the same function SaveList
-                    // uses with other codes.
+                    // "DataTable" marks this shape for SaveList, which other codes use for other
+                    // payloads.
                     msgObject.BizObject = new object[2] { f_PrjPlayId, udtCodeActive };
-                    msgObject.ActionId = EnumActionId.ActionId_PrjPlayOther;
-                    msgObject.FunctionId = EnumFunctionId.f2;//默认的
+                    msgObject.ActionId = EnumActionId.Tb_PrjPlayOtherTicketCode;
+                    msgObject.FunctionId = EnumFunctionId.SaveList;//默认的
                     msgObject.FunctionIdCode = "DataTable";
                     msgObject.Result = f_PrjPlayId.ToString();   
                     returnObject = GateWayClient.Services(msgObject);
 
                     enumResult = returnObject.EnumResult;
-                    if (enumResult == EnumRequestResult.Sucess)
+                    if (enumResult == EnumRequestResult.Success)
                     {//执行成功
                         // On success, TotalCount carries the number of rows the gateway stored. It
                         // can differ from the number of rows sent.

@@ -42,8 +42,8 @@ namespace PrjPlay.Client.Engine
 
                 MessageRequest.BizObject = parameter;
 
-                MessageRequest.ActionId = EnumActionId.PrjPlay;
-                MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectDataSet;
+                MessageRequest.ActionId = EnumActionId.Tb_PrjPlayPriceBusinessHours;
+                MessageRequest.FunctionId = EnumFunctionId.GetDataSet;
                 MessageRequest.FunctionIdCode = storSeq;
 
                 MessageResult = GateWayClient.Services(MessageRequest);
@@ -52,7 +52,7 @@ namespace PrjPlay.Client.Engine
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
-                    // The cast assumes the gateway returns a DataSet for PrjPlay_SelectDataSet;
+                    // The cast assumes the gateway returns a DataSet for GetDataSet;
                     // any other payload type throws InvalidCastException, which is rethrown by the
                     // catch below.
                     ret = (DataSet)MessageResult.BizObject;
@@ -77,7 +77,7 @@ namespace PrjPlay.Client.Engine
         #region 查询
         /// <summary>
         /// Calls SelectAll with an empty RequestParameter and storSeq 0, which maps to
-        /// PrjPlay_SelectAll.
+        /// SelectAll.
         /// </summary>
         public static List<Tb_PrjPlayPriceBusinessHours> SelectAll()
         {
@@ -109,41 +109,41 @@ namespace PrjPlay.Client.Engine
 
                 MessageRequest.BizObject = parameter;
 
-                MessageRequest.ActionId = EnumActionId.PrjPlay;
+                MessageRequest.ActionId = EnumActionId.Tb_PrjPlayPriceBusinessHours;
                 // storSeq selects one of ten gateway functions, 0 to 9. Any other value matches no
                 // case, so FunctionId keeps whatever default MessageObject gives it and the
                 // request is still sent.
                 switch (storSeq)
                 {
                     case 0:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectAll;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectAll1;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectAll2;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectAll3;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectAll4;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectAll5;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectAll6;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectAll7;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectAll8;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectAll9;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 MessageResult = GateWayClient.Services(MessageRequest);
@@ -193,7 +193,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageRequest.BizObject = parameter;
 
-                MessageRequest.ActionId = EnumActionId.PrjPlay;
+                MessageRequest.ActionId = EnumActionId.Tb_PrjPlayPriceBusinessHours;
                 MessageRequest.PageIndex = pageIndex;
                 MessageRequest.PageSize = pageSize;
                 // Same mapping as SelectAll: storSeq 0 to 9 picks a SelectList variant, and values
@@ -201,34 +201,34 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectList;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectList1;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectList2;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectList3;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectList4;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectList5;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectList6;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectList7;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectList8;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectList9;
+                        MessageRequest.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 MessageResult = GateWayClient.Services(MessageRequest);
@@ -278,8 +278,8 @@ namespace PrjPlay.Client.Engine
 
                 MessageRequest.BizObject = f_Id;
 
-                MessageRequest.ActionId = EnumActionId.PrjPlay;
-                MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SelectById;
+                MessageRequest.ActionId = EnumActionId.Tb_PrjPlayPriceBusinessHours;
+                MessageRequest.FunctionId = EnumFunctionId.GetSingleObject;
 
                 MessageResult = GateWayClient.Services(MessageRequest);
                 result = MessageResult.EnumResult;
@@ -330,8 +330,8 @@ namespace PrjPlay.Client.Engine
 
                 MessageRequest.BizObject = obj;
 
-                MessageRequest.ActionId = EnumActionId.PrjPlay;
-                MessageRequest.FunctionId = EnumFunctionId.PrjPlay_Save;
+                MessageRequest.ActionId = EnumActionId.Tb_PrjPlayPriceBusinessHours;
+                MessageRequest.FunctionId = EnumFunctionId.Save;
 
                 MessageResult = GateWayClient.Services(MessageRequest);
                 result = MessageResult.EnumResult;
@@ -372,8 +372,8 @@ namespace PrjPlay.Client.Engine
 
                 MessageRequest.BizObject = obj;
 
-                MessageRequest.ActionId = EnumActionId.PrjPlay;
-                MessageRequest.FunctionId = EnumFunctionId.PrjPlay_SaveList;
+                MessageRequest.ActionId = EnumActionId.Tb_PrjPlayPriceBusinessHours;
+                MessageRequest.FunctionId = EnumFunctionId.SaveList;
                 MessageRequest.FunctionIdCode = functionIdCode;
 
                 MessageResult = GateWayClient.Services(MessageRequest);
@@ -423,8 +423,8 @@ namespace PrjPlay.Client.Engine
 
                 MessageRequest.BizObject = strId;
 
-                MessageRequest.ActionId = EnumActionId.PrjPlay;
-                MessageRequest.FunctionId = EnumFunctionId.PrjPlay_Delete;
+                MessageRequest.ActionId = EnumActionId.Tb_PrjPlayPriceBusinessHours;
+                MessageRequest.FunctionId = EnumFunctionId.Delete;
 
                 MessageResult = GateWayClient.Services(MessageRequest);
                 result = MessageResult.EnumResult;
@@ -487,8 +487,8 @@ namespace PrjPlay.Client.Engine
 
                 MessageRequest.BizObject = parameter;
 
-                MessageRequest.ActionId = EnumActionId.PrjPlay;
-                MessageRequest.FunctionId = EnumFunctionId.PrjPlay_Update;
+                MessageRequest.ActionId = EnumActionId.Tb_PrjPlayPriceBusinessHours;
+                MessageRequest.FunctionId = EnumFunctionId.Update;
                 MessageRequest.FunctionIdCode = storSeq;
 
                 MessageResult = GateWayClient.Services(MessageRequest);

@@ -29,7 +29,7 @@ namespace PrjPlay.Client.Engine
 
         /// <summary>
         /// Runs the stored-procedure variant named by storSeq and returns the DataSet only when the
-        /// gateway reports C1. On any other result it returns null and msgCode holds the gateway's
+        /// gateway reports Success. On any other result it returns null and msgCode holds the gateway's
         /// Error_Code.
         /// </summary>
         public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
@@ -44,9 +44,9 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                // C2 is only a starting value. It is overwritten by the response before it is
+                // None is only a starting value. It is overwritten by the response before it is
                 // read.
-                EnumRequestResult enumResult = EnumRequestResult.C2;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = parameter;
                 messageObject.ActionId = EnumActionId.Tb_PrjPlayPriceCheckOrderUser;
                 messageObject.FunctionId = EnumFunctionId.GetDataSet;
@@ -55,7 +55,7 @@ namespace PrjPlay.Client.Engine
                 messageObject.FunctionIdCode = storSeq;
                 messageObject2 = GateWayClient.Services(messageObject);
                 enumResult = messageObject2.EnumResult;
-                if (enumResult == EnumRequestResult.C1)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // This cast throws InvalidCastException if the gateway's BizObject is not a
@@ -107,7 +107,7 @@ namespace PrjPlay.Client.Engine
 
         /// <summary>
         /// Sends the whole model object to the gateway Save function. The int result comes from the
-        /// response BizObject only on C1; otherwise the result is 0 and msgCode holds the gateway's
+        /// response BizObject only on Success; otherwise the result is 0 and msgCode holds the gateway's
         /// Error_Code.
         /// </summary>
         public static int Save(Tb_PrjPlayPriceCheckOrderUser obj, out bool isSuccess, out string msgCode)
@@ -119,13 +119,13 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.C2;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = obj;
                 messageObject.ActionId = EnumActionId.Tb_PrjPlayPriceCheckOrderUser;
                 messageObject.FunctionId = EnumFunctionId.Save;
                 messageObject2 = GateWayClient.Services(messageObject);
                 enumResult = messageObject2.EnumResult;
-                if (enumResult == EnumRequestResult.C1)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Unboxing requires BizObject to be a boxed int exactly. Another numeric type,
@@ -146,7 +146,7 @@ namespace PrjPlay.Client.Engine
 
         /// <summary>
         /// Batch save. obj and functionIdCode go through untouched, and the response BizObject
-        /// comes back uncast. On C1 the caller must know its shape from functionIdCode.
+        /// comes back uncast. On Success the caller must know its shape from functionIdCode.
         /// </summary>
         public static object SaveList(object obj, string functionIdCode, out bool isSuccess, out string msgCode)
         {
@@ -157,14 +157,14 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.C2;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = obj;
                 messageObject.ActionId = EnumActionId.Tb_PrjPlayPriceCheckOrderUser;
                 messageObject.FunctionId = EnumFunctionId.SaveList;
                 messageObject.FunctionIdCode = functionIdCode;
                 messageObject2 = GateWayClient.Services(messageObject);
                 enumResult = messageObject2.EnumResult;
-                if (enumResult == EnumRequestResult.C1)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     bizObject = messageObject2.BizObject;
@@ -215,7 +215,7 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.C2;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = parameter;
                 messageObject.ActionId = EnumActionId.Tb_PrjPlayPriceCheckOrderUser;
                 switch (storSeq)
@@ -262,10 +262,10 @@ namespace PrjPlay.Client.Engine
                 }
                 messageObject2 = GateWayClient.Services(messageObject);
                 enumResult = messageObject2.EnumResult;
-                if (enumResult == EnumRequestResult.C1)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
-                    // The result is cast straight to the typed list. A null BizObject on C1 casts
+                    // The result is cast straight to the typed list. A null BizObject on Success casts
                     // to null without an error.
                     bizObject = (List<Tb_PrjPlayPriceCheckOrderUser>) messageObject2.BizObject;
                 }
@@ -301,7 +301,7 @@ namespace PrjPlay.Client.Engine
         {
             List<Tb_PrjPlayPriceCheckOrderUser> bizObject = null;
             // totalCount is set before the try block, so it already holds 0 on every path that
-            // returns without C1.
+            // returns without Success.
             totalCount = 0;
             try
             {
@@ -309,7 +309,7 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.C2;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = parameter;
                 messageObject.ActionId = EnumActionId.Tb_PrjPlayPriceCheckOrderUser;
                 messageObject.PageIndex = pageIndex;
@@ -358,7 +358,7 @@ namespace PrjPlay.Client.Engine
                 }
                 messageObject2 = GateWayClient.Services(messageObject);
                 enumResult = messageObject2.EnumResult;
-                if (enumResult == EnumRequestResult.C1)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     bizObject = (List<Tb_PrjPlayPriceCheckOrderUser>) messageObject2.BizObject;
@@ -387,8 +387,8 @@ namespace PrjPlay.Client.Engine
         }
 
         /// <summary>
-        /// Fetches one record by F_Id through SelectModel. The id is sent boxed as an int. The
-        /// method returns null on a non-C1 result.
+        /// Fetches one record by F_Id through GetSingleObject. The id is sent boxed as an int. The
+        /// method returns null on a non-Success result.
         /// </summary>
         public static Tb_PrjPlayPriceCheckOrderUser GetSingleObject(int f_Id, out bool isSuccess, out string msgCode)
         {
@@ -399,13 +399,13 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.C2;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = f_Id;
                 messageObject.ActionId = EnumActionId.Tb_PrjPlayPriceCheckOrderUser;
-                messageObject.FunctionId = EnumFunctionId.SelectModel;
+                messageObject.FunctionId = EnumFunctionId.GetSingleObject;
                 messageObject2 = GateWayClient.Services(messageObject);
                 enumResult = messageObject2.EnumResult;
-                if (enumResult == EnumRequestResult.C1)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     bizObject = (Tb_PrjPlayPriceCheckOrderUser) messageObject2.BizObject;
@@ -435,7 +435,7 @@ namespace PrjPlay.Client.Engine
 
         /// <summary>
         /// Updates are driven by the RequestParameter and the storSeq code, not by a model object.
-        /// The int returned is whatever the gateway reports on C1, and 0 otherwise.
+        /// The int returned is whatever the gateway reports on Success, and 0 otherwise.
         /// </summary>
         public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         {
@@ -446,14 +446,14 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.C2;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = parameter;
                 messageObject.ActionId = EnumActionId.Tb_PrjPlayPriceCheckOrderUser;
-                messageObject.FunctionId = EnumFunctionId.UpdateModel;
+                messageObject.FunctionId = EnumFunctionId.Update;
                 messageObject.FunctionIdCode = storSeq;
                 messageObject2 = GateWayClient.Services(messageObject);
                 enumResult = messageObject2.EnumResult;
-                if (enumResult == EnumRequestResult.C1)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     bizObject = (int) messageObject2.BizObject;
@@ -502,13 +502,13 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.C2;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject.BizObject = strId;
                 messageObject.ActionId = EnumActionId.Tb_PrjPlayPriceCheckOrderUser;
                 messageObject.FunctionId = EnumFunctionId.Delete;
                 messageObject2 = GateWayClient.Services(messageObject);
                 enumResult = messageObject2.EnumResult;
-                if (enumResult == EnumRequestResult.C1)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     bizObject = (int) messageObject2.BizObject;

@@ -43,13 +43,13 @@ namespace PrjPlay.Client.Engine
                 // The function id is shared with the sale-calendar engine. Only the ActionId tells
                 // the gateway which table the request is for.
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlayPriceNoSeat;
-                request.FunctionId = Global.Common.Model.EnumFunctionId.Common_GetPrjName;
+                request.FunctionId = Global.Common.Model.EnumFunctionId.GetDataSet;
                 request.FunctionIdCode = storSeq;
 
                 response = Ticket.GateWayClient.GateWayClient.Services(request);
                 actionResult = response.EnumResult;
 
-                if (actionResult == Global.Common.Model.EnumRequestResult.Successful)
+                if (actionResult == Global.Common.Model.EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (DataSet)response.BizObject;
@@ -109,40 +109,40 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:       //*** SelectAll_0 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectAll_0;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll;
                         break;
                     case 1:       //*** SelectAll_1 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectAll_1;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_1;
                         break;
                     case 2:       //*** SelectAll_2 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectAll_2;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_2;
                         break;
                     case 3:       //*** SelectAll_3 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectAll_3;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_3;
                         break;
                     case 4:       //*** SelectAll_4 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectAll_4;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_4;
                         break;
                     case 5:       //*** SelectAll_5 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectAll_5;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_5;
                         break;
                     case 6:       //*** SelectAll_6 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectAll_6;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_6;
                         break;
                     case 7:       //*** SelectAll_7 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectAll_7;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_7;
                         break;
                     case 8:       //*** SelectAll_8 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectAll_8;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_8;
                         break;
                     case 9:       //*** SelectAll_9 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectAll_9;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_9;
                         break;
                 }
                 response = Ticket.GateWayClient.GateWayClient.Services(request);
                 actionResult = response.EnumResult;
 
-                if (actionResult == Global.Common.Model.EnumRequestResult.Successful)
+                if (actionResult == Global.Common.Model.EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The cast assumes the gateway returned a list of unseated-price rows. Any
@@ -202,41 +202,41 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:       //*** SelectList_0 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectList_0;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList;
                         break;
                     case 1:       //*** SelectList_1 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectList_1;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_1;
                         break;
                     case 2:       //*** SelectList_2 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectList_2;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_2;
                         break;
                     case 3:       //*** SelectList_3 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectList_3;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_3;
                         break;
                     case 4:       //*** SelectList_4 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectList_4;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_4;
                         break;
                     case 5:       //*** SelectList_5 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectList_5;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_5;
                         break;
                     case 6:       //*** SelectList_6 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectList_6;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_6;
                         break;
                     case 7:       //*** SelectList_7 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectList_7;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_7;
                         break;
                     case 8:       //*** SelectList_8 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectList_8;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_8;
                         break;
                     case 9:       //*** SelectList_9 ***//
-                        request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectList_9;
+                        request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_9;
                         break;
                 }
 
                 response = Ticket.GateWayClient.GateWayClient.Services(request);
                 actionResult = response.EnumResult;
 
-                if (actionResult == Global.Common.Model.EnumRequestResult.Successful)
+                if (actionResult == Global.Common.Model.EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (List<Tb_PrjPlayPriceNoSeat>)response.BizObject;
@@ -282,11 +282,11 @@ namespace PrjPlay.Client.Engine
 
                 request.BizObject = f_Id;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlayPriceNoSeat;
-                request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SelectById;
+                request.FunctionId = Global.Common.Model.EnumFunctionId.GetSingleObject;
                 response = Ticket.GateWayClient.GateWayClient.Services(request);
                 actionResult = response.EnumResult;
 
-                if (actionResult == Global.Common.Model.EnumRequestResult.Successful)
+                if (actionResult == Global.Common.Model.EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (Tb_PrjPlayPriceNoSeat)response.BizObject;
@@ -329,11 +329,11 @@ namespace PrjPlay.Client.Engine
 
                 request.BizObject = obj;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlayPriceNoSeat;
-                request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_Save;
+                request.FunctionId = Global.Common.Model.EnumFunctionId.Save;
                 response = Ticket.GateWayClient.GateWayClient.Services(request);
                 actionResult = response.EnumResult;
 
-                if (actionResult == Global.Common.Model.EnumRequestResult.Successful)
+                if (actionResult == Global.Common.Model.EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (int)response.BizObject;
@@ -368,13 +368,13 @@ namespace PrjPlay.Client.Engine
 
                 request.BizObject = obj;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlayPriceNoSeat;
-                request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_SaveList;
+                request.FunctionId = Global.Common.Model.EnumFunctionId.SaveList;
                 request.FunctionIdCode = functionIdCode;
 
                 response = Ticket.GateWayClient.GateWayClient.Services(request);
                 actionResult = response.EnumResult;
 
-                if (actionResult == Global.Common.Model.EnumRequestResult.Successful)
+                if (actionResult == Global.Common.Model.EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = response.BizObject;
@@ -418,12 +418,12 @@ namespace PrjPlay.Client.Engine
 
                 request.BizObject = strId;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlayPriceNoSeat;
-                request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_Delete;
+                request.FunctionId = Global.Common.Model.EnumFunctionId.Delete;
 
                 response = Ticket.GateWayClient.GateWayClient.Services(request);
                 actionResult = response.EnumResult;
 
-                if (actionResult == Global.Common.Model.EnumRequestResult.Successful)
+                if (actionResult == Global.Common.Model.EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (int)response.BizObject;
@@ -476,13 +476,13 @@ namespace PrjPlay.Client.Engine
 
                 request.BizObject = parameter;
                 request.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlayPriceNoSeat;
-                request.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay_EditCol;
+                request.FunctionId = Global.Common.Model.EnumFunctionId.Update;
                 request.FunctionIdCode = storSeq;
 
                 response = Ticket.GateWayClient.GateWayClient.Services(request);
                 actionResult = response.EnumResult;
 
-                if (actionResult == Global.Common.Model.EnumRequestResult.Successful)
+                if (actionResult == Global.Common.Model.EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (int)response.BizObject;

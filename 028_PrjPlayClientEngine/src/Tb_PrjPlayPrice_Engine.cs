@@ -32,11 +32,11 @@ namespace PrjPlay.Client.Engine
                 isSuccess = false; msgCode = "";
 
                 MessageObject ObjParameter = new MessageObject(); MessageObject ObjResult = new MessageObject();
-                EnumRequestResult enRequestResult = EnumRequestResult.Failure;
+                EnumRequestResult enRequestResult = EnumRequestResult.None;
 
                 ObjParameter.BizObject = parameter;
-                ObjParameter.ActionId = EnumActionId.PrjPlay;
-                ObjParameter.FunctionId = EnumFunctionId.SelectDataSetByStor;
+                ObjParameter.ActionId = EnumActionId.Tb_PrjPlayPrice;
+                ObjParameter.FunctionId = EnumFunctionId.GetDataSet;
                 // storSeq is passed through as a string code and is not checked on this side; the
                 // gateway decides which stored procedure it names.
                 ObjParameter.FunctionIdCode = storSeq;
@@ -73,7 +73,7 @@ namespace PrjPlay.Client.Engine
         {
             bool isSuccess; String msgCode;
             RequestParameter parameter = new RequestParameter();
-            // Index 0 selects the SelectObjectListByStorAll_0 function with an empty
+            // Index 0 selects the SelectAll function with an empty
             // RequestParameter.
             int storSeq = 0;
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
@@ -97,10 +97,10 @@ namespace PrjPlay.Client.Engine
                 isSuccess = false; msgCode = "";
 
                 MessageObject ObjParameter = new MessageObject(); MessageObject ObjResult = new MessageObject();
-                EnumRequestResult enRequestResult = EnumRequestResult.Failure;
+                EnumRequestResult enRequestResult = EnumRequestResult.None;
 
                 ObjParameter.BizObject = parameter;
-                ObjParameter.ActionId = EnumActionId.PrjPlay;
+                ObjParameter.ActionId = EnumActionId.Tb_PrjPlayPrice;
                 // Values 0 to 9 each pick their own gateway function; any other storSeq matches no
                 // case, so FunctionId is left as the new MessageObject set it, and the request is
                 // still sent.
@@ -108,34 +108,34 @@ namespace PrjPlay.Client.Engine
                 {
                     #region 分类存储过程
                     case 0:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorAll_0;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorAll_1;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorAll_2;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorAll_3;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorAll_4;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorAll_5;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorAll_6;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorAll_7;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorAll_8;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorAll_9;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                     #endregion
                 }
@@ -186,10 +186,10 @@ namespace PrjPlay.Client.Engine
                 isSuccess = false; msgCode = "";
 
                 MessageObject ObjParameter = new MessageObject(); MessageObject ObjResult = new MessageObject();
-                EnumRequestResult enRequestResult = EnumRequestResult.Failure;
+                EnumRequestResult enRequestResult = EnumRequestResult.None;
 
                 ObjParameter.BizObject = parameter;
-                ObjParameter.ActionId = EnumActionId.PrjPlay;
+                ObjParameter.ActionId = EnumActionId.Tb_PrjPlayPrice;
                 // PageIndex and PageSize are forwarded unchecked; their base and their limits are
                 // set by the gateway.
                 ObjParameter.PageIndex = pageIndex;
@@ -200,34 +200,34 @@ namespace PrjPlay.Client.Engine
                 {
                     #region 分类存储过程
                     case 0:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorList_0;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorList_1;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorList_2;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorList_3;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorList_4;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorList_5;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorList_6;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorList_7;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorList_8;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        ObjParameter.FunctionId = EnumFunctionId.SelectObjectListByStorList_9;
+                        ObjParameter.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                     #endregion
                 }
@@ -276,13 +276,13 @@ namespace PrjPlay.Client.Engine
                 isSuccess = false; msgCode = "";
 
                 MessageObject ObjParameter = new MessageObject(); MessageObject ObjResult = new MessageObject();
-                EnumRequestResult enRequestResult = EnumRequestResult.Failure;
+                EnumRequestResult enRequestResult = EnumRequestResult.None;
 
                 // The bare int id is sent as the request object, not wrapped in a
                 // RequestParameter.
                 ObjParameter.BizObject = f_Id;
-                ObjParameter.ActionId = EnumActionId.PrjPlay;
-                ObjParameter.FunctionId = EnumFunctionId.SelectObjectById;
+                ObjParameter.ActionId = EnumActionId.Tb_PrjPlayPrice;
+                ObjParameter.FunctionId = EnumFunctionId.GetSingleObject;
 
                 ObjResult = GateWayClient.Services(ObjParameter);
                 enRequestResult = ObjResult.EnumResult;
@@ -329,11 +329,11 @@ namespace PrjPlay.Client.Engine
                 isSuccess = false; msgCode = "";
 
                 MessageObject ObjParameter = new MessageObject(); MessageObject ObjResult = new MessageObject();
-                EnumRequestResult enRequestResult = EnumRequestResult.Failure;
+                EnumRequestResult enRequestResult = EnumRequestResult.None;
 
                 ObjParameter.BizObject = obj;
-                ObjParameter.ActionId = EnumActionId.PrjPlay;
-                ObjParameter.FunctionId = EnumFunctionId.SaveObject;
+                ObjParameter.ActionId = EnumActionId.Tb_PrjPlayPrice;
+                ObjParameter.FunctionId = EnumFunctionId.Save;
 
                 ObjResult = GateWayClient.Services(ObjParameter);
                 enRequestResult = ObjResult.EnumResult;
@@ -371,11 +371,11 @@ namespace PrjPlay.Client.Engine
                 isSuccess = false; msgCode = "";
 
                 MessageObject ObjParameter = new MessageObject(); MessageObject ObjResult = new MessageObject();
-                EnumRequestResult enRequestResult = EnumRequestResult.Failure;
+                EnumRequestResult enRequestResult = EnumRequestResult.None;
 
                 ObjParameter.BizObject = obj;
-                ObjParameter.ActionId = EnumActionId.PrjPlay;
-                ObjParameter.FunctionId = EnumFunctionId.SaveObjectList;
+                ObjParameter.ActionId = EnumActionId.Tb_PrjPlayPrice;
+                ObjParameter.FunctionId = EnumFunctionId.SaveList;
                 // functionIdCode tells the gateway how to handle obj, which is sent as an untyped
                 // object and not checked here.
                 ObjParameter.FunctionIdCode = functionIdCode;
@@ -421,13 +421,13 @@ namespace PrjPlay.Client.Engine
                 isSuccess = false; msgCode = "";
 
                 MessageObject ObjParameter = new MessageObject(); MessageObject ObjResult = new MessageObject();
-                EnumRequestResult enRequestResult = EnumRequestResult.Failure;
+                EnumRequestResult enRequestResult = EnumRequestResult.None;
 
                 // The id is sent as a string, so the int overloads below convert with ToString to
                 // produce the same request.
                 ObjParameter.BizObject = strId;
-                ObjParameter.ActionId = EnumActionId.PrjPlay;
-                ObjParameter.FunctionId = EnumFunctionId.DeleteObjectById;
+                ObjParameter.ActionId = EnumActionId.Tb_PrjPlayPrice;
+                ObjParameter.FunctionId = EnumFunctionId.Delete;
 
                 ObjResult = GateWayClient.Services(ObjParameter);
                 enRequestResult = ObjResult.EnumResult;
@@ -489,11 +489,11 @@ namespace PrjPlay.Client.Engine
                 isSuccess = false; msgCode = "";
 
                 MessageObject ObjParameter = new MessageObject(); MessageObject ObjResult = new MessageObject();
-                EnumRequestResult enRequestResult = EnumRequestResult.Failure;
+                EnumRequestResult enRequestResult = EnumRequestResult.None;
 
                 ObjParameter.BizObject = parameter;
-                ObjParameter.ActionId = EnumActionId.PrjPlay;
-                ObjParameter.FunctionId = EnumFunctionId.UpdateObjectByStor;
+                ObjParameter.ActionId = EnumActionId.Tb_PrjPlayPrice;
+                ObjParameter.FunctionId = EnumFunctionId.Update;
                 // storSeq names the update's stored procedure on the gateway side; it is not
                 // checked here.
                 ObjParameter.FunctionIdCode = storSeq;

@@ -26,7 +26,7 @@ namespace PrjPlay.Client.Engine
             }
 
             /// <summary>
-            /// Sends the parameter to the gateway as a PRCtSql request, with storSeq passed through
+            /// Sends the parameter to the gateway as a GetDataSet request, with storSeq passed through
             /// unchanged as FunctionIdCode. On failure it returns null and puts the gateway's
             /// Error_Code in msgCode. Gateway exceptions are rethrown.
             /// </summary>
@@ -42,11 +42,11 @@ namespace PrjPlay.Client.Engine
 
                     MessageObject msgObj = new MessageObject();
                     MessageObject msgResult = new MessageObject();
-                    EnumRequestResult result = EnumRequestResult.Fail;
+                    EnumRequestResult result = EnumRequestResult.None;
 
                     msgObj.BizObject = parameter;
                     msgObj.ActionId = EnumActionId.Tb_PrjPlaySaleBook;
-                    msgObj.FunctionId = EnumFunctionId.PRCtSql;
+                    msgObj.FunctionId = EnumFunctionId.GetDataSet;
                     msgObj.FunctionIdCode = storSeq;
 
                     msgResult = GateWayClient.Services(msgObj);
@@ -79,7 +79,7 @@ namespace PrjPlay.Client.Engine
             public static List<Tb_PrjPlaySaleBook> SelectAll()
             {
                 // With no arguments, this sends an empty RequestParameter and storSeq 0, which
-                // means plain PRIgetAll.
+                // means plain SelectAll.
                 bool b;
                 string s;
                 RequestParameter parameter = new RequestParameter();
@@ -113,44 +113,44 @@ namespace PrjPlay.Client.Engine
 
                     MessageObject msgObj = new MessageObject();
                     MessageObject msgResult = new MessageObject();
-                    EnumRequestResult result = EnumRequestResult.Fail;
+                    EnumRequestResult result = EnumRequestResult.None;
                     msgObj.BizObject = parameter;
                     msgObj.ActionId = EnumActionId.Tb_PrjPlaySaleBook;
 
                     // storSeq chooses among ten numbered functions. For example, 5 sends
-                    // PRIgetAll05. Values outside 0..9 match no case, and FunctionId keeps the
+                    // SelectAll_5. Values outside 0..9 match no case, and FunctionId keeps the
                     // value a new MessageObject holds.
                     switch (storSeq)
                     {
                         case 0:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll;
                             break;
                         case 1:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll01;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll_1;
                             break;
                         case 2:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll02;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll_2;
                             break;
                         case 3:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll03;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll_3;
                             break;
                         case 4:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll04;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll_4;
                             break;
                         case 5:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll05;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll_5;
                             break;
                         case 6:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll06;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll_6;
                             break;
                         case 7:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll07;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll_7;
                             break;
                         case 8:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll08;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll_8;
                             break;
                         case 9:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll09;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll_9;
                             break;
                     }
 
@@ -204,7 +204,7 @@ namespace PrjPlay.Client.Engine
 
                     MessageObject msgObj = new MessageObject();
                     MessageObject msgResult = new MessageObject();
-                    EnumRequestResult result = EnumRequestResult.Fail;
+                    EnumRequestResult result = EnumRequestResult.None;
                     msgObj.BizObject = parameter;
                     msgObj.ActionId = EnumActionId.Tb_PrjPlaySaleBook;
                     // Paging values are sent without any checks. Their range and base are decided
@@ -212,39 +212,39 @@ namespace PrjPlay.Client.Engine
                     msgObj.PageIndex = pageIndex;
                     msgObj.PageSize = pageSize;
 
-                    // This follows the same 0..9 scheme as SelectAll, but on the PRCgetList
-                    // functions. For example, 0 sends PRCgetList and 7 sends PRCgetList07.
+                    // This follows the same 0..9 scheme as SelectAll, but on the SelectList
+                    // functions. For example, 0 sends SelectList and 7 sends SelectList_7.
                     switch (storSeq)
                     {
                         case 0:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList;
+                            msgObj.FunctionId = EnumFunctionId.SelectList;
                             break;
                         case 1:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList01;
+                            msgObj.FunctionId = EnumFunctionId.SelectList_1;
                             break;
                         case 2:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList02;
+                            msgObj.FunctionId = EnumFunctionId.SelectList_2;
                             break;
                         case 3:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList03;
+                            msgObj.FunctionId = EnumFunctionId.SelectList_3;
                             break;
                         case 4:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList04;
+                            msgObj.FunctionId = EnumFunctionId.SelectList_4;
                             break;
                         case 5:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList05;
+                            msgObj.FunctionId = EnumFunctionId.SelectList_5;
                             break;
                         case 6:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList06;
+                            msgObj.FunctionId = EnumFunctionId.SelectList_6;
                             break;
                         case 7:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList07;
+                            msgObj.FunctionId = EnumFunctionId.SelectList_7;
                             break;
                         case 8:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList08;
+                            msgObj.FunctionId = EnumFunctionId.SelectList_8;
                             break;
                         case 9:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList09;
+                            msgObj.FunctionId = EnumFunctionId.SelectList_9;
                             break;
                     }
 
@@ -296,12 +296,12 @@ namespace PrjPlay.Client.Engine
 
                     MessageObject msgObj = new MessageObject();
                     MessageObject msgResult = new MessageObject();
-                    EnumRequestResult result = EnumRequestResult.Fail;
+                    EnumRequestResult result = EnumRequestResult.None;
 
                     // The id goes out boxed as an int, while Delete sends its id as text.
                     msgObj.BizObject = f_Id;
                     msgObj.ActionId = EnumActionId.Tb_PrjPlaySaleBook;
-                    msgObj.FunctionId = EnumFunctionId.PRSingleObject;
+                    msgObj.FunctionId = EnumFunctionId.GetSingleObject;
 
                     msgResult = GateWayClient.Services(msgObj);
                     result = msgResult.EnumResult;
@@ -352,11 +352,11 @@ namespace PrjPlay.Client.Engine
 
                     MessageObject msgObj = new MessageObject();
                     MessageObject msgResult = new MessageObject();
-                    EnumRequestResult result = EnumRequestResult.Fail;
+                    EnumRequestResult result = EnumRequestResult.None;
 
                     msgObj.BizObject = obj;
                     msgObj.ActionId = EnumActionId.Tb_PrjPlaySaleBook;
-                    msgObj.FunctionId = EnumFunctionId.PRInsert;
+                    msgObj.FunctionId = EnumFunctionId.Save;
 
                     msgResult = GateWayClient.Services(msgObj);
                     result = msgResult.EnumResult;
@@ -395,11 +395,11 @@ namespace PrjPlay.Client.Engine
 
                     MessageObject msgObj = new MessageObject();
                     MessageObject msgResult = new MessageObject();
-                    EnumRequestResult result = EnumRequestResult.Fail;
+                    EnumRequestResult result = EnumRequestResult.None;
                     msgObj.BizObject = obj;
                     msgObj.ActionId = EnumActionId.Tb_PrjPlaySaleBook;
-                    msgObj.FunctionId = EnumFunctionId.PRInsertList;
-                    // The code travels with PRInsertList, and this layer does not interpret it.
+                    msgObj.FunctionId = EnumFunctionId.SaveList;
+                    // The code travels with SaveList, and this layer does not interpret it.
                     msgObj.FunctionIdCode = functionIdCode;
                     msgResult = GateWayClient.Services(msgObj);
                     result = msgResult.EnumResult;
@@ -451,13 +451,13 @@ namespace PrjPlay.Client.Engine
 
                     MessageObject msgObj = new MessageObject();
                     MessageObject msgResult = new MessageObject();
-                    EnumRequestResult result = EnumRequestResult.Fail;
+                    EnumRequestResult result = EnumRequestResult.None;
 
                     // The string is forwarded unchecked. Any format beyond a single id depends on
                     // the gateway.
                     msgObj.BizObject = strId;
                     msgObj.ActionId = EnumActionId.Tb_PrjPlaySaleBook;
-                    msgObj.FunctionId = EnumFunctionId.PRDelete;
+                    msgObj.FunctionId = EnumFunctionId.Delete;
 
                     msgResult = GateWayClient.Services(msgObj);
                     result = msgResult.EnumResult;
@@ -524,11 +524,11 @@ namespace PrjPlay.Client.Engine
 
                     MessageObject msgObj = new MessageObject();
                     MessageObject msgResult = new MessageObject();
-                    EnumRequestResult result = EnumRequestResult.Fail;
+                    EnumRequestResult result = EnumRequestResult.None;
 
                     msgObj.BizObject = parameter;
                     msgObj.ActionId = EnumActionId.Tb_PrjPlaySaleBook;
-                    msgObj.FunctionId = EnumFunctionId.PRUpdate;
+                    msgObj.FunctionId = EnumFunctionId.Update;
                     // This is a string code passed through as is, separate from the numeric 0..9
                     // index used by the list methods.
                     msgObj.FunctionIdCode = storSeq;

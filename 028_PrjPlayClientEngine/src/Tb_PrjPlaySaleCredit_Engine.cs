@@ -29,8 +29,8 @@ namespace PrjPlay.Client.Engine
         }
         /// <summary>
         /// storSeq is passed through unchanged as FunctionIdCode, so the gateway chooses what it
-        /// means. The FunctionId is fixed to Tb_FieldWeek_GetDataSetAll here. Returns null whenever
-        /// the result is not Found.
+        /// means. The FunctionId is fixed to GetDataSet here. Returns null whenever
+        /// the result is not Success.
         /// </summary>
         public static DataSet GetDataSet(RequestParameter parameter,string storSeq, out bool isSuccess, out string msgCode)
         {
@@ -38,7 +38,7 @@ namespace PrjPlay.Client.Engine
             try
             {
                 // The out parameters are assigned first inside the try. This way they hold false
-                // and an empty string whenever the gateway answers with anything other than Found.
+                // and an empty string whenever the gateway answers with anything other than Success.
                 isSuccess = false;
                 msgCode = "";
                 MessageObject msg = new MessageObject();
@@ -46,19 +46,19 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult strResult = new EnumRequestResult();
 
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.PrjPlay;
-                msg.FunctionId = EnumFunctionId.Tb_FieldWeek_GetDataSetAll;
+                msg.ActionId = EnumActionId.Tb_PrjPlaySaleCredit;
+                msg.FunctionId = EnumFunctionId.GetDataSet;
                 msg.FunctionIdCode = storSeq;
                 objResponse = GateWayClient.Services(msg);
                 strResult = objResponse.EnumResult;
 
-                // Only Found counts as success. Any other result leaves the return value null and
+                // Only Success counts as success. Any other result leaves the return value null and
                 // copies the gateway's Error_Code into msgCode.
-                if (strResult == EnumRequestResult.Found)
+                if (strResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The cast assumes the gateway puts a DataSet in BizObject when the result is
-                    // Found. Any other type throws InvalidCastException, which is e-mailed and
+                    // Success. Any other type throws InvalidCastException, which is e-mailed and
                     // rethrown below.
                     ds = (DataSet)objResponse.BizObject;
                 }
@@ -83,7 +83,7 @@ namespace PrjPlay.Client.Engine
 
         /// <summary>
         /// Uses an empty RequestParameter and storSeq 0, which selects
-        /// Tb_PrjPlaySaleCredit_SelectAllTest.
+        /// SelectAll.
         /// </summary>
         public static List<PrjPlay.Model.Tb_PrjPlaySaleCredit> SelectAll()
         {
@@ -101,7 +101,7 @@ namespace PrjPlay.Client.Engine
         }
         /// <summary>
         /// storSeq picks one of ten gateway functions. 0 selects SelectAllTest and 1 to 9 select
-        /// SelectAllTest1 to SelectAllTest9. Returns null unless the result is Found.
+        /// SelectAllTest1 to SelectAllTest9. Returns null unless the result is Success.
         /// </summary>
         public static List<PrjPlay.Model.Tb_PrjPlaySaleCredit> SelectAll(RequestParameter parameter,int storSeq, out bool isSuccess, out string msgCode)
         {
@@ -115,46 +115,46 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult strResult = new EnumRequestResult();
 
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.PrjPlay;
+                msg.ActionId = EnumActionId.Tb_PrjPlaySaleCredit;
                 // No case matches values outside 0 to 9. In that case FunctionId keeps the value a
                 // new MessageObject starts with, and the request is still sent.
                 switch (storSeq)
                 {
                     case 0:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectAllTest;
+                        msg.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectAllTest1;
+                        msg.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectAllTest2;
+                        msg.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectAllTest3;
+                        msg.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectAllTest4;
+                        msg.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectAllTest5;
+                        msg.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectAllTest6;
+                        msg.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectAllTest7;
+                        msg.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectAllTest8;
+                        msg.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectAllTest9;
+                        msg.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 objResponse = GateWayClient.Services(msg);
                 strResult = objResponse.EnumResult;
 
-                if (strResult == EnumRequestResult.Found)
+                if (strResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The cast requires BizObject to be a List of Tb_PrjPlaySaleCredit. A mismatch
@@ -195,7 +195,7 @@ namespace PrjPlay.Client.Engine
         {
             List<PrjPlay.Model.Tb_PrjPlaySaleCredit> list = null;
             // totalCount is set before the try, so it is already assigned if an exception is
-            // rethrown. It stays 0 unless the result is Found.
+            // rethrown. It stays 0 unless the result is Success.
             totalCount = 0;
             try
             {
@@ -206,7 +206,7 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult strResult = new EnumRequestResult();
 
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.PrjPlay;
+                msg.ActionId = EnumActionId.Tb_PrjPlaySaleCredit;
                 msg.PageIndex = pageIndex;
                 msg.PageSize = pageSize;
                 // Values outside 0 to 9 match no case, so FunctionId is left at its initial value
@@ -214,40 +214,40 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectListTest;
+                        msg.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectListTest1;
+                        msg.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectListTest2;
+                        msg.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectListTest3;
+                        msg.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectListTest4;
+                        msg.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectListTest5;
+                        msg.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectListTest6;
+                        msg.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectListTest7;
+                        msg.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectListTest8;
+                        msg.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SelectListTest9;
+                        msg.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 objResponse = GateWayClient.Services(msg);
                 strResult = objResponse.EnumResult;
 
-                if (strResult == EnumRequestResult.Found)
+                if (strResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     list = (List<PrjPlay.Model.Tb_PrjPlaySaleCredit>)objResponse.BizObject;
@@ -295,12 +295,12 @@ namespace PrjPlay.Client.Engine
                 // The id is sent on its own as BizObject. No RequestParameter wrapper is used
                 // here.
                 msg.BizObject = f_Id;
-                msg.ActionId = EnumActionId.PrjPlay;
-                msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_GetSingleObject;
+                msg.ActionId = EnumActionId.Tb_PrjPlaySaleCredit;
+                msg.FunctionId = EnumFunctionId.GetSingleObject;
                 objResponse = GateWayClient.Services(msg);
                 strResult = objResponse.EnumResult;
 
-                if (strResult == EnumRequestResult.Found)
+                if (strResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     request = (PrjPlay.Model.Tb_PrjPlaySaleCredit)objResponse.BizObject;
@@ -321,7 +321,7 @@ namespace PrjPlay.Client.Engine
 
 
         /// <summary>
-        /// Returns 0 on any result other than Found, so 0 can't be told apart from a real result of
+        /// Returns 0 on any result other than Success, so 0 can't be told apart from a real result of
         /// 0 without the out overload.
         /// </summary>
         public static int Save(PrjPlay.Model.Tb_PrjPlaySaleCredit obj)
@@ -332,8 +332,8 @@ namespace PrjPlay.Client.Engine
         }
 
         /// <summary>
-        /// The int taken from BizObject on Found is whatever the gateway returns for
-        /// Tb_PrjPlaySaleCredit_Save. Anything other than a boxed int throws InvalidCastException.
+        /// The int taken from BizObject on Success is whatever the gateway returns for
+        /// Save. Anything other than a boxed int throws InvalidCastException.
         /// </summary>
         public static int Save(PrjPlay.Model.Tb_PrjPlaySaleCredit obj, out bool isSuccess, out string msgCode)
         {
@@ -347,12 +347,12 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult strResult = new EnumRequestResult();
 
                 msg.BizObject = obj;
-                msg.ActionId = EnumActionId.PrjPlay;
-                msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_Save;
+                msg.ActionId = EnumActionId.Tb_PrjPlaySaleCredit;
+                msg.FunctionId = EnumFunctionId.Save;
                 objResponse = GateWayClient.Services(msg);
                 strResult = objResponse.EnumResult;
 
-                if (strResult == EnumRequestResult.Found)
+                if (strResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     request = (int)objResponse.BizObject;
@@ -388,13 +388,13 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult strResult = new EnumRequestResult();
 
                 msg.BizObject = obj;
-                msg.ActionId = EnumActionId.PrjPlay;
-                msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_SaveList;
+                msg.ActionId = EnumActionId.Tb_PrjPlaySaleCredit;
+                msg.FunctionId = EnumFunctionId.SaveList;
                 msg.FunctionIdCode = functionIdCode;
                 objResponse = GateWayClient.Services(msg);
                 strResult = objResponse.EnumResult;
 
-                if (strResult == EnumRequestResult.Found)
+                if (strResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     request = objResponse.BizObject;
@@ -439,16 +439,16 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult strResult = new EnumRequestResult();
 
                 msg.BizObject = strId;
-                msg.ActionId = EnumActionId.PrjPlay;
-                msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_Delete;
+                msg.ActionId = EnumActionId.Tb_PrjPlaySaleCredit;
+                msg.FunctionId = EnumFunctionId.Delete;
                 objResponse = GateWayClient.Services(msg);
                 strResult = objResponse.EnumResult;
 
-                if (strResult == EnumRequestResult.Found)
+                if (strResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The returned int is whatever the gateway reports for the delete. It is 0 on
-                    // any result other than Found.
+                    // any result other than Success.
                     request = (int)objResponse.BizObject;
                 }
                 else
@@ -501,16 +501,16 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult strResult = new EnumRequestResult();
 
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.PrjPlay;
-                msg.FunctionId = EnumFunctionId.Tb_PrjPlaySaleCredit_Update;
+                msg.ActionId = EnumActionId.Tb_PrjPlaySaleCredit;
+                msg.FunctionId = EnumFunctionId.Update;
                 msg.FunctionIdCode = storSeq;
                 objResponse = GateWayClient.Services(msg);
                 strResult = objResponse.EnumResult;
 
-                if (strResult == EnumRequestResult.Found)
+                if (strResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
-                    // On Found the BizObject must be a boxed int. Otherwise the cast throws and
+                    // On Success the BizObject must be a boxed int. Otherwise the cast throws and
                     // the exception is e-mailed and rethrown.
                     request = (int)objResponse.BizObject;
                 }

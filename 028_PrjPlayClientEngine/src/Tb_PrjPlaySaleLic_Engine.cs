@@ -39,10 +39,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject outMessage = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject cinMessage = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.Success;
+                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.None;
                 outMessage.BizObject = parameter;
-                outMessage.ActionId = Global.Common.Model.EnumActionId.SCM_Tb_PrjPlaySaleLic;
-                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionGetDs;
+                outMessage.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySaleLic;
+                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.GetDataSet;
                 // The string key is sent as FunctionIdCode without checks. An empty or unknown key
                 // is handled, or rejected, by the gateway.
                 outMessage.FunctionIdCode = storSeq;
@@ -71,7 +71,7 @@ namespace PrjPlay.Client.Engine
 
 
         /// <summary>
-        /// Empty parameter with key 0, which maps to FunctionSelectAll.
+        /// Empty parameter with key 0, which maps to SelectAll.
         /// </summary>
         public static List<Tb_PrjPlaySaleLic> SelectAll()
         {
@@ -88,8 +88,8 @@ namespace PrjPlay.Client.Engine
             return Tb_PrjPlaySaleLic_Engine.SelectAll(parameter, storSeq, out isSuccess, out msgCode);
         }
         /// <summary>
-        /// storSeq 0..9 selects FunctionSelectAll to FunctionSelectAll09. For example, 7 sends
-        /// FunctionSelectAll07. Other values are not rejected and leave FunctionId as the new
+        /// storSeq 0..9 selects SelectAll to SelectAll_9. For example, 7 sends
+        /// SelectAll_7. Other values are not rejected and leave FunctionId as the new
         /// MessageObject holds it.
         /// </summary>
         public static List<Tb_PrjPlaySaleLic> SelectAll(Global.Common.Model.RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
@@ -101,40 +101,40 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject outMessage = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject cinMessage = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.Success;
+                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.None;
                 outMessage.BizObject = parameter;
-                outMessage.ActionId = Global.Common.Model.EnumActionId.SCM_Tb_PrjPlaySaleLic;
+                outMessage.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySaleLic;
                 switch (storSeq)
                 {
                     case 0:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll01;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll02;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll03;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll04;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll05;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll06;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll07;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll08;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll09;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -170,7 +170,7 @@ namespace PrjPlay.Client.Engine
             return Tb_PrjPlaySaleLic_Engine.SelectList(pageIndex, pageSize, parameter, storSeq, out totalCount, out isSuccess, out msgCode);
         }
         /// <summary>
-        /// Same 0..9 key mapping as SelectAll, but onto the FunctionSelectList functions. pageIndex
+        /// Same 0..9 key mapping as SelectAll, but onto the SelectList functions. pageIndex
         /// and pageSize are passed through. Their base and limits are the gateway's rules.
         /// </summary>
         public static List<Tb_PrjPlaySaleLic> SelectList(int pageIndex, int pageSize, Global.Common.Model.RequestParameter parameter, int storSeq, out int totalCount, out bool isSuccess, out string msgCode)
@@ -184,43 +184,43 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject outMessage = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject cinMessage = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.Success;
+                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.None;
                 outMessage.BizObject = parameter;
-                outMessage.ActionId = Global.Common.Model.EnumActionId.SCM_Tb_PrjPlaySaleLic;
+                outMessage.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySaleLic;
                 outMessage.PageIndex = pageIndex;
                 outMessage.PageSize = pageSize;
 
                 switch (storSeq)
                 {
                     case 0:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList01;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList02;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList03;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList04;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList05;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList06;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList07;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList08;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList09;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -268,10 +268,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject outMessage = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject cinMessage = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.Success;
+                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.None;
                 outMessage.BizObject = f_Id;
-                outMessage.ActionId = Global.Common.Model.EnumActionId.SCM_Tb_PrjPlaySaleLic;
-                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionGetSingleObject;
+                outMessage.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySaleLic;
+                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.GetSingleObject;
                 cinMessage = Ticket.GateWayClient.GateWayClient.Services(outMessage);
                 result = cinMessage.EnumResult;
                 if (result == Global.Common.Model.EnumRequestResult.Success)
@@ -313,10 +313,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject outMessage = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject cinMessage = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.Success;
+                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.None;
                 outMessage.BizObject = obj;
-                outMessage.ActionId = Global.Common.Model.EnumActionId.SCM_Tb_PrjPlaySaleLic;
-                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSave;
+                outMessage.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySaleLic;
+                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.Save;
                 cinMessage = Ticket.GateWayClient.GateWayClient.Services(outMessage);
                 result = cinMessage.EnumResult;
                 if (result == Global.Common.Model.EnumRequestResult.Success)
@@ -349,10 +349,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject outMessage = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject cinMessage = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.Success;
+                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.None;
                 outMessage.BizObject = obj;
-                outMessage.ActionId = Global.Common.Model.EnumActionId.SCM_Tb_PrjPlaySaleLic;
-                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSaveList;
+                outMessage.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySaleLic;
+                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SaveList;
                 // The only selector for which batch routine the gateway runs.
                 outMessage.FunctionIdCode = functionIdCode;
                 cinMessage = Ticket.GateWayClient.GateWayClient.Services(outMessage);
@@ -396,10 +396,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject outMessage = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject cinMessage = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.Success;
+                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.None;
                 outMessage.BizObject = strId;
-                outMessage.ActionId = Global.Common.Model.EnumActionId.SCM_Tb_PrjPlaySaleLic;
-                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionDelete;
+                outMessage.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySaleLic;
+                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.Delete;
 
                 cinMessage = Ticket.GateWayClient.GateWayClient.Services(outMessage);
                 result = cinMessage.EnumResult;
@@ -455,10 +455,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject outMessage = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject cinMessage = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.Success;
+                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.None;
                 outMessage.BizObject = parameter;
-                outMessage.ActionId = Global.Common.Model.EnumActionId.SCM_Tb_PrjPlaySaleLic;
-                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionUpdate;
+                outMessage.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySaleLic;
+                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.Update;
                 outMessage.FunctionIdCode = storSeq;
 
                 cinMessage = Ticket.GateWayClient.GateWayClient.Services(outMessage);

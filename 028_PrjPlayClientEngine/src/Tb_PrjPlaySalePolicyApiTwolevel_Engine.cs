@@ -55,11 +55,11 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject request = new MessageObject();
                 MessageObject reply = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Unknown;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.PrjPlay;
-                request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_GetDataSet;
+                request.ActionId = EnumActionId.Tb_PrjPlaySalePolicyApiTwolevel;
+                request.FunctionId = EnumFunctionId.GetDataSet;
                 // The string storSeq goes through FunctionIdCode unchanged, so the server decides
                 // which procedure it selects. The select and list methods instead map an int onto
                 // separate function ids.
@@ -145,26 +145,26 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject request = new MessageObject();
                 MessageObject reply = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Unknown;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.PrjPlay;
+                request.ActionId = EnumActionId.Tb_PrjPlaySalePolicyApiTwolevel;
 
                 // Only 0 to 9 are mapped. For any other value no case sets FunctionId, so the
                 // request goes out with whatever FunctionId the new MessageObject already holds.
                 // Adding an eleventh variant needs a new enum member and a new case.
                 switch (storSeq)
                 {
-                    case 0: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectAll; break;
-                    case 1: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectAll_1; break;
-                    case 2: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectAll_2; break;
-                    case 3: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectAll_3; break;
-                    case 4: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectAll_4; break;
-                    case 5: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectAll_5; break;
-                    case 6: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectAll_6; break;
-                    case 7: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectAll_7; break;
-                    case 8: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectAll_8; break;
-                    case 9: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectAll_9; break;
+                    case 0: request.FunctionId = EnumFunctionId.SelectAll; break;
+                    case 1: request.FunctionId = EnumFunctionId.SelectAll_1; break;
+                    case 2: request.FunctionId = EnumFunctionId.SelectAll_2; break;
+                    case 3: request.FunctionId = EnumFunctionId.SelectAll_3; break;
+                    case 4: request.FunctionId = EnumFunctionId.SelectAll_4; break;
+                    case 5: request.FunctionId = EnumFunctionId.SelectAll_5; break;
+                    case 6: request.FunctionId = EnumFunctionId.SelectAll_6; break;
+                    case 7: request.FunctionId = EnumFunctionId.SelectAll_7; break;
+                    case 8: request.FunctionId = EnumFunctionId.SelectAll_8; break;
+                    case 9: request.FunctionId = EnumFunctionId.SelectAll_9; break;
                 }
 
                 reply = Ticket.GateWayClient.GateWayClient.Services(request);
@@ -233,10 +233,10 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject request = new MessageObject();
                 MessageObject reply = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Unknown;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.PrjPlay;
+                request.ActionId = EnumActionId.Tb_PrjPlaySalePolicyApiTwolevel;
                 // Paging is passed to the gateway as given, with no range check here. The meaning
                 // of pageIndex (zero- or one-based) is up to the server side.
                 request.PageIndex = pageIndex;
@@ -246,16 +246,16 @@ namespace PrjPlay.Client.Engine
                 // outside the range leave FunctionId unassigned by this switch.
                 switch (storSeq)
                 {
-                    case 0: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectList; break;
-                    case 1: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectList_1; break;
-                    case 2: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectList_2; break;
-                    case 3: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectList_3; break;
-                    case 4: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectList_4; break;
-                    case 5: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectList_5; break;
-                    case 6: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectList_6; break;
-                    case 7: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectList_7; break;
-                    case 8: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectList_8; break;
-                    case 9: request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SelectList_9; break;
+                    case 0: request.FunctionId = EnumFunctionId.SelectList; break;
+                    case 1: request.FunctionId = EnumFunctionId.SelectList_1; break;
+                    case 2: request.FunctionId = EnumFunctionId.SelectList_2; break;
+                    case 3: request.FunctionId = EnumFunctionId.SelectList_3; break;
+                    case 4: request.FunctionId = EnumFunctionId.SelectList_4; break;
+                    case 5: request.FunctionId = EnumFunctionId.SelectList_5; break;
+                    case 6: request.FunctionId = EnumFunctionId.SelectList_6; break;
+                    case 7: request.FunctionId = EnumFunctionId.SelectList_7; break;
+                    case 8: request.FunctionId = EnumFunctionId.SelectList_8; break;
+                    case 9: request.FunctionId = EnumFunctionId.SelectList_9; break;
                 }
 
                 reply = Ticket.GateWayClient.GateWayClient.Services(request);
@@ -323,13 +323,13 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject request = new MessageObject();
                 MessageObject reply = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Unknown;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 // The raw int id is sent as the payload. The payload type differs from the other
                 // calls, which send a RequestParameter.
                 request.BizObject = f_Id;
-                request.ActionId = EnumActionId.PrjPlay;
-                request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_GetSingleObject;
+                request.ActionId = EnumActionId.Tb_PrjPlaySalePolicyApiTwolevel;
+                request.FunctionId = EnumFunctionId.GetSingleObject;
 
                 reply = Ticket.GateWayClient.GateWayClient.Services(request);
                 result = reply.EnumResult;
@@ -393,11 +393,11 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject request = new MessageObject();
                 MessageObject reply = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Unknown;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 request.BizObject = obj;
-                request.ActionId = EnumActionId.PrjPlay;
-                request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_Save;
+                request.ActionId = EnumActionId.Tb_PrjPlaySalePolicyApiTwolevel;
+                request.FunctionId = EnumFunctionId.Save;
 
                 reply = Ticket.GateWayClient.GateWayClient.Services(request);
                 enumResult = reply.EnumResult;
@@ -440,11 +440,11 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject request = new MessageObject();
                 MessageObject reply = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Unknown;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 request.BizObject = obj;
-                request.ActionId = EnumActionId.PrjPlay;
-                request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_SaveList;
+                request.ActionId = EnumActionId.Tb_PrjPlaySalePolicyApiTwolevel;
+                request.FunctionId = EnumFunctionId.SaveList;
                 request.FunctionIdCode = functionIdCode;
 
                 reply = Ticket.GateWayClient.GateWayClient.Services(request);
@@ -507,13 +507,13 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject request = new MessageObject();
                 MessageObject reply = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Unknown;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 // The id is sent as a string. This lets the int overloads below funnel through
                 // this one, and lets the server accept whatever id text it supports.
                 request.BizObject = strId;
-                request.ActionId = EnumActionId.PrjPlay;
-                request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_Delete;
+                request.ActionId = EnumActionId.Tb_PrjPlaySalePolicyApiTwolevel;
+                request.FunctionId = EnumFunctionId.Delete;
 
                 reply = Ticket.GateWayClient.GateWayClient.Services(request);
                 enumResult = reply.EnumResult;
@@ -596,13 +596,13 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject request = new MessageObject();
                 MessageObject reply = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Unknown;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.PrjPlay;
+                request.ActionId = EnumActionId.Tb_PrjPlaySalePolicyApiTwolevel;
                 // A single Update function id is used. The variant is chosen by the storSeq string
                 // sent in FunctionIdCode, as in GetDataSet.
-                request.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyApiTwolevel_Update;
+                request.FunctionId = EnumFunctionId.Update;
                 request.FunctionIdCode = storSeq;
 
                 reply = Ticket.GateWayClient.GateWayClient.Services(request);

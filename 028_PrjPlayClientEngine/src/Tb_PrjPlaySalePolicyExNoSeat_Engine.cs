@@ -49,7 +49,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject senderMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 messageObj.BizObject = parameter;
                 messageObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyExNoSeat;
@@ -118,7 +118,7 @@ namespace PrjPlay.Client.Engine
 
         /// <summary>
         /// storSeq picks the sort variant. 0 is plain SelectAll, and 1 to 9 map to SortByFieldA
-        /// through SortByFieldI, so 3 selects SelectAll_SortByFieldC.
+        /// through SortByFieldI, so 3 selects SelectAll_3.
         /// </summary>
         public static List<Tb_PrjPlaySalePolicyExNoSeat> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
         {
@@ -131,7 +131,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject senderMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 messageObj.BizObject = parameter;
                 messageObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyExNoSeat;
@@ -143,31 +143,31 @@ namespace PrjPlay.Client.Engine
                         messageObj.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll_SortByFieldA;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll_SortByFieldB;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll_SortByFieldC;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll_SortByFieldD;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll_SortByFieldE;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll_SortByFieldF;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll_SortByFieldG;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll_SortByFieldH;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll_SortByFieldI;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -220,7 +220,7 @@ namespace PrjPlay.Client.Engine
 
         /// <summary>
         /// Sends pageIndex and pageSize unchanged, with no range check here. storSeq maps 0 to
-        /// SelectPage and 1 to 9 to SelectPage_SortByFieldA through I.
+        /// SelectList and 1 to 9 to SelectList_1 through I.
         /// </summary>
         public static List<Tb_PrjPlaySalePolicyExNoSeat> SelectList(int pageIndex, int pageSize, RequestParameter parameter,
               int storSeq, out int totalCount, out bool isSuccess, out string msgCode)
@@ -237,7 +237,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject senderMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
 
                 messageObj.BizObject = parameter;
@@ -249,34 +249,34 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage;
+                        messageObj.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage_SortByFieldA;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage_SortByFieldB;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage_SortByFieldC;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage_SortByFieldD;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage_SortByFieldE;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage_SortByFieldF;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage_SortByFieldG;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage_SortByFieldH;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage_SortByFieldI;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 senderMessage = GateWayClient.Services(messageObj);
@@ -341,11 +341,11 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject senderMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 messageObj.BizObject = f_Id;
                 messageObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyExNoSeat;
-                messageObj.FunctionId = EnumFunctionId.GetSignedObject;
+                messageObj.FunctionId = EnumFunctionId.GetSingleObject;
 
                 senderMessage = GateWayClient.Services(messageObj);
                 requestResult = senderMessage.EnumResult;
@@ -402,7 +402,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject senderMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 messageObj.BizObject = obj;
                 messageObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyExNoSeat;
@@ -446,7 +446,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject senderMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 messageObj.BizObject = obj;
                 messageObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyExNoSeat;
@@ -509,7 +509,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject senderMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 messageObj.BizObject = strId;
                 messageObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyExNoSeat;
@@ -585,7 +585,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject senderMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 messageObj.BizObject = parameter;
                 messageObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyExNoSeat;

@@ -47,13 +47,13 @@ namespace PrjPlay.Client.Engine
 
                 // Starts as Failed, so only an explicit Success from the gateway counts as
                 // success.
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 obj.BizObject = parameter;
-                // GbParm routes these requests to the price handler. The FunctionId values match
+                // Tb_PrjPlaySalePolicyGroupPrice routes these requests to the price handler. The FunctionId values match
                 // the seat engine's, so the ActionId alone keeps the two apart.
-                obj.ActionId = EnumActionId.GbParm;
-                obj.FunctionId = EnumFunctionId.GetDataSetByKey;
+                obj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyGroupPrice;
+                obj.FunctionId = EnumFunctionId.GetDataSet;
                 // The caller's string goes to the gateway unchanged and selects the keyed query
                 // there.
                 obj.FunctionIdCode = storSeq;
@@ -135,44 +135,44 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject reobj = new MessageObject();
 
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 obj.BizObject = parameter;
-                obj.ActionId = EnumActionId.GbParm;
-                // storSeq maps by position: 0 is SelectAll, 1 is SelectAllByKey, and 2 to 9 are
-                // SelectAllByKey1 to SelectAllByKey8. For example, storSeq 6 gives
-                // SelectAllByKey5.
+                obj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyGroupPrice;
+                // storSeq maps by position: 0 is SelectAll, 1 is SelectAll_1, and 2 to 9 are
+                // SelectAll_2 to SelectAll_9. For example, storSeq 6 gives
+                // SelectAll_6.
                 switch (storSeq)
                 {
                     case 0:
                         obj.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        obj.FunctionId = EnumFunctionId.SelectAllByKey;
+                        obj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        obj.FunctionId = EnumFunctionId.SelectAllByKey1;
+                        obj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        obj.FunctionId = EnumFunctionId.SelectAllByKey2;
+                        obj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        obj.FunctionId = EnumFunctionId.SelectAllByKey3;
+                        obj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        obj.FunctionId = EnumFunctionId.SelectAllByKey4;
+                        obj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        obj.FunctionId = EnumFunctionId.SelectAllByKey5;
+                        obj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        obj.FunctionId = EnumFunctionId.SelectAllByKey6;
+                        obj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        obj.FunctionId = EnumFunctionId.SelectAllByKey7;
+                        obj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        obj.FunctionId = EnumFunctionId.SelectAllByKey8;
+                        obj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                     // For any value outside 0 to 9, FunctionId is not set here before sending.
                     default:
@@ -243,47 +243,47 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject reobj = new MessageObject();
 
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 obj.BizObject = parameter;
-                obj.ActionId = EnumActionId.GbParm;
+                obj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyGroupPrice;
                 // Paging values are sent unchecked. The handler decides whether page numbers start
                 // at 0 or 1.
                 obj.PageIndex = pageIndex;
                 obj.PageSize = pageSize;
                 // Same position mapping as SelectAll, using the SelectList functions. For example,
-                // storSeq 2 gives SelectListByKey1.
+                // storSeq 2 gives SelectList_2.
                 switch (storSeq)
                 {
                     case 0:
                         obj.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        obj.FunctionId = EnumFunctionId.SelectListByKey;
+                        obj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        obj.FunctionId = EnumFunctionId.SelectListByKey1;
+                        obj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        obj.FunctionId = EnumFunctionId.SelectListByKey2;
+                        obj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        obj.FunctionId = EnumFunctionId.SelectListByKey3;
+                        obj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        obj.FunctionId = EnumFunctionId.SelectListByKey4;
+                        obj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        obj.FunctionId = EnumFunctionId.SelectListByKey5;
+                        obj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        obj.FunctionId = EnumFunctionId.SelectListByKey6;
+                        obj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        obj.FunctionId = EnumFunctionId.SelectListByKey7;
+                        obj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        obj.FunctionId = EnumFunctionId.SelectListByKey8;
+                        obj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                     // Values outside 0 to 9 send the message without setting FunctionId here.
                     default:
@@ -348,11 +348,11 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject reobj = new MessageObject();
 
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 // The id is sent as a boxed int with no other criteria.
                 obj.BizObject = f_Id;
-                obj.ActionId = EnumActionId.GbParm;
+                obj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyGroupPrice;
                 obj.FunctionId = EnumFunctionId.GetSingleObject;
 
                 reobj = GateWayClient.Services(obj);
@@ -411,12 +411,12 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject retMsg = new MessageObject();
 
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 msg.BizObject = obj;
-                msg.ActionId = EnumActionId.GbParm;
-                // Save always sends AddSingleObject and never a separate update.
-                msg.FunctionId = EnumFunctionId.AddSingleObject;
+                msg.ActionId = EnumActionId.Tb_PrjPlaySalePolicyGroupPrice;
+                // Save always sends Save and never a separate update.
+                msg.FunctionId = EnumFunctionId.Save;
 
                 retMsg = GateWayClient.Services(msg);
 
@@ -459,12 +459,12 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject retMsg = new MessageObject();
 
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 msg.BizObject = obj;
-                msg.ActionId = EnumActionId.GbParm;
-                // The whole batch goes in one AddList request.
-                msg.FunctionId = EnumFunctionId.AddList;
+                msg.ActionId = EnumActionId.Tb_PrjPlaySalePolicyGroupPrice;
+                // The whole batch goes in one SaveList request.
+                msg.FunctionId = EnumFunctionId.SaveList;
                 msg.FunctionIdCode = functionIdCode;
 
                 retMsg = GateWayClient.Services(msg);
@@ -521,12 +521,12 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject retMsg = new MessageObject();
 
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 // The id string is passed through unparsed. Whether it can hold several ids is up
                 // to the handler.
                 msg.BizObject = strId;
-                msg.ActionId = EnumActionId.GbParm;
+                msg.ActionId = EnumActionId.Tb_PrjPlaySalePolicyGroupPrice;
                 msg.FunctionId = EnumFunctionId.Delete;
 
                 retMsg = GateWayClient.Services(msg);
@@ -601,10 +601,10 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject retMsg = new MessageObject();
 
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.GbParm;
+                msg.ActionId = EnumActionId.Tb_PrjPlaySalePolicyGroupPrice;
                 msg.FunctionId = EnumFunctionId.Update;
                 // The string storSeq goes to FunctionIdCode without any mapping.
                 msg.FunctionIdCode = storSeq;

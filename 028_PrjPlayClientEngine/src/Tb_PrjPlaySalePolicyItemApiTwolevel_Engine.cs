@@ -56,10 +56,10 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult enumRequestResult = new EnumRequestResult();
 
                 senObj.BizObject = parameter;                                              //RequestParameter
-                // This engine routes through TicketPlayApiLog rather than TicketPlayDb, so this
+                // This engine routes through Tb_PrjPlaySalePolicyItemApiTwolevel rather than TicketPlayDb, so this
                 // value must not be copied from the licence engine.
-                senObj.ActionId = EnumActionId.TicketPlayApiLog;                               //ActionId
-                senObj.FunctionId = EnumFunctionId.SP_SELECT;                             //Global.Common.Model.EnumFunctionId
+                senObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyItemApiTwolevel;                               //ActionId
+                senObj.FunctionId = EnumFunctionId.GetDataSet;                             //Global.Common.Model.EnumFunctionId
                 // storSeq becomes the stored procedure code unchanged, and it is also put into the
                 // alert tag below.
                 senObj.FunctionIdCode = storSeq;                                          //FunctionIdCode
@@ -69,7 +69,7 @@ namespace PrjPlay.Client.Engine
 
                 if (enumRequestResult == EnumRequestResult.Success)
                 {
-                    isSuccess = true;                                                      //Sucess
+                    isSuccess = true;                                                      //Success
                     // The cast needs a DataSet; a null payload gives null with isSuccess true.
                     resultDataSet = (DataSet)resObj.BizObject;
                 }
@@ -145,7 +145,7 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult enumRequestResult = new EnumRequestResult();
 
                 senObj.BizObject = parameter;                                                //RequestParameter
-                senObj.ActionId = EnumActionId.TicketPlayApiLog;                                     //ActionId
+                senObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyItemApiTwolevel;                                     //ActionId
 
                 // Function
                 switch (storSeq)
@@ -157,39 +157,39 @@ namespace PrjPlay.Client.Engine
                         break;
 
                     case 1:
-                        senObj.FunctionId = EnumFunctionId.SelectOrderByAsc;
+                        senObj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
 
                     case 2:
-                        senObj.FunctionId = EnumFunctionId.SelectOrderByDesc;
+                        senObj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
 
                     case 3:
-                        senObj.FunctionId = EnumFunctionId.SelectByFField;
+                        senObj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
 
                     case 4:
-                        senObj.FunctionId = EnumFunctionId.SelectOrderByFField;
+                        senObj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
 
                     case 5:
-                        senObj.FunctionId = EnumFunctionId.SelectByProperties;
+                        senObj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
 
                     case 6:
-                        senObj.FunctionId = EnumFunctionId.SelectOrderByProperties;
+                        senObj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
 
                     case 7:
-                        senObj.FunctionId = EnumFunctionId.SelectFieldBetweenFtDt;
+                        senObj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
 
                     case 8:
-                        senObj.FunctionId = EnumFunctionId.SelectOrderByFieldBetweenFtDt;
+                        senObj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
 
                     case 9:
-                        senObj.FunctionId = EnumFunctionId.SelectByPropertiesBetweenFtDt;
+                        senObj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
 
                     // Values outside 0 to 9 leave FunctionId at its default, and the request is
@@ -203,7 +203,7 @@ namespace PrjPlay.Client.Engine
 
                 if (enumRequestResult == EnumRequestResult.Success)
                 {
-                    isSuccess = true;                                                            //Sucess
+                    isSuccess = true;                                                            //Success
                     // This needs a List of exactly this model type; a null payload gives a null
                     // list with isSuccess true.
                     resultListTb_WinningList = (List<Tb_PrjPlaySalePolicyItemApiTwolevel>)resObj.BizObject;
@@ -269,7 +269,7 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult enumRequestResult = new EnumRequestResult();
 
                 senObj.BizObject = parameter;                                           //RequestParameter
-                senObj.ActionId = EnumActionId.TicketPlayApiLog;                                //ActionId
+                senObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyItemApiTwolevel;                                //ActionId
                 // The paging values are forwarded without validation, leaving range handling to
                 // the server.
                 senObj.PageIndex = pageIndex;
@@ -284,39 +284,39 @@ namespace PrjPlay.Client.Engine
                         break;
 
                     case 1:
-                        senObj.FunctionId = EnumFunctionId.SelectListOrderByAsc;
+                        senObj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
 
                     case 2:
-                        senObj.FunctionId = EnumFunctionId.SelectListOrderByDesc;
+                        senObj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
 
                     case 3:
-                        senObj.FunctionId = EnumFunctionId.SelectListByFField;
+                        senObj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
 
                     case 4:
-                        senObj.FunctionId = EnumFunctionId.SelectListOrderByFField;
+                        senObj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
 
                     case 5:
-                        senObj.FunctionId = EnumFunctionId.SelectListByProperties;
+                        senObj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
 
                     case 6:
-                        senObj.FunctionId = EnumFunctionId.SelectListOrderByProperties;
+                        senObj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
 
                     case 7:
-                        senObj.FunctionId = EnumFunctionId.SelectListFieldBetweenFtDt;
+                        senObj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
 
                     case 8:
-                        senObj.FunctionId = EnumFunctionId.SelectListOrderByFieldBetweenFtDt;
+                        senObj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
 
                     case 9:
-                        senObj.FunctionId = EnumFunctionId.SelectListPropertiesBetweenFtDt;
+                        senObj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
 
                     // Values outside 0 to 9 leave FunctionId at its default, while paging is still
@@ -330,7 +330,7 @@ namespace PrjPlay.Client.Engine
 
                 if (enumRequestResult == EnumRequestResult.Success)
                 {
-                    isSuccess = true;                                                            //Sucess
+                    isSuccess = true;                                                            //Success
                     resultListTb_WinningList = (List<Tb_PrjPlaySalePolicyItemApiTwolevel>)resObj.BizObject;
                     // TotalCount comes from the response separately from the list and can differ
                     // from the list's Count.
@@ -381,15 +381,15 @@ namespace PrjPlay.Client.Engine
 
                 // The key is sent as a boxed int, and the table is chosen only by ActionId.
                 senObj.BizObject = f_Id;                                          //Parameter: f_Id
-                senObj.ActionId = EnumActionId.TicketPlayApiLog;                               //ActionId
-                senObj.FunctionId = EnumFunctionId.SelectByPk;                            //Global.Common.Model.EnumFunctionId
+                senObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyItemApiTwolevel;                               //ActionId
+                senObj.FunctionId = EnumFunctionId.GetSingleObject;                            //Global.Common.Model.EnumFunctionId
 
                 resObj = GateWayClient.Services(senObj);                            //Call Services            
                 enumRequestResult = resObj.EnumResult;                                     //is Serv run right?
 
                 if (enumRequestResult == EnumRequestResult.Success)
                 {
-                    isSuccess = true;                                                      //Sucess     
+                    isSuccess = true;                                                      //Success     
                     // A null BizObject yields null with isSuccess true, so check isSuccess before
                     // use.
                     resultTb_WinningList = (Tb_PrjPlaySalePolicyItemApiTwolevel)resObj.BizObject;
@@ -446,16 +446,16 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult enumRequestResult = new EnumRequestResult();
 
                 senObj.BizObject = obj;                                          //Parameter: obj
-                senObj.ActionId = EnumActionId.TicketPlayApiLog;                               //ActionId
+                senObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyItemApiTwolevel;                               //ActionId
                 // Save always sends Insert; changes to existing rows go through Update.
-                senObj.FunctionId = EnumFunctionId.Insert;                                  //Global.Common.Model.EnumFunctionId
+                senObj.FunctionId = EnumFunctionId.Save;                                  //Global.Common.Model.EnumFunctionId
 
                 resObj = GateWayClient.Services(senObj);                            //Call Services            
                 enumRequestResult = resObj.EnumResult;                                     //is Serv run right?
 
                 if (enumRequestResult == EnumRequestResult.Success)
                 {
-                    isSuccess = true;                                                      //Sucess        
+                    isSuccess = true;                                                      //Success        
                     // Unboxing needs an int payload. A null or different type throws, and the
                     // catch below mails and rethrows.
                     resultNewUpdateDelete = (int)resObj.BizObject;
@@ -500,10 +500,10 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult enumRequestResult = new EnumRequestResult();
 
                 senObj.BizObject = obj;                                          //Parameter: obj
-                senObj.ActionId = EnumActionId.TicketPlayApiLog;                               //ActionId
-                // InsertList is combined with FunctionIdCode, and obj is forwarded untouched
+                senObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyItemApiTwolevel;                               //ActionId
+                // SaveList is combined with FunctionIdCode, and obj is forwarded untouched
                 // whether empty or null.
-                senObj.FunctionId = EnumFunctionId.InsertList;                                  //Global.Common.Model.EnumFunctionId
+                senObj.FunctionId = EnumFunctionId.SaveList;                                  //Global.Common.Model.EnumFunctionId
                 senObj.FunctionIdCode= functionIdCode;
 
                 resObj = GateWayClient.Services(senObj);                            //Call Services            
@@ -511,7 +511,7 @@ namespace PrjPlay.Client.Engine
 
                 if (enumRequestResult == EnumRequestResult.Success)
                 {
-                    isSuccess = true;                                                      //Sucess        
+                    isSuccess = true;                                                      //Success        
                     resultNewUpdateDelete = resObj.BizObject;
                 }
                 else
@@ -567,7 +567,7 @@ namespace PrjPlay.Client.Engine
                 // The key travels as a string, and the int overloads convert with ToString before
                 // coming here.
                 senObj.BizObject = strId;                                          //Parameter: strId
-                senObj.ActionId = EnumActionId.TicketPlayApiLog;                               //ActionId
+                senObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyItemApiTwolevel;                               //ActionId
                 senObj.FunctionId = EnumFunctionId.Delete;                            //Global.Common.Model.EnumFunctionId
 
                 resObj = GateWayClient.Services(senObj);                            //Call Services            
@@ -575,7 +575,7 @@ namespace PrjPlay.Client.Engine
 
                 if (enumRequestResult == EnumRequestResult.Success)
                 {
-                    isSuccess = true;                                                      //Sucess       
+                    isSuccess = true;                                                      //Success       
                     resultNewUpdateDelete = (int)resObj.BizObject;
                 }
                 else
@@ -655,10 +655,10 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult enumRequestResult = new EnumRequestResult();
 
                 senObj.BizObject = parameter;                                              //RequestParameter
-                senObj.ActionId = EnumActionId.TicketPlayApiLog;                               //ActionId
-                // SP_UPDATE runs the stored procedure named by storSeq, and that procedure decides
+                senObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyItemApiTwolevel;                               //ActionId
+                // Update runs the stored procedure named by storSeq, and that procedure decides
                 // which rows change.
-                senObj.FunctionId = EnumFunctionId.SP_UPDATE;                               //Global.Common.Model.EnumFunctionId
+                senObj.FunctionId = EnumFunctionId.Update;                               //Global.Common.Model.EnumFunctionId
                 senObj.FunctionIdCode = storSeq;                                              //FunctionIdCode
 
                 resObj = GateWayClient.Services(senObj);                            //Call Services            
@@ -666,7 +666,7 @@ namespace PrjPlay.Client.Engine
 
                 if (enumRequestResult == EnumRequestResult.Success)
                 {
-                    isSuccess = true;                                                      //Sucess
+                    isSuccess = true;                                                      //Success
                     // This needs an int payload; a null or different type throws into the catch.
                     resultNewUpdateDelete = (int)resObj.BizObject;
                 }

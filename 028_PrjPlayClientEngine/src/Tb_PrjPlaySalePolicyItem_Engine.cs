@@ -91,7 +91,7 @@ namespace PrjPlay.Client.Engine
             string msgCode = "";
 
             RequestParameter parameter = new RequestParameter();
-            // Storage sequence 0 maps to SelectAll_0, the default query.
+            // Storage sequence 0 maps to SelectAll, the default query.
             int storSeq = 0;
 
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
@@ -138,7 +138,7 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        objSend.FunctionId = EnumFunctionId.SelectAll_0;
+                        objSend.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
                         objSend.FunctionId = EnumFunctionId.SelectAll_1;
@@ -247,7 +247,7 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        objSend.FunctionId = EnumFunctionId.SelectList_0;
+                        objSend.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
                         objSend.FunctionId = EnumFunctionId.SelectList_1;

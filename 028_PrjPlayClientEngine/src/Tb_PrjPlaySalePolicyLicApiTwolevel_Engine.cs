@@ -39,11 +39,11 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgToSend = new MessageObject();
                 MessageObject msgReceived = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Failed;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgToSend.BizObject = parameter;
-                msgToSend.ActionId = EnumActionId.WEB_M_PLAY;
-                msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_GetDataSet;
+                msgToSend.ActionId = EnumActionId.Tb_PrjPlaySalePolicyLicApiTwolevel;
+                msgToSend.FunctionId = EnumFunctionId.GetDataSet;
                 // Here storSeq is a string sent as FunctionIdCode, not mapped to a FunctionId.
                 // SelectAll and SelectList instead take an int and use it to pick the FunctionId.
                 msgToSend.FunctionIdCode = storSeq;
@@ -84,7 +84,7 @@ namespace PrjPlay.Client.Engine
             Boolean isSuccess;
             String msgCode;
             RequestParameter parameter = new RequestParameter();
-            // 0 selects Tb_PrjPlaySalePolicyLicApiTwolevel_SelectAll, the variant without a
+            // 0 selects SelectAll, the variant without a
             // numeric suffix.
             int storSeq = 0;
 
@@ -113,44 +113,44 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgToSend = new MessageObject();
                 MessageObject msgReceived = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Failed;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgToSend.BizObject = parameter;
-                msgToSend.ActionId = EnumActionId.WEB_M_PLAY;
+                msgToSend.ActionId = EnumActionId.Tb_PrjPlaySalePolicyLicApiTwolevel;
 
                 // Only 0 to 9 match a case. Any other value leaves FunctionId as the value
                 // MessageObject was created with, and the request is still sent.
                 switch (storSeq)
                 {
                     case 0:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectAll;
+                        msgToSend.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectAll_1;
+                        msgToSend.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectAll_2;
+                        msgToSend.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectAll_3;
+                        msgToSend.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectAll_4;
+                        msgToSend.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectAll_5;
+                        msgToSend.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectAll_6;
+                        msgToSend.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectAll_7;
+                        msgToSend.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectAll_8;
+                        msgToSend.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectAll_9;
+                        msgToSend.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -208,10 +208,10 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgToSend = new MessageObject();
                 MessageObject msgReceived = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Failed;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgToSend.BizObject = parameter;
-                msgToSend.ActionId = EnumActionId.WEB_M_PLAY;
+                msgToSend.ActionId = EnumActionId.Tb_PrjPlaySalePolicyLicApiTwolevel;
                 // Paging is applied by the gateway side. This method does not check or adjust
                 // pageIndex or pageSize.
                 msgToSend.PageIndex = pageIndex;
@@ -222,34 +222,34 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectList;
+                        msgToSend.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectList_1;
+                        msgToSend.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectList_2;
+                        msgToSend.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectList_3;
+                        msgToSend.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectList_4;
+                        msgToSend.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectList_5;
+                        msgToSend.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectList_6;
+                        msgToSend.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectList_7;
+                        msgToSend.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectList_8;
+                        msgToSend.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SelectList_9;
+                        msgToSend.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 msgReceived = GateWayClient.Services(msgToSend);
@@ -306,10 +306,10 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgToSend = new MessageObject();
                 MessageObject msgReceived = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Failed;
+                EnumRequestResult requestResult = EnumRequestResult.None;
                 msgToSend.BizObject = f_Id;
-                msgToSend.ActionId = EnumActionId.WEB_M_PLAY;
-                msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_GetSingle;
+                msgToSend.ActionId = EnumActionId.Tb_PrjPlaySalePolicyLicApiTwolevel;
+                msgToSend.FunctionId = EnumFunctionId.GetSingleObject;
                 msgReceived = GateWayClient.Services(msgToSend);
                 requestResult = msgReceived.EnumResult;
                 if (requestResult == EnumRequestResult.Success)
@@ -359,11 +359,11 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgToSend = new MessageObject();
                 MessageObject msgReceived = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Failed;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgToSend.BizObject = obj;
-                msgToSend.ActionId = EnumActionId.WEB_M_PLAY;
-                msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_Save;
+                msgToSend.ActionId = EnumActionId.Tb_PrjPlaySalePolicyLicApiTwolevel;
+                msgToSend.FunctionId = EnumFunctionId.Save;
 
                 msgReceived = GateWayClient.Services(msgToSend);
                 requestResult = msgReceived.EnumResult;
@@ -406,11 +406,11 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgToSend = new MessageObject();
                 MessageObject msgReceived = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Failed;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 msgToSend.BizObject = obj;
-                msgToSend.ActionId = EnumActionId.WEB_M_PLAY;
-                msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_SaveList;
+                msgToSend.ActionId = EnumActionId.Tb_PrjPlaySalePolicyLicApiTwolevel;
+                msgToSend.FunctionId = EnumFunctionId.SaveList;
                 msgToSend.FunctionIdCode = functionIdCode;
 
                 msgReceived = GateWayClient.Services(msgToSend);
@@ -463,11 +463,11 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgToSend = new MessageObject();
                 MessageObject msgReceived = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Failed;
+                EnumRequestResult requestResult = EnumRequestResult.None;
                 // Delete sends the key as a string, while GetSingleObject sends it as an int.
                 msgToSend.BizObject = strId;
-                msgToSend.ActionId = EnumActionId.WEB_M_PLAY;
-                msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_Delete;
+                msgToSend.ActionId = EnumActionId.Tb_PrjPlaySalePolicyLicApiTwolevel;
+                msgToSend.FunctionId = EnumFunctionId.Delete;
 
                 msgReceived = GateWayClient.Services(msgToSend);
                 requestResult = msgReceived.EnumResult;
@@ -545,10 +545,10 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgToSend = new MessageObject();
                 MessageObject msgReceived = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Failed;
+                EnumRequestResult requestResult = EnumRequestResult.None;
                 msgToSend.BizObject = parameter;
-                msgToSend.ActionId = EnumActionId.WEB_M_PLAY;
-                msgToSend.FunctionId = EnumFunctionId.Tb_PrjPlaySalePolicyLicApiTwolevel_Update;
+                msgToSend.ActionId = EnumActionId.Tb_PrjPlaySalePolicyLicApiTwolevel;
+                msgToSend.FunctionId = EnumFunctionId.Update;
                 msgToSend.FunctionIdCode = storSeq;
 
                 msgReceived = GateWayClient.Services(msgToSend);

@@ -63,11 +63,11 @@ namespace PrjPlay.Client.Engine
                 // ActionId selects the backend for this table. The ItemApiTwolevel engine sends
                 // TicketPlayApiLog instead, so a method copied between the two engines must have
                 // this value changed.
-                senObj.ActionId = EnumActionId.TicketPlayDb;                               //ActionId
-                // SP_SELECT together with FunctionIdCode names the stored procedure to run.
+                senObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyLic;                               //ActionId
+                // GetDataSet together with FunctionIdCode names the stored procedure to run.
                 // storSeq is passed through as the code unchanged, with no check for null or
                 // empty.
-                senObj.FunctionId = EnumFunctionId.SP_SELECT;                             //Global.Common.Model.EnumFunctionId
+                senObj.FunctionId = EnumFunctionId.GetDataSet;                             //Global.Common.Model.EnumFunctionId
                 senObj.FunctionIdCode = storSeq;                                          //FunctionIdCode
 
                 // This is the single round trip to the gateway. Any exception it raises goes to
@@ -79,7 +79,7 @@ namespace PrjPlay.Client.Engine
                 // error branch.
                 if (enumRequestResult == EnumRequestResult.Success)
                 {
-                    isSuccess = true;                                                      //Sucess
+                    isSuccess = true;                                                      //Success
                     // The cast needs BizObject to be a DataSet, or it throws InvalidCastException
                     // into the catch. A null BizObject passes the cast, giving a null result with
                     // isSuccess true.
@@ -158,7 +158,7 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult enumRequestResult = new EnumRequestResult();
 
                 senObj.BizObject = parameter;                                                //RequestParameter
-                senObj.ActionId = EnumActionId.TicketPlayDb;                                     //ActionId
+                senObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyLic;                                     //ActionId
 
                 // Function
                 switch (storSeq)
@@ -171,39 +171,39 @@ namespace PrjPlay.Client.Engine
                         break;
 
                     case 1:
-                        senObj.FunctionId = EnumFunctionId.SelectOrderByAsc;
+                        senObj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
 
                     case 2:
-                        senObj.FunctionId = EnumFunctionId.SelectOrderByDesc;
+                        senObj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
 
                     case 3:
-                        senObj.FunctionId = EnumFunctionId.SelectByFField;
+                        senObj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
 
                     case 4:
-                        senObj.FunctionId = EnumFunctionId.SelectOrderByFField;
+                        senObj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
 
                     case 5:
-                        senObj.FunctionId = EnumFunctionId.SelectByProperties;
+                        senObj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
 
                     case 6:
-                        senObj.FunctionId = EnumFunctionId.SelectOrderByProperties;
+                        senObj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
 
                     case 7:
-                        senObj.FunctionId = EnumFunctionId.SelectFieldBetweenFtDt;
+                        senObj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
 
                     case 8:
-                        senObj.FunctionId = EnumFunctionId.SelectOrderByFieldBetweenFtDt;
+                        senObj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
 
                     case 9:
-                        senObj.FunctionId = EnumFunctionId.SelectByPropertiesBetweenFtDt;
+                        senObj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
 
                     // Any storSeq outside 0 to 9, negatives included, leaves FunctionId at the
@@ -217,7 +217,7 @@ namespace PrjPlay.Client.Engine
 
                 if (enumRequestResult == EnumRequestResult.Success)
                 {
-                    isSuccess = true;                                                            //Sucess
+                    isSuccess = true;                                                            //Success
                     // BizObject must be a List of exactly this model type, or the cast throws into
                     // the catch. A null BizObject gives a null list with isSuccess true.
                     resultListTb_PrjPlaySalePolicyLic = (List<Tb_PrjPlaySalePolicyLic>)resObj.BizObject;
@@ -284,7 +284,7 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult enumRequestResult = new EnumRequestResult();
 
                 senObj.BizObject = parameter;                                           //RequestParameter
-                senObj.ActionId = EnumActionId.TicketPlayDb;                                //ActionId
+                senObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyLic;                                //ActionId
                 // PageIndex and PageSize are forwarded without validation. The base of the index
                 // and the handling of zero or negative sizes are left to the server.
                 senObj.PageIndex = pageIndex;
@@ -300,39 +300,39 @@ namespace PrjPlay.Client.Engine
                         break;
 
                     case 1:
-                        senObj.FunctionId = EnumFunctionId.SelectListOrderByAsc;
+                        senObj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
 
                     case 2:
-                        senObj.FunctionId = EnumFunctionId.SelectListOrderByDesc;
+                        senObj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
 
                     case 3:
-                        senObj.FunctionId = EnumFunctionId.SelectListByFField;
+                        senObj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
 
                     case 4:
-                        senObj.FunctionId = EnumFunctionId.SelectListOrderByFField;
+                        senObj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
 
                     case 5:
-                        senObj.FunctionId = EnumFunctionId.SelectListByProperties;
+                        senObj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
 
                     case 6:
-                        senObj.FunctionId = EnumFunctionId.SelectListOrderByProperties;
+                        senObj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
 
                     case 7:
-                        senObj.FunctionId = EnumFunctionId.SelectListFieldBetweenFtDt;
+                        senObj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
 
                     case 8:
-                        senObj.FunctionId = EnumFunctionId.SelectListOrderByFieldBetweenFtDt;
+                        senObj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
 
                     case 9:
-                        senObj.FunctionId = EnumFunctionId.SelectListPropertiesBetweenFtDt;
+                        senObj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
 
                     // Values outside 0 to 9 leave FunctionId at the default of a new
@@ -346,7 +346,7 @@ namespace PrjPlay.Client.Engine
 
                 if (enumRequestResult == EnumRequestResult.Success)
                 {
-                    isSuccess = true;                                                            //Sucess
+                    isSuccess = true;                                                            //Success
                     // The list and totalCount are read together from one response, and only when
                     // the server reported Success.
                     resultListTb_PrjPlaySalePolicyLic = (List<Tb_PrjPlaySalePolicyLic>)resObj.BizObject;
@@ -399,15 +399,15 @@ namespace PrjPlay.Client.Engine
                 // The key is sent as a boxed int. The table is identified only by ActionId,
                 // because SelectByPk is shared by all engines.
                 senObj.BizObject = f_Id;                                          //Parameter: f_Id
-                senObj.ActionId = EnumActionId.TicketPlayDb;                               //ActionId
-                senObj.FunctionId = EnumFunctionId.SelectByPk;                            //Global.Common.Model.EnumFunctionId
+                senObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyLic;                               //ActionId
+                senObj.FunctionId = EnumFunctionId.GetSingleObject;                            //Global.Common.Model.EnumFunctionId
 
                 resObj = GateWayClient.Services(senObj);                            //Call Services            
                 enumRequestResult = resObj.EnumResult;                                     //is Serv run right?
 
                 if (enumRequestResult == EnumRequestResult.Success)
                 {
-                    isSuccess = true;                                                      //Sucess     
+                    isSuccess = true;                                                      //Success     
                     // A null BizObject yields null with isSuccess true, so check isSuccess before
                     // reading the result.
                     resultTb_PrjPlaySalePolicyLic = (Tb_PrjPlaySalePolicyLic)resObj.BizObject;
@@ -462,17 +462,17 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult enumRequestResult = new EnumRequestResult();
 
                 senObj.BizObject = obj;                                          //Parameter: obj
-                senObj.ActionId = EnumActionId.TicketPlayDb;                               //ActionId
+                senObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyLic;                               //ActionId
                 // Save always sends Insert. Changing existing rows goes through Update with a
                 // stored procedure code.
-                senObj.FunctionId = EnumFunctionId.Insert;                                  //Global.Common.Model.EnumFunctionId
+                senObj.FunctionId = EnumFunctionId.Save;                                  //Global.Common.Model.EnumFunctionId
 
                 resObj = GateWayClient.Services(senObj);                            //Call Services            
                 enumRequestResult = resObj.EnumResult;                                     //is Serv run right?
 
                 if (enumRequestResult == EnumRequestResult.Success)
                 {
-                    isSuccess = true;                                                      //Sucess        
+                    isSuccess = true;                                                      //Success        
                     // Unboxing needs BizObject to hold an int. A null throws
                     // NullReferenceException, and another numeric type such as long throws
                     // InvalidCastException; both reach the catch.
@@ -514,10 +514,10 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult enumRequestResult = new EnumRequestResult();
 
                 senObj.BizObject = obj;                                          //Parameter: obj
-                senObj.ActionId = EnumActionId.TicketPlayDb;                               //ActionId
-                // InsertList is combined with FunctionIdCode. obj is forwarded untouched, so a
+                senObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyLic;                               //ActionId
+                // SaveList is combined with FunctionIdCode. obj is forwarded untouched, so a
                 // null or empty collection reaches the server as it is.
-                senObj.FunctionId = EnumFunctionId.InsertList;                                  //Global.Common.Model.EnumFunctionId
+                senObj.FunctionId = EnumFunctionId.SaveList;                                  //Global.Common.Model.EnumFunctionId
                 senObj.FunctionIdCode= functionIdCode;
 
                 resObj = GateWayClient.Services(senObj);                            //Call Services            
@@ -525,7 +525,7 @@ namespace PrjPlay.Client.Engine
 
                 if (enumRequestResult == EnumRequestResult.Success)
                 {
-                    isSuccess = true;                                                      //Sucess        
+                    isSuccess = true;                                                      //Success        
                     // The payload is handed back without a cast, so no type error can happen here;
                     // it surfaces at the caller's cast instead.
                     resultNewUpdateDelete = resObj.BizObject;
@@ -583,7 +583,7 @@ namespace PrjPlay.Client.Engine
                 // The key travels as a string. The int overloads below convert with ToString and
                 // then come here.
                 senObj.BizObject = strId;                                          //Parameter: strId
-                senObj.ActionId = EnumActionId.TicketPlayDb;                               //ActionId
+                senObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyLic;                               //ActionId
                 senObj.FunctionId = EnumFunctionId.Delete;                            //Global.Common.Model.EnumFunctionId
 
                 resObj = GateWayClient.Services(senObj);                            //Call Services            
@@ -591,7 +591,7 @@ namespace PrjPlay.Client.Engine
 
                 if (enumRequestResult == EnumRequestResult.Success)
                 {
-                    isSuccess = true;                                                      //Sucess       
+                    isSuccess = true;                                                      //Success       
                     // This needs an int payload; a null or different type throws into the catch.
                     resultNewUpdateDelete = (int)resObj.BizObject;
                 }
@@ -669,10 +669,10 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult enumRequestResult = new EnumRequestResult();
 
                 senObj.BizObject = parameter;                                              //RequestParameter
-                senObj.ActionId = EnumActionId.TicketPlayDb;                               //ActionId
-                // SP_UPDATE runs the stored procedure named by storSeq. Which rows it changes is
+                senObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyLic;                               //ActionId
+                // Update runs the stored procedure named by storSeq. Which rows it changes is
                 // decided by that procedure and the values in parameter.
-                senObj.FunctionId = EnumFunctionId.SP_UPDATE;                               //Global.Common.Model.EnumFunctionId
+                senObj.FunctionId = EnumFunctionId.Update;                               //Global.Common.Model.EnumFunctionId
                 senObj.FunctionIdCode = storSeq;                                              //FunctionIdCode
 
                 resObj = GateWayClient.Services(senObj);                            //Call Services            
@@ -680,7 +680,7 @@ namespace PrjPlay.Client.Engine
 
                 if (enumRequestResult == EnumRequestResult.Success)
                 {
-                    isSuccess = true;                                                      //Sucess
+                    isSuccess = true;                                                      //Success
                     // This needs an int payload; a null or different type throws into the catch.
                     resultNewUpdateDelete = (int)resObj.BizObject;
                 }

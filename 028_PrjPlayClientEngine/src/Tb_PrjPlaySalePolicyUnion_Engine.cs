@@ -26,7 +26,7 @@ namespace PrjPlay.Client.Engine
             }
 
             /// <summary>
-            /// Sends the parameter to the gateway as a PRCtSql request, with storSeq passed through
+            /// Sends the parameter to the gateway as a GetDataSet request, with storSeq passed through
             /// unchanged as FunctionIdCode. On failure it returns null and puts the gateway's
             /// Error_Code in msgCode. Gateway exceptions are rethrown, not reported through
             /// isSuccess.
@@ -43,11 +43,11 @@ namespace PrjPlay.Client.Engine
 
                     MessageObject msgObj = new MessageObject();
                     MessageObject msgResult = new MessageObject();
-                    EnumRequestResult result = EnumRequestResult.Fail;
+                    EnumRequestResult result = EnumRequestResult.None;
 
                     msgObj.BizObject = parameter;
                     msgObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyUnion;
-                    msgObj.FunctionId = EnumFunctionId.PRCtSql;
+                    msgObj.FunctionId = EnumFunctionId.GetDataSet;
                     msgObj.FunctionIdCode = storSeq;
 
                     // The reply replaces the placeholder MessageObject created above. Only
@@ -83,7 +83,7 @@ namespace PrjPlay.Client.Engine
             public static List<Tb_PrjPlaySalePolicyUnion> SelectAll()
             {
                 // With no arguments, this sends an empty RequestParameter with storSeq 0, which
-                // selects the plain PRIgetAll function.
+                // selects the plain SelectAll function.
                 bool b;
                 string s;
                 RequestParameter parameter = new RequestParameter();
@@ -117,44 +117,44 @@ namespace PrjPlay.Client.Engine
 
                     MessageObject msgObj = new MessageObject();
                     MessageObject msgResult = new MessageObject();
-                    EnumRequestResult result = EnumRequestResult.Fail;
+                    EnumRequestResult result = EnumRequestResult.None;
                     msgObj.BizObject = parameter;
                     msgObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyUnion;
 
                     // storSeq picks one of ten numbered gateway functions. For example, 3 sends
-                    // PRIgetAll03. A value outside 0..9 matches no case, so FunctionId keeps
+                    // SelectAll_3. A value outside 0..9 matches no case, so FunctionId keeps
                     // whatever a new MessageObject holds.
                     switch (storSeq)
                     {
                         case 0:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll;
                             break;
                         case 1:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll01;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll_1;
                             break;
                         case 2:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll02;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll_2;
                             break;
                         case 3:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll03;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll_3;
                             break;
                         case 4:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll04;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll_4;
                             break;
                         case 5:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll05;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll_5;
                             break;
                         case 6:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll06;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll_6;
                             break;
                         case 7:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll07;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll_7;
                             break;
                         case 8:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll08;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll_8;
                             break;
                         case 9:
-                            msgObj.FunctionId = EnumFunctionId.PRIgetAll09;
+                            msgObj.FunctionId = EnumFunctionId.SelectAll_9;
                             break;
                     }
 
@@ -209,7 +209,7 @@ namespace PrjPlay.Client.Engine
 
                     MessageObject msgObj = new MessageObject();
                     MessageObject msgResult = new MessageObject();
-                    EnumRequestResult result = EnumRequestResult.Fail;
+                    EnumRequestResult result = EnumRequestResult.None;
                     msgObj.BizObject = parameter;
                     msgObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyUnion;
                     // The page index and page size go to the gateway unchecked. This layer applies
@@ -217,39 +217,39 @@ namespace PrjPlay.Client.Engine
                     msgObj.PageIndex = pageIndex;
                     msgObj.PageSize = pageSize;
 
-                    // This uses the same 0..9 mapping as SelectAll, but onto the PRCgetList
-                    // functions. For example, 0 sends PRCgetList and 9 sends PRCgetList09.
+                    // This uses the same 0..9 mapping as SelectAll, but onto the SelectList
+                    // functions. For example, 0 sends SelectList and 9 sends SelectList_9.
                     switch (storSeq)
                     {
                         case 0:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList;
+                            msgObj.FunctionId = EnumFunctionId.SelectList;
                             break;
                         case 1:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList01;
+                            msgObj.FunctionId = EnumFunctionId.SelectList_1;
                             break;
                         case 2:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList02;
+                            msgObj.FunctionId = EnumFunctionId.SelectList_2;
                             break;
                         case 3:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList03;
+                            msgObj.FunctionId = EnumFunctionId.SelectList_3;
                             break;
                         case 4:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList04;
+                            msgObj.FunctionId = EnumFunctionId.SelectList_4;
                             break;
                         case 5:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList05;
+                            msgObj.FunctionId = EnumFunctionId.SelectList_5;
                             break;
                         case 6:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList06;
+                            msgObj.FunctionId = EnumFunctionId.SelectList_6;
                             break;
                         case 7:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList07;
+                            msgObj.FunctionId = EnumFunctionId.SelectList_7;
                             break;
                         case 8:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList08;
+                            msgObj.FunctionId = EnumFunctionId.SelectList_8;
                             break;
                         case 9:
-                            msgObj.FunctionId = EnumFunctionId.PRCgetList09;
+                            msgObj.FunctionId = EnumFunctionId.SelectList_9;
                             break;
                     }
 
@@ -301,12 +301,12 @@ namespace PrjPlay.Client.Engine
 
                     MessageObject msgObj = new MessageObject();
                     MessageObject msgResult = new MessageObject();
-                    EnumRequestResult result = EnumRequestResult.Fail;
+                    EnumRequestResult result = EnumRequestResult.None;
 
                     // The id is sent boxed as an int, while Delete sends its id as a string.
                     msgObj.BizObject = f_Id;
                     msgObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyUnion;
-                    msgObj.FunctionId = EnumFunctionId.PRSingleObject;
+                    msgObj.FunctionId = EnumFunctionId.GetSingleObject;
 
                     msgResult = GateWayClient.Services(msgObj);
                     result = msgResult.EnumResult;
@@ -358,11 +358,11 @@ namespace PrjPlay.Client.Engine
 
                     MessageObject msgObj = new MessageObject();
                     MessageObject msgResult = new MessageObject();
-                    EnumRequestResult result = EnumRequestResult.Fail;
+                    EnumRequestResult result = EnumRequestResult.None;
 
                     msgObj.BizObject = obj;
                     msgObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyUnion;
-                    msgObj.FunctionId = EnumFunctionId.PRInsert;
+                    msgObj.FunctionId = EnumFunctionId.Save;
 
                     msgResult = GateWayClient.Services(msgObj);
                     result = msgResult.EnumResult;
@@ -401,11 +401,11 @@ namespace PrjPlay.Client.Engine
 
                     MessageObject msgObj = new MessageObject();
                     MessageObject msgResult = new MessageObject();
-                    EnumRequestResult result = EnumRequestResult.Fail;
+                    EnumRequestResult result = EnumRequestResult.None;
                     msgObj.BizObject = obj;
                     msgObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyUnion;
-                    msgObj.FunctionId = EnumFunctionId.PRInsertList;
-                    // functionIdCode goes to the gateway as is, together with PRInsertList.
+                    msgObj.FunctionId = EnumFunctionId.SaveList;
+                    // functionIdCode goes to the gateway as is, together with SaveList.
                     msgObj.FunctionIdCode = functionIdCode;
                     msgResult = GateWayClient.Services(msgObj);
                     result = msgResult.EnumResult;
@@ -457,13 +457,13 @@ namespace PrjPlay.Client.Engine
 
                     MessageObject msgObj = new MessageObject();
                     MessageObject msgResult = new MessageObject();
-                    EnumRequestResult result = EnumRequestResult.Fail;
+                    EnumRequestResult result = EnumRequestResult.None;
 
                     // Multiple or formatted ids are possible only if the gateway accepts them.
                     // This layer forwards the string without checking it.
                     msgObj.BizObject = strId;
                     msgObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyUnion;
-                    msgObj.FunctionId = EnumFunctionId.PRDelete;
+                    msgObj.FunctionId = EnumFunctionId.Delete;
 
                     msgResult = GateWayClient.Services(msgObj);
                     result = msgResult.EnumResult;
@@ -530,11 +530,11 @@ namespace PrjPlay.Client.Engine
 
                     MessageObject msgObj = new MessageObject();
                     MessageObject msgResult = new MessageObject();
-                    EnumRequestResult result = EnumRequestResult.Fail;
+                    EnumRequestResult result = EnumRequestResult.None;
 
                     msgObj.BizObject = parameter;
                     msgObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyUnion;
-                    msgObj.FunctionId = EnumFunctionId.PRUpdate;
+                    msgObj.FunctionId = EnumFunctionId.Update;
                     // storSeq here is a string code that is passed on unchanged. It is not the
                     // 0..9 index used by SelectAll and SelectList.
                     msgObj.FunctionIdCode = storSeq;

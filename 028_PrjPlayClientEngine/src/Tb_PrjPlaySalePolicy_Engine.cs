@@ -50,8 +50,8 @@ namespace PrjPlay.Client.Engine
                 MessageObject result = new MessageObject();
                 EnumRequestResult requestResult;
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.PrjPlaySalePolicy;
-                request.FunctionId = EnumFunctionId.SelectDataSetForPrjPlaySalePolicy;
+                request.ActionId = EnumActionId.Tb_PrjPlaySalePolicy;
+                request.FunctionId = EnumFunctionId.GetDataSet;
                 // The string storSeq is passed through as FunctionIdCode. The gateway uses it to
                 // choose the query, and this class never checks it.
                 request.FunctionIdCode = storSeq;
@@ -124,7 +124,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject result = new MessageObject();
                 EnumRequestResult requestResult;
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.PrjPlaySalePolicy;
+                request.ActionId = EnumActionId.Tb_PrjPlaySalePolicy;
                 // storSeq picks the server query: 0 for all, 1 by show id, 2 by show id or sale
                 // business id, 3 by sale business id, 4 for defaults, 5 for policies not disabled,
                 // 6 for the null filter, 7 for seated, 8 for free, and 9 for the seat filter. Any
@@ -132,34 +132,34 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        request.FunctionId = EnumFunctionId.SelectAllForPrjPlaySalePolicy;
+                        request.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        request.FunctionId = EnumFunctionId.SelectAllForPrjPlaySalePolicyOfPrjPlayId;
+                        request.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        request.FunctionId = EnumFunctionId.SelectAllForPrjPlaySalePolicyOfPrjPlayIdOrSaleBusinessId;
+                        request.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        request.FunctionId = EnumFunctionId.SelectAllForPrjPlaySalePolicyOfSaleBusinessId;
+                        request.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        request.FunctionId = EnumFunctionId.SelectAllForPrjPlaySalePolicyOfIsDefaultTrue;
+                        request.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        request.FunctionId = EnumFunctionId.SelectAllForPrjPlaySalePolicyOfIsDisabledFalse;
+                        request.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        request.FunctionId = EnumFunctionId.SelectAllForPrjPlaySalePolicyOfFilterNull;
+                        request.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        request.FunctionId = EnumFunctionId.SelectAllForPrjPlaySalePolicyOfIsSeatTrue;
+                        request.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        request.FunctionId = EnumFunctionId.SelectAllForPrjPlaySalePolicyOfFree;
+                        request.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        request.FunctionId = EnumFunctionId.SelectAllForPrjPlaySalePolicyOfFilterSeat;
+                        request.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 result = Ticket.GateWayClient.GateWayClient.Services(request);
@@ -225,7 +225,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject result = new MessageObject();
                 EnumRequestResult requestResult;
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.PrjPlaySalePolicy;
+                request.ActionId = EnumActionId.Tb_PrjPlaySalePolicy;
                 // pageIndex and pageSize are passed through without checks. Whether the index
                 // starts at 0 or 1, and what a zero size means, is up to the server.
                 request.PageIndex = pageIndex;
@@ -235,34 +235,34 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        request.FunctionId = EnumFunctionId.SelectListForPrjPlaySalePolicy;
+                        request.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        request.FunctionId = EnumFunctionId.SelectListForPrjPlaySalePolicyOfPrjPlayId;
+                        request.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        request.FunctionId = EnumFunctionId.SelectListForPrjPlaySalePolicyOfPrjPlayIdOrSaleBusinessId;
+                        request.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        request.FunctionId = EnumFunctionId.SelectListForPrjPlaySalePolicyOfSaleBusinessId;
+                        request.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        request.FunctionId = EnumFunctionId.SelectListForPrjPlaySalePolicyOfIsDefaultTrue;
+                        request.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        request.FunctionId = EnumFunctionId.SelectListForPrjPlaySalePolicyOfIsDisabledFalse;
+                        request.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        request.FunctionId = EnumFunctionId.SelectListForPrjPlaySalePolicyOfFilterNull;
+                        request.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        request.FunctionId = EnumFunctionId.SelectListForPrjPlaySalePolicyOfIsSeatTrue;
+                        request.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        request.FunctionId = EnumFunctionId.SelectListForPrjPlaySalePolicyOfFree;
+                        request.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        request.FunctionId = EnumFunctionId.SelectListForPrjPlaySalePolicyOfFilterSeat;
+                        request.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -321,8 +321,8 @@ namespace PrjPlay.Client.Engine
                 // Only the bare id is sent. A missing record comes back as null, or as a failure
                 // code, whichever the server chooses.
                 request.BizObject = f_Id;
-                request.ActionId = EnumActionId.PrjPlaySalePolicy;
-                request.FunctionId = EnumFunctionId.SelectSingleForPrjPlaySalePolicy;
+                request.ActionId = EnumActionId.Tb_PrjPlaySalePolicy;
+                request.FunctionId = EnumFunctionId.GetSingleObject;
                 result = Ticket.GateWayClient.GateWayClient.Services(request);
                 requestResult = result.EnumResult;
                 if (requestResult == EnumRequestResult.Success)
@@ -371,8 +371,8 @@ namespace PrjPlay.Client.Engine
                 MessageObject result = new MessageObject();
                 EnumRequestResult requestResult;
                 request.BizObject = obj;
-                request.ActionId = EnumActionId.PrjPlaySalePolicy;
-                request.FunctionId = EnumFunctionId.InsertForPrjPlaySalePolicy;
+                request.ActionId = EnumActionId.Tb_PrjPlaySalePolicy;
+                request.FunctionId = EnumFunctionId.Save;
 
                 result = Ticket.GateWayClient.GateWayClient.Services(request);
                 requestResult = result.EnumResult;
@@ -412,8 +412,8 @@ namespace PrjPlay.Client.Engine
                 MessageObject result = new MessageObject();
                 EnumRequestResult requestResult;
                 request.BizObject = obj;
-                request.ActionId = EnumActionId.PrjPlaySalePolicy;
-                request.FunctionId = EnumFunctionId.InsertListForPrjPlaySalePolicy;
+                request.ActionId = EnumActionId.Tb_PrjPlaySalePolicy;
+                request.FunctionId = EnumFunctionId.SaveList;
                 request.FunctionIdCode = functionIdCode;
                 result = Ticket.GateWayClient.GateWayClient.Services(request);
                 requestResult = result.EnumResult;
@@ -463,8 +463,8 @@ namespace PrjPlay.Client.Engine
                 MessageObject result = new MessageObject();
                 EnumRequestResult requestResult;
                 request.BizObject = strId;
-                request.ActionId = EnumActionId.PrjPlaySalePolicy;
-                request.FunctionId = EnumFunctionId.DeleteForPrjPlaySalePolicy;
+                request.ActionId = EnumActionId.Tb_PrjPlaySalePolicy;
+                request.FunctionId = EnumFunctionId.Delete;
                 result = Ticket.GateWayClient.GateWayClient.Services(request);
                 requestResult = result.EnumResult;
                 if (requestResult == EnumRequestResult.Success)
@@ -540,8 +540,8 @@ namespace PrjPlay.Client.Engine
                 MessageObject result = new MessageObject();
                 EnumRequestResult requestResult;
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.PrjPlaySalePolicy;
-                request.FunctionId = EnumFunctionId.UpdateForPrjPlaySalePolicy;
+                request.ActionId = EnumActionId.Tb_PrjPlaySalePolicy;
+                request.FunctionId = EnumFunctionId.Update;
                 request.FunctionIdCode = storSeq;
                 result = Ticket.GateWayClient.GateWayClient.Services(request);
                 requestResult = result.EnumResult;

@@ -45,10 +45,10 @@ namespace PrjPlay.Client.Engine
                 Global.Common.Model.MessageObject cinMessage = new Global.Common.Model.MessageObject();
                 // This starting value is always overwritten by the reply's EnumResult before it is
                 // read.
-                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.Success;
+                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.None;
                 outMessage.BizObject = parameter;
-                outMessage.ActionId = Global.Common.Model.EnumActionId.SCM_Tb_PrjPlaySeatInfoExName;
-                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionGetDs;
+                outMessage.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySeatInfoExName;
+                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.GetDataSet;
                 // FunctionIdCode carries the caller's query key as a string here, unlike SelectAll
                 // and SelectList, which turn an int key into a distinct FunctionId.
                 outMessage.FunctionIdCode = storSeq;
@@ -80,7 +80,7 @@ namespace PrjPlay.Client.Engine
 
 
         /// <summary>
-        /// Uses an empty RequestParameter and query key 0, which maps to FunctionSelectAll.
+        /// Uses an empty RequestParameter and query key 0, which maps to SelectAll.
         /// </summary>
         public static List<Tb_PrjPlaySeatInfoExName> SelectAll()
         {
@@ -97,8 +97,8 @@ namespace PrjPlay.Client.Engine
             return Tb_PrjPlaySeatInfoExName_Engine.SelectAll(parameter, storSeq, out isSuccess, out msgCode);
         }
         /// <summary>
-        /// storSeq picks one of ten gateway functions, FunctionSelectAll for 0 through
-        /// FunctionSelectAll09 for 9. For example, storSeq 3 sends FunctionSelectAll03. The request
+        /// storSeq picks one of ten gateway functions, SelectAll for 0 through
+        /// SelectAll_9 for 9. For example, storSeq 3 sends SelectAll_3. The request
         /// is still sent for other values, with whatever FunctionId a new MessageObject holds.
         /// </summary>
         public static List<Tb_PrjPlaySeatInfoExName> SelectAll(Global.Common.Model.RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
@@ -110,41 +110,41 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject outMessage = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject cinMessage = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.Success;
+                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.None;
                 outMessage.BizObject = parameter;
-                outMessage.ActionId = Global.Common.Model.EnumActionId.SCM_Tb_PrjPlaySeatInfoExName;
+                outMessage.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySeatInfoExName;
                 // Values outside 0..9 match no case, and nothing here rejects them.
                 switch (storSeq)
                 {
                     case 0:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll01;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll02;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll03;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll04;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll05;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll06;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll07;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll08;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectAll09;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -182,8 +182,8 @@ namespace PrjPlay.Client.Engine
         }
         /// <summary>
         /// Paged form of SelectAll. pageIndex and pageSize go to the gateway unchanged. Whether
-        /// pages start at 0 or 1 is the gateway's rule. storSeq maps 0..9 to FunctionSelectList
-        /// through FunctionSelectList09 in the same way as SelectAll.
+        /// pages start at 0 or 1 is the gateway's rule. storSeq maps 0..9 to SelectList
+        /// through SelectList_9 in the same way as SelectAll.
         /// </summary>
         public static List<Tb_PrjPlaySeatInfoExName> SelectList(int pageIndex, int pageSize, Global.Common.Model.RequestParameter parameter, int storSeq, out int totalCount, out bool isSuccess, out string msgCode)
         {
@@ -197,9 +197,9 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject outMessage = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject cinMessage = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.Success;
+                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.None;
                 outMessage.BizObject = parameter;
-                outMessage.ActionId = Global.Common.Model.EnumActionId.SCM_Tb_PrjPlaySeatInfoExName;
+                outMessage.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySeatInfoExName;
                 outMessage.PageIndex = pageIndex;
                 outMessage.PageSize = pageSize;
 
@@ -208,34 +208,34 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList01;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList02;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList03;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList04;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList05;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList06;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList07;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList08;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSelectList09;
+                        outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -285,10 +285,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject outMessage = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject cinMessage = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.Success;
+                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.None;
                 outMessage.BizObject = f_Id;
-                outMessage.ActionId = Global.Common.Model.EnumActionId.SCM_Tb_PrjPlaySeatInfoExName;
-                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionGetSingleObject;
+                outMessage.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySeatInfoExName;
+                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.GetSingleObject;
                 cinMessage = Ticket.GateWayClient.GateWayClient.Services(outMessage);
                 result = cinMessage.EnumResult;
                 if (result == Global.Common.Model.EnumRequestResult.Success)
@@ -331,10 +331,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject outMessage = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject cinMessage = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.Success;
+                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.None;
                 outMessage.BizObject = obj;
-                outMessage.ActionId = Global.Common.Model.EnumActionId.SCM_Tb_PrjPlaySeatInfoExName;
-                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSave;
+                outMessage.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySeatInfoExName;
+                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.Save;
                 cinMessage = Ticket.GateWayClient.GateWayClient.Services(outMessage);
                 result = cinMessage.EnumResult;
                 if (result == Global.Common.Model.EnumRequestResult.Success)
@@ -370,10 +370,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject outMessage = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject cinMessage = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.Success;
+                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.None;
                 outMessage.BizObject = obj;
-                outMessage.ActionId = Global.Common.Model.EnumActionId.SCM_Tb_PrjPlaySeatInfoExName;
-                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionSaveList;
+                outMessage.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySeatInfoExName;
+                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.SaveList;
                 // functionIdCode tells the gateway which batch routine to run. This is the only
                 // per-call selector for SaveList.
                 outMessage.FunctionIdCode = functionIdCode;
@@ -419,10 +419,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject outMessage = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject cinMessage = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.Success;
+                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.None;
                 outMessage.BizObject = strId;
-                outMessage.ActionId = Global.Common.Model.EnumActionId.SCM_Tb_PrjPlaySeatInfoExName;
-                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionDelete;
+                outMessage.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySeatInfoExName;
+                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.Delete;
 
                 cinMessage = Ticket.GateWayClient.GateWayClient.Services(outMessage);
                 result = cinMessage.EnumResult;
@@ -480,10 +480,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject outMessage = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject cinMessage = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.Success;
+                Global.Common.Model.EnumRequestResult result = Global.Common.Model.EnumRequestResult.None;
                 outMessage.BizObject = parameter;
-                outMessage.ActionId = Global.Common.Model.EnumActionId.SCM_Tb_PrjPlaySeatInfoExName;
-                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.FunctionUpdate;
+                outMessage.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySeatInfoExName;
+                outMessage.FunctionId = Global.Common.Model.EnumFunctionId.Update;
                 outMessage.FunctionIdCode = storSeq;
 
                 cinMessage = Ticket.GateWayClient.GateWayClient.Services(outMessage);

@@ -38,7 +38,7 @@ namespace PrjPlay.Client.Engine
         public static DataSet GetDataSet(Global.Common.Model.RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         {
             // Same GetInformation request as the seat map area engine, but tagged ActionId
-            // BllN_Id. On failure it returns null, with msgCode taken from Error_Code.
+            // Tb_PrjPlaySeatInfoExValue. On failure it returns null, with msgCode taken from Error_Code.
             DataSet dt = null;
             try
             {
@@ -49,13 +49,13 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgObj = new MessageObject();
                 MessageObject msgResultObj = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 msgObj.BizObject = parameter;
-                // Every request in this class uses BllN_Id rather than N_Id. The gateway routes on
+                // Every request in this class uses Tb_PrjPlaySeatInfoExValue rather than N_Id. The gateway routes on
                 // this value together with FunctionId.
-                msgObj.ActionId = EnumActionId.BllN_Id;
-                msgObj.FunctionId = EnumFunctionId.GetInformation;
+                msgObj.ActionId = EnumActionId.Tb_PrjPlaySeatInfoExValue;
+                msgObj.FunctionId = EnumFunctionId.GetDataSet;
                 msgObj.FunctionIdCode = storSeq;
 
                 // Exceptions from the gateway call are thrown again from the catch, not reported
@@ -133,10 +133,10 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgObj = new MessageObject();
                 MessageObject msgResultObj = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 msgObj.BizObject = parameter;
-                msgObj.ActionId = EnumActionId.BllN_Id;
+                msgObj.ActionId = EnumActionId.Tb_PrjPlaySeatInfoExValue;
 
                 // Only storSeq 0 to 9 set a FunctionId. For example, 12 leaves it as the new
                 // MessageObject had it, and the request is still sent.
@@ -146,31 +146,31 @@ namespace PrjPlay.Client.Engine
                         msgObj.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        msgObj.FunctionId = EnumFunctionId.SelectAll1;
+                        msgObj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        msgObj.FunctionId = EnumFunctionId.SelectAll2;
+                        msgObj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        msgObj.FunctionId = EnumFunctionId.SelectAll3;
+                        msgObj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        msgObj.FunctionId = EnumFunctionId.SelectAll4;
+                        msgObj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        msgObj.FunctionId = EnumFunctionId.SelectAll5;
+                        msgObj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        msgObj.FunctionId = EnumFunctionId.SelectAll6;
+                        msgObj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        msgObj.FunctionId = EnumFunctionId.SelectAll7;
+                        msgObj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        msgObj.FunctionId = EnumFunctionId.SelectAll8;
+                        msgObj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        msgObj.FunctionId = EnumFunctionId.SelectAll9;
+                        msgObj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -235,16 +235,16 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgObj = new MessageObject();
                 MessageObject msgResultObj = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 msgObj.BizObject = parameter;
-                msgObj.ActionId = EnumActionId.BllN_Id;
+                msgObj.ActionId = EnumActionId.Tb_PrjPlaySeatInfoExValue;
                 // Paging values are passed through unchecked, so their base and limits are the
                 // gateway's.
                 msgObj.PageIndex = pageIndex;
                 msgObj.PageSize = pageSize;
 
-                // Same 0 to 9 mapping onto SelectList to SelectList9. Other values set no
+                // Same 0 to 9 mapping onto SelectList to SelectList_9. Other values set no
                 // FunctionId.
                 switch (storSeq)
                 {
@@ -252,31 +252,31 @@ namespace PrjPlay.Client.Engine
                         msgObj.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        msgObj.FunctionId = EnumFunctionId.SelectList1;
+                        msgObj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        msgObj.FunctionId = EnumFunctionId.SelectList2;
+                        msgObj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        msgObj.FunctionId = EnumFunctionId.SelectList3;
+                        msgObj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        msgObj.FunctionId = EnumFunctionId.SelectList4;
+                        msgObj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        msgObj.FunctionId = EnumFunctionId.SelectList5;
+                        msgObj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        msgObj.FunctionId = EnumFunctionId.SelectList6;
+                        msgObj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        msgObj.FunctionId = EnumFunctionId.SelectList7;
+                        msgObj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        msgObj.FunctionId = EnumFunctionId.SelectList8;
+                        msgObj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        msgObj.FunctionId = EnumFunctionId.SelectList9;
+                        msgObj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -333,11 +333,11 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgObj = new MessageObject();
                 MessageObject msgResultObj = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 // Only the int key is sent. No FunctionIdCode is set.
                 msgObj.BizObject = f_Id;
-                msgObj.ActionId = EnumActionId.BllN_Id;
+                msgObj.ActionId = EnumActionId.Tb_PrjPlaySeatInfoExValue;
                 msgObj.FunctionId = EnumFunctionId.GetSingleObject;
 
                 msgResultObj = GateWayClient.Services(msgObj);
@@ -396,10 +396,10 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgObj = new MessageObject();
                 MessageObject msgResultObj = new MessageObject();
-                EnumRequestResult enuResult = EnumRequestResult.Failed;
+                EnumRequestResult enuResult = EnumRequestResult.None;
 
                 msgObj.BizObject = obj;
-                msgObj.ActionId = EnumActionId.BllN_Id;
+                msgObj.ActionId = EnumActionId.Tb_PrjPlaySeatInfoExValue;
                 msgObj.FunctionId = EnumFunctionId.Save;
 
                 msgResultObj = GateWayClient.Services(msgObj);
@@ -439,10 +439,10 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgObj = new MessageObject();
                 MessageObject msgResultObj = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 msgObj.BizObject = obj;
-                msgObj.ActionId = EnumActionId.BllN_Id;
+                msgObj.ActionId = EnumActionId.Tb_PrjPlaySeatInfoExValue;
                 msgObj.FunctionId = EnumFunctionId.SaveList;
                 msgObj.FunctionIdCode = functionIdCode;
 
@@ -498,12 +498,12 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgObj = new MessageObject();
                 MessageObject msgResultObj = new MessageObject();
-                EnumRequestResult enuResult = EnumRequestResult.Failed;
+                EnumRequestResult enuResult = EnumRequestResult.None;
 
                 // The key is sent as text. The int overloads pass f_Id.ToString(), so 7 is sent as
                 // "7".
                 msgObj.BizObject = strId;
-                msgObj.ActionId = EnumActionId.BllN_Id;
+                msgObj.ActionId = EnumActionId.Tb_PrjPlaySeatInfoExValue;
                 msgObj.FunctionId = EnumFunctionId.Delete;
 
                 msgResultObj = GateWayClient.Services(msgObj);
@@ -586,12 +586,12 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgObj = new MessageObject();
                 MessageObject msgResultObj = new MessageObject();
-                EnumRequestResult enuResult = EnumRequestResult.Failed;
+                EnumRequestResult enuResult = EnumRequestResult.None;
 
                 // The parameter values travel in BizObject, and the string storSeq picks the
                 // routine through FunctionIdCode.
                 msgObj.BizObject = parameter;
-                msgObj.ActionId = EnumActionId.BllN_Id;
+                msgObj.ActionId = EnumActionId.Tb_PrjPlaySeatInfoExValue;
                 msgObj.FunctionId = EnumFunctionId.Update;
                 msgObj.FunctionIdCode = storSeq;
 

@@ -51,14 +51,14 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgObj = new MessageObject();
                 MessageObject msgResultObj = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 msgObj.BizObject = parameter;
-                // Every request in this class carries ActionId N_Id. This is the value that sets
+                // Every request in this class carries ActionId Tb_PrjPlaySeatPicAreaDocument. This is the value that sets
                 // these calls apart from the same operations on the seat extra value engine, which
                 // uses BllN_Id.
-                msgObj.ActionId = EnumActionId.N_Id;
-                msgObj.FunctionId = EnumFunctionId.GetInformation;
+                msgObj.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaDocument;
+                msgObj.FunctionId = EnumFunctionId.GetDataSet;
                 msgObj.FunctionIdCode = storSeq;
 
                 // The call is synchronous. Any exception it raises goes to the catch below and is
@@ -142,10 +142,10 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgObj = new MessageObject();
                 MessageObject msgResultObj = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 msgObj.BizObject = parameter;
-                msgObj.ActionId = EnumActionId.N_Id;
+                msgObj.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaDocument;
 
                 // Only 0 to 9 match a case. For example, storSeq 10 or -1 matches nothing, so
                 // FunctionId is left as the new MessageObject set it and the request goes out
@@ -156,31 +156,31 @@ namespace PrjPlay.Client.Engine
                         msgObj.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        msgObj.FunctionId = EnumFunctionId.SelectAll1;
+                        msgObj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        msgObj.FunctionId = EnumFunctionId.SelectAll2;
+                        msgObj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        msgObj.FunctionId = EnumFunctionId.SelectAll3;
+                        msgObj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        msgObj.FunctionId = EnumFunctionId.SelectAll4;
+                        msgObj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        msgObj.FunctionId = EnumFunctionId.SelectAll5;
+                        msgObj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        msgObj.FunctionId = EnumFunctionId.SelectAll6;
+                        msgObj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        msgObj.FunctionId = EnumFunctionId.SelectAll7;
+                        msgObj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        msgObj.FunctionId = EnumFunctionId.SelectAll8;
+                        msgObj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        msgObj.FunctionId = EnumFunctionId.SelectAll9;
+                        msgObj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -246,48 +246,48 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgObj = new MessageObject();
                 MessageObject msgResultObj = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 msgObj.BizObject = parameter;
-                msgObj.ActionId = EnumActionId.N_Id;
+                msgObj.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaDocument;
                 // pageIndex and pageSize are passed through unchecked. Their base and range are
                 // decided by the gateway.
                 msgObj.PageIndex = pageIndex;
                 msgObj.PageSize = pageSize;
 
                 // This uses the same mapping as SelectAll: 0 to 9 become SelectList to
-                // SelectList9. Other values assign no FunctionId.
+                // SelectList_9. Other values assign no FunctionId.
                 switch (storSeq)
                 {
                     case 0:
                         msgObj.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        msgObj.FunctionId = EnumFunctionId.SelectList1;
+                        msgObj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        msgObj.FunctionId = EnumFunctionId.SelectList2;
+                        msgObj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        msgObj.FunctionId = EnumFunctionId.SelectList3;
+                        msgObj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        msgObj.FunctionId = EnumFunctionId.SelectList4;
+                        msgObj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        msgObj.FunctionId = EnumFunctionId.SelectList5;
+                        msgObj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        msgObj.FunctionId = EnumFunctionId.SelectList6;
+                        msgObj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        msgObj.FunctionId = EnumFunctionId.SelectList7;
+                        msgObj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        msgObj.FunctionId = EnumFunctionId.SelectList8;
+                        msgObj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        msgObj.FunctionId = EnumFunctionId.SelectList9;
+                        msgObj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -345,12 +345,12 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgObj = new MessageObject();
                 MessageObject msgResultObj = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 // Only the int key is sent as BizObject. No RequestParameter or FunctionIdCode is
                 // set for a single lookup.
                 msgObj.BizObject = f_Id;
-                msgObj.ActionId = EnumActionId.N_Id;
+                msgObj.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaDocument;
                 msgObj.FunctionId = EnumFunctionId.GetSingleObject;
 
                 msgResultObj = GateWayClient.Services(msgObj);
@@ -412,10 +412,10 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgObj = new MessageObject();
                 MessageObject msgResultObj = new MessageObject();
-                EnumRequestResult enuResult = EnumRequestResult.Failed;
+                EnumRequestResult enuResult = EnumRequestResult.None;
 
                 msgObj.BizObject = obj;
-                msgObj.ActionId = EnumActionId.N_Id;
+                msgObj.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaDocument;
                 msgObj.FunctionId = EnumFunctionId.Save;
 
                 msgResultObj = GateWayClient.Services(msgObj);
@@ -456,10 +456,10 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgObj = new MessageObject();
                 MessageObject msgResultObj = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 msgObj.BizObject = obj;
-                msgObj.ActionId = EnumActionId.N_Id;
+                msgObj.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaDocument;
                 msgObj.FunctionId = EnumFunctionId.SaveList;
                 msgObj.FunctionIdCode = functionIdCode;
 
@@ -517,12 +517,12 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgObj = new MessageObject();
                 MessageObject msgResultObj = new MessageObject();
-                EnumRequestResult enuResult = EnumRequestResult.Failed;
+                EnumRequestResult enuResult = EnumRequestResult.None;
 
                 // The key goes out as a string, so the int overloads below both route through
                 // here.
                 msgObj.BizObject = strId;
-                msgObj.ActionId = EnumActionId.N_Id;
+                msgObj.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaDocument;
                 msgObj.FunctionId = EnumFunctionId.Delete;
 
                 msgResultObj = GateWayClient.Services(msgObj);
@@ -605,12 +605,12 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject msgObj = new MessageObject();
                 MessageObject msgResultObj = new MessageObject();
-                EnumRequestResult enuResult = EnumRequestResult.Failed;
+                EnumRequestResult enuResult = EnumRequestResult.None;
 
                 // Update has the same shape as GetDataSet. The string storSeq travels as
                 // FunctionIdCode, and RequestParameter carries the values.
                 msgObj.BizObject = parameter;
-                msgObj.ActionId = EnumActionId.N_Id;
+                msgObj.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaDocument;
                 msgObj.FunctionId = EnumFunctionId.Update;
                 msgObj.FunctionIdCode = storSeq;
 

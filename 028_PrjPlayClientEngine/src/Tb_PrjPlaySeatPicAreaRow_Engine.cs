@@ -36,27 +36,27 @@ namespace PrjPlay.Client.Engine
             DataSet ds = null;
             try
             {
-                // Reset first so every non-OK path ends with isSuccess false and msgCode set from
+                // Reset first so every non-Success path ends with isSuccess false and msgCode set from
                 // Error_Code.
                 isSuccess = false; msgCode = "";
 
                 MessageObject mo1 = new MessageObject();
                 MessageObject mo2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 mo1.BizObject = parameter;
                 mo1.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaRow;
 
-                mo1.FunctionId = EnumFunctionId.GetDataTable;
+                mo1.FunctionId = EnumFunctionId.GetDataSet;
                 // The variant goes as a string in FunctionIdCode, not as a distinct FunctionId.
                 mo1.FunctionIdCode = storSeq;
 
                 mo2 = Ticket.GateWayClient.GateWayClient.Services(mo1);
                 result = mo2.EnumResult;
 
-                if (result == EnumRequestResult.OK)
+                if (result == EnumRequestResult.Success)
                 {
-                    // On OK the payload must be a DataSet, or the cast throws and the exception
+                    // On Success the payload must be a DataSet, or the cast throws and the exception
                     // propagates.
                     isSuccess = true; ds = (DataSet)mo2.BizObject;
 
@@ -101,7 +101,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject mo1 = new MessageObject();
                 MessageObject mo2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
         
                 mo1.BizObject = parameter;
                 mo1.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaRow;
@@ -145,9 +145,9 @@ namespace PrjPlay.Client.Engine
                 result = mo2.EnumResult;
 
 
-                if (result == EnumRequestResult.OK)
+                if (result == EnumRequestResult.Success)
                 {
-                    // On OK the payload must be a List of Tb_PrjPlaySeatPicAreaRow, or the cast
+                    // On Success the payload must be a List of Tb_PrjPlaySeatPicAreaRow, or the cast
                     // throws.
                     isSuccess = true; lists = (List<Tb_PrjPlaySeatPicAreaRow>)mo2.BizObject;
 
@@ -177,7 +177,7 @@ namespace PrjPlay.Client.Engine
         public static List<Tb_PrjPlaySeatPicAreaRow> SelectList(int pageIndex, int pageSize, RequestParameter parameter, int storSeq, out int totalCount, out bool isSuccess, out string msgCode)
         {
             List<Tb_PrjPlaySeatPicAreaRow> lists = null;
-            // Set before the try so it is 0 whenever the answer is not OK.
+            // Set before the try so it is 0 whenever the answer is not Success.
             totalCount = 0;
             try
             {
@@ -185,7 +185,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject mo1 = new MessageObject();
                 MessageObject mo2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
        
                 mo1.BizObject = parameter;
                 mo1.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaRow;
@@ -234,7 +234,7 @@ namespace PrjPlay.Client.Engine
                 mo2 = Ticket.GateWayClient.GateWayClient.Services(mo1);
                 result = mo2.EnumResult;
 
-                if (result == EnumRequestResult.OK)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true; lists = (List<Tb_PrjPlaySeatPicAreaRow>)mo2.BizObject;
                     // TotalCount is the total of matching rows across all pages, not this page's
@@ -269,20 +269,20 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject mo1 = new MessageObject();
                 MessageObject mo2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 // The key is sent as a boxed int, whereas Delete sends the key as a string.
                 mo1.BizObject = f_Id;
                 mo1.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaRow;
 
-                mo1.FunctionId = EnumFunctionId.SelectByKeyID;
+                mo1.FunctionId = EnumFunctionId.GetSingleObject;
                 mo2 = Ticket.GateWayClient.GateWayClient.Services(mo1);
                 result = mo2.EnumResult;
 
 
-                if (result == EnumRequestResult.OK)
+                if (result == EnumRequestResult.Success)
                 {
-                    // Stays null unless the result is OK.
+                    // Stays null unless the result is Success.
                     isSuccess = true; model = (Tb_PrjPlaySeatPicAreaRow)mo2.BizObject;
 
                 }
@@ -313,7 +313,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject mo1 = new MessageObject();
                 MessageObject mo2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 mo1.BizObject = obj;
                 mo1.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaRow;
@@ -323,9 +323,9 @@ namespace PrjPlay.Client.Engine
                 result = mo2.EnumResult;
 
 
-                if (result == EnumRequestResult.OK)
+                if (result == EnumRequestResult.Success)
                 {
-                    // The int result from the gateway; it is 0 on any non-OK result.
+                    // The int result from the gateway; it is 0 on any non-Success result.
                     isSuccess = true; num = (int)mo2.BizObject;
                 }
                 else { msgCode = mo2.Error_Code; }
@@ -348,7 +348,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject mo1 = new MessageObject();
                 MessageObject mo2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 mo1.BizObject = obj;
                 mo1.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaRow;
@@ -357,7 +357,7 @@ namespace PrjPlay.Client.Engine
                 mo1.FunctionIdCode = functionIdCode;
                 mo2 = Ticket.GateWayClient.GateWayClient.Services(mo1);
                 result = mo2.EnumResult;
-                if (result == EnumRequestResult.OK)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result_object = mo2.BizObject;
@@ -391,7 +391,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject mo1 = new MessageObject();
                 MessageObject mo2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 // The id travels as a string, so the int overloads send the same request. For
                 // example, 7 is sent as "7".
@@ -403,7 +403,7 @@ namespace PrjPlay.Client.Engine
                 result = mo2.EnumResult;
 
 
-                if (result == EnumRequestResult.OK)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true; num = (int)mo2.BizObject;
                 }
@@ -450,7 +450,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject mo1 = new MessageObject();
                 MessageObject mo2 = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 mo1.BizObject = parameter;
                 mo1.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaRow;
@@ -463,7 +463,7 @@ namespace PrjPlay.Client.Engine
                 result = mo2.EnumResult;
 
 
-                if (result == EnumRequestResult.OK)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true; num = (int)mo2.BizObject;
                 }

@@ -48,13 +48,13 @@ namespace PrjPlay.Client.Engine
 
                 // Starts as Failed, so only an explicit Success from the gateway marks the call as
                 // successful.
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 obj.BizObject = parameter;
                 // ActionId routes the request to the seat-area handler. The same FunctionId values
                 // are sent with a different ActionId by the price engine.
-                obj.ActionId = EnumActionId.PrjPlay;
-                obj.FunctionId = EnumFunctionId.GetDataSetByKey;
+                obj.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaSeat;
+                obj.FunctionId = EnumFunctionId.GetDataSet;
                 // The caller's string goes to the gateway unchanged in FunctionIdCode. It picks
                 // which keyed query runs on the other side.
                 obj.FunctionIdCode = storSeq;
@@ -138,44 +138,44 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject reobj = new MessageObject();
 
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 obj.BizObject = parameter;
-                obj.ActionId = EnumActionId.PrjPlay;
-                // storSeq is mapped by position: 0 is the unkeyed query, 1 is SelectAllByKey, and
-                // 2 to 9 are SelectAllByKey1 to SelectAllByKey8. For example, storSeq 4 gives
-                // SelectAllByKey3. Reordering these cases changes which query each caller runs.
+                obj.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaSeat;
+                // storSeq is mapped by position: 0 is the unkeyed query, 1 is SelectAll_1, and
+                // 2 to 9 are SelectAll_2 to SelectAll_9. For example, storSeq 4 gives
+                // SelectAll_4. Reordering these cases changes which query each caller runs.
                 switch (storSeq)
                 {
                     case 0:
                         obj.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        obj.FunctionId = EnumFunctionId.SelectAllByKey;
+                        obj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        obj.FunctionId = EnumFunctionId.SelectAllByKey1;
+                        obj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        obj.FunctionId = EnumFunctionId.SelectAllByKey2;
+                        obj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        obj.FunctionId = EnumFunctionId.SelectAllByKey3;
+                        obj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        obj.FunctionId = EnumFunctionId.SelectAllByKey4;
+                        obj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        obj.FunctionId = EnumFunctionId.SelectAllByKey5;
+                        obj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        obj.FunctionId = EnumFunctionId.SelectAllByKey6;
+                        obj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        obj.FunctionId = EnumFunctionId.SelectAllByKey7;
+                        obj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        obj.FunctionId = EnumFunctionId.SelectAllByKey8;
+                        obj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                     // For any value outside 0 to 9, FunctionId is not set here and the message is
                     // sent as it stands.
@@ -249,47 +249,47 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject reobj = new MessageObject();
 
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 obj.BizObject = parameter;
-                obj.ActionId = EnumActionId.PrjPlay;
+                obj.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaSeat;
                 // Page index and page size go to the gateway unchecked. Whether paging counts from
                 // 0 or 1 depends on the handler.
                 obj.PageIndex = pageIndex;
                 obj.PageSize = pageSize;
                 // Same position mapping as SelectAll, using the SelectList functions instead. For
-                // example, storSeq 1 gives SelectListByKey and storSeq 9 gives SelectListByKey8.
+                // example, storSeq 1 gives SelectList_1 and storSeq 9 gives SelectList_9.
                 switch (storSeq)
                 {
                     case 0:
                         obj.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        obj.FunctionId = EnumFunctionId.SelectListByKey;
+                        obj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        obj.FunctionId = EnumFunctionId.SelectListByKey1;
+                        obj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        obj.FunctionId = EnumFunctionId.SelectListByKey2;
+                        obj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        obj.FunctionId = EnumFunctionId.SelectListByKey3;
+                        obj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        obj.FunctionId = EnumFunctionId.SelectListByKey4;
+                        obj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        obj.FunctionId = EnumFunctionId.SelectListByKey5;
+                        obj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        obj.FunctionId = EnumFunctionId.SelectListByKey6;
+                        obj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        obj.FunctionId = EnumFunctionId.SelectListByKey7;
+                        obj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        obj.FunctionId = EnumFunctionId.SelectListByKey8;
+                        obj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                     // Values outside 0 to 9 send the message without setting FunctionId here.
                     default:
@@ -354,12 +354,12 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject reobj = new MessageObject();
 
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 // The id is sent as a boxed int in BizObject. No other key or parameter object is
                 // sent.
                 obj.BizObject = f_Id;
-                obj.ActionId = EnumActionId.PrjPlay;
+                obj.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaSeat;
                 obj.FunctionId = EnumFunctionId.GetSingleObject;
 
                 reobj = GateWayClient.Services(obj);
@@ -419,13 +419,13 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject retMsg = new MessageObject();
 
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 msg.BizObject = obj;
-                msg.ActionId = EnumActionId.PrjPlay;
-                // Save always sends AddSingleObject. This method has no separate update path for
+                msg.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaSeat;
+                // Save always sends Save. This method has no separate update path for
                 // an existing record.
-                msg.FunctionId = EnumFunctionId.AddSingleObject;
+                msg.FunctionId = EnumFunctionId.Save;
 
                 retMsg = GateWayClient.Services(msg);
 
@@ -469,12 +469,12 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject retMsg = new MessageObject();
 
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 msg.BizObject = obj;
-                msg.ActionId = EnumActionId.PrjPlay;
-                // Sends the whole batch as one AddList request, not one request per record.
-                msg.FunctionId = EnumFunctionId.AddList;
+                msg.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaSeat;
+                // Sends the whole batch as one SaveList request, not one request per record.
+                msg.FunctionId = EnumFunctionId.SaveList;
                 msg.FunctionIdCode = functionIdCode;
 
                 retMsg = GateWayClient.Services(msg);
@@ -531,12 +531,12 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject retMsg = new MessageObject();
 
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 // The id string is passed through unparsed. Whether it can carry several ids is up
                 // to the handler.
                 msg.BizObject = strId;
-                msg.ActionId = EnumActionId.PrjPlay;
+                msg.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaSeat;
                 msg.FunctionId = EnumFunctionId.Delete;
 
                 retMsg = GateWayClient.Services(msg);
@@ -612,10 +612,10 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject retMsg = new MessageObject();
 
-                EnumRequestResult result = EnumRequestResult.Failed;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.PrjPlay;
+                msg.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaSeat;
                 msg.FunctionId = EnumFunctionId.Update;
                 // storSeq is a string here, unlike the int in SelectAll and SelectList. It goes to
                 // FunctionIdCode unchanged and is not mapped.

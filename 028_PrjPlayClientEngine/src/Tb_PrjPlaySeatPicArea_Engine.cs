@@ -37,13 +37,13 @@ namespace PrjPlay.Client.Engine
                 msgCode = ""; 
                 Global.Common.Model.MessageObject _request = new Global.Common.Model.MessageObject(); 
                 Global.Common.Model.MessageObject _response = new Global.Common.Model.MessageObject(); 
-                Global.Common.Model.EnumRequestResult _requestResult = Global.Common.Model.EnumRequestResult.Fail; 
+                Global.Common.Model.EnumRequestResult _requestResult = Global.Common.Model.EnumRequestResult.None; 
                 //進入點參數 
                 _request.BizObject = parameter; 
                 //設定動作類型 
                 _request.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySeatPicArea; 
                 //設定目標元件類型 
-                _request.FunctionId = Global.Common.Model.EnumFunctionId.GETDATASET; 
+                _request.FunctionId = Global.Common.Model.EnumFunctionId.GetDataSet; 
                 // storSeq goes to the gateway as text in FunctionIdCode, unchecked.
                 _request.FunctionIdCode = storSeq; 
                 // Blocking gateway call. Its exceptions are thrown again by the catch, so callers
@@ -78,7 +78,7 @@ namespace PrjPlay.Client.Engine
             string msgCode = ""; 
             Global.Common.Model.RequestParameter parameter = new Global.Common.Model.RequestParameter(); 
             int storSeq = 0; 
-            // 0 maps to SELECT_ALL. The new RequestParameter carries no conditions.
+            // 0 maps to SelectAll. The new RequestParameter carries no conditions.
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode); 
         } 
 
@@ -107,44 +107,44 @@ namespace PrjPlay.Client.Engine
                 msgCode = ""; 
                 Global.Common.Model.MessageObject _request = new Global.Common.Model.MessageObject(); 
                 Global.Common.Model.MessageObject _response = new Global.Common.Model.MessageObject(); 
-                Global.Common.Model.EnumRequestResult _requestResult = Global.Common.Model.EnumRequestResult.Fail; 
+                Global.Common.Model.EnumRequestResult _requestResult = Global.Common.Model.EnumRequestResult.None; 
                 //進入點參數 
                 _request.BizObject = parameter; 
                 //設定動作類型 
                 _request.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySeatPicArea; 
-                // Maps storSeq 0 to 9 onto the ten SELECT_ALL variants. Any other value leaves
+                // Maps storSeq 0 to 9 onto the ten SelectAll variants. Any other value leaves
                 // FunctionId at its initial value, and the request is still sent.
                 switch (storSeq) 
                 { 
                     case 0: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll; 
                         break; 
                     case 1: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_01; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_1; 
                         break; 
 					 case 2: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_02; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_2; 
                         break; 
 					 case 3: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_03; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_3; 
                         break; 
 					 case 4: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_04; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_4; 
                         break; 
 					 case 5: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_05; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_5; 
                         break; 
 					 case 6: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_06; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_6; 
                         break; 
 					 case 7: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_07; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_7; 
                         break; 
 					 case 8: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_08; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_8; 
                         break; 
 					 case 9: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_09; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_9; 
                         break; 
                 } 
                 _response = Ticket.GateWayClient.GateWayClient.Services(_request); 
@@ -195,7 +195,7 @@ namespace PrjPlay.Client.Engine
                 msgCode = ""; 
                 Global.Common.Model.MessageObject _request = new Global.Common.Model.MessageObject(); 
                 Global.Common.Model.MessageObject _response = new Global.Common.Model.MessageObject(); 
-                Global.Common.Model.EnumRequestResult _requestResult = Global.Common.Model.EnumRequestResult.Fail; 
+                Global.Common.Model.EnumRequestResult _requestResult = Global.Common.Model.EnumRequestResult.None; 
                 //進入點參數 
                 _request.BizObject = parameter; 
                 //設定動作類型 
@@ -209,34 +209,34 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq) 
                 { 
                     case 0: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_PAGELIST; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList; 
                         break; 
                     case 1: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_PAGELIST_01; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_1; 
                         break; 
 					 case 2: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_PAGELIST_02; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_2; 
                         break; 
 					 case 3: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_PAGELIST_03; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_3; 
                         break; 
 					 case 4: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_PAGELIST_04; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_4; 
                         break; 
 					 case 5: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_PAGELIST_05; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_5; 
                         break; 
 					 case 6: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_PAGELIST_06; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_6; 
                         break; 
 					 case 7: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_PAGELIST_07; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_7; 
                         break; 
 					 case 8: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_PAGELIST_08; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_8; 
                         break; 
 					 case 9: 
-                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SELECT_ALL_PAGELIST_09; 
+                        _request.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_9; 
                         break; 
                 } 
                 _response = Ticket.GateWayClient.GateWayClient.Services(_request); 
@@ -286,14 +286,14 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject _request = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject _response = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult _requestResult = Global.Common.Model.EnumRequestResult.Fail;
+                Global.Common.Model.EnumRequestResult _requestResult = Global.Common.Model.EnumRequestResult.None;
                 //進入點參數
                 _request.BizObject = f_Id;
 
                 //設定動作類型
                 _request.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySeatPicArea;
                 //設定目標元件類型
-                _request.FunctionId = Global.Common.Model.EnumFunctionId.GET_SINGLE_DATABYID;
+                _request.FunctionId = Global.Common.Model.EnumFunctionId.GetSingleObject;
 
                 _response = Ticket.GateWayClient.GateWayClient.Services(_request);
                 _requestResult = _response.EnumResult;
@@ -340,14 +340,14 @@ namespace PrjPlay.Client.Engine
                 msgCode = ""; 
                 Global.Common.Model.MessageObject _request = new Global.Common.Model.MessageObject(); 
                 Global.Common.Model.MessageObject _response = new Global.Common.Model.MessageObject(); 
-                Global.Common.Model.EnumRequestResult _requestResult = Global.Common.Model.EnumRequestResult.Fail; 
+                Global.Common.Model.EnumRequestResult _requestResult = Global.Common.Model.EnumRequestResult.None; 
                 //進入點參數 
                 _request.BizObject = obj; 
 
                 //設定動作類型 
                 _request.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySeatPicArea; 
                 //設定目標元件類型 
-                _request.FunctionId = Global.Common.Model.EnumFunctionId.SAVE; 
+                _request.FunctionId = Global.Common.Model.EnumFunctionId.Save; 
                 _response = Ticket.GateWayClient.GateWayClient.Services(_request); 
                 _requestResult = _response.EnumResult; 
                 if (_requestResult == Global.Common.Model.EnumRequestResult.Success) 
@@ -383,14 +383,14 @@ namespace PrjPlay.Client.Engine
                 msgCode = ""; 
                 Global.Common.Model.MessageObject _request = new Global.Common.Model.MessageObject(); 
                 Global.Common.Model.MessageObject _response = new Global.Common.Model.MessageObject(); 
-                Global.Common.Model.EnumRequestResult _requestResult = Global.Common.Model.EnumRequestResult.Fail; 
+                Global.Common.Model.EnumRequestResult _requestResult = Global.Common.Model.EnumRequestResult.None; 
                 //進入點參數 
                 _request.BizObject = obj; 
 
                 //設定動作類型 
                 _request.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySeatPicArea; 
                 //設定目標元件類型 
-                _request.FunctionId = Global.Common.Model.EnumFunctionId.SAVE_LIST; 
+                _request.FunctionId = Global.Common.Model.EnumFunctionId.SaveList; 
                 _request.FunctionIdCode = functionIdCode; 
                 _response = Ticket.GateWayClient.GateWayClient.Services(_request); 
                 _requestResult = _response.EnumResult; 
@@ -437,14 +437,14 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 Global.Common.Model.MessageObject _request = new Global.Common.Model.MessageObject();
                 Global.Common.Model.MessageObject _response = new Global.Common.Model.MessageObject();
-                Global.Common.Model.EnumRequestResult _requestResult = Global.Common.Model.EnumRequestResult.Fail;
+                Global.Common.Model.EnumRequestResult _requestResult = Global.Common.Model.EnumRequestResult.None;
                 //進入點參數
                 _request.BizObject = strId;
 
                 //設定動作類型
                 _request.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySeatPicArea;
                 //設定目標元件類型
-                _request.FunctionId = Global.Common.Model.EnumFunctionId.DELETE;
+                _request.FunctionId = Global.Common.Model.EnumFunctionId.Delete;
 
 
                 _response = Ticket.GateWayClient.GateWayClient.Services(_request);
@@ -512,14 +512,14 @@ namespace PrjPlay.Client.Engine
                 msgCode = ""; 
                 Global.Common.Model.MessageObject _request = new Global.Common.Model.MessageObject(); 
                 Global.Common.Model.MessageObject _response = new Global.Common.Model.MessageObject(); 
-                Global.Common.Model.EnumRequestResult _requestResult = Global.Common.Model.EnumRequestResult.Fail; 
+                Global.Common.Model.EnumRequestResult _requestResult = Global.Common.Model.EnumRequestResult.None; 
                 //進入點參數 
                 _request.BizObject = parameter; 
 
                 //設定動作類型 
                 _request.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySeatPicArea; 
                 //設定目標元件類型 
-                _request.FunctionId = Global.Common.Model.EnumFunctionId.UPDATEDATASET; 
+                _request.FunctionId = Global.Common.Model.EnumFunctionId.Update; 
                 // storSeq is a free-form string here, sent unchanged, unlike the integer mapping
                 // in SelectAll.
                 _request.FunctionIdCode = storSeq; 

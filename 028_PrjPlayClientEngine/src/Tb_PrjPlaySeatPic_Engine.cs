@@ -43,7 +43,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject inputMessageObject = new MessageObject();
                 MessageObject outputMessageObject = new MessageObject();
 
-                EnumRequestResult enumRequestResult = EnumRequestResult.error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 inputMessageObject.BizObject  = parameter;
                 inputMessageObject.ActionId = EnumActionId.Tb_PrjPlaySeatPic;
@@ -56,7 +56,7 @@ namespace PrjPlay.Client.Engine
                 enumRequestResult = outputMessageObject.EnumResult;
                 // Any result other than success is treated as failure and only the Error_Code is
                 // kept.
-                if (enumRequestResult == EnumRequestResult.success)
+                if (enumRequestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Expects a DataSet payload; a different type throws InvalidCastException,
@@ -99,8 +99,8 @@ namespace PrjPlay.Client.Engine
         }
         #region ALL
         /// <summary>
-        /// storSeq 0 maps to SelectAll and 1 to 9 to SelectAll_V01 to SelectAll_V09; for example
-        /// storSeq 9 sends SelectAll_V09.
+        /// storSeq 0 maps to SelectAll and 1 to 9 to SelectAll_1 to SelectAll_9; for example
+        /// storSeq 9 sends SelectAll_9.
         /// </summary>
         public static List<Tb_PrjPlaySeatPic> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
         {
@@ -113,7 +113,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject inputMessageObject = new MessageObject();
                 MessageObject outputMessageObject = new MessageObject();
 
-                EnumRequestResult enumRequestResult = EnumRequestResult.error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 inputMessageObject.BizObject  = parameter;
                 inputMessageObject.ActionId = EnumActionId.Tb_PrjPlaySeatPic;
@@ -124,31 +124,31 @@ namespace PrjPlay.Client.Engine
                         inputMessageObject.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_V01;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_V02;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_V03;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_V04;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_V05;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_V06;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_V07;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_V08;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_V09;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                     default:
                         break;
@@ -159,7 +159,7 @@ namespace PrjPlay.Client.Engine
 
                 //判断结果
                 enumRequestResult = outputMessageObject.EnumResult;
-                if (enumRequestResult == EnumRequestResult.success)
+                if (enumRequestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A null payload on success gives a null list, so callers should not assume an
@@ -205,7 +205,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject inputMessageObject = new MessageObject();
                 MessageObject outputMessageObject = new MessageObject();
 
-                EnumRequestResult enumRequestResult = EnumRequestResult.error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 inputMessageObject.BizObject  = parameter;
                 inputMessageObject.ActionId = EnumActionId.Tb_PrjPlaySeatPic;
@@ -213,7 +213,7 @@ namespace PrjPlay.Client.Engine
                 // 0 or 1.
                 inputMessageObject.PageIndex = pageIndex;
                 inputMessageObject.PageSize = pageSize;
-                // 0 maps to SelectList, 1 to 9 to SelectList_V01 to SelectList_V09; other values
+                // 0 maps to SelectList, 1 to 9 to SelectList_1 to SelectList_9; other values
                 // set no FunctionId.
                 switch (storSeq)
 	            {
@@ -221,31 +221,31 @@ namespace PrjPlay.Client.Engine
                         inputMessageObject.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_V01;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_V02;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_V03;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_V04;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_V05;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_V06;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_V07;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_V08;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_V09;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                     default:
                         break;
@@ -256,7 +256,7 @@ namespace PrjPlay.Client.Engine
 
                 //判断结果
                 enumRequestResult = outputMessageObject.EnumResult;
-                if (enumRequestResult == EnumRequestResult.success)
+                if (enumRequestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     res = (List<Tb_PrjPlaySeatPic>)outputMessageObject.BizObject;
@@ -298,7 +298,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject inputMessageObject = new MessageObject();
                 MessageObject outputMessageObject = new MessageObject();
 
-                EnumRequestResult enumRequestResult = EnumRequestResult.error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 // The id is sent as a boxed int, whereas Delete sends a string id.
                 inputMessageObject.BizObject  = f_Id ;
@@ -309,7 +309,7 @@ namespace PrjPlay.Client.Engine
 
                 //判断结果
                 enumRequestResult = outputMessageObject.EnumResult;
-                if (enumRequestResult == EnumRequestResult.success)
+                if (enumRequestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A success with no matching row may still yield null.
@@ -349,7 +349,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject inputMessageObject = new MessageObject();
                 MessageObject outputMessageObject = new MessageObject();
 
-                EnumRequestResult enumRequestResult = EnumRequestResult.error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 inputMessageObject.BizObject  = obj;
                 inputMessageObject.ActionId = EnumActionId.Tb_PrjPlaySeatPic;
@@ -359,7 +359,7 @@ namespace PrjPlay.Client.Engine
 
                 //判断结果
                 enumRequestResult = outputMessageObject.EnumResult;
-                if (enumRequestResult == EnumRequestResult.success)
+                if (enumRequestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Requires a boxed int payload; null or another type throws and is rethrown.
@@ -394,7 +394,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject inputMessageObject = new MessageObject();
                 MessageObject outputMessageObject = new MessageObject();
 
-                EnumRequestResult enumRequestResult = EnumRequestResult.error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 inputMessageObject.BizObject = obj;
                 inputMessageObject.ActionId = EnumActionId.Tb_PrjPlaySeatPic;
@@ -405,7 +405,7 @@ namespace PrjPlay.Client.Engine
 
                 //判断结果
                 enumRequestResult = outputMessageObject.EnumResult;
-                if (enumRequestResult == EnumRequestResult.success)
+                if (enumRequestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Returned as object, so its type depends on what the gateway sends back for
@@ -447,7 +447,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject inputMessageObject = new MessageObject();
                 MessageObject outputMessageObject = new MessageObject();
 
-                EnumRequestResult enumRequestResult = EnumRequestResult.error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 inputMessageObject.BizObject  = strId ;
                 inputMessageObject.ActionId = EnumActionId.Tb_PrjPlaySeatPic;
@@ -457,7 +457,7 @@ namespace PrjPlay.Client.Engine
 
                 //判断结果
                 enumRequestResult = outputMessageObject.EnumResult;
-                if (enumRequestResult == EnumRequestResult.success)
+                if (enumRequestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The returned int is whatever the gateway reports and is not checked here.
@@ -509,7 +509,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject inputMessageObject = new MessageObject();
                 MessageObject outputMessageObject = new MessageObject();
 
-                EnumRequestResult enumRequestResult = EnumRequestResult.error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 inputMessageObject.BizObject = parameter;
                 inputMessageObject.ActionId = EnumActionId.Tb_PrjPlaySeatPic;
@@ -520,7 +520,7 @@ namespace PrjPlay.Client.Engine
 
                 //判断结果
                 enumRequestResult = outputMessageObject.EnumResult;
-                if (enumRequestResult == EnumRequestResult.success)
+                if (enumRequestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The payload must unbox to int; anything else throws.

@@ -23,7 +23,7 @@ namespace PrjPlay.Client.Engine
         }
 
         /// <summary>
-        /// Same request shape as the project-clients engine, but with ActionId PrjPlayDB.
+        /// Same request shape as the project-clients engine, but with ActionId Tb_PrjPlay.
         /// Exceptions are rethrown here without any email being sent.
         /// </summary>
         public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
@@ -36,12 +36,12 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.NotDefined;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 requestMessage.BizObject = parameter;
-                // PrjPlayDB routes this class's requests to a different action than the PrjPlay
+                // Tb_PrjPlay routes this class's requests to a different action than the PrjPlay
                 // action used by Tb_ProjectClients_Engine.
-                requestMessage.ActionId = EnumActionId.PrjPlayDB;
-                requestMessage.FunctionId = EnumFunctionId.EnumCommonFunction;
+                requestMessage.ActionId = EnumActionId.Tb_PrjPlay;
+                requestMessage.FunctionId = EnumFunctionId.GetDataSet;
                 requestMessage.FunctionIdCode = storSeq;
 
                 responseMessage = GateWayClient.Services(requestMessage);
@@ -112,41 +112,41 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.NotDefined;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = EnumActionId.PrjPlayDB;
+                requestMessage.ActionId = EnumActionId.Tb_PrjPlay;
 
                 switch (storSeq)
                 {
                     case 0:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll1;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll2;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll3;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll4;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll5;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll6;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll7;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll8;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll9;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -205,45 +205,45 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.NotDefined;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = EnumActionId.PrjPlayDB;
+                requestMessage.ActionId = EnumActionId.Tb_PrjPlay;
                 requestMessage.PageIndex = pageIndex;
                 requestMessage.PageSize = pageSize;
 
-                // storSeq 0 to 9 maps to EnumSelectList through EnumSelectList9. Any other value
+                // storSeq 0 to 9 maps to SelectList through SelectList_9. Any other value
                 // leaves FunctionId unassigned by this switch.
                 switch (storSeq)
                 {
                     case 0:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList1;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList2;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList3;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList4;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList5;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList6;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList7;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList8;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList9;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -301,10 +301,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.NotDefined;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 requestMessage.BizObject = f_Id;
-                requestMessage.ActionId = EnumActionId.PrjPlayDB;
-                requestMessage.FunctionId = EnumFunctionId.EnumGetSingleModel;
+                requestMessage.ActionId = EnumActionId.Tb_PrjPlay;
+                requestMessage.FunctionId = EnumFunctionId.GetSingleObject;
                 responseMessage = GateWayClient.Services(requestMessage);
                 enumResult = responseMessage.EnumResult;
 
@@ -358,10 +358,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.NotDefined;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 requestMessage.BizObject = obj;
-                requestMessage.ActionId = EnumActionId.PrjPlayDB;
-                requestMessage.FunctionId = EnumFunctionId.EnumSave;
+                requestMessage.ActionId = EnumActionId.Tb_PrjPlay;
+                requestMessage.FunctionId = EnumFunctionId.Save;
                 responseMessage = GateWayClient.Services(requestMessage);
                 enumResult = responseMessage.EnumResult;
 
@@ -397,10 +397,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.NotDefined;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 requestMessage.BizObject = obj;
-                requestMessage.ActionId = EnumActionId.PrjPlayDB;
-                requestMessage.FunctionId = EnumFunctionId.EnumSaveList;
+                requestMessage.ActionId = EnumActionId.Tb_PrjPlay;
+                requestMessage.FunctionId = EnumFunctionId.SaveList;
                 requestMessage.FunctionIdCode = functionIdCode;
                 responseMessage = GateWayClient.Services(requestMessage);
                 enumResult = responseMessage.EnumResult;
@@ -453,10 +453,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.NotDefined;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 requestMessage.BizObject = strId;
-                requestMessage.ActionId = EnumActionId.PrjPlayDB;
-                requestMessage.FunctionId = EnumFunctionId.EnumDelete;
+                requestMessage.ActionId = EnumActionId.Tb_PrjPlay;
+                requestMessage.FunctionId = EnumFunctionId.Delete;
                 responseMessage = GateWayClient.Services(requestMessage);
                 enumResult = responseMessage.EnumResult;
 
@@ -518,7 +518,7 @@ namespace PrjPlay.Client.Engine
         }
 
         /// <summary>
-        /// storSeq is sent as FunctionIdCode for EnumUpdate. On success, the result is the int
+        /// storSeq is sent as FunctionIdCode for Update. On success, the result is the int
         /// payload from the gateway.
         /// </summary>
         public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
@@ -531,10 +531,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.NotDefined;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = EnumActionId.PrjPlayDB;
-                requestMessage.FunctionId = EnumFunctionId.EnumUpdate;
+                requestMessage.ActionId = EnumActionId.Tb_PrjPlay;
+                requestMessage.FunctionId = EnumFunctionId.Update;
                 requestMessage.FunctionIdCode = storSeq;
 
                 responseMessage = GateWayClient.Services(requestMessage);

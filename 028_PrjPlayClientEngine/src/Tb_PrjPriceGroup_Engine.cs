@@ -9,7 +9,7 @@ namespace PrjPlay.Client.Engine
 {
     /// <summary>
     /// Client-side access to project price group records. It has the same request pattern as the
-    /// split-detail engine, but every message uses Tb_PrjPriceGroup_Action.
+    /// split-detail engine, but every message uses Tb_PrjPriceGroup.
     /// </summary>
     public class Tb_PrjPriceGroup_Engine
     {
@@ -39,11 +39,11 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageReturn = new MessageObject();
-                EnumRequestResult gateWayResult = EnumRequestResult.Failure;
+                EnumRequestResult gateWayResult = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.Tb_PrjPriceGroup_Action;
-                messageObject.FunctionId = EnumFunctionId.SP_GetDataSetByRParam;
+                messageObject.ActionId = EnumActionId.Tb_PrjPriceGroup;
+                messageObject.FunctionId = EnumFunctionId.GetDataSet;
                 messageObject.FunctionIdCode = storSeq;
 
                 messageReturn = GateWayClient.Services(messageObject);
@@ -71,7 +71,7 @@ namespace PrjPlay.Client.Engine
         }
 
         /// <summary>
-        /// Uses an empty RequestParameter with storSeq 0, which maps to SP_SelectAll.
+        /// Uses an empty RequestParameter with storSeq 0, which maps to SelectAll.
         /// </summary>
         public static List<Tb_PrjPriceGroup> SelectAll()
         {
@@ -90,7 +90,7 @@ namespace PrjPlay.Client.Engine
         }
 
         /// <summary>
-        /// storSeq values 0 to 9 choose between SP_SelectAll, ByRParam, ByRParamOrder and ByRParam3
+        /// storSeq values 0 to 9 choose between SelectAll, ByRParam, ByRParamOrder and ByRParam3
         /// through ByRParam9. Any other value matches no case and is still sent with FunctionId
         /// left at the MessageObject default.
         /// </summary>
@@ -104,41 +104,41 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageReturn = new MessageObject();
-                EnumRequestResult gateWayResult = EnumRequestResult.Failure;
+                EnumRequestResult gateWayResult = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.Tb_PrjPriceGroup_Action;
+                messageObject.ActionId = EnumActionId.Tb_PrjPriceGroup;
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAll;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParamOrder;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam3;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-						messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam4;
+						messageObject.FunctionId = EnumFunctionId.SelectAll_4;
 						break;
                     case 5:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam5;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_5;
 						break;
                     case 6:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam6;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_6;
 						break;
                     case 7:
-						messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam7;
+						messageObject.FunctionId = EnumFunctionId.SelectAll_7;
 						break;
                     case 8:
-						messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam8;
+						messageObject.FunctionId = EnumFunctionId.SelectAll_8;
 						break;
                     case 9:
-						messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam9;
+						messageObject.FunctionId = EnumFunctionId.SelectAll_9;
 						break;
                 }
                 
@@ -190,47 +190,47 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageReturn = new MessageObject();
-                EnumRequestResult gateWayResult = EnumRequestResult.Failure;
+                EnumRequestResult gateWayResult = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.Tb_PrjPriceGroup_Action;
+                messageObject.ActionId = EnumActionId.Tb_PrjPriceGroup;
                 // The page index and size are forwarded to the gateway unchecked. Their base and
                 // limits are set by the receiving side.
                 messageObject.PageIndex = pageIndex;
                 messageObject.PageSize = pageSize;
                 // This uses the same storSeq mapping as SelectAll but with the Paging variants.
-                // For example, storSeq 5 maps to SP_SelectAllByRParam5Paging.
+                // For example, storSeq 5 maps to SelectList_5.
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllPaging;
+                        messageObject.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParamPaging;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParamOrderPaging;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam3Paging;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-						messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam4Paging;
+						messageObject.FunctionId = EnumFunctionId.SelectList_4;
 						break;
                     case 5:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam5Paging;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_5;
 						break;
                     case 6:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam6Paging;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_6;
 						break;
                     case 7:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam7Paging;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_7;
 						break;
                     case 8:
-						messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam8Paging;
+						messageObject.FunctionId = EnumFunctionId.SelectList_8;
 						break;
                     case 9:
-						messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam9Paging;
+						messageObject.FunctionId = EnumFunctionId.SelectList_9;
 						break;
                 }
                 messageReturn = GateWayClient.Services(messageObject);
@@ -277,12 +277,12 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageReturn = new MessageObject();
-                EnumRequestResult gateWayResult = EnumRequestResult.Failure;
+                EnumRequestResult gateWayResult = EnumRequestResult.None;
 
                 // The id is sent as a boxed int, while Delete sends it as a string.
                 messageObject.BizObject = f_Id;
-                messageObject.ActionId = EnumActionId.Tb_PrjPriceGroup_Action;
-                messageObject.FunctionId = EnumFunctionId.SP_SelectById;
+                messageObject.ActionId = EnumActionId.Tb_PrjPriceGroup;
+                messageObject.FunctionId = EnumFunctionId.GetSingleObject;
                 messageReturn = GateWayClient.Services(messageObject);
                 gateWayResult = messageReturn.EnumResult;
 
@@ -325,11 +325,11 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageReturn = new MessageObject();
-                EnumRequestResult gateWayResult = EnumRequestResult.Failure;
+                EnumRequestResult gateWayResult = EnumRequestResult.None;
 
                 messageObject.BizObject = obj;
-                messageObject.ActionId = EnumActionId.Tb_PrjPriceGroup_Action;
-                messageObject.FunctionId = EnumFunctionId.SP_Insert;
+                messageObject.ActionId = EnumActionId.Tb_PrjPriceGroup;
+                messageObject.FunctionId = EnumFunctionId.Save;
                 messageReturn = GateWayClient.Services(messageObject);
                 gateWayResult = messageReturn.EnumResult;
 
@@ -352,7 +352,7 @@ namespace PrjPlay.Client.Engine
         }
 
         /// <summary>
-        /// Batch insert. The untyped obj and functionIdCode must match what SP_InsertList expects
+        /// Batch insert. The untyped obj and functionIdCode must match what SaveList expects
         /// on the gateway side. The reply is returned without a cast.
         /// </summary>
         public static object SaveList(object obj, string functionIdCode, out bool isSuccess, out string msgCode)
@@ -365,11 +365,11 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageReturn = new MessageObject();
-                EnumRequestResult gateWayResult = EnumRequestResult.Failure;
+                EnumRequestResult gateWayResult = EnumRequestResult.None;
 
                 messageObject.BizObject = obj;
-                messageObject.ActionId = EnumActionId.Tb_PrjPriceGroup_Action;
-                messageObject.FunctionId = EnumFunctionId.SP_InsertList;
+                messageObject.ActionId = EnumActionId.Tb_PrjPriceGroup;
+                messageObject.FunctionId = EnumFunctionId.SaveList;
                 messageObject.FunctionIdCode = functionIdCode;
                 messageReturn = GateWayClient.Services(messageObject);
                 gateWayResult = messageReturn.EnumResult;
@@ -413,11 +413,11 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageReturn = new MessageObject();
-                EnumRequestResult gateWayResult = EnumRequestResult.Failure;
+                EnumRequestResult gateWayResult = EnumRequestResult.None;
 
                 messageObject.BizObject = strId;
-                messageObject.ActionId = EnumActionId.Tb_PrjPriceGroup_Action;
-                messageObject.FunctionId = EnumFunctionId.SP_Delete;
+                messageObject.ActionId = EnumActionId.Tb_PrjPriceGroup;
+                messageObject.FunctionId = EnumFunctionId.Delete;
                 messageReturn = GateWayClient.Services(messageObject);
                 gateWayResult = messageReturn.EnumResult;
 
@@ -469,11 +469,11 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageReturn = new MessageObject();
-                EnumRequestResult gateWayResult = EnumRequestResult.Failure;
+                EnumRequestResult gateWayResult = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.Tb_PrjPriceGroup_Action;
-                messageObject.FunctionId = EnumFunctionId.SP_UpdateByRParam;
+                messageObject.ActionId = EnumActionId.Tb_PrjPriceGroup;
+                messageObject.FunctionId = EnumFunctionId.Update;
                 messageObject.FunctionIdCode = storSeq;
                 messageReturn = GateWayClient.Services(messageObject);
                 gateWayResult = messageReturn.EnumResult;

@@ -47,10 +47,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.NotDefined;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = EnumActionId.PrjPlay;
-                requestMessage.FunctionId = EnumFunctionId.EnumCommonFunction;
+                requestMessage.ActionId = EnumActionId.Tb_ProjectClients;
+                requestMessage.FunctionId = EnumFunctionId.GetDataSet;
                 // For the common function, FunctionIdCode carries storSeq as a string. The gateway
                 // receives it as given, with no check on its value.
                 requestMessage.FunctionIdCode = storSeq;
@@ -95,7 +95,7 @@ namespace PrjPlay.Client.Engine
             bool isSuccess = false;
             string msgCode = "";
             RequestParameter parameter = new RequestParameter();
-            // Sequence 0 maps to EnumSelectAll, the unnumbered select function.
+            // Sequence 0 maps to SelectAll, the unnumbered select function.
             int storSeq = 0;
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
         }
@@ -131,43 +131,43 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.NotDefined;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = EnumActionId.PrjPlay;
+                requestMessage.ActionId = EnumActionId.Tb_ProjectClients;
 
                 // A storSeq outside 0 to 9 matches no case. FunctionId then keeps the value a new
                 // MessageObject starts with, and the request is still sent.
                 switch (storSeq)
                 {
                     case 0:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll1;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll2;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll3;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll4;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll5;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll6;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll7;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll8;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectAll9;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -236,9 +236,9 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.NotDefined;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = EnumActionId.PrjPlay;
+                requestMessage.ActionId = EnumActionId.Tb_ProjectClients;
                 // Neither value is range-checked here. How zero or negative values behave is up to
                 // the gateway.
                 requestMessage.PageIndex = pageIndex;
@@ -249,34 +249,34 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList1;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList2;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList3;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList4;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList5;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList6;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList7;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList8;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        requestMessage.FunctionId = EnumFunctionId.EnumSelectList9;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -337,10 +337,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.NotDefined;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 requestMessage.BizObject = f_Id;
-                requestMessage.ActionId = EnumActionId.PrjPlay;
-                requestMessage.FunctionId = EnumFunctionId.EnumGetSingleModel;
+                requestMessage.ActionId = EnumActionId.Tb_ProjectClients;
+                requestMessage.FunctionId = EnumFunctionId.GetSingleObject;
                 responseMessage = GateWayClient.Services(requestMessage);
                 enumResult = responseMessage.EnumResult;
 
@@ -376,7 +376,7 @@ namespace PrjPlay.Client.Engine
         }
 
         /// <summary>
-        /// Sends the whole record to EnumSave. The int returned on success comes from the gateway
+        /// Sends the whole record to Save. The int returned on success comes from the gateway
         /// payload, and 0 is returned on failure.
         /// </summary>
         public static int Save(Tb_ProjectClients obj, out bool isSuccess, out string msgCode)
@@ -389,10 +389,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.NotDefined;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 requestMessage.BizObject = obj;
-                requestMessage.ActionId = EnumActionId.PrjPlay;
-                requestMessage.FunctionId = EnumFunctionId.EnumSave;
+                requestMessage.ActionId = EnumActionId.Tb_ProjectClients;
+                requestMessage.FunctionId = EnumFunctionId.Save;
                 responseMessage = GateWayClient.Services(requestMessage);
                 enumResult = responseMessage.EnumResult;
 
@@ -423,7 +423,7 @@ namespace PrjPlay.Client.Engine
 
 
         /// <summary>
-        /// Sends an arbitrary payload to EnumSaveList. functionIdCode selects the server-side
+        /// Sends an arbitrary payload to SaveList. functionIdCode selects the server-side
         /// routine. The untyped gateway result is returned as is, with no cast.
         /// </summary>
         public static object SaveList(object obj, string functionIdCode, out bool isSuccess, out string msgCode)
@@ -435,10 +435,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.NotDefined;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 requestMessage.BizObject = obj;
-                requestMessage.ActionId = EnumActionId.PrjPlay;
-                requestMessage.FunctionId = EnumFunctionId.EnumSaveList;
+                requestMessage.ActionId = EnumActionId.Tb_ProjectClients;
+                requestMessage.FunctionId = EnumFunctionId.SaveList;
                 requestMessage.FunctionIdCode = functionIdCode;
                 responseMessage = GateWayClient.Services(requestMessage);
                 enumResult = responseMessage.EnumResult;
@@ -496,10 +496,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.NotDefined;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 requestMessage.BizObject = strId;
-                requestMessage.ActionId = EnumActionId.PrjPlay;
-                requestMessage.FunctionId = EnumFunctionId.EnumDelete;
+                requestMessage.ActionId = EnumActionId.Tb_ProjectClients;
+                requestMessage.FunctionId = EnumFunctionId.Delete;
                 responseMessage = GateWayClient.Services(requestMessage);
                 enumResult = responseMessage.EnumResult;
 
@@ -569,10 +569,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.NotDefined;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = EnumActionId.PrjPlay;
-                requestMessage.FunctionId = EnumFunctionId.EnumUpdate;
+                requestMessage.ActionId = EnumActionId.Tb_ProjectClients;
+                requestMessage.FunctionId = EnumFunctionId.Update;
                 requestMessage.FunctionIdCode = storSeq;
 
                 responseMessage = GateWayClient.Services(requestMessage);

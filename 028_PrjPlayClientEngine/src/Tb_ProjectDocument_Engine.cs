@@ -10,7 +10,7 @@ using Ticket.ExceptionUtil;
 namespace PrjPlay.Client.Engine
 {
     /// <summary>
-    /// Same pattern as the licence engine, but every request uses ActionId Document_Engine.
+    /// Same pattern as the licence engine, but every request uses ActionId Tb_ProjectDocument.
     /// Exceptions are e-mailed under "Tb_ProjectDocument" and rethrown, and gateway failures come
     /// back through isSuccess and msgCode.
     /// </summary>
@@ -51,8 +51,8 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult result = new EnumRequestResult();
 
                 objRequest.BizObject = parameter;
-                objRequest.ActionId = EnumActionId.Document_Engine;
-                objRequest.FunctionId = EnumFunctionId.GetDataSet_26;
+                objRequest.ActionId = EnumActionId.Tb_ProjectDocument;
+                objRequest.FunctionId = EnumFunctionId.GetDataSet;
                 // The string storSeq is sent as FunctionIdCode. Its meaning is decided by the
                 // gateway.
                 objRequest.FunctionIdCode = storSeq;
@@ -63,7 +63,7 @@ namespace PrjPlay.Client.Engine
 
                 result = objRespone.EnumResult;
 
-                if (result == EnumRequestResult.Succeed)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Throws if a successful reply does not carry a DataSet.
@@ -96,7 +96,7 @@ namespace PrjPlay.Client.Engine
             bool isSuccess = false;
             string msgCode = "";
             RequestParameter parameter = new RequestParameter();
-            // Zero selects SelCommon_3.
+            // Zero selects SelectAll.
             int storSeq = 0;
 
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
@@ -130,42 +130,42 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult result = new EnumRequestResult();
 
                 objRequest.BizObject = parameter;
-                objRequest.ActionId = EnumActionId.Document_Engine;
+                objRequest.ActionId = EnumActionId.Tb_ProjectDocument;
                 
-                // storSeq 0 to 9 maps onto SelCommon_3 to SelCommon_12, so each id is storSeq plus
-                // 3. For example, storSeq 9 gives SelCommon_12. Other values send the request with
+                // storSeq 0 to 9 maps onto SelectAll to SelectAll_9, so each id is storSeq plus
+                // 3. For example, storSeq 9 gives SelectAll_9. Other values send the request with
                 // FunctionId not set here.
                 switch (storSeq)
                 {
                     case 0:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_3;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_4;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_5;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_6;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_7;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_8;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_9;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_10;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_11;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_12;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                     default:
                         break;
@@ -175,7 +175,7 @@ namespace PrjPlay.Client.Engine
 
                 result = objRespone.EnumResult;
 
-                if (result == EnumRequestResult.Succeed)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The payload must be a List<Tb_ProjectDocument>. A list of another type
@@ -228,46 +228,46 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult result = new EnumRequestResult();
 
                 objRequest.BizObject = parameter;
-                objRequest.ActionId = EnumActionId.Document_Engine;
+                objRequest.ActionId = EnumActionId.Tb_ProjectDocument;
                 // Page index and size are forwarded unchecked. Their meaning and limits belong to
                 // the gateway.
                 objRequest.PageIndex = pageIndex;
                 objRequest.PageSize = pageSize;
 
-                // storSeq 0 to 9 maps onto SelList_13 to SelList_22, so each id is storSeq plus
-                // 13. For example, storSeq 0 gives SelList_13. Other values send the request
+                // storSeq 0 to 9 maps onto SelectList to SelectList_9, so each id is storSeq plus
+                // 13. For example, storSeq 0 gives SelectList. Other values send the request
                 // without assigning FunctionId.
                 switch (storSeq)
                 {
                     case 0:
-                        objRequest.FunctionId = EnumFunctionId.SelList_13;
+                        objRequest.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        objRequest.FunctionId = EnumFunctionId.SelList_14;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        objRequest.FunctionId = EnumFunctionId.SelList_15;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        objRequest.FunctionId = EnumFunctionId.SelList_16;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        objRequest.FunctionId = EnumFunctionId.SelList_17;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        objRequest.FunctionId = EnumFunctionId.SelList_18;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        objRequest.FunctionId = EnumFunctionId.SelList_19;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        objRequest.FunctionId = EnumFunctionId.SelList_20;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        objRequest.FunctionId = EnumFunctionId.SelList_21;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        objRequest.FunctionId = EnumFunctionId.SelList_22;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                     default:
                         break;
@@ -277,7 +277,7 @@ namespace PrjPlay.Client.Engine
 
                 result = objRespone.EnumResult;
 
-                if (result == EnumRequestResult.Succeed)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     list = (List<Tb_ProjectDocument>)objRespone.BizObject;
@@ -329,17 +329,17 @@ namespace PrjPlay.Client.Engine
 
                 // The bare integer key is the payload.
                 objRequest.BizObject = f_Id;
-                objRequest.ActionId = EnumActionId.Document_Engine;
-                objRequest.FunctionId = EnumFunctionId.GetSingleObject_25;
+                objRequest.ActionId = EnumActionId.Tb_ProjectDocument;
+                objRequest.FunctionId = EnumFunctionId.GetSingleObject;
 
                 objRespone = GateWayClient.Services(objRequest) as MessageObject;
 
                 result = objRespone.EnumResult;
 
-                if (result == EnumRequestResult.Succeed)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
-                    // A null payload with Succeed gives a null model while isSuccess is true. Any
+                    // A null payload with Success gives a null model while isSuccess is true. Any
                     // other type throws.
                     model = (Tb_ProjectDocument)objRespone.BizObject;
                 }
@@ -385,14 +385,14 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult enumResult = new EnumRequestResult();
 
                 objRequest.BizObject = obj;
-                objRequest.ActionId = EnumActionId.Document_Engine;
-                objRequest.FunctionId = EnumFunctionId.Save_1;
+                objRequest.ActionId = EnumActionId.Tb_ProjectDocument;
+                objRequest.FunctionId = EnumFunctionId.Save;
 
                 objRespone = GateWayClient.Services(objRequest) as MessageObject;
 
                 enumResult = objRespone.EnumResult;
 
-                if (enumResult == EnumRequestResult.Succeed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // This requires a boxed int exactly. Other numeric types fail to unbox.
@@ -432,15 +432,15 @@ namespace PrjPlay.Client.Engine
 
                 // The object type must match what the gateway expects for this functionIdCode.
                 objRequest.BizObject = obj;
-                objRequest.ActionId = EnumActionId.Document_Engine;
-                objRequest.FunctionId = EnumFunctionId.SaveCommon_2;
+                objRequest.ActionId = EnumActionId.Tb_ProjectDocument;
+                objRequest.FunctionId = EnumFunctionId.SaveList;
                 objRequest.FunctionIdCode = functionIdCode;
 
                 objRespone = GateWayClient.Services(objRequest) as MessageObject;
 
                 enumResult = objRespone.EnumResult;
 
-                if (enumResult == EnumRequestResult.Succeed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = objRespone.BizObject;
@@ -491,14 +491,14 @@ namespace PrjPlay.Client.Engine
                 // The key is sent as a string. The int overloads pass f_Id.ToString(), so 7 is
                 // sent as "7".
                 objRequest.BizObject = strId;
-                objRequest.ActionId = EnumActionId.Document_Engine;
-                objRequest.FunctionId = EnumFunctionId.DelCommon_23;
+                objRequest.ActionId = EnumActionId.Tb_ProjectDocument;
+                objRequest.FunctionId = EnumFunctionId.Delete;
 
                 objRespone = GateWayClient.Services(objRequest) as MessageObject;
 
                 enumResult = objRespone.EnumResult;
 
-                if (enumResult == EnumRequestResult.Succeed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The payload must be a boxed int. Its meaning is defined by the gateway.
@@ -569,18 +569,18 @@ namespace PrjPlay.Client.Engine
                 MessageObject objRespone = new MessageObject();
                 EnumRequestResult enumResult = new EnumRequestResult();
 
-                // The full parameter object is sent. FunctionId is always UpdateById_24, and
+                // The full parameter object is sent. FunctionId is always Update, and
                 // storSeq as FunctionIdCode selects the variant.
                 objRequest.BizObject = parameter;
-                objRequest.ActionId = EnumActionId.Document_Engine;
-                objRequest.FunctionId = EnumFunctionId.UpdateById_24;
+                objRequest.ActionId = EnumActionId.Tb_ProjectDocument;
+                objRequest.FunctionId = EnumFunctionId.Update;
                 objRequest.FunctionIdCode = storSeq;
 
                 objRespone = GateWayClient.Services(objRequest) as MessageObject;
 
                 enumResult = objRespone.EnumResult;
 
-                if (enumResult == EnumRequestResult.Succeed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (int)objRespone.BizObject;

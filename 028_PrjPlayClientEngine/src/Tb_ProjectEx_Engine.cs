@@ -44,7 +44,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject inputMessageObject = new MessageObject();
                 MessageObject outputMessageObject = new MessageObject();
 
-                EnumRequestResult enumRequestResult = EnumRequestResult.error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 inputMessageObject.BizObject  = parameter;
                 inputMessageObject.ActionId = EnumActionId.Tb_ProjectEx;
@@ -59,7 +59,7 @@ namespace PrjPlay.Client.Engine
                 enumRequestResult = outputMessageObject.EnumResult;
                 // Only EnumRequestResult.success counts; any other result leaves res null and
                 // copies the gateway's error code.
-                if (enumRequestResult == EnumRequestResult.success)
+                if (enumRequestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The cast assumes the gateway returns a DataSet for GetDataSet; any other
@@ -103,8 +103,8 @@ namespace PrjPlay.Client.Engine
         }
         #region ALL
         /// <summary>
-        /// storSeq selects the function variant: 0 is SelectAll and 1 to 9 map to SelectAll_V01 to
-        /// SelectAll_V09, for example storSeq 3 sends SelectAll_V03.
+        /// storSeq selects the function variant: 0 is SelectAll and 1 to 9 map to SelectAll_1 to
+        /// SelectAll_9, for example storSeq 3 sends SelectAll_3.
         /// </summary>
         public static List<Tb_ProjectEx> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
         {
@@ -117,7 +117,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject inputMessageObject = new MessageObject();
                 MessageObject outputMessageObject = new MessageObject();
 
-                EnumRequestResult enumRequestResult = EnumRequestResult.error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 inputMessageObject.BizObject  = parameter;
                 inputMessageObject.ActionId = EnumActionId.Tb_ProjectEx;
@@ -129,31 +129,31 @@ namespace PrjPlay.Client.Engine
                         inputMessageObject.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_V01;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_V02;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_V03;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_V04;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_V05;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_V06;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_V07;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_V08;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_V09;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                     default:
                         break;
@@ -164,7 +164,7 @@ namespace PrjPlay.Client.Engine
 
                 //判断结果
                 enumRequestResult = outputMessageObject.EnumResult;
-                if (enumRequestResult == EnumRequestResult.success)
+                if (enumRequestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // On success the BizObject is expected to be a List<Tb_ProjectEx>; a null
@@ -211,7 +211,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject inputMessageObject = new MessageObject();
                 MessageObject outputMessageObject = new MessageObject();
 
-                EnumRequestResult enumRequestResult = EnumRequestResult.error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 inputMessageObject.BizObject  = parameter;
                 inputMessageObject.ActionId = EnumActionId.Tb_ProjectEx;
@@ -219,39 +219,39 @@ namespace PrjPlay.Client.Engine
                 // the gateway.
                 inputMessageObject.PageIndex = pageIndex;
                 inputMessageObject.PageSize = pageSize;
-                // Same mapping as SelectAll: 0 is SelectList, 1 to 9 are SelectList_V01 to
-                // SelectList_V09, anything else sets no FunctionId.
+                // Same mapping as SelectAll: 0 is SelectList, 1 to 9 are SelectList_1 to
+                // SelectList_9, anything else sets no FunctionId.
                 switch (storSeq)
 	            {
                     case 0:
                         inputMessageObject.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_V01;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_V02;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_V03;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_V04;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_V05;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_V06;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_V07;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_V08;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_V09;
+                        inputMessageObject.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                     default:
                         break;
@@ -262,7 +262,7 @@ namespace PrjPlay.Client.Engine
 
                 //判断结果
                 enumRequestResult = outputMessageObject.EnumResult;
-                if (enumRequestResult == EnumRequestResult.success)
+                if (enumRequestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     res = (List<Tb_ProjectEx>)outputMessageObject.BizObject;
@@ -305,7 +305,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject inputMessageObject = new MessageObject();
                 MessageObject outputMessageObject = new MessageObject();
 
-                EnumRequestResult enumRequestResult = EnumRequestResult.error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 // The id is sent boxed as an int; Delete sends its id as a string instead.
                 inputMessageObject.BizObject  = f_Id ;
@@ -316,7 +316,7 @@ namespace PrjPlay.Client.Engine
 
                 //判断结果
                 enumRequestResult = outputMessageObject.EnumResult;
-                if (enumRequestResult == EnumRequestResult.success)
+                if (enumRequestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A successful call with no matching record can still return null here.
@@ -357,7 +357,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject inputMessageObject = new MessageObject();
                 MessageObject outputMessageObject = new MessageObject();
 
-                EnumRequestResult enumRequestResult = EnumRequestResult.error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 inputMessageObject.BizObject  = obj;
                 inputMessageObject.ActionId = EnumActionId.Tb_ProjectEx;
@@ -367,7 +367,7 @@ namespace PrjPlay.Client.Engine
 
                 //判断结果
                 enumRequestResult = outputMessageObject.EnumResult;
-                if (enumRequestResult == EnumRequestResult.success)
+                if (enumRequestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Unboxing requires the payload to be a boxed int exactly; a null or other
@@ -403,7 +403,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject inputMessageObject = new MessageObject();
                 MessageObject outputMessageObject = new MessageObject();
 
-                EnumRequestResult enumRequestResult = EnumRequestResult.error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 inputMessageObject.BizObject = obj;
                 inputMessageObject.ActionId = EnumActionId.Tb_ProjectEx;
@@ -414,7 +414,7 @@ namespace PrjPlay.Client.Engine
 
                 //判断结果
                 enumRequestResult = outputMessageObject.EnumResult;
-                if (enumRequestResult == EnumRequestResult.success)
+                if (enumRequestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The result is passed back untyped, so the caller must know the shape the
@@ -457,7 +457,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject inputMessageObject = new MessageObject();
                 MessageObject outputMessageObject = new MessageObject();
 
-                EnumRequestResult enumRequestResult = EnumRequestResult.error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 inputMessageObject.BizObject  = strId ;
                 inputMessageObject.ActionId = EnumActionId.Tb_ProjectEx;
@@ -467,7 +467,7 @@ namespace PrjPlay.Client.Engine
 
                 //判断结果
                 enumRequestResult = outputMessageObject.EnumResult;
-                if (enumRequestResult == EnumRequestResult.success)
+                if (enumRequestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The returned int comes from the gateway; this method does not check it
@@ -521,7 +521,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject inputMessageObject = new MessageObject();
                 MessageObject outputMessageObject = new MessageObject();
 
-                EnumRequestResult enumRequestResult = EnumRequestResult.error;
+                EnumRequestResult enumRequestResult = EnumRequestResult.None;
 
                 inputMessageObject.BizObject = parameter;
                 inputMessageObject.ActionId = EnumActionId.Tb_ProjectEx;
@@ -532,7 +532,7 @@ namespace PrjPlay.Client.Engine
 
                 //判断结果
                 enumRequestResult = outputMessageObject.EnumResult;
-                if (enumRequestResult == EnumRequestResult.success)
+                if (enumRequestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Same unboxing rule as Save: the payload must be a boxed int or the call

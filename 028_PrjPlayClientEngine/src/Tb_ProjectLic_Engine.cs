@@ -11,7 +11,7 @@ namespace PrjPlay.Client.Engine
 {
     /// <summary>
     /// Static client wrapper for project licence records. Every call builds one MessageObject with
-    /// ActionId ProjectLic_Engine and sends it to the gateway. Any exception is e-mailed and then
+    /// ActionId Tb_ProjectLic and sends it to the gateway. Any exception is e-mailed and then
     /// rethrown, so callers still see it. A gateway-side failure is different: it does not throw,
     /// and is reported through isSuccess and msgCode.
     /// </summary>
@@ -37,7 +37,7 @@ namespace PrjPlay.Client.Engine
         /// </summary>
         public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         {
-            // Stays null unless the gateway answers Succeed, so null is also the result for any
+            // Stays null unless the gateway answers Success, so null is also the result for any
             // reported failure.
             DataSet ds = null;
 
@@ -52,8 +52,8 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult result = new EnumRequestResult();
 
                 objRequest.BizObject = parameter;
-                objRequest.ActionId = EnumActionId.ProjectLic_Engine;
-                objRequest.FunctionId = EnumFunctionId.GetDataSet_26;
+                objRequest.ActionId = EnumActionId.Tb_ProjectLic;
+                objRequest.FunctionId = EnumFunctionId.GetDataSet;
                 // For this call storSeq is a string passed through unchanged as FunctionIdCode.
                 // The gateway, not this class, decides what each code means.
                 objRequest.FunctionIdCode = storSeq;
@@ -64,7 +64,7 @@ namespace PrjPlay.Client.Engine
 
                 result = objRespone.EnumResult;
 
-                if (result == EnumRequestResult.Succeed)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The direct cast throws InvalidCastException if a successful reply carries
@@ -100,7 +100,7 @@ namespace PrjPlay.Client.Engine
             bool isSuccess = false;
             string msgCode = "";
             RequestParameter parameter = new RequestParameter();
-            // Zero selects SelCommon_3, the first entry in the mapping below.
+            // Zero selects SelectAll, the first entry in the mapping below.
             int storSeq = 0;
 
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
@@ -135,43 +135,43 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult result = new EnumRequestResult();
 
                 objRequest.BizObject = parameter;
-                objRequest.ActionId = EnumActionId.ProjectLic_Engine;
+                objRequest.ActionId = EnumActionId.Tb_ProjectLic;
                 
-                // storSeq 0 to 9 maps in order onto SelCommon_3 to SelCommon_12, so each function
-                // id is storSeq plus 3. For example, storSeq 4 gives SelCommon_7. Any other value
+                // storSeq 0 to 9 maps in order onto SelectAll to SelectAll_9, so each function
+                // id is storSeq plus 3. For example, storSeq 4 gives SelectAll_4. Any other value
                 // leaves FunctionId at whatever a new MessageObject holds, and the request is
                 // still sent.
                 switch (storSeq)
                 {
                     case 0:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_3;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_4;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_5;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_6;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_7;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_8;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_9;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_10;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_11;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        objRequest.FunctionId = EnumFunctionId.SelCommon_12;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                     default:
                         break;
@@ -181,7 +181,7 @@ namespace PrjPlay.Client.Engine
 
                 result = objRespone.EnumResult;
 
-                if (result == EnumRequestResult.Succeed)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The payload must already be a List<Tb_ProjectLic>. A different list type
@@ -236,46 +236,46 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult result = new EnumRequestResult();
 
                 objRequest.BizObject = parameter;
-                objRequest.ActionId = EnumActionId.ProjectLic_Engine;
+                objRequest.ActionId = EnumActionId.Tb_ProjectLic;
                 // Paging values are passed through without any check. Their base and bounds are
                 // whatever the gateway expects.
                 objRequest.PageIndex = pageIndex;
                 objRequest.PageSize = pageSize;
 
-                // storSeq 0 to 9 maps in order onto SelList_13 to SelList_22, so each function id
-                // is storSeq plus 13. For example, storSeq 2 gives SelList_15. Other values send
+                // storSeq 0 to 9 maps in order onto SelectList to SelectList_9, so each function id
+                // is storSeq plus 13. For example, storSeq 2 gives SelectList_2. Other values send
                 // the request without setting FunctionId.
                 switch (storSeq)
                 {
                     case 0:
-                        objRequest.FunctionId = EnumFunctionId.SelList_13;
+                        objRequest.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        objRequest.FunctionId = EnumFunctionId.SelList_14;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        objRequest.FunctionId = EnumFunctionId.SelList_15;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        objRequest.FunctionId = EnumFunctionId.SelList_16;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        objRequest.FunctionId = EnumFunctionId.SelList_17;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        objRequest.FunctionId = EnumFunctionId.SelList_18;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        objRequest.FunctionId = EnumFunctionId.SelList_19;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        objRequest.FunctionId = EnumFunctionId.SelList_20;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        objRequest.FunctionId = EnumFunctionId.SelList_21;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        objRequest.FunctionId = EnumFunctionId.SelList_22;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                     default:
                         break;
@@ -285,7 +285,7 @@ namespace PrjPlay.Client.Engine
 
                 result = objRespone.EnumResult;
 
-                if (result == EnumRequestResult.Succeed)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     list = (List<Tb_ProjectLic>)objRespone.BizObject;
@@ -337,18 +337,18 @@ namespace PrjPlay.Client.Engine
 
                 // Only the integer key is sent as the payload, not a RequestParameter.
                 objRequest.BizObject = f_Id;
-                objRequest.ActionId = EnumActionId.ProjectLic_Engine;
-                objRequest.FunctionId = EnumFunctionId.GetSingleObject_25;
+                objRequest.ActionId = EnumActionId.Tb_ProjectLic;
+                objRequest.FunctionId = EnumFunctionId.GetSingleObject;
 
                 objRespone = GateWayClient.Services(objRequest) as MessageObject;
 
                 result = objRespone.EnumResult;
 
-                if (result == EnumRequestResult.Succeed)
+                if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The cast throws if the payload is neither a Tb_ProjectLic nor null. A null
-                    // payload with Succeed returns null while isSuccess is true.
+                    // payload with Success returns null while isSuccess is true.
                     model = (Tb_ProjectLic)objRespone.BizObject;
                 }
                 else
@@ -394,14 +394,14 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult enumResult = new EnumRequestResult();
 
                 objRequest.BizObject = obj;
-                objRequest.ActionId = EnumActionId.ProjectLic_Engine;
-                objRequest.FunctionId = EnumFunctionId.Save_1;
+                objRequest.ActionId = EnumActionId.Tb_ProjectLic;
+                objRequest.FunctionId = EnumFunctionId.Save;
 
                 objRespone = GateWayClient.Services(objRequest) as MessageObject;
 
                 enumResult = objRespone.EnumResult;
 
-                if (enumResult == EnumRequestResult.Succeed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Unboxing requires the payload to be a boxed int exactly. Any other numeric
@@ -444,15 +444,15 @@ namespace PrjPlay.Client.Engine
                 // Accepts any object. The list type must match what the gateway expects for the
                 // given functionIdCode.
                 objRequest.BizObject = obj;
-                objRequest.ActionId = EnumActionId.ProjectLic_Engine;
-                objRequest.FunctionId = EnumFunctionId.SaveCommon_2;
+                objRequest.ActionId = EnumActionId.Tb_ProjectLic;
+                objRequest.FunctionId = EnumFunctionId.SaveList;
                 objRequest.FunctionIdCode = functionIdCode;
 
                 objRespone = GateWayClient.Services(objRequest) as MessageObject;
 
                 enumResult = objRespone.EnumResult;
 
-                if (enumResult == EnumRequestResult.Succeed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = objRespone.BizObject;
@@ -504,14 +504,14 @@ namespace PrjPlay.Client.Engine
                 // The key goes over as a string. The int overloads below convert with ToString, so
                 // 42 is sent as "42".
                 objRequest.BizObject = strId;
-                objRequest.ActionId = EnumActionId.ProjectLic_Engine;
-                objRequest.FunctionId = EnumFunctionId.DelCommon_23;
+                objRequest.ActionId = EnumActionId.Tb_ProjectLic;
+                objRequest.FunctionId = EnumFunctionId.Delete;
 
                 objRespone = GateWayClient.Services(objRequest) as MessageObject;
 
                 enumResult = objRespone.EnumResult;
 
-                if (enumResult == EnumRequestResult.Succeed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The payload must be a boxed int. The count or status it carries is defined
@@ -585,17 +585,17 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult enumResult = new EnumRequestResult();
 
                 // The whole parameter object is sent. storSeq, a string here, picks the
-                // server-side variant through FunctionIdCode while FunctionId stays UpdateById_24.
+                // server-side variant through FunctionIdCode while FunctionId stays Update.
                 objRequest.BizObject = parameter;
-                objRequest.ActionId = EnumActionId.ProjectLic_Engine;
-                objRequest.FunctionId = EnumFunctionId.UpdateById_24;
+                objRequest.ActionId = EnumActionId.Tb_ProjectLic;
+                objRequest.FunctionId = EnumFunctionId.Update;
                 objRequest.FunctionIdCode = storSeq;
 
                 objRespone = GateWayClient.Services(objRequest) as MessageObject;
 
                 enumResult = objRespone.EnumResult;
 
-                if (enumResult == EnumRequestResult.Succeed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (int)objRespone.BizObject;

@@ -65,13 +65,13 @@ namespace PrjPlay.Client.Engine
 
                 var messageObject1 = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Fail;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 messageObject1.BizObject = parameter;
-                // PrjPlay_PrjDAL routes the request to the project handler. The otherwise
+                // Tb_Project routes the request to the project handler. The otherwise
                 // identical order-check engine uses PrjPlay_DAL, so this value alone separates the
                 // two tables.
-                messageObject1.ActionId = EnumActionId.PrjPlay_PrjDAL;
+                messageObject1.ActionId = EnumActionId.Tb_Project;
                 messageObject1.FunctionId = EnumFunctionId.GetDataSet;
                 messageObject1.FunctionIdCode = storSeq;
 
@@ -150,51 +150,51 @@ namespace PrjPlay.Client.Engine
 
                 var messageObject1 = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Fail;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject1.BizObject = parameter;
-                messageObject1.ActionId = EnumActionId.PrjPlay_PrjDAL;
+                messageObject1.ActionId = EnumActionId.Tb_Project;
                 // Only 0 through 9 are mapped, with no default. Other values send the request with
                 // FunctionId left as a new MessageObject holds it.
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll0;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll;
                         break;
 
                     case 1:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll1;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
 
                     case 2:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll2;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
 
                     case 3:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll3;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
 
                     case 4:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll4;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
 
                     case 5:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll5;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
 
                     case 6:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll6;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
 
                     case 7:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll7;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
 
                     case 8:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll8;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
 
                     case 9:
-                        messageObject1.FunctionId = EnumFunctionId.SelectAll9;
+                        messageObject1.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 // The reply replaces the instance built above, so the earlier allocation is never
@@ -266,10 +266,10 @@ namespace PrjPlay.Client.Engine
 
                 var messageObject1 = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Fail;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 
                 messageObject1.BizObject = parameter;
-                messageObject1.ActionId = EnumActionId.PrjPlay_PrjDAL;
+                messageObject1.ActionId = EnumActionId.Tb_Project;
                 // The paging values pass through unchanged. Their base and limits are set on the
                 // server side.
                 messageObject1.PageIndex = pageIndex;
@@ -279,43 +279,43 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList0;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList;
                         break;
 
                     case 1:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList1;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList_1;
                         break;
 
                     case 2:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList2;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList_2;
                         break;
 
                     case 3:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList3;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList_3;
                         break;
 
                     case 4:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList4;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList_4;
                         break;
 
                     case 5:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList5;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList_5;
                         break;
 
                     case 6:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList6;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList_6;
                         break;
 
                     case 7:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList7;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList_7;
                         break;
 
                     case 8:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList8;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList_8;
                         break;
 
                     case 9:
-                        messageObject1.FunctionId = EnumFunctionId.SelectList9;
+                        messageObject1.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 messageObject2 = GateWayClient.Services(messageObject1);
@@ -376,11 +376,11 @@ namespace PrjPlay.Client.Engine
 
                 var messageObject1 = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Fail;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 // The key is sent boxed as an int. Delete sends its key as a string instead.
                 messageObject1.BizObject = f_Id;
-                messageObject1.ActionId = EnumActionId.PrjPlay_PrjDAL;
+                messageObject1.ActionId = EnumActionId.Tb_Project;
                 messageObject1.FunctionId = EnumFunctionId.GetSingleObject;
                 messageObject2 = GateWayClient.Services(messageObject1);
                 enumResult = messageObject2.EnumResult;
@@ -438,12 +438,12 @@ namespace PrjPlay.Client.Engine
 
                 var messageObject1 = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Fail;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 // Per the summary, a primary key of 0 means insert and any other value means
                 // update. The server makes the choice.
                 messageObject1.BizObject = obj;
-                messageObject1.ActionId = EnumActionId.PrjPlay_PrjDAL;
+                messageObject1.ActionId = EnumActionId.Tb_Project;
                 messageObject1.FunctionId = EnumFunctionId.Save;
                 messageObject2 = GateWayClient.Services(messageObject1);
                 enumResult = messageObject2.EnumResult;
@@ -487,9 +487,9 @@ namespace PrjPlay.Client.Engine
 
                 var messageObject1 = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Fail;
+                EnumRequestResult enumResult = EnumRequestResult.None;
                 messageObject1.BizObject = obj;
-                messageObject1.ActionId = EnumActionId.PrjPlay_PrjDAL;
+                messageObject1.ActionId = EnumActionId.Tb_Project;
                 messageObject1.FunctionId = EnumFunctionId.SaveList;
                 // functionIdCode chooses the server-side procedure that decides how obj is saved.
                 // obj is not inspected here.
@@ -551,12 +551,12 @@ namespace PrjPlay.Client.Engine
 
                 var messageObject1 = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Fail;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 // The key travels as a string. The int overloads format it with ToString(), so 42
                 // is sent as "42".
                 messageObject1.BizObject = strId;
-                messageObject1.ActionId = EnumActionId.PrjPlay_PrjDAL;
+                messageObject1.ActionId = EnumActionId.Tb_Project;
                 messageObject1.FunctionId = EnumFunctionId.Delete;
                 messageObject2 = GateWayClient.Services(messageObject1);
                 enumResult = messageObject2.EnumResult;
@@ -649,10 +649,10 @@ namespace PrjPlay.Client.Engine
 
                 var messageObject1 = new MessageObject();
                 MessageObject messageObject2 = new MessageObject();
-                EnumRequestResult enumResult = EnumRequestResult.Fail;
+                EnumRequestResult enumResult = EnumRequestResult.None;
 
                 messageObject1.BizObject = parameter;
-                messageObject1.ActionId = EnumActionId.PrjPlay_PrjDAL;
+                messageObject1.ActionId = EnumActionId.Tb_Project;
                 messageObject1.FunctionId = EnumFunctionId.Update;
                 // Every Update variant shares FunctionId.Update, and this code alone chooses the
                 // server-side path.

@@ -41,14 +41,14 @@ namespace PrjPlay.Client.Engine
                 MessageObject response = new MessageObject(); ;
                 // The result starts as failure, so only an explicit Success from the gateway sets
                 // isSuccess.
-                EnumRequestResult result = EnumRequestResult.Faiure;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.Action_Play;
+                request.ActionId = EnumActionId.Tb_ReportCachedData;
                 //設定activity名稱
-                request.FunctionId = EnumFunctionId.ResultPrizeLogFilter;
+                request.FunctionId = EnumFunctionId.GetDataSet;
                 // Unlike SelectAll, the query here is chosen by the caller's string code, which is
-                // sent beside a fixed ResultPrizeLogFilter function id.
+                // sent beside a fixed GetDataSet function id.
                 request.FunctionIdCode = storSeq;
 
                 response = G_Client.Services(request);
@@ -120,41 +120,41 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject(); ;
-                EnumRequestResult result = EnumRequestResult.Faiure;
+                EnumRequestResult result = EnumRequestResult.None;
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.Action_Play;
+                request.ActionId = EnumActionId.Tb_ReportCachedData;
                 //依 functionId 撈取對應 sp
                 switch (storSeq)
                 {
                     case 0:
-                        request.FunctionId = EnumFunctionId.ReportPrizeAmountRadioByMemberId;
+                        request.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        request.FunctionId = EnumFunctionId.ReportPrizeAmountRadioByBettingId;
+                        request.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        request.FunctionId = EnumFunctionId.ReportPrizeAmountRadio;
+                        request.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        request.FunctionId = EnumFunctionId.summary;
+                        request.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        request.FunctionId = EnumFunctionId.periodstatisticsSelectPlayerStoreId;
+                        request.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        request.FunctionId = EnumFunctionId.periodstatisticsSelectPlayerTreeId;
+                        request.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        request.FunctionId = EnumFunctionId.periodstatisticsSelectGameTypeId;
+                        request.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        request.FunctionId = EnumFunctionId.periodstatisticsSelectGameTimeId;
+                        request.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        request.FunctionId = EnumFunctionId.periodstatisticsSelectPlayFieldId;
+                        request.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        request.FunctionId = EnumFunctionId.periodstatisticsSelectLotteryTypeId;
+                        request.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 response = G_Client.Services(request);
@@ -223,47 +223,47 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject(); ;
-                EnumRequestResult result = EnumRequestResult.Faiure;
+                EnumRequestResult result = EnumRequestResult.None;
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.Action_Play;
+                request.ActionId = EnumActionId.Tb_ReportCachedData;
                 // The page is numbered from 1. Both values go to the gateway unchanged, and no
                 // range is checked here.
                 request.PageIndex = pageIndex;
                 request.PageSize = pageSize;
-                // This mapping mirrors the one in SelectAll, with each entry using the "Page" form
-                // of the same report. For example, storSeq 3 sends summary from SelectAll and
-                // summaryPage from here. Keep the two switches in step when adding a report.
+                // This mapping mirrors the one in SelectAll, with each entry using the paged form
+                // of the same report. For example, storSeq 3 sends SelectAll_3 from SelectAll and
+                // SelectList_3 from here. Keep the two switches in step when adding a report.
                 switch (storSeq)
                 {
                     case 0:
-                        request.FunctionId = EnumFunctionId.ReportPrizeAmountRadioByMemberIdPage;
+                        request.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        request.FunctionId = EnumFunctionId.ReportPrizeAmountRadioByBettingIdPage;
+                        request.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        request.FunctionId = EnumFunctionId.ReportPrizeAmountRadioPage;
+                        request.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        request.FunctionId = EnumFunctionId.summaryPage;
+                        request.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        request.FunctionId = EnumFunctionId.periodstatisticsSelectPlayerStoreIdPage;
+                        request.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        request.FunctionId = EnumFunctionId.periodstatisticsSelectPlayerTreeIdPage;
+                        request.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        request.FunctionId = EnumFunctionId.periodstatisticsSelectGameTypeIdPage;
+                        request.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        request.FunctionId = EnumFunctionId.periodstatisticsSelectGameTimeIdPage;
+                        request.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        request.FunctionId = EnumFunctionId.periodstatisticsSelectPlayFieldIdPage;
+                        request.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        request.FunctionId = EnumFunctionId.periodstatisticsSelectLotteryTypeIdPage;
+                        request.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 response = G_Client.Services(request);
@@ -321,11 +321,11 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject(); ;
-                EnumRequestResult result = EnumRequestResult.Faiure;
+                EnumRequestResult result = EnumRequestResult.None;
                 // The id itself is sent as the payload, not wrapped in a RequestParameter.
                 request.BizObject = f_Id;
-                request.ActionId = EnumActionId.Action_Play;
-                request.FunctionId = EnumFunctionId.GetTb_ReportCachedDataSingleObject;
+                request.ActionId = EnumActionId.Tb_ReportCachedData;
+                request.FunctionId = EnumFunctionId.GetSingleObject;
                 response = G_Client.Services(request);
                 result = (EnumRequestResult)response.EnumResult;
 
@@ -381,10 +381,10 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject(); ;
-                EnumRequestResult result = EnumRequestResult.Faiure;
+                EnumRequestResult result = EnumRequestResult.None;
                 request.BizObject = obj;
-                request.ActionId = EnumActionId.Action_Play;
-                request.FunctionId = EnumFunctionId.SaveOrUpdateTb_ReportCachedData;
+                request.ActionId = EnumActionId.Tb_ReportCachedData;
+                request.FunctionId = EnumFunctionId.Save;
                 response = G_Client.Services(request);
                 result = (EnumRequestResult)response.EnumResult;
 
@@ -429,13 +429,13 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Faiure;
+                EnumRequestResult result = EnumRequestResult.None;
 
                 // The payload is sent as given. Its shape must match what the chosen
                 // functionIdCode expects.
                 request.BizObject = obj;
-                request.ActionId = EnumActionId.Action_Play;
-                request.FunctionId = EnumFunctionId.BatchAddOrUpateTb_ReportCachedData;
+                request.ActionId = EnumActionId.Tb_ReportCachedData;
+                request.FunctionId = EnumFunctionId.SaveList;
                 request.FunctionIdCode = functionIdCode;
 
                 response = G_Client.Services(request);
@@ -490,12 +490,12 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject(); ;
-                EnumRequestResult result = EnumRequestResult.Faiure;
+                EnumRequestResult result = EnumRequestResult.None;
                 // The id travels as a string. The int overloads below convert with ToString first,
                 // so both forms reach the same delete call.
                 request.BizObject = strId;
-                request.ActionId = EnumActionId.Action_Play;
-                request.FunctionId = EnumFunctionId.DeleteTb_ReportCachedData;
+                request.ActionId = EnumActionId.Tb_ReportCachedData;
+                request.FunctionId = EnumFunctionId.Delete;
                 response = G_Client.Services(request);
                 result = (EnumRequestResult)response.EnumResult;
 
@@ -573,12 +573,12 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject request = new MessageObject();
                 MessageObject response = new MessageObject(); ;
-                EnumRequestResult result = EnumRequestResult.Faiure;
+                EnumRequestResult result = EnumRequestResult.None;
                 // The parameter carries both the new values and the filter, so one call can change
                 // many rows. storSeq picks the update variant through FunctionIdCode.
                 request.BizObject = parameter;
-                request.ActionId = EnumActionId.Action_Play;
-                request.FunctionId = EnumFunctionId.UpdateTb_ReportCachedData;
+                request.ActionId = EnumActionId.Tb_ReportCachedData;
+                request.FunctionId = EnumFunctionId.Update;
                 request.FunctionIdCode = storSeq;
 
                 response = G_Client.Services(request);

@@ -9,7 +9,7 @@ namespace PrjPlay.Client.Engine
 {
     /// <summary>
     /// Client-side access to sale-policy split detail records. Every call builds a MessageObject
-    /// tagged with SalePolicySplitDetail_Action and a FunctionId, sends it through
+    /// tagged with Tb_SalePolicySplitDetail and a FunctionId, sends it through
     /// GateWayClient.Services, and reads the result back from the reply's BizObject.
     /// </summary>
     public class Tb_SalePolicySplitDetail_Engine
@@ -41,11 +41,11 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageReturn = new MessageObject();
-                EnumRequestResult gateWayResult = EnumRequestResult.Failure;
+                EnumRequestResult gateWayResult = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.SalePolicySplitDetail_Action;
-                messageObject.FunctionId = EnumFunctionId.SP_GetDataSetByRParam;
+                messageObject.ActionId = EnumActionId.Tb_SalePolicySplitDetail;
+                messageObject.FunctionId = EnumFunctionId.GetDataSet;
                 messageObject.FunctionIdCode = storSeq;
 
                 messageReturn = GateWayClient.Services(messageObject);
@@ -74,7 +74,7 @@ namespace PrjPlay.Client.Engine
         }
 
         /// <summary>
-        /// Uses an empty RequestParameter with storSeq 0, which maps to SP_SelectAll.
+        /// Uses an empty RequestParameter with storSeq 0, which maps to SelectAll.
         /// </summary>
         public static List<Tb_SalePolicySplitDetail> SelectAll()
         {
@@ -93,7 +93,7 @@ namespace PrjPlay.Client.Engine
         }
 
         /// <summary>
-        /// storSeq picks the FunctionId: 0 maps to SP_SelectAll, 1 to ByRParam, 2 to ByRParamOrder,
+        /// storSeq picks the FunctionId: 0 maps to SelectAll, 1 to ByRParam, 2 to ByRParamOrder,
         /// and 3 to 9 to ByRParam3 through ByRParam9. Any value outside 0 to 9 matches no case, so
         /// FunctionId keeps whatever a fresh MessageObject holds and the request is still sent.
         /// </summary>
@@ -107,41 +107,41 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageReturn = new MessageObject();
-                EnumRequestResult gateWayResult = EnumRequestResult.Failure;
+                EnumRequestResult gateWayResult = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.SalePolicySplitDetail_Action;
+                messageObject.ActionId = EnumActionId.Tb_SalePolicySplitDetail;
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAll;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParamOrder;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam3;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-						messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam4;
+						messageObject.FunctionId = EnumFunctionId.SelectAll_4;
 						break;
                     case 5:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam5;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_5;
 						break;
                     case 6:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam6;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_6;
 						break;
                     case 7:
-						messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam7;
+						messageObject.FunctionId = EnumFunctionId.SelectAll_7;
 						break;
                     case 8:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam8;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_8;
 						break;
                     case 9:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam9;
+                        messageObject.FunctionId = EnumFunctionId.SelectAll_9;
 						break;
                 }
                 
@@ -192,48 +192,48 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageReturn = new MessageObject();
-                EnumRequestResult gateWayResult = EnumRequestResult.Failure;
+                EnumRequestResult gateWayResult = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.SalePolicySplitDetail_Action;
+                messageObject.ActionId = EnumActionId.Tb_SalePolicySplitDetail;
                 // The page values are passed to the gateway as they are, with no range check here.
                 // Whether paging starts at 0 or 1 is up to the receiving side.
                 messageObject.PageIndex = pageIndex;
                 messageObject.PageSize = pageSize;
                 // The storSeq mapping is the same as in SelectAll, but uses the Paging variants.
-                // For example, storSeq 2 maps to SP_SelectAllByRParamOrderPaging. Values outside 0
+                // For example, storSeq 2 maps to SelectList_2. Values outside 0
                 // to 9 leave FunctionId unset here as well.
                 switch (storSeq)
                 {
                     case 0:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllPaging;
+                        messageObject.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParamPaging;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParamOrderPaging;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam3Paging;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-						messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam4Paging;
+						messageObject.FunctionId = EnumFunctionId.SelectList_4;
 						break;
                     case 5:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam5Paging;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_5;
 						break;
                     case 6:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam6Paging;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_6;
 						break;
                     case 7:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam7Paging;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_7;
 						break;
                     case 8:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam8Paging;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_8;
 						break;
                     case 9:
-                        messageObject.FunctionId = EnumFunctionId.SP_SelectAllByRParam9Paging;
+                        messageObject.FunctionId = EnumFunctionId.SelectList_9;
 						break;
                 }
                 messageReturn = GateWayClient.Services(messageObject);
@@ -281,12 +281,12 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageReturn = new MessageObject();
-                EnumRequestResult gateWayResult = EnumRequestResult.Failure;
+                EnumRequestResult gateWayResult = EnumRequestResult.None;
 
                 // The id is sent as a boxed int, while Delete sends the id as a string.
                 messageObject.BizObject = f_Id;
-                messageObject.ActionId = EnumActionId.SalePolicySplitDetail_Action;
-                messageObject.FunctionId = EnumFunctionId.SP_SelectById;
+                messageObject.ActionId = EnumActionId.Tb_SalePolicySplitDetail;
+                messageObject.FunctionId = EnumFunctionId.GetSingleObject;
                 messageReturn = GateWayClient.Services(messageObject);
                 gateWayResult = messageReturn.EnumResult;
 
@@ -332,11 +332,11 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageReturn = new MessageObject();
-                EnumRequestResult gateWayResult = EnumRequestResult.Failure;
+                EnumRequestResult gateWayResult = EnumRequestResult.None;
 
                 messageObject.BizObject = obj;
-                messageObject.ActionId = EnumActionId.SalePolicySplitDetail_Action;
-                messageObject.FunctionId = EnumFunctionId.SP_Insert;
+                messageObject.ActionId = EnumActionId.Tb_SalePolicySplitDetail;
+                messageObject.FunctionId = EnumFunctionId.Save;
                 messageReturn = GateWayClient.Services(messageObject);
                 gateWayResult = messageReturn.EnumResult;
 
@@ -360,7 +360,7 @@ namespace PrjPlay.Client.Engine
         /// <summary>
         /// Batch insert. obj is passed through untyped and functionIdCode becomes FunctionIdCode,
         /// so both the payload shape and the code have to match what the gateway expects for
-        /// SP_InsertList.
+        /// SaveList.
         /// </summary>
         public static object SaveList(object obj, string functionIdCode, out bool isSuccess, out string msgCode)
         {
@@ -372,11 +372,11 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageReturn = new MessageObject();
-                EnumRequestResult gateWayResult = EnumRequestResult.Failure;
+                EnumRequestResult gateWayResult = EnumRequestResult.None;
 
                 messageObject.BizObject = obj;
-                messageObject.ActionId = EnumActionId.SalePolicySplitDetail_Action;
-                messageObject.FunctionId = EnumFunctionId.SP_InsertList;
+                messageObject.ActionId = EnumActionId.Tb_SalePolicySplitDetail;
+                messageObject.FunctionId = EnumFunctionId.SaveList;
                 messageObject.FunctionIdCode = functionIdCode;
                 messageReturn = GateWayClient.Services(messageObject);
                 gateWayResult = messageReturn.EnumResult;
@@ -421,11 +421,11 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageReturn = new MessageObject();
-                EnumRequestResult gateWayResult = EnumRequestResult.Failure;
+                EnumRequestResult gateWayResult = EnumRequestResult.None;
 
                 messageObject.BizObject = strId;
-                messageObject.ActionId = EnumActionId.SalePolicySplitDetail_Action;
-                messageObject.FunctionId = EnumFunctionId.SP_Delete;
+                messageObject.ActionId = EnumActionId.Tb_SalePolicySplitDetail;
+                messageObject.FunctionId = EnumFunctionId.Delete;
                 messageReturn = GateWayClient.Services(messageObject);
                 gateWayResult = messageReturn.EnumResult;
 
@@ -478,11 +478,11 @@ namespace PrjPlay.Client.Engine
                 msgCode = "";
                 MessageObject messageObject = new MessageObject();
                 MessageObject messageReturn = new MessageObject();
-                EnumRequestResult gateWayResult = EnumRequestResult.Failure;
+                EnumRequestResult gateWayResult = EnumRequestResult.None;
 
                 messageObject.BizObject = parameter;
-                messageObject.ActionId = EnumActionId.SalePolicySplitDetail_Action;
-                messageObject.FunctionId = EnumFunctionId.SP_UpdateByRParam;
+                messageObject.ActionId = EnumActionId.Tb_SalePolicySplitDetail;
+                messageObject.FunctionId = EnumFunctionId.Update;
                 messageObject.FunctionIdCode = storSeq;
                 messageReturn = GateWayClient.Services(messageObject);
                 gateWayResult = messageReturn.EnumResult;

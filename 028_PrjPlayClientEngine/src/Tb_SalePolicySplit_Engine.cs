@@ -43,7 +43,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject senderMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 messageObj.BizObject = parameter;
                 messageObj.ActionId = EnumActionId.Tb_SalePolicySplit;
@@ -104,7 +104,7 @@ namespace PrjPlay.Client.Engine
         }
 
         /// <summary>
-        /// storSeq 0 gives SelectAll, and 1 to 9 give SelectAll_SortByFieldA through I. For
+        /// storSeq 0 gives SelectAll, and 1 to 9 give SelectAll_1 through I. For
         /// example, 9 selects SortByFieldI.
         /// </summary>
         public static List<Tb_SalePolicySplit> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
@@ -118,7 +118,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject senderMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 messageObj.BizObject = parameter;
                 messageObj.ActionId = EnumActionId.Tb_SalePolicySplit;
@@ -130,31 +130,31 @@ namespace PrjPlay.Client.Engine
                         messageObj.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll_SortByFieldA;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll_SortByFieldB;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll_SortByFieldC;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll_SortByFieldD;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll_SortByFieldE;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll_SortByFieldF;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll_SortByFieldG;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll_SortByFieldH;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll_SortByFieldI;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -206,7 +206,7 @@ namespace PrjPlay.Client.Engine
         }
 
         /// <summary>
-        /// pageIndex and pageSize are sent unchecked. storSeq maps 0 to SelectPage and 1 to 9 to
+        /// pageIndex and pageSize are sent unchecked. storSeq maps 0 to SelectList and 1 to 9 to
         /// the SortByField variants.
         /// </summary>
         public static List<Tb_SalePolicySplit> SelectList(int pageIndex, int pageSize, RequestParameter parameter,
@@ -224,7 +224,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject senderMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
 
                 messageObj.BizObject = parameter;
@@ -235,34 +235,34 @@ namespace PrjPlay.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage;
+                        messageObj.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage_SortByFieldA;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage_SortByFieldB;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage_SortByFieldC;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage_SortByFieldD;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage_SortByFieldE;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage_SortByFieldF;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage_SortByFieldG;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage_SortByFieldH;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        messageObj.FunctionId = EnumFunctionId.SelectPage_SortByFieldI;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 senderMessage = GateWayClient.Services(messageObj);
@@ -326,11 +326,11 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject senderMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 messageObj.BizObject = f_Id;
                 messageObj.ActionId = EnumActionId.Tb_SalePolicySplit;
-                messageObj.FunctionId = EnumFunctionId.GetSignedObject;
+                messageObj.FunctionId = EnumFunctionId.GetSingleObject;
 
                 senderMessage = GateWayClient.Services(messageObj);
                 requestResult = senderMessage.EnumResult;
@@ -386,7 +386,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject senderMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 messageObj.BizObject = obj;
                 messageObj.ActionId = EnumActionId.Tb_SalePolicySplit;
@@ -430,7 +430,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject senderMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 messageObj.BizObject = obj;
                 messageObj.ActionId = EnumActionId.Tb_SalePolicySplit;
@@ -492,7 +492,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject senderMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 messageObj.BizObject = strId;
                 messageObj.ActionId = EnumActionId.Tb_SalePolicySplit;
@@ -564,7 +564,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject senderMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 messageObj.BizObject = parameter;
                 messageObj.ActionId = EnumActionId.Tb_SalePolicySplit;
