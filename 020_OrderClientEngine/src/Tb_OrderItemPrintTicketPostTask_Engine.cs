@@ -128,31 +128,31 @@ namespace Order.Client.Engine
                     case 0:
                         msgSend.FunctionId = EnumFunctionId.SelectAll;
                         break;
-                    case (int)EnumStoreMethodType.Select_Sp:
+                    case 1:
                         msgSend.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
-                    case (int)EnumStoreMethodType.Select_Int:
+                    case 2:
                         msgSend.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
-                    case (int)EnumStoreMethodType.Select_String:
+                    case 3:
                         msgSend.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
-                    case (int)EnumStoreMethodType.Select_Bool:
+                    case 4:
                         msgSend.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
-                    case (int)EnumStoreMethodType.Select_Decimal:
+                    case 5:
                         msgSend.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
-                    case (int)EnumStoreMethodType.Select_Float:
+                    case 6:
                         msgSend.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
-                    case (int)EnumStoreMethodType.Select_Char:
+                    case 7:
                         msgSend.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
-                    case (int)EnumStoreMethodType.Select_Date:
+                    case 8:
                         msgSend.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
-                    case (int)EnumStoreMethodType.Select_Others:
+                    case 9:
                         msgSend.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
@@ -220,31 +220,31 @@ namespace Order.Client.Engine
                     case 0:
                         msgSend.FunctionId = EnumFunctionId.SelectList;
                         break;
-                    case (int)EnumStoreMethodType.Select_Sp:
+                    case 1:
                         msgSend.FunctionId = EnumFunctionId.SelectList_1;
                         break;
-                    case (int)EnumStoreMethodType.Select_Int:
+                    case 2:
                         msgSend.FunctionId = EnumFunctionId.SelectList_2;
                         break;
-                    case (int)EnumStoreMethodType.Select_String:
+                    case 3:
                         msgSend.FunctionId = EnumFunctionId.SelectList_3;
                         break;
-                    case (int)EnumStoreMethodType.Select_Bool:
+                    case 4:
                         msgSend.FunctionId = EnumFunctionId.SelectList_4;
                         break;
-                    case (int)EnumStoreMethodType.Select_Decimal:
+                    case 5:
                         msgSend.FunctionId = EnumFunctionId.SelectList_5;
                         break;
-                    case (int)EnumStoreMethodType.Select_Float:
+                    case 6:
                         msgSend.FunctionId = EnumFunctionId.SelectList_6;
                         break;
-                    case (int)EnumStoreMethodType.Select_Char:
+                    case 7:
                         msgSend.FunctionId = EnumFunctionId.SelectList_7;
                         break;
-                    case (int)EnumStoreMethodType.Select_Date:
+                    case 8:
                         msgSend.FunctionId = EnumFunctionId.SelectList_8;
                         break;
-                    case (int)EnumStoreMethodType.Select_Others:
+                    case 9:
                         msgSend.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }

@@ -72,7 +72,7 @@ namespace Order.Client.Engine
             {
                 // The context string carries the method name and storSeq, for example
                 // "Tb_OrderLog_Engine.GetDataSet_3", so the e-mail shows which variant failed.
-                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumTable.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.GetDataSet_" + storSeq);
+                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.GetDataSet_" + storSeq);
                 throw ex;
             }
             return returnData;
@@ -174,7 +174,7 @@ namespace Order.Client.Engine
             }
             catch (Exception ex)
             {
-                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumTable.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.SelectAll_" + storSeq);
+                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.SelectAll_" + storSeq);
                 throw ex;
             }
             return returnData;
@@ -275,7 +275,7 @@ namespace Order.Client.Engine
             }
             catch (Exception ex)
             {
-                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumTable.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.SelectList_" + storSeq);
+                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.SelectList_" + storSeq);
                 throw ex;
             }
             return returnData;
@@ -325,7 +325,7 @@ namespace Order.Client.Engine
             }
             catch (Exception ex)
             {
-                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumTable.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.GetSingleObject(" + f_Id + ")");
+                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.GetSingleObject(" + f_Id + ")");
                 throw ex;
             }
             return returnData;
@@ -376,7 +376,7 @@ namespace Order.Client.Engine
             {
                 // This builds the e-mail context from obj.F_Id. If obj is null, a
                 // NullReferenceException is raised here and replaces the original exception.
-                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumTable.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.Save(" + obj.F_Id + ")");
+                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.Save(" + obj.F_Id + ")");
                 throw ex;
             }
             return returnData;
@@ -423,7 +423,7 @@ namespace Order.Client.Engine
             {
                 // The table tag here is EnumTable.Tb_Order, unlike the other methods in this
                 // class, so SaveList failures are grouped under that table in the e-mail.
-                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumTable.Tb_Order.ToString(), "Tb_OrderLog_Engine.SaveList.functionIdCode:" + functionIdCode);
+                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_Order.ToString(), "Tb_OrderLog_Engine.SaveList.functionIdCode:" + functionIdCode);
                 throw ex;
             }
             return returnData;
@@ -472,7 +472,7 @@ namespace Order.Client.Engine
             }
             catch (Exception ex)
             {
-                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumTable.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.Delete(" + strId + ")");
+                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.Delete(" + strId + ")");
                 throw ex;
             }
             return returnData;
@@ -533,7 +533,7 @@ namespace Order.Client.Engine
             }
             catch (Exception ex)
             {
-                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumTable.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.Update_" + storSeq);
+                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.Update_" + storSeq);
                 throw ex;
             }
             return returnData;
@@ -558,7 +558,7 @@ namespace Order.Client.Engine
             }
             catch (Exception ex)
             {
-                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumTable.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.GetListFromDataTable()");
+                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.GetListFromDataTable()");
                 throw ex;
             }
             return returnList;

@@ -526,7 +526,7 @@ namespace Order.Client.Engine
                 msgReq.FunctionId = EnumFunctionId.GetDataSet;
                 msgReq.FunctionIdCode = storSeq;
                 // Queries are sent to the read database.
-                msgReq.DbSourceType = EnumDbSourceType.ReadDb;
+                msgReq.DbSourceType = EnumDbSourceType.ReadDB;
                 msgRsp = GateWayClient.Services(msgReq);
                 result = msgRsp.EnumResult;
                 if (result == EnumRequestResult.Success)

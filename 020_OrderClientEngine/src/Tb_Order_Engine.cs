@@ -9,6 +9,7 @@ using Ticket.Model.Parameter;
 using Ticket.GateWayClient;
 using Ticket.ExceptionUtil;
 using Order.Model;
+using Order.Model.Enum;
 using Order.Model.Parameter;
 using Venue.Model;
 using PrjPlay.Model;
