@@ -315,10 +315,10 @@ namespace Order.Client.Engine
                 isSuccess = false;
                 msgCode = "";
                 // Row numbers are 1-based and pageIndex is 0-based, e.g. pageIndex 2 with pageSize
-                // 10 gives StartRow 21. Adding to the caller's RequestParameter changes that
-                // object, so reusing it for a second page call adds the keys again.
-                parameter.Add("@StartRow", (pageIndex * pageSize + 1));
-                parameter.Add("@EndRow", ((pageIndex + 1) * pageSize + 1));
+                // 10 gives StartRow 21. The keys are set on the caller's RequestParameter,
+                // replacing those of an earlier page call.
+                parameter["@StartRow"] = (pageIndex * pageSize + 1);
+                parameter["@EndRow"] = ((pageIndex + 1) * pageSize + 1);
 
                 // storSeq is passed through as FunctionIdCode, choosing which server-side
                 // procedure runs under the shared stored-procedure function id.
@@ -392,10 +392,10 @@ namespace Order.Client.Engine
             {
                 isSuccess = false;
                 msgCode = "";
-                // The same 1-based row window as SelectListDto is computed and added to the
+                // The same 1-based row window as SelectListDto is computed and set on the
                 // caller's parameter object.
-                parameter.Add("@StartRow", (pageIndex * pageSize + 1));
-                parameter.Add("@EndRow", ((pageIndex + 1) * pageSize + 1));
+                parameter["@StartRow"] = (pageIndex * pageSize + 1);
+                parameter["@EndRow"] = ((pageIndex + 1) * pageSize + 1);
 
                 System.Data.DataSet dataset1 = GetDataSet(parameter, storSeq, out isSuccess, out msgCode);
                 if (isSuccess)

@@ -325,11 +325,10 @@ namespace Order.Client.Engine
                 msgCode = "";
 
                 // pageIndex is zero-based here. With pageIndex 0 and pageSize 20, StartRow is 1
-                // and EndRow is 21; with pageIndex 2 they are 41 and 61. These keys are added to
-                // the caller's parameter object, so the same instance carries them into later
-                // calls.
-                parameter.Add("@StartRow", pageIndex * pageSize + 1);
-                parameter.Add("@EndRow", (pageIndex + 1) * pageSize + 1);
+                // and EndRow is 21; with pageIndex 2 they are 41 and 61. These keys are set on
+                // the caller's parameter object, replacing those of an earlier page.
+                parameter["@StartRow"] = pageIndex * pageSize + 1;
+                parameter["@EndRow"] = (pageIndex + 1) * pageSize + 1;
 
                 // Routed through GetDataSet with the "Export" procedure. storSeq is not used to
                 // pick the call and only appears in the exception context.

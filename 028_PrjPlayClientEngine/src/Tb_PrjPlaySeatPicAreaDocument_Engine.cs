@@ -424,10 +424,7 @@ namespace PrjPlay.Client.Engine
                 if (enuResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
-                    // Here the count comes from Result through Convert.ToInt32, not from BizObject
-                    // as in Delete and Update. A null Result converts to 0, and a non-numeric
-                    // string throws FormatException.
-                    result = Convert.ToInt32(msgResultObj.Result);
+                    result = Convert.ToInt32(msgResultObj.BizObject);
                 }
                 else
                 {
