@@ -33,6 +33,7 @@ namespace GateWayServer
         {
             store = new TableStore(dataDir, workDir, modelDirs);
             messages = new MessageHandlers(store);
+            new OrderHandlers(store, messages);
             json = new JsonServices(store, messages);
         }
 

@@ -263,7 +263,7 @@ namespace GateWayServer
 
         #region 通用表规则
 
-        private MessageObject Generic(MessageCall call)
+        public MessageObject Generic(MessageCall call)
         {
             MessageObject request = call.Request;
             string table = request.ActionId.ToString();
