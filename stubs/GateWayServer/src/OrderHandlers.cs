@@ -35,6 +35,7 @@ namespace GateWayServer
         private const byte DiscountBookOrderRefund = 19;
         private const byte UnpaidOnlineOrder = 20;
         private const byte DiscountBookOrder = 28;
+        private const byte OrderRepeal = 33;
 
         // Order.Model.Enum.EnumOrderItemState (Tb_OrderItem.F_StateId)
         private const byte ItemPrinted = 1;
@@ -50,7 +51,7 @@ namespace GateWayServer
             this.store = store;
             this.messages = messages;
             string order = EnumActionId.Tb_Order + "/";
-            messages.Register(order, OrderDetail);
+            messages.Register(order, OrderCall);
             messages.Register(order + "LockTimeV2_3", LockSeats);
             messages.Register(order + "UnLock", UnLockSeats);
             messages.Register(order + "Printing", call => Sale(call, OrderPrinted, ItemPrinted, SeatSold, true));
@@ -79,9 +80,19 @@ namespace GateWayServer
 
         #region 订单明细
 
-        /// <summary>SelectAll_4 with a bare order id: object[] { order, items }. Other calls follow the table rules.</summary>
-        private MessageObject OrderDetail(MessageCall call)
+        /// <summary>
+        /// SelectAll_4 with a bare order id: object[] { order, items }. Save of a new order: the
+        /// order ids start at 10000001, as the printed barcode (Tb_Order.EncryptCode) needs 8 digits.
+        /// Other calls follow the table rules.
+        /// </summary>
+        private MessageObject OrderCall(MessageCall call)
         {
+            if (call.Request.FunctionId == EnumFunctionId.Save && Convert.ToInt32(Get(call.Request.BizObject, "F_Id")) == 0)
+            {
+                int id = Insert(store.Table("Tb_Order"), call.Request.BizObject);
+                store.Changed(store.Table("Tb_Order"));
+                return MessageHandlers.Reply(call.Request, EnumRequestResult.Success, id);
+            }
             if (call.Request.FunctionId != EnumFunctionId.SelectAll_4 || !(call.Request.BizObject is int))
             {
                 return messages.Generic(call);
@@ -315,7 +326,7 @@ namespace GateWayServer
         /// object[6] { order, itemIds, voids, seatIds, items, orderOld }: the order as the caller
         /// changed it replaces the stored one (when that is still in orderOld's state), the items of
         /// itemIds move to Tb_OrderItemErr as the voids given and the seats of seatIds ("-1": none)
-        /// are freed.
+        /// are freed. An order already refunded, cancelled or repealed is refused.
         /// </summary>
         private MessageObject VoidItems(MessageCall call)
         {
@@ -330,6 +341,12 @@ namespace GateWayServer
             if (Convert.ToByte(row["F_StateId"]) != Convert.ToByte(Get(orderOld, "F_StateId")))
             {
                 return Fail(call, "订单状态已改变，请刷新后重试");
+            }
+            byte state = Convert.ToByte(row["F_StateId"]);
+            if (state == PaymentCancel || state == Back || state == Cancel || state == DiscountBookOrderRefund || state == OrderRepeal
+                || Convert.ToString(payload[1]).Trim().Length == 0)
+            {
+                return Fail(call, "订单已退票或已取消");
             }
             DataTable itemTable = store.Table("Tb_OrderItem");
             foreach (string id in Convert.ToString(payload[1]).Split(','))
@@ -724,7 +741,7 @@ namespace GateWayServer
 
         private static int NextId(DataTable table)
         {
-            int id = 0;
+            int id = table.TableName == "Tb_Order" ? 10000000 : 0;
             foreach (DataRow r in table.Rows)
             {
                 if (!r.IsNull("F_Id"))
