@@ -135,6 +135,33 @@ namespace OrderEngines.Tests
         }
 
         [Fact]
+        public void The_sale_list_shows_the_orders_of_a_play_with_their_totals_and_state_names()
+        {
+            List<Tb_PrjPlaySeatPicAreaSeat> seats;
+            Tb_PrjPlay play = OrderFixture.NewPlay(3, out seats);
+            Sell(play, seats.GetRange(0, 2));
+            Sell(play, seats.GetRange(2, 1));
+            RequestParameter parameter = new RequestParameter();
+            parameter.Add("@F_PrjPlayId", play.F_Id);
+            List<Tb_SysBaseCode> states = new List<Tb_SysBaseCode> { new Tb_SysBaseCode { F_CodeId = 1, F_Name = "已出票" } };
+            List<Tb_SysBaseCode> none = new List<Tb_SysBaseCode>();
+
+            int recordCount, totalCount;
+            decimal totalMoney;
+            bool isSuccess;
+            string outMsg;
+            DataSet ds = Tb_Order_Engine.GetDataSet_SaleList(EnumDbSourceType.MainDB, parameter, "0", out recordCount, out isSuccess, out outMsg, out totalCount, out totalMoney,
+                none, states, none, none, none, none, none, new List<Tb_SysOrgan>(), new List<Tb_SysUser>(), none, none);
+
+            Assert.True(isSuccess, outMsg);
+            Assert.Equal(2, recordCount);
+            Assert.Equal(3, totalCount);
+            Assert.Equal(240m, totalMoney);
+            Assert.Equal(2, ds.Tables[0].Rows.Count);
+            Assert.Equal("已出票", ds.Tables[0].Rows[0]["F_StateIdName"]);
+        }
+
+        [Fact]
         public void A_booking_holds_the_seats_and_cancelling_it_frees_them()
         {
             List<Tb_PrjPlaySeatPicAreaSeat> seats;

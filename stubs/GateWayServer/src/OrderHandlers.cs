@@ -51,7 +51,11 @@ namespace GateWayServer
             this.store = store;
             this.messages = messages;
             string order = EnumActionId.Tb_Order + "/";
-            messages.Register(order, OrderCall);
+            messages.Register(EnumActionId.Tb_Order.ToString(), OrderCall);
+            foreach (EnumActionId report in new EnumActionId[] { EnumActionId.Tb_OrderUpdate, EnumActionId.Tb_OrderApiTwolevel, EnumActionId.Tb_OrderOaWorkflow, EnumActionId.Tb_OrderSubsidy })
+            {
+                messages.Register(report.ToString(), call => call.Request.FunctionId == EnumFunctionId.GetDataSet ? ReportDataSet(call) : messages.Generic(call));
+            }
             messages.Register(order + "LockTimeV2_3", LockSeats);
             messages.Register(order + "UnLock", UnLockSeats);
             messages.Register(order + "Printing", call => Sale(call, OrderPrinted, ItemPrinted, SeatSold, true));
@@ -83,10 +87,14 @@ namespace GateWayServer
         /// <summary>
         /// SelectAll_4 with a bare order id: object[] { order, items }. Save of a new order: the
         /// order ids start at 10000001, as the printed barcode (Tb_Order.EncryptCode) needs 8 digits.
-        /// Other calls follow the table rules.
+        /// GetDataSet: the order list DataSet (ReportDataSet). Other calls follow the table rules.
         /// </summary>
         private MessageObject OrderCall(MessageCall call)
         {
+            if (call.Request.FunctionId == EnumFunctionId.GetDataSet)
+            {
+                return ReportDataSet(call);
+            }
             if (call.Request.FunctionId == EnumFunctionId.Save && Convert.ToInt32(Get(call.Request.BizObject, "F_Id")) == 0)
             {
                 int id = Insert(store.Table("Tb_Order"), call.Request.BizObject);
@@ -103,6 +111,146 @@ namespace GateWayServer
                 return Fail(call, "订单不存在: " + call.Request.BizObject);
             }
             return MessageHandlers.Reply(call.Request, EnumRequestResult.Success, new object[] { ToModel("Tb_Order", order), ItemList(Items(order)) });
+        }
+
+        #endregion
+
+        #region 订单列表
+
+        /// <summary>
+        /// GetDataSet of the order lists (Tb_Order, Tb_OrderUpdate, Tb_OrderApiTwolevel,
+        /// Tb_OrderOaWorkflow, Tb_OrderSubsidy): table 0 the rows the "@F_col" keys select, in the
+        /// @StartRow..@EndRow window (1-based, end excluded) when given; table 1 the summary (record
+        /// count, message, ticket count, sale money); then the rows they refer to: Tb_Order,
+        /// Tb_OrderItem, Tb_PrjPlay, Tb_PrjPlaySeatPicArea, Tb_PrjPlaySeatPicAreaSeat,
+        /// Tb_PrjPlaySalePolicy, Tb_PrjPlayPrice, Tb_OrderItemErr, Tb_OrderLog. Order rows carry
+        /// the play's F_PrjName and F_IsNoSeat; the rows of Tb_OrderUpdate come as their orders
+        /// with the update's columns prefixed "u".
+        /// </summary>
+        private MessageObject ReportDataSet(MessageCall call)
+        {
+            string table = call.Request.ActionId.ToString();
+            RequestParameter p = call.Request.BizObject as RequestParameter;
+            List<DataRow> rows = MessageHandlers.Filter(store.Table(table), p);
+            int total = rows.Count;
+            if (p != null && p.ContainsKey("@StartRow") && p.ContainsKey("@EndRow"))
+            {
+                int start = Math.Max(1, Convert.ToInt32(p["@StartRow"]));
+                int end = Convert.ToInt32(p["@EndRow"]);
+                rows = rows.GetRange(Math.Min(start - 1, rows.Count), Math.Max(0, Math.Min(end, rows.Count + 1) - start));
+            }
+            bool isOrder = table == "Tb_Order";
+            List<DataRow> orders = isOrder ? rows : Related("Tb_Order", "F_Id", rows, "F_OrderId");
+            DataSet ds = new DataSet();
+            DataTable list = table == "Tb_OrderUpdate" ? UpdateList(rows) : Copy(rows, store.Table(table));
+            list.TableName = "List";
+            if (isOrder)
+            {
+                AddPlayColumns(list);
+            }
+            ds.Tables.Add(list);
+            DataTable summary = ds.Tables.Add("Summary");
+            summary.Columns.Add("RecordCount", typeof(int));
+            summary.Columns.Add("Message", typeof(string));
+            summary.Columns.Add("F_TotalCount", typeof(int));
+            summary.Columns.Add("F_TotalSaleMoney", typeof(decimal));
+            int count = 0;
+            decimal money = 0m;
+            foreach (DataRow order in orders)
+            {
+                count += order.IsNull("F_TotalCount") ? 0 : Convert.ToInt32(order["F_TotalCount"]);
+                money += order.IsNull("F_TotalSaleMoney") ? 0m : Convert.ToDecimal(order["F_TotalSaleMoney"]);
+            }
+            summary.Rows.Add(total, "", count, money);
+            List<DataRow> items = Related("Tb_OrderItem", "F_OrderId", orders, "F_Id");
+            List<DataRow> plays = Related("Tb_PrjPlay", "F_Id", isOrder || !store.Table(table).Columns.Contains("F_PrjPlayId") ? orders : rows, "F_PrjPlayId");
+            ds.Tables.Add(Copy(orders, store.Table("Tb_Order")));
+            ds.Tables.Add(Copy(items, store.Table("Tb_OrderItem")));
+            ds.Tables.Add(Copy(plays, store.Table("Tb_PrjPlay")));
+            ds.Tables.Add(Copy(Related("Tb_PrjPlaySeatPicArea", "F_PrjPlayId", plays, "F_Id"), store.Table("Tb_PrjPlaySeatPicArea")));
+            ds.Tables.Add(Copy(Related("Tb_PrjPlaySeatPicAreaSeat", "F_Id", items, "F_PrjPlaySeatId"), store.Table("Tb_PrjPlaySeatPicAreaSeat")));
+            ds.Tables.Add(Copy(Related("Tb_PrjPlaySalePolicy", "F_PrjPlayId", plays, "F_Id"), store.Table("Tb_PrjPlaySalePolicy")));
+            ds.Tables.Add(Copy(Related("Tb_PrjPlayPrice", "F_PrjPlayId", plays, "F_Id"), store.Table("Tb_PrjPlayPrice")));
+            ds.Tables.Add(Copy(Related("Tb_OrderItemErr", "F_OrderId", orders, "F_Id"), store.Table("Tb_OrderItemErr")));
+            ds.Tables.Add(Copy(Related("Tb_OrderLog", "F_OrderId", orders, "F_Id"), store.Table("Tb_OrderLog")));
+            return MessageHandlers.Reply(call.Request, EnumRequestResult.Success, ds);
+        }
+
+        /// <summary>The orders of the update rows, each with the update's columns as "u" + name.</summary>
+        private DataTable UpdateList(List<DataRow> updates)
+        {
+            DataTable orders = store.Table("Tb_Order");
+            DataTable list = orders.Clone();
+            DataTable updateTable = store.Table("Tb_OrderUpdate");
+            foreach (DataColumn c in updateTable.Columns)
+            {
+                list.Columns.Add("u" + c.ColumnName, c.DataType);
+            }
+            foreach (DataRow update in updates)
+            {
+                DataRow row = list.NewRow();
+                foreach (DataRow order in MessageHandlers.Where(orders, "F_Id", update["F_OrderId"]))
+                {
+                    foreach (DataColumn c in orders.Columns)
+                    {
+                        row[c.ColumnName] = order[c];
+                    }
+                }
+                foreach (DataColumn c in updateTable.Columns)
+                {
+                    row["u" + c.ColumnName] = update[c];
+                }
+                list.Rows.Add(row);
+            }
+            AddPlayColumns(list);
+            return list;
+        }
+
+        /// <summary>Adds the play's name and seat type (F_PrjName, F_IsNoSeat) to order rows.</summary>
+        private void AddPlayColumns(DataTable list)
+        {
+            list.Columns.Add("F_PrjName", typeof(string));
+            list.Columns.Add("F_IsNoSeat", typeof(bool));
+            foreach (DataRow row in list.Rows)
+            {
+                foreach (DataRow play in MessageHandlers.Where(store.Table("Tb_PrjPlay"), "F_Id", row["F_PrjPlayId"]))
+                {
+                    row["F_PrjName"] = play["F_PrjName"];
+                    row["F_IsNoSeat"] = TableStore.ToColumnValue(play["F_IsNoSeat"], typeof(bool));
+                }
+            }
+        }
+
+        /// <summary>The rows of table whose column holds a value of the rows' own column, each once.</summary>
+        private List<DataRow> Related(string table, string column, List<DataRow> rows, string own)
+        {
+            List<DataRow> related = new List<DataRow>();
+            DataTable dt = store.Table(table);
+            foreach (DataRow r in rows)
+            {
+                if (!r.Table.Columns.Contains(own) || r.IsNull(own))
+                {
+                    continue;
+                }
+                foreach (DataRow found in MessageHandlers.Where(dt, column, r[own]))
+                {
+                    if (!related.Contains(found))
+                    {
+                        related.Add(found);
+                    }
+                }
+            }
+            return related;
+        }
+
+        private static DataTable Copy(List<DataRow> rows, DataTable source)
+        {
+            DataTable copy = source.Clone();
+            foreach (DataRow r in rows)
+            {
+                copy.ImportRow(r);
+            }
+            return copy;
         }
 
         #endregion
