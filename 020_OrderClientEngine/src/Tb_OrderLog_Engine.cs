@@ -421,7 +421,7 @@ namespace Order.Client.Engine
             }
             catch (Exception ex)
             {
-                // The table tag here is EnumTable.Tb_Order, unlike the other methods in this
+                // The table tag here is Tb_Order, unlike the other methods in this
                 // class, so SaveList failures are grouped under that table in the e-mail.
                 Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_Order.ToString(), "Tb_OrderLog_Engine.SaveList.functionIdCode:" + functionIdCode);
                 throw ex;

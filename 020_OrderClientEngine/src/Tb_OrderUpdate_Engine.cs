@@ -518,7 +518,7 @@ namespace Order.Client.Engine
                 msgCode = "";
                 MessageObject msgReq = new MessageObject();
                 MessageObject msgRsp = new MessageObject();
-                // The status starts as the undefined error, so any path that does not reach a
+                // The status starts as None, so any path that does not reach a
                 // result reads as failure.
                 EnumRequestResult result = EnumRequestResult.None;
                 msgReq.BizObject = parameter;
@@ -536,7 +536,7 @@ namespace Order.Client.Engine
                 }
                 else if (result == EnumRequestResult.ConnectionFail)
                 {
-                    // A dropped socket gets a fixed network message instead of the server's error
+                    // A failed connection gets a fixed network message instead of the server's error
                     // code.
                     msgCode = "链接服务器失败，请检查网络。";
                 }

@@ -54,7 +54,7 @@ namespace Order.Client.Engine
                 MessageObject _messageObject_Send = new MessageObject();
                 //构造消息对象
                 MessageObject _messageObject_Get = new MessageObject();
-                // This starts as fail so that only an explicit success from the reply marks the
+                // This starts as None so that only an explicit success from the reply marks the
                 // call successful.
                 EnumRequestResult _requestResult = EnumRequestResult.None;
                 _messageObject_Send.BizObject = parameter;

@@ -45,7 +45,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject reobj = new MessageObject();
 
-                // Starts as Failed, so only an explicit Success from the gateway counts as
+                // Starts as None, so only an explicit Success from the gateway counts as
                 // success.
                 EnumRequestResult result = EnumRequestResult.None;
 

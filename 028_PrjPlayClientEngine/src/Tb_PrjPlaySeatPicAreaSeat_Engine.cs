@@ -46,7 +46,7 @@ namespace PrjPlay.Client.Engine
 
                 MessageObject reobj = new MessageObject();
 
-                // Starts as Failed, so only an explicit Success from the gateway marks the call as
+                // Starts as None, so only an explicit Success from the gateway marks the call as
                 // successful.
                 EnumRequestResult result = EnumRequestResult.None;
 

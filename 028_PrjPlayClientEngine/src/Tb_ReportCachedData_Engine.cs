@@ -39,7 +39,7 @@ namespace PrjPlay.Client.Engine
                 MessageObject request = new MessageObject();
                 // This placeholder is always replaced by the gateway response.
                 MessageObject response = new MessageObject(); ;
-                // The result starts as failure, so only an explicit Success from the gateway sets
+                // The result starts as None, so only an explicit Success from the gateway sets
                 // isSuccess.
                 EnumRequestResult result = EnumRequestResult.None;
 
