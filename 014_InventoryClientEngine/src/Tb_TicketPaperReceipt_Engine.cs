@@ -42,12 +42,12 @@ namespace Inventory.Client.Engine
                 //查询指定格式的DataSet
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = parameter;
-                // Every receipt request uses the Inventory_Service action. Changing it here alone
+                // Every receipt request uses the Tb_TicketPaperReceipt action. Changing it here alone
                 // would send only this operation to a different handler.
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Service;
-                myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelGetDS;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_TicketPaperReceipt;
+                myGatewayMesageObjSend.FunctionId = EnumFunctionId.GetDataSet;
                 // Unlike SelectAll, this overload does no mapping. Any string is sent as it is.
                 myGatewayMesageObjSend.FunctionIdCode = storSeq;
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
@@ -87,7 +87,7 @@ namespace Inventory.Client.Engine
             string msgCode = "";
             RequestParameter parameter = new RequestParameter();
             int storSeq = 0;
-            // A storSeq of 0 maps to ModelSelectAll in the switch below.
+            // A storSeq of 0 maps to SelectAll in the switch below.
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
         }
 
@@ -121,10 +121,10 @@ namespace Inventory.Client.Engine
                 //查询List<Tb_TicketPaperReceipt>格式数据
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = parameter;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Service;
-                // storSeq picks one of ten server-side queries: 0 is the plain ModelSelectAll and
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_TicketPaperReceipt;
+                // storSeq picks one of ten server-side queries: 0 is the plain SelectAll and
                 // 1–9 are the numbered variants. Any value outside 0–9 matches no case, so
                 // FunctionId is never set here and keeps whatever MessageObject was constructed
                 // with. Adding a new query variant means adding a case here and a matching
@@ -132,34 +132,34 @@ namespace Inventory.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_1;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_2;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_3;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_4;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_5;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_6;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_7;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_8;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectAll_9;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
@@ -217,46 +217,46 @@ namespace Inventory.Client.Engine
                 //查询List<Tb_TicketPaperReceipt>格式数据
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = parameter;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Service;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_TicketPaperReceipt;
                 // The paging values are set before FunctionId. Only the SelectList family reads
                 // them, and the other operations leave them unset.
                 myGatewayMesageObjSend.PageIndex = pageIndex;
                 myGatewayMesageObjSend.PageSize = pageSize;
-                // Uses the same 0–9 selector scheme as SelectAll, but with the ModelSelectList
+                // Uses the same 0–9 selector scheme as SelectAll, but with the SelectList
                 // function ids. Values outside 0–9 leave FunctionId unset.
                 switch (storSeq)
                 {
                     case 0:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_1;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_2;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_3;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_4;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_5;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_6;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_7;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_8;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSelectList_9;
+                        myGatewayMesageObjSend.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
@@ -307,10 +307,10 @@ namespace Inventory.Client.Engine
                 //查询表Tb_TicketPaperReceipt的单个对象
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = f_Id;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Service;
-                myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelGetSingleObject;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_TicketPaperReceipt;
+                myGatewayMesageObjSend.FunctionId = EnumFunctionId.GetSingleObject;
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
                 result=myGatewayMesageObjReceive.EnumResult;
                 if (result == EnumRequestResult.Success)
@@ -364,20 +364,17 @@ namespace Inventory.Client.Engine
                 msgCode = "";
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = obj;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Service;
-                myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSave;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_TicketPaperReceipt;
+                myGatewayMesageObjSend.FunctionId = EnumFunctionId.Save;
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
                 result = myGatewayMesageObjReceive.EnumResult;
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
-                    // This reads Result, not BizObject, and uses Convert.ToInt32. A null Result
-                    // becomes 0, and a numeric string or a different numeric type is converted.
-                    // Save in Tb_Depot_Engine unboxes BizObject instead, so the two engines read
-                    // the save count from different fields.
-                    affectCount = Convert.ToInt32(myGatewayMesageObjReceive.Result);
+                    // The new id comes back in BizObject.
+                    affectCount = Convert.ToInt32(myGatewayMesageObjReceive.BizObject);
                 }
                 else
                 {
@@ -408,10 +405,10 @@ namespace Inventory.Client.Engine
                 msgCode = "";
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = obj;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Service;
-                myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelSaveList;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_TicketPaperReceipt;
+                myGatewayMesageObjSend.FunctionId = EnumFunctionId.SaveList;
                 myGatewayMesageObjSend.FunctionIdCode = functionIdCode;
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
                 result = myGatewayMesageObjReceive.EnumResult;
@@ -459,10 +456,10 @@ namespace Inventory.Client.Engine
                 msgCode="";
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = strId;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Service;
-                myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelDelete;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_TicketPaperReceipt;
+                myGatewayMesageObjSend.FunctionId = EnumFunctionId.Delete;
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
                 result = myGatewayMesageObjReceive.EnumResult;
                 if (result == EnumRequestResult.Success)
@@ -489,7 +486,7 @@ namespace Inventory.Client.Engine
         {
             // The int id is turned into its decimal string form, for example 42 becomes "42", and
             // then goes through the string overload. Both forms therefore reach the same
-            // ModelDelete request.
+            // Delete request.
             return Delete(f_Id.ToString());
         }
 
@@ -524,7 +521,7 @@ namespace Inventory.Client.Engine
         /// <returns></returns>
         public static int Update(RequestParameter parameter, string storSeq, out Boolean isSuccess, out string msgCode)
         {
-            // Sends a RequestParameter under ModelUpdate. The string storSeq goes in
+            // Sends a RequestParameter under Update. The string storSeq goes in
             // FunctionIdCode and selects the update variant, in the same way GetDataSet selects
             // its query.
             int affectCount = 0;
@@ -534,10 +531,10 @@ namespace Inventory.Client.Engine
                 msgCode = "";
                 MessageObject myGatewayMesageObjSend = new MessageObject();
                 MessageObject myGatewayMesageObjReceive = new MessageObject();
-                EnumRequestResult result = EnumRequestResult.Fail;
+                EnumRequestResult result = EnumRequestResult.None;
                 myGatewayMesageObjSend.BizObject = parameter;
-                myGatewayMesageObjSend.ActionId = EnumActionId.Inventory_Service;
-                myGatewayMesageObjSend.FunctionId = EnumFunctionId.ModelUpdate;
+                myGatewayMesageObjSend.ActionId = EnumActionId.Tb_TicketPaperReceipt;
+                myGatewayMesageObjSend.FunctionId = EnumFunctionId.Update;
                 myGatewayMesageObjSend.FunctionIdCode = storSeq;
                 myGatewayMesageObjReceive = GateWayClient.Services(myGatewayMesageObjSend);
                 result = myGatewayMesageObjReceive.EnumResult;

@@ -8,7 +8,7 @@ namespace AlvaTor.Client.Engine
 {
     /// <summary>
     /// Client-side wrapper for system base codes. It mirrors Tb_SysUserUnion_Engine except that
-    /// every request is tagged SystemDataBaseCode, so the server routes it to base-code handlers.
+    /// every request is tagged Tb_SysBaseCode, so the server routes it to base-code handlers.
     /// </summary>
     public class Tb_SysBaseCode_Engine
     {
@@ -40,7 +40,7 @@ namespace AlvaTor.Client.Engine
                 Global.Common.Model.EnumRequestResult enumResult = new Global.Common.Model.EnumRequestResult();
 
                 msgInput.BizObject = parameter;
-                msgInput.ActionId = Global.Common.Model.EnumActionId.SystemDataBaseCode;
+                msgInput.ActionId = Global.Common.Model.EnumActionId.Tb_SysBaseCode;
                 msgInput.FunctionId = Global.Common.Model.EnumFunctionId.GetDataSet;
                 // storSeq is a string used directly as FunctionIdCode, with no numeric mapping.
                 msgInput.FunctionIdCode = storSeq;
@@ -67,7 +67,7 @@ namespace AlvaTor.Client.Engine
         }
 
         /// <summary>
-        /// Uses an empty RequestParameter and variant 0, so it sends SelectAll_1.
+        /// Uses an empty RequestParameter and variant 0, so it sends SelectAll.
         /// </summary>
         public static System.Collections.Generic.List<Tb_SysBaseCode> SelectAll()
         {
@@ -84,8 +84,8 @@ namespace AlvaTor.Client.Engine
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
         }
         /// <summary>
-        /// storSeq 0 to 9 selects SelectAll_1 through SelectAll_10. For example, storSeq 9 sends
-        /// SelectAll_10.
+        /// storSeq 0 to 9 selects SelectAll through SelectAll_9. For example, storSeq 9 sends
+        /// SelectAll_9.
         /// </summary>
         public static System.Collections.Generic.List<Tb_SysBaseCode> SelectAll(Global.Common.Model.RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
         {
@@ -99,40 +99,40 @@ namespace AlvaTor.Client.Engine
                 Global.Common.Model.EnumRequestResult enumResult = new Global.Common.Model.EnumRequestResult();
 
                 msgInput.BizObject = parameter;
-                msgInput.ActionId = Global.Common.Model.EnumActionId.SystemDataBaseCode;
+                msgInput.ActionId = Global.Common.Model.EnumActionId.Tb_SysBaseCode;
                 // There is no default case. An out-of-range storSeq sends the request with
                 // FunctionId left at the value a new MessageObject starts with.
                 switch (storSeq)
                 {
                     case 0:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_1;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_2;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_3;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_4;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_5;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_6;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_7;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_8;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_9;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_10;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_9;
                         break;
                 }
                 msgOutput = GateWayClient.Services(msgInput);
@@ -183,42 +183,42 @@ namespace AlvaTor.Client.Engine
                 Global.Common.Model.EnumRequestResult enumResult = new Global.Common.Model.EnumRequestResult();
 
                 msgInput.BizObject = parameter;
-                msgInput.ActionId = Global.Common.Model.EnumActionId.SystemDataBaseCode;
+                msgInput.ActionId = Global.Common.Model.EnumActionId.Tb_SysBaseCode;
                 msgInput.PageIndex = pageIndex;
                 msgInput.PageSize = pageSize;
-                // Maps storSeq 0 to 9 onto SelectList_1 through SelectList_10. For example,
-                // storSeq 0 sends SelectList_1; other values leave FunctionId unset.
+                // Maps storSeq 0 to 9 onto SelectList through SelectList_9. For example,
+                // storSeq 0 sends SelectList; other values leave FunctionId unset.
                 switch (storSeq)
                 {
                     case 0:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_1;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_2;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_3;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_4;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_5;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_6;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_7;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_8;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_9;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_10;
+                        msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SelectList_9;
                         break;
                 }
                 msgOutput = GateWayClient.Services(msgInput);
@@ -263,7 +263,7 @@ namespace AlvaTor.Client.Engine
                 Global.Common.Model.EnumRequestResult enumResult = new Global.Common.Model.EnumRequestResult();
 
                 msgInput.BizObject = _Id;
-                msgInput.ActionId = Global.Common.Model.EnumActionId.SystemDataBaseCode;
+                msgInput.ActionId = Global.Common.Model.EnumActionId.Tb_SysBaseCode;
                 msgInput.FunctionId = Global.Common.Model.EnumFunctionId.GetSingleObject;
                 msgOutput = GateWayClient.Services(msgInput);
                 enumResult = msgOutput.EnumResult;
@@ -293,7 +293,7 @@ namespace AlvaTor.Client.Engine
             return Save(obj, out isSuccess, out msgCode);
         }
         /// <summary>
-        /// Sends InsertSingle and returns the int the server puts in BizObject, or 0 when the call
+        /// Sends Save and returns the int the server puts in BizObject, or 0 when the call
         /// fails.
         /// </summary>
         public static int Save(Ticket.Model.Tb_SysBaseCode obj, out bool isSuccess, out string msgCode)
@@ -308,8 +308,8 @@ namespace AlvaTor.Client.Engine
                 Global.Common.Model.EnumRequestResult enumResult = new Global.Common.Model.EnumRequestResult();
 
                 msgInput.BizObject = obj;
-                msgInput.ActionId = Global.Common.Model.EnumActionId.SystemDataBaseCode;
-                msgInput.FunctionId = Global.Common.Model.EnumFunctionId.InsertSingle;
+                msgInput.ActionId = Global.Common.Model.EnumActionId.Tb_SysBaseCode;
+                msgInput.FunctionId = Global.Common.Model.EnumFunctionId.Save;
                 msgOutput = GateWayClient.Services(msgInput);
                 enumResult = msgOutput.EnumResult;
                 if (enumResult == Global.Common.Model.EnumRequestResult.Success)
@@ -345,8 +345,8 @@ namespace AlvaTor.Client.Engine
                 Global.Common.Model.EnumRequestResult enumResult = new Global.Common.Model.EnumRequestResult();
 
                 msgInput.BizObject = obj;
-                msgInput.ActionId = Global.Common.Model.EnumActionId.SystemDataBaseCode;
-                msgInput.FunctionId = Global.Common.Model.EnumFunctionId.InsertList;
+                msgInput.ActionId = Global.Common.Model.EnumActionId.Tb_SysBaseCode;
+                msgInput.FunctionId = Global.Common.Model.EnumFunctionId.SaveList;
                 msgInput.FunctionIdCode = functionIdCode;
                 msgOutput = GateWayClient.Services(msgInput);
                 enumResult = msgOutput.EnumResult;
@@ -388,7 +388,7 @@ namespace AlvaTor.Client.Engine
                 Global.Common.Model.EnumRequestResult enumResult = new Global.Common.Model.EnumRequestResult();
 
                 msgInput.BizObject = strId;
-                msgInput.ActionId = Global.Common.Model.EnumActionId.SystemDataBaseCode;
+                msgInput.ActionId = Global.Common.Model.EnumActionId.Tb_SysBaseCode;
                 msgInput.FunctionId = Global.Common.Model.EnumFunctionId.Delete;
                 msgOutput = GateWayClient.Services(msgInput);
                 enumResult = msgOutput.EnumResult;
@@ -442,7 +442,7 @@ namespace AlvaTor.Client.Engine
                 Global.Common.Model.MessageObject msgOutput = new Global.Common.Model.MessageObject();
                 Global.Common.Model.EnumRequestResult enumResult = new Global.Common.Model.EnumRequestResult();
                 msgInput.BizObject = parameter;
-                msgInput.ActionId = Global.Common.Model.EnumActionId.SystemDataBaseCode;
+                msgInput.ActionId = Global.Common.Model.EnumActionId.Tb_SysBaseCode;
                 msgInput.FunctionId = Global.Common.Model.EnumFunctionId.Update;
                 msgInput.FunctionIdCode = storSeq;
                 msgOutput = GateWayClient.Services(msgInput);

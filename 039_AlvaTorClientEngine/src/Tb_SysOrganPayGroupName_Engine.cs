@@ -51,7 +51,7 @@ namespace AlvaTor.Client.Engine
 
                 objRequest.BizObject = parameter;
                 objRequest.ActionId = EnumActionId.Tb_SysOrganPayGroupName;
-                objRequest.FunctionId = EnumFunctionId.FunctionId26;
+                objRequest.FunctionId = EnumFunctionId.GetDataSet;
                 // For this call, storSeq travels as a string in FunctionIdCode, not as an int
                 // index into a switch as in SelectAll and SelectList.
                 objRequest.FunctionIdCode = storSeq;
@@ -65,7 +65,7 @@ namespace AlvaTor.Client.Engine
                 {
                     isSuccess = true;
 
-                    // The cast assumes the gateway returns a DataSet for FunctionId26. Any other
+                    // The cast assumes the gateway returns a DataSet for GetDataSet. Any other
                     // type throws InvalidCastException, which reaches the catch below and is
                     // passed on.
                     ds = (DataSet)objReturn.BizObject;
@@ -133,40 +133,40 @@ namespace AlvaTor.Client.Engine
                 objRequest.BizObject = parameter;
                 objRequest.ActionId = EnumActionId.Tb_SysOrganPayGroupName;
 
-                // storSeq picks one of ten full-list queries: 0 maps to FunctionId3, and so on up
-                // to 9 mapping to FunctionId12. Any other value leaves FunctionId unassigned here,
+                // storSeq picks one of ten full-list queries: 0 maps to SelectAll, and so on up
+                // to 9 mapping to SelectAll_9. Any other value leaves FunctionId unassigned here,
                 // so the request goes out with whatever value MessageObject already holds.
                 switch (storSeq)
                 {
                     case 0:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId3;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId4;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId5;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId6;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId7;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId8;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId9;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId10;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId11;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId12;
+                        objRequest.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
 
@@ -234,41 +234,40 @@ namespace AlvaTor.Client.Engine
                 objRequest.PageIndex = pageIndex;
                 objRequest.PageSize = pageSize;
 
-                // storSeq picks one of ten paged queries: 0 maps to FunctionId13, and so on up to
-                // 9 mapping to FunctionId22. This range does not overlap the SelectAll range, so
-                // the two switches must not be merged. Values outside 0 to 9 leave FunctionId
+                // storSeq picks one of ten paged queries: 0 maps to SelectList, and so on up to
+                // 9 mapping to SelectList_9. Values outside 0 to 9 leave FunctionId
                 // unassigned here.
                 switch (storSeq)
                 {
                     case 0:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId13;
+                        objRequest.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId14;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId15;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId16;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId17;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId18;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId19;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId20;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId21;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        objRequest.FunctionId = EnumFunctionId.FunctionId22;
+                        objRequest.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
 
@@ -331,7 +330,7 @@ namespace AlvaTor.Client.Engine
 
                 objRequest.BizObject = f_Id;
                 objRequest.ActionId = EnumActionId.Tb_SysOrganPayGroupName;
-                objRequest.FunctionId = EnumFunctionId.FunctionId25;
+                objRequest.FunctionId = EnumFunctionId.GetSingleObject;
 
                 objReturn = GateWayClient.Services(objRequest);
                 emeRequestResult = objReturn.EnumResult;
@@ -392,7 +391,7 @@ namespace AlvaTor.Client.Engine
 
                 objRequest.BizObject = obj;
                 objRequest.ActionId = EnumActionId.Tb_SysOrganPayGroupName;
-                objRequest.FunctionId = EnumFunctionId.FunctionId1;
+                objRequest.FunctionId = EnumFunctionId.Save;
 
                 objReturn = GateWayClient.Services(objRequest);
                 emeRequestResult = objReturn.EnumResult;
@@ -438,7 +437,7 @@ namespace AlvaTor.Client.Engine
 
                 objRequest.BizObject = obj;
                 objRequest.ActionId = EnumActionId.Tb_SysOrganPayGroupName;
-                objRequest.FunctionId = EnumFunctionId.FunctionId2;
+                objRequest.FunctionId = EnumFunctionId.SaveList;
                 objRequest.FunctionIdCode = functionIdCode;
 
                 objReturn = GateWayClient.Services(objRequest);
@@ -496,7 +495,7 @@ namespace AlvaTor.Client.Engine
 
                 objRequest.BizObject = strId;
                 objRequest.ActionId = EnumActionId.Tb_SysOrganPayGroupName;
-                objRequest.FunctionId = EnumFunctionId.FunctionId23;
+                objRequest.FunctionId = EnumFunctionId.Delete;
 
                 objReturn = GateWayClient.Services(objRequest);
                 emeRequestResult = objReturn.EnumResult;
@@ -526,7 +525,7 @@ namespace AlvaTor.Client.Engine
         /// <returns></returns>
         public static int Delete(int f_Id)
         {
-            // For example, 42 becomes "42" and is sent with FunctionId23.
+            // For example, 42 becomes "42" and is sent with Delete.
             return Delete(f_Id.ToString());
         }
 
@@ -576,7 +575,7 @@ namespace AlvaTor.Client.Engine
 
                 objRequest.BizObject = parameter;
                 objRequest.ActionId = EnumActionId.Tb_SysOrganPayGroupName;
-                objRequest.FunctionId = EnumFunctionId.FunctionId24;
+                objRequest.FunctionId = EnumFunctionId.Update;
                 objRequest.FunctionIdCode = storSeq;
 
                 objReturn = GateWayClient.Services(objRequest);
