@@ -378,7 +378,7 @@ namespace Order.Client.Engine
 
                 Src_MsgObject.BizObject = obj;
                 Src_MsgObject.ActionId = EnumActionId.Tb_OrderItemCheckLog;
-                // Single covers both insert and update; the gateway decides which one applies.
+                // Save covers both insert and update; the gateway decides which one applies.
                 Src_MsgObject.FunctionId = EnumFunctionId.Save;//sp1
 
                 Rtn_MsgObject = GateWayClient.Services(Src_MsgObject);
@@ -426,7 +426,7 @@ namespace Order.Client.Engine
                 Src_MsgObject.BizObject = obj;
                 Src_MsgObject.ActionId = EnumActionId.Tb_OrderItemCheckLog;
                 Src_MsgObject.FunctionId = EnumFunctionId.SaveList;//sp2
-                // functionIdCode picks what the List function does for this untyped payload; the
+                // functionIdCode picks what the SaveList function does for this untyped payload; the
                 // result is returned uncast.
                 Src_MsgObject.FunctionIdCode = functionIdCode;
 

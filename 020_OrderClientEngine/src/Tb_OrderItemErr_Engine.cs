@@ -467,7 +467,7 @@ namespace Order.Client.Engine
             return Update(parameter, storSeq, out otherIsSuccess, out otherMsgCode);
         }
         /// <summary>
-        /// Uses the NonQuery function, with storSeq naming the statement in FunctionIdCode. Returns
+        /// Uses the Update function, with storSeq naming the statement in FunctionIdCode. Returns
         /// the gateway's int, or 0 on failure.
         /// </summary>
         public static int Update(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)

@@ -59,7 +59,7 @@ namespace Order.Client.Engine
                 EnumRequestResult enumResult = EnumRequestResult.None;
 
                 Src_MsgObject.BizObject = parameter;
-                // ActionId Order routes the request to the order-item side of the gateway; the
+                // ActionId Tb_OrderItem routes the request to the order-item side of the gateway; the
                 // check-log engine sends the same FunctionIds under OrderCheckLog instead.
                 Src_MsgObject.ActionId = EnumActionId.Tb_OrderItem;
                 Src_MsgObject.FunctionId = EnumFunctionId.GetDataSet;
@@ -417,7 +417,7 @@ namespace Order.Client.Engine
 
                 Src_MsgObject.BizObject = obj;
                 Src_MsgObject.ActionId = EnumActionId.Tb_OrderItem;
-                // The same Single function handles both insert and update; which one happens is
+                // The same Save function handles both insert and update; which one happens is
                 // decided on the gateway side from the entity sent.
                 Src_MsgObject.FunctionId = EnumFunctionId.Save;//sp1
 
@@ -468,7 +468,7 @@ namespace Order.Client.Engine
                 EnumRequestResult enumResult = EnumRequestResult.None;
 
                 // obj is sent untyped and the result is returned untyped, so the caller must know
-                // what the List function expects for the given functionIdCode and what it gives
+                // what the SaveList function expects for the given functionIdCode and what it gives
                 // back.
                 Src_MsgObject.BizObject = obj;
                 Src_MsgObject.ActionId = EnumActionId.Tb_OrderItem;

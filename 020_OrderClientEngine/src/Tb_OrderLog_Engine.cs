@@ -9,7 +9,7 @@ using Ticket.GateWayClient;
 namespace Order.Client.Engine
 {
     /// <summary>
-    /// Static client for order log records. Every call builds a MessageObject with ActionId Order
+    /// Static client for order log records. Every call builds a MessageObject with ActionId Tb_OrderLog
     /// and sends it through GateWayClient.Services. Failures reported by the gateway come back
     /// through isSuccess and msgCode. Exceptions are e-mailed and then rethrown, so callers see
     /// both channels.
@@ -511,7 +511,7 @@ namespace Order.Client.Engine
                 requestMessage.BizObject = parameter;
                 requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderLog;
                 requestMessage.FunctionId = EnumFunctionId.Update;
-                // Update reuses the NonQuery function, and storSeq names the statement to run as a
+                // Update uses the Update function, and storSeq names the statement to run as a
                 // string in FunctionIdCode. The int result is whatever count the gateway returns
                 // in BizObject.
                 requestMessage.FunctionIdCode = storSeq;

@@ -54,7 +54,7 @@ namespace Order.Client.Engine
                 EnumRequestResult _requestResult = EnumRequestResult.None;
                 _messageObject_Send.BizObject = parameter;
                 // Tb_OrderPayInfo is the ActionId every payment-record call here uses. The report
-                // engine uses Inside, so the two must not be swapped.
+                // engine uses Tb_ProjectSaleTicketReport, so the two must not be swapped.
                 _messageObject_Send.ActionId = EnumActionId.Tb_OrderPayInfo;
                 _messageObject_Send.FunctionId = EnumFunctionId.GetDataSet;
                 // The query choice travels in FunctionIdCode as free text, passed straight

@@ -58,7 +58,7 @@ namespace Order.Client.Engine
                 // call successful.
                 EnumRequestResult _requestResult = EnumRequestResult.None;
                 _messageObject_Send.BizObject = parameter;
-                // Inside is the ActionId every report-row call in this class uses. The
+                // Tb_ProjectSaleTicketReport is the ActionId every report-row call in this class uses. The
                 // payment-record class uses Inside_Order instead, so the two must not be mixed
                 // when copying methods.
                 _messageObject_Send.ActionId = EnumActionId.Tb_ProjectSaleTicketReport;

@@ -175,7 +175,7 @@ namespace PrjPlay.Client.Engine
                 inMo.ActionId = EnumActionId.Tb_PrjPlayLicense;
                 inMo.PageIndex = pageIndex;
                 inMo.PageSize = pageSize;
-                // The sequence number selects the paged Select id variant 0 to 9.
+                // The sequence number selects the paged SelectList variant 0 to 9.
                 switch (storSeq)
                 {
                     case 0: inMo.FunctionId = EnumFunctionId.SelectList; break;
@@ -295,7 +295,7 @@ namespace PrjPlay.Client.Engine
                 if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
-                    // The unboxing cast requires the gateway to return an int for Insert.
+                    // The unboxing cast requires the gateway to return an int for Save.
                     outObject = (int)outMo.BizObject;
                 }
                 else

@@ -190,7 +190,7 @@ namespace PrjPlay.Client.Engine
                 // the handling of zero or negative values depend on the gateway.
                 inMo.PageIndex = pageIndex;
                 inMo.PageSize = pageSize;
-                // Same 0 to 9 mapping as SelectAll, but onto the paged Select ids; storSeq 3 sends
+                // Same 0 to 9 mapping as SelectAll, but onto the paged SelectList ids; storSeq 3 sends
                 // SelectList_3.
                 switch (storSeq)
                 { 
@@ -317,7 +317,7 @@ namespace PrjPlay.Client.Engine
                 if (er == EnumRequestResult.Success)
                 {
                     isSuccess = true;
-                    // Insert must return a boxed int; the meaning of the number depends on the
+                    // Save must return a boxed int; the meaning of the number depends on the
                     // gateway.
                     outObject = (int)outMo.BizObject;
                 }

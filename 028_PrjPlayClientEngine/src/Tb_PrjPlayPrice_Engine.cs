@@ -194,7 +194,7 @@ namespace PrjPlay.Client.Engine
                 // set by the gateway.
                 ObjParameter.PageIndex = pageIndex;
                 ObjParameter.PageSize = pageSize;
-                // Same 0 to 9 mapping as SelectAll, but to the paged List functions; any other
+                // Same 0 to 9 mapping as SelectAll, but to the paged SelectList functions; any other
                 // storSeq leaves FunctionId unset here and the request still goes out.
                 switch (storSeq)
                 {

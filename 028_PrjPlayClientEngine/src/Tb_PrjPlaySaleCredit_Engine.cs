@@ -10,7 +10,7 @@ namespace PrjPlay.Client.Engine
 {
     /// <summary>
     /// Static client for sale-credit records. Every call builds a MessageObject with ActionId
-    /// PrjPlay, sends it through GateWayClient.Services and treats only EnumRequestResult.Found as
+    /// Tb_PrjPlaySaleCredit, sends it through GateWayClient.Services and treats only EnumRequestResult.Success as
     /// success.
     /// </summary>
     public class Tb_PrjPlaySaleCredit_Engine

@@ -8,7 +8,7 @@ namespace PrjPlay.Client.Engine
 {
     /// <summary>
     /// Client-side wrapper for the gateway calls on second-level sales-policy records. Every call
-    /// sends a MessageObject tagged with the PrjPlay action and a function id. Gateway failures
+    /// sends a MessageObject tagged with the Tb_PrjPlaySalePolicyApiTwolevel action and a function id. Gateway failures
     /// come back through isSuccess/msgCode, not exceptions. Local exceptions are e-mailed and then
     /// rethrown.
     /// </summary>

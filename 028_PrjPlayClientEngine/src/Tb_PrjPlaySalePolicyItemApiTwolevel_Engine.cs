@@ -447,7 +447,7 @@ namespace PrjPlay.Client.Engine
 
                 senObj.BizObject = obj;                                          //Parameter: obj
                 senObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyItemApiTwolevel;                               //ActionId
-                // Save always sends Insert; changes to existing rows go through Update.
+                // Save always sends Save; changes to existing rows go through Update.
                 senObj.FunctionId = EnumFunctionId.Save;                                  //Global.Common.Model.EnumFunctionId
 
                 resObj = GateWayClient.Services(senObj);                            //Call Services            

@@ -463,7 +463,7 @@ namespace PrjPlay.Client.Engine
 
                 senObj.BizObject = obj;                                          //Parameter: obj
                 senObj.ActionId = EnumActionId.Tb_PrjPlaySalePolicyLic;                               //ActionId
-                // Save always sends Insert. Changing existing rows goes through Update with a
+                // Save always sends Save. Changing existing rows goes through Update with a
                 // stored procedure code.
                 senObj.FunctionId = EnumFunctionId.Save;                                  //Global.Common.Model.EnumFunctionId
 

@@ -37,7 +37,7 @@ namespace PrjPlay.Client.Engine
         /// <returns>数据表</returns>
         public static DataSet GetDataSet(Global.Common.Model.RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         {
-            // Same GetInformation request as the seat map area engine, but tagged ActionId
+            // Same GetDataSet request as the seat map area engine, but tagged ActionId
             // Tb_PrjPlaySeatInfoExValue. On failure it returns null, with msgCode taken from Error_Code.
             DataSet dt = null;
             try
@@ -52,7 +52,7 @@ namespace PrjPlay.Client.Engine
                 EnumRequestResult result = EnumRequestResult.None;
 
                 msgObj.BizObject = parameter;
-                // Every request in this class uses Tb_PrjPlaySeatInfoExValue rather than N_Id. The gateway routes on
+                // Every request in this class uses Tb_PrjPlaySeatInfoExValue. The gateway routes on
                 // this value together with FunctionId.
                 msgObj.ActionId = EnumActionId.Tb_PrjPlaySeatInfoExValue;
                 msgObj.FunctionId = EnumFunctionId.GetDataSet;

@@ -37,7 +37,7 @@ namespace PrjPlay.Client.Engine
         /// <returns>数据表</returns>
         public static DataSet GetDataSet(Global.Common.Model.RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         {
-            // Sends a GetInformation request whose procedure is picked by the string storSeq,
+            // Sends a GetDataSet request whose procedure is picked by the string storSeq,
             // passed through as FunctionIdCode. On failure this returns null, isSuccess is false
             // and msgCode holds the gateway's Error_Code. On success the result is whatever
             // BizObject holds, cast to DataSet.

@@ -12,7 +12,7 @@ namespace PrjPlay.Client.Engine
 {
     /// <summary>
     /// Client engine for Tb_ProjectClients records. Every call builds a MessageObject with ActionId
-    /// PrjPlay and sends it through GateWayClient.Services. A response other than Success is
+    /// Tb_ProjectClients and sends it through GateWayClient.Services. A response other than Success is
     /// reported through isSuccess and msgCode and does not throw. Exceptions are emailed with a
     /// function label and then thrown again.
     /// </summary>

@@ -57,7 +57,7 @@ namespace PrjPlay.Client.Engine
 
                 //判断结果
                 enumRequestResult = outputMessageObject.EnumResult;
-                // Only EnumRequestResult.success counts; any other result leaves res null and
+                // Only EnumRequestResult.Success counts; any other result leaves res null and
                 // copies the gateway's error code.
                 if (enumRequestResult == EnumRequestResult.Success)
                 {
