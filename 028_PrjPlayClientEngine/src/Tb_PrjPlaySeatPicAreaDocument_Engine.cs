@@ -56,7 +56,7 @@ namespace PrjPlay.Client.Engine
                 msgObj.BizObject = parameter;
                 // Every request in this class carries ActionId Tb_PrjPlaySeatPicAreaDocument. This is the value that sets
                 // these calls apart from the same operations on the seat extra value engine, which
-                // uses BllN_Id.
+                // uses Tb_PrjPlaySeatInfoExValue.
                 msgObj.ActionId = EnumActionId.Tb_PrjPlaySeatPicAreaDocument;
                 msgObj.FunctionId = EnumFunctionId.GetDataSet;
                 msgObj.FunctionIdCode = storSeq;
