@@ -4,7 +4,8 @@
 //   application/json          { head: { method, account, password }, body } -> { head: { result, comment }, body }
 //   text/plain                { username, password, hello } -> greeting text (HelloWCF)
 // A GET answers 404 (the answer GetWebRequest reports for a page that is gone).
-// Tables are rows in a TableStore; see MessageHandlers and JsonServices for what each call does.
+// Tables are rows in a TableStore; see MessageHandlers, OrderHandlers and JsonServices for what each
+// call does.
 using System;
 using System.Collections.Generic;
 using System.IO;
