@@ -240,8 +240,7 @@ namespace AlvaTor.T3Client.OrderManage
 
                 Tb_PrjPlay prj = prjPlayList.Find(delegate(Tb_PrjPlay play1)
                 {
-                    // The unboxing casts in the translations below only succeed when the cell
-                    // value is a boxed int.
+                    // The int columns are unboxed; the byte code columns below are converted.
                     return play1.F_Id == (int)e.Value;
                 });
                 if (prj != null)
@@ -256,7 +255,7 @@ namespace AlvaTor.T3Client.OrderManage
 
                 Tb_SysBaseCode SysBaseCode = F_TypeIDList.Find(delegate(Tb_SysBaseCode SysBaseCodetemp)
                 {
-                    return SysBaseCodetemp.F_CodeId == (int)e.Value;
+                    return SysBaseCodetemp.F_CodeId == Convert.ToInt32(e.Value);
                 });
                 if (SysBaseCode != null)
                 {
@@ -271,7 +270,7 @@ namespace AlvaTor.T3Client.OrderManage
 
                 Tb_SysBaseCode SysBaseCode = F_StateIdList.Find(delegate(Tb_SysBaseCode SysBaseCodetemp1)
                 {
-                    return SysBaseCodetemp1.F_CodeId == (int)e.Value;
+                    return SysBaseCodetemp1.F_CodeId == Convert.ToInt32(e.Value);
                 });
                 if (SysBaseCode != null)
                 {
@@ -286,7 +285,7 @@ namespace AlvaTor.T3Client.OrderManage
 
                 Tb_SysBaseCode SysBaseCode = Pay_statusList.Find(delegate(Tb_SysBaseCode SysBaseCodetemp2)
                 {
-                    return SysBaseCodetemp2.F_CodeId == (int)e.Value;
+                    return SysBaseCodetemp2.F_CodeId == Convert.ToInt32(e.Value);
                 });
                 if (SysBaseCode != null)
                 {
@@ -318,7 +317,7 @@ namespace AlvaTor.T3Client.OrderManage
 
                 Tb_SysBaseCode SysBaseCode = F_CardTypeList.Find(delegate(Tb_SysBaseCode SysBaseCodetemp4)
                 {
-                    return SysBaseCodetemp4.F_CodeId == (int)e.Value;
+                    return SysBaseCodetemp4.F_CodeId == Convert.ToInt32(e.Value);
                 });
                 if (SysBaseCode != null)
                 {
@@ -359,7 +358,7 @@ namespace AlvaTor.T3Client.OrderManage
 
                 Tb_SysBaseCode SysBaseCode = F_ExpressIdList.Find(delegate(Tb_SysBaseCode SysBaseCodetemp5)
                 {
-                    return SysBaseCodetemp5.F_CodeId == (int)e.Value;
+                    return SysBaseCodetemp5.F_CodeId == Convert.ToInt32(e.Value);
                 });
                 if (SysBaseCode != null)
                 {
@@ -378,7 +377,7 @@ namespace AlvaTor.T3Client.OrderManage
 
                 Tb_SysBaseCode SysBaseCode = F_PaymentIdList.Find(delegate(Tb_SysBaseCode SysBaseCodetemp6)
                 {
-                    return SysBaseCodetemp6.F_CodeId == (int)e.Value;
+                    return SysBaseCodetemp6.F_CodeId == Convert.ToInt32(e.Value);
                 });
                 if (SysBaseCode != null)
                 {

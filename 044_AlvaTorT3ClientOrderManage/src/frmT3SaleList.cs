@@ -1,24 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CyveVo.Utility;
 using PrjPlay.Model;
 using Ticket.Model;
 using Ticket.Utils;
 using AlvaTor.T3Client.Proxy;
 using celerity.client.mvcframework.Windows;
-using celerity.client.mvcframework.MessageBox;
-using celerity.client.mvcframework.Windows.File;
 using CyveVo.Oracle.Model;
 using Order.Model;
 using Ticket.GateWayClient;
-using Ticket.GateWayClient.Business;
 using System.Data.OleDb;
 using System.Data;
 using Venue.Model;
 using celerity.client.mvcframework;
-using celerity.client.mvcframework.Business;
-using AlvaTor.T3Client.OrderManage.Order;
 using PaymentCenter.Model;
 using PaymentCenter.Client;
 
