@@ -362,8 +362,8 @@ namespace AlvaTor.T3Client.OrderManage
                 order.F_TotalCount = 0;
                 // The gateway reads BizObject by position: order, id list, error rows, then "-1".
                 msg.BizObject = new object[] { order, orderitemids, tb_OrderErrList, "-1" };
-                msg.ActionId = EnumActionId.RefunFromToRealTime;
-                msg.FunctionId = EnumFunctionId.Log;
+                msg.ActionId = EnumActionId.Tb_Order;
+                msg.FunctionId = EnumFunctionId.SaveList;
                 msg.FunctionIdCode = "Refund";
                 MessageObject requestResult = GateWayClient.Services(msg);
                 FwApplication.CloseWaitDialog();
@@ -405,10 +405,10 @@ namespace AlvaTor.T3Client.OrderManage
             Tb_OrderParameter orderParameter = new Tb_OrderParameter();
             RequestParameter requestParameter = new RequestParameter();
             MessageObject requestResult = new MessageObject();
-            EnumRequestResult resultCode = EnumRequestResult.Fail;
-            msg.ActionId = EnumActionId.GetOrderInfoWithTickt;
+            EnumRequestResult resultCode = EnumRequestResult.UnknownFail;
+            msg.ActionId = EnumActionId.Tb_Order;
             msg.BizObject = selectF_Id;
-            msg.FunctionId = EnumFunctionId.Orders;
+            msg.FunctionId = EnumFunctionId.SelectAll_4;
             requestResult = GateWayClient.Services(msg);
             resultCode = requestResult.EnumResult;
             FwApplication.CloseWaitDialog();

@@ -66,14 +66,14 @@ namespace AlvaTor.T3Client.OrderManage
                 Tb_PrjPlaySalePolicyParameter paramter = new Tb_PrjPlaySalePolicyParameter();
                 Global.Common.Model.RequestParameter param = new Global.Common.Model.RequestParameter();
                 Global.Common.Model.MessageObject messageObj2 = new Global.Common.Model.MessageObject();
-                EnumRequestResult requestResult = Global.Common.Model.EnumRequestResult.Fail;
+                EnumRequestResult requestResult = Global.Common.Model.EnumRequestResult.UnknownFail;
 
                 param.Add(paramter.F_PrjPlayId_3, this.prjPlayListRequest[0].F_Id);
                 param.Add("@LicSaleUser", FwApplication.AppInstance.SessionContext.UserInfo.F_UserName);
 
-                Listmodel1.ActionId = Global.Common.Model.EnumActionId.GetPager;
+                Listmodel1.ActionId = Global.Common.Model.EnumActionId.Tb_PrjPlaySalePolicy;
                 Listmodel1.BizObject = param;
-                Listmodel1.FunctionId = Global.Common.Model.EnumFunctionId.PrjPlay;
+                Listmodel1.FunctionId = Global.Common.Model.EnumFunctionId.SelectAll_1;
                 messageObj2 = Ticket.GateWayClient.GateWayClient.Services(Listmodel1);
                 requestResult = messageObj2.EnumResult;
                 FwApplication.CloseWaitDialog();

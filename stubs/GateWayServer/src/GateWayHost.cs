@@ -35,7 +35,6 @@ namespace GateWayServer
             store = new TableStore(dataDir, workDir, modelDirs);
             messages = new MessageHandlers(store);
             new OrderHandlers(store, messages);
-            new T3ListHandlers(store, messages);
             json = new JsonServices(store, messages);
         }
 
