@@ -132,7 +132,7 @@ namespace AlvaTor.T3Client.OrderManage
         }
 
         /// <summary>
-        /// Loads the pager's page of plays (the proxy counts pages from 0).
+        /// Loads the pager's page of plays.
         /// </summary>
         private void InitData()
         {
@@ -141,7 +141,7 @@ namespace AlvaTor.T3Client.OrderManage
             string comment = "";
             this.Cursor = Cursors.WaitCursor;
             prjPlayList = ProxyPrjPlay.GetPrjPlayList(txtF_Name.Text.Trim(), "", "", txtStartF_PerformDate.Value.Date, txtEndF_PerformDate.Value.Date.AddDays(1).AddSeconds(-1),
-                pageData1.CurrentPageIndex - 1, pageData1.PageSize, out recordCount, out isSuccess, out comment);
+                pageData1.CurrentPageIndex, pageData1.PageSize, out recordCount, out isSuccess, out comment);
             this.Cursor = Cursors.Default;
             if (!isSuccess)
             {
