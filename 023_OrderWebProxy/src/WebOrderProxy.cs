@@ -828,21 +828,21 @@ namespace Order.WebProxy
                     MessageObject obj;
                     mo = new MessageObject();
                     mo.BizObject = paramsList;
-                    mo.ActionId = EnumActionId.Business_WebOrderPayFor;
-                    mo.FunctionId = EnumFunctionId.Sale;
+                    mo.ActionId = EnumActionId.Tb_Order;
+                    mo.FunctionId = EnumFunctionId.Update;
                     mo.FunctionIdCode = "PayOrderForBeforePaySyncVer2_9";
                     obj = Tb_Order_Engine.ExecuteCmd(mo);
 
-                    if (obj.EnumResult == EnumRequestResult.Successful)
+                    if (obj.EnumResult == EnumRequestResult.Success)
                     {
                         resultCode = "200";
-                        order = (Tb_Order)mo.BizObject;
+                        order = (Tb_Order)obj.BizObject;
                         outMsg = "已更新支付状态";
                     }
                     else
                     {
                         outMsg = "提交订单库失败obj.EnumResult=" + obj.EnumResult + ",obj.Result=" + obj.Result;
-                        switch (mo.Result)
+                        switch (obj.Result)
                         {
                             case "order0401":
                                 resultCode = "501";
@@ -1122,14 +1122,14 @@ namespace Order.WebProxy
                     using (StreamReader reader = new StreamReader(resp.GetResponseStream(), Encoding.GetEncoding("UTF-8")))
                     {
                         response = reader.ReadToEnd();
-                        payJsonReturn = postData;
+                        payJsonReturn = response;
                     }
                 }
 
                 //读取json数据
                 if (!string.IsNullOrEmpty(response))
                 {
-                    Dictionary<string, object> dictMsg = JsonToDictionary(postData);
+                    Dictionary<string, object> dictMsg = JsonToDictionary(response);
                     ArrayList alHeadData = new ArrayList();
                     if (dictMsg["code"].ToString() == "200")
                     {
