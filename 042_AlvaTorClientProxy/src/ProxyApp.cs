@@ -215,7 +215,7 @@ namespace AlvaTor.Client.Proxy
                 // Transport success is not final: the parser can still turn ret false and set
                 // comment, which is what this method returns.
                 ret = WebOrderProxy.GetPrjPlayWebMemberInfoFromDictionary(
-                    SVBodyDict,tsprjplayid, orgId, ref currentComMemberInfo, ref comment);
+                    SVBodyDict,tsprjplayid, orgId, out currentComMemberInfo, out comment);
             }
             else
             {

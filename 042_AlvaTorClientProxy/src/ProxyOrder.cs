@@ -436,7 +436,7 @@ namespace AlvaTor.Client.Proxy
                     // and 120 give 200 for both.
                     subOrder.F_RealMoney = itemList.Sum(m => m.F_NetPrice);
                     subOrder.F_AmountMoney = subOrder.F_RealMoney;
-                    success = BookWebOrderBeforePay(subOrder, lockUserNo, otherUserId, currentComMemberInfo, currentComMemberInfo.F_WebPrjPlayId, currentComMemberInfo.F_WebProjectId, currentComMemberInfo.WebOrganId, out webOrderId, out returnWebOrderNo, out returnStrComment);
+                    success = BookWebOrderBeforePay(subOrder, otherUserId, lockUserNo, currentComMemberInfo, currentComMemberInfo.F_WebPrjPlayId, currentComMemberInfo.F_WebProjectId, currentComMemberInfo.WebOrganId, out webOrderId, out returnWebOrderNo, out returnStrComment);
                     if (success)
                     {
                         // Order numbers and comments build up with a trailing comma, so two
@@ -455,7 +455,7 @@ namespace AlvaTor.Client.Proxy
             }
             else
             {
-                success = BookWebOrderBeforePay(mOrder, lockUserNo, otherUserId, currentComMemberInfo, currentComMemberInfo.F_WebPrjPlayId, currentComMemberInfo.F_WebProjectId, currentComMemberInfo.WebOrganId, out webOrderId, out returnWebOrderNo, out returnStrComment);
+                success = BookWebOrderBeforePay(mOrder, otherUserId, lockUserNo, currentComMemberInfo, currentComMemberInfo.F_WebPrjPlayId, currentComMemberInfo.F_WebProjectId, currentComMemberInfo.WebOrganId, out webOrderId, out returnWebOrderNo, out returnStrComment);
 
             }
             return success;

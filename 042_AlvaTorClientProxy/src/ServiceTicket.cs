@@ -59,7 +59,7 @@ namespace AlvaTor.Client.Proxy
             PrjPlay.Model.Parameter.Tb_PrjPlaySaleLicParameter para = new PrjPlay.Model.Parameter.Tb_PrjPlaySaleLicParameter();
             RequestParameter param = new RequestParameter();
             MessageObject msgObject = new MessageObject();
-            EnumRequestResult enumResult = EnumRequestResult.none;
+            EnumRequestResult enumResult = EnumRequestResult.None;
             // Empty or null arguments are passed to the server unchanged; nothing here checks them
             // before the call.
             param.Add("@F_ClientPhysicalMedia", F_ClientPhysicalMedia);
@@ -71,10 +71,10 @@ namespace AlvaTor.Client.Proxy
             // The single PrjPlayOrganId string is sent, as given, under the plural key
             // @PrjPlayOrganIds. It is not split or checked here.
             param.Add("@PrjPlayOrganIds", PrjPlayOrganId);
-            msgObj.ActionId = EnumActionId.BizActionId;
+            msgObj.ActionId = EnumActionId.Tb_OrderItem;
             msgObj.BizObject = param;
-            msgObj.FunctionId = EnumFunctionId.TicketId;
-            msgObj.DbSourceType = EnumDbSourceType.MasterDb;
+            msgObj.FunctionId = EnumFunctionId.GetDataSet;
+            msgObj.DbSourceType = EnumDbSourceType.MainDB;
 
             // The server picks what to run by FunctionIdCode, and the parameter names above must
             // match what it expects. This overload sends @F_BarCode and @F_IsBarCode, while the
@@ -88,7 +88,7 @@ namespace AlvaTor.Client.Proxy
             TimeSpan ts2 = endDate - startDate;
 
             enumResult = msgObject.EnumResult;
-            if (enumResult == EnumRequestResult.success)
+            if (enumResult == EnumRequestResult.Success)
             {
                 // On success, BizObject is cast straight to DataSet. Another object type throws
                 // InvalidCastException, and null throws at the Tables access. Neither of these is
@@ -240,7 +240,7 @@ namespace AlvaTor.Client.Proxy
             PrjPlay.Model.Parameter.Tb_PrjPlaySaleLicParameter para = new PrjPlay.Model.Parameter.Tb_PrjPlaySaleLicParameter();
             RequestParameter param = new RequestParameter();
             MessageObject msgObject = new MessageObject();
-            EnumRequestResult enumResult = EnumRequestResult.none;
+            EnumRequestResult enumResult = EnumRequestResult.None;
             param.Add("@F_ClientPhysicalMedia", F_ClientPhysicalMedia);
             param.Add("@F_PrintUser", F_PrintUser);
 
@@ -248,10 +248,10 @@ namespace AlvaTor.Client.Proxy
             param.Add("@CodeType", CodeType);
             param.Add("@PrintUserType", PrintUserType);
             param.Add("@PrjPlayOrganIds", PrjPlayOrganId);
-            msgObj.ActionId = EnumActionId.BizActionId;
+            msgObj.ActionId = EnumActionId.Tb_OrderItem;
             msgObj.BizObject = param;
-            msgObj.FunctionId = EnumFunctionId.TicketId;
-            msgObj.DbSourceType = EnumDbSourceType.MasterDb;
+            msgObj.FunctionId = EnumFunctionId.GetDataSet;
+            msgObj.DbSourceType = EnumDbSourceType.MainDB;
 
             // Same reply layout as GetInfoPrintVer3_1. Only the request differs: @Code with a byte
             // @CodeType replaces the barcode and its flag.
@@ -263,7 +263,7 @@ namespace AlvaTor.Client.Proxy
             TimeSpan ts2 = endDate - startDate;
 
             enumResult = msgObject.EnumResult;
-            if (enumResult == EnumRequestResult.success)
+            if (enumResult == EnumRequestResult.Success)
             {
                 DataSet ds = (DataSet)msgObject.BizObject;
 
@@ -401,7 +401,7 @@ namespace AlvaTor.Client.Proxy
             PrjPlay.Model.Parameter.Tb_PrjPlaySaleLicParameter para = new PrjPlay.Model.Parameter.Tb_PrjPlaySaleLicParameter();
             RequestParameter param = new RequestParameter();
             MessageObject msgObject = new MessageObject();
-            EnumRequestResult enumResult = EnumRequestResult.none;
+            EnumRequestResult enumResult = EnumRequestResult.None;
             param.Add("@F_ClientPhysicalMedia", F_ClientPhysicalMedia);
             param.Add("@F_PrintUser", F_PrintUser);
 
@@ -409,10 +409,10 @@ namespace AlvaTor.Client.Proxy
             param.Add("@CodeType", CodeType);
             param.Add("@PrintUserType", PrintUserType);
             param.Add("@PrjPlayOrganIds", PrjPlayOrganId);
-            msgObj.ActionId = EnumActionId.BizActionId;
+            msgObj.ActionId = EnumActionId.Tb_OrderItem;
             msgObj.BizObject = param;
-            msgObj.FunctionId = EnumFunctionId.TicketId;
-            msgObj.DbSourceType = EnumDbSourceType.MasterDb;
+            msgObj.FunctionId = EnumFunctionId.GetDataSet;
+            msgObj.DbSourceType = EnumDbSourceType.MainDB;
 
             // Request parameters are the same as in the 4_3 overload. Only the FunctionIdCode
             // differs, so any difference in behaviour for the gate machine comes from the server
@@ -425,7 +425,7 @@ namespace AlvaTor.Client.Proxy
             TimeSpan ts2 = endDate - startDate;
 
             enumResult = msgObject.EnumResult;
-            if (enumResult == EnumRequestResult.success)
+            if (enumResult == EnumRequestResult.Success)
             {
                 DataSet ds = (DataSet)msgObject.BizObject;
 
@@ -538,7 +538,7 @@ namespace AlvaTor.Client.Proxy
             PrjPlay.Model.Parameter.Tb_PrjPlaySaleLicParameter para = new PrjPlay.Model.Parameter.Tb_PrjPlaySaleLicParameter();
             RequestParameter param = new RequestParameter();
             MessageObject msgObject = new MessageObject();
-            EnumRequestResult enumResult = EnumRequestResult.none;
+            EnumRequestResult enumResult = EnumRequestResult.None;
             param.Add("@F_ClientPhysicalMedia", F_ClientPhysicalMedia);
             param.Add("@F_PrintUser", F_PrintUser);
 
@@ -547,10 +547,10 @@ namespace AlvaTor.Client.Proxy
             param.Add("@CodeType", CodeType);
             param.Add("@PrintUserType", PrintUserType);
             param.Add("@PrjPlayOrganIds", PrjPlayOrganId);
-            msgObj.ActionId = EnumActionId.BizActionId;
+            msgObj.ActionId = EnumActionId.Tb_OrderItem;
             msgObj.BizObject = param;
-            msgObj.FunctionId = EnumFunctionId.TicketId;
-            msgObj.DbSourceType = EnumDbSourceType.MasterDb;
+            msgObj.FunctionId = EnumFunctionId.GetDataSet;
+            msgObj.DbSourceType = EnumDbSourceType.MainDB;
 
             msgObj.FunctionIdCode = "GetInfoPrintVer2026";
 
@@ -560,7 +560,7 @@ namespace AlvaTor.Client.Proxy
             TimeSpan ts2 = endDate - startDate;
 
             enumResult = msgObject.EnumResult;
-            if (enumResult == EnumRequestResult.success)
+            if (enumResult == EnumRequestResult.Success)
             {
                 DataSet ds = (DataSet)msgObject.BizObject;
 
@@ -672,7 +672,7 @@ namespace AlvaTor.Client.Proxy
             PrjPlay.Model.Parameter.Tb_PrjPlaySaleLicParameter para = new PrjPlay.Model.Parameter.Tb_PrjPlaySaleLicParameter();
             RequestParameter param = new RequestParameter();
             MessageObject msgObject = new MessageObject();
-            EnumRequestResult enumResult = EnumRequestResult.none;
+            EnumRequestResult enumResult = EnumRequestResult.None;
             param.Add("@F_ClientPhysicalMedia", F_ClientPhysicalMedia);
             param.Add("@F_PrintUser", F_PrintUser);
 
@@ -682,10 +682,10 @@ namespace AlvaTor.Client.Proxy
             param.Add("@CodeType", CodeType);
             param.Add("@PrintUserType", PrintUserType);
             param.Add("@PrjPlayOrganIds", PrjPlayOrganId);
-            msgObj.ActionId = EnumActionId.BizActionId;
+            msgObj.ActionId = EnumActionId.Tb_OrderItem;
             msgObj.BizObject = param;
-            msgObj.FunctionId = EnumFunctionId.TicketId;
-            msgObj.DbSourceType = EnumDbSourceType.MasterDb;
+            msgObj.FunctionId = EnumFunctionId.GetDataSet;
+            msgObj.DbSourceType = EnumDbSourceType.MainDB;
 
             msgObj.FunctionIdCode = "GetInfoPrintVer20260411";
 
@@ -695,7 +695,7 @@ namespace AlvaTor.Client.Proxy
             TimeSpan ts2 = endDate - startDate;
 
             enumResult = msgObject.EnumResult;
-            if (enumResult == EnumRequestResult.success)
+            if (enumResult == EnumRequestResult.Success)
             {
                 DataSet ds = (DataSet)msgObject.BizObject;
 
@@ -836,12 +836,12 @@ namespace AlvaTor.Client.Proxy
                 param.Add("@OldF_PrintDate", moitem.F_PrintDate);
                 msgObj.BizObject = param;
                 msgObj.FunctionIdCode = "Update_BookPrintingVer2_0";
-                msgObj.ActionId = EnumActionId.BizActionId;
-                msgObj.DbSourceType = EnumDbSourceType.MasterDb;
-                msgObj.FunctionId = EnumFunctionId.TicketId;
+                msgObj.ActionId = EnumActionId.Tb_OrderItem;
+                msgObj.DbSourceType = EnumDbSourceType.MainDB;
+                msgObj.FunctionId = EnumFunctionId.Update;
                 Global.Common.Model.MessageObject msgObject = Ticket.GateWayClient.GateWayClient.Services(msgObj);
                 Global.Common.Model.EnumRequestResult enumResult = msgObject.EnumResult;
-                if (enumResult == Global.Common.Model.EnumRequestResult.success)
+                if (enumResult == Global.Common.Model.EnumRequestResult.Success)
                 {
                     System.Data.DataSet dt = (System.Data.DataSet)msgObject.BizObject;
                     // A success reply is not enough on its own: the first table must also hold a
@@ -937,8 +937,8 @@ namespace AlvaTor.Client.Proxy
                 board.F_IsTiming = false;
 
                 msgObject.BizObject = board;
-                msgObject.ActionId = EnumActionId.SaveId;
-                msgObject.FunctionId = EnumFunctionId.BoardId;
+                msgObject.ActionId = EnumActionId.Tb_Note;
+                msgObject.FunctionId = EnumFunctionId.Save;
                 // The note is saved through the board function with FunctionIdCode "RESEND". No
                 // DbSourceType is set here, unlike the ticket requests above.
                 msgObject.FunctionIdCode ="RESEND";
@@ -946,7 +946,7 @@ namespace AlvaTor.Client.Proxy
                 EnumRequestResult enumResult = mmgObject.EnumResult;
                 // True only on a success reply. outMsg then stays empty; otherwise it holds the
                 // server's Result.
-                if (enumResult == EnumRequestResult.success)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     result = true;
                 }

@@ -365,11 +365,11 @@ namespace AlvaTor.T3Client.Proxy
         /// This starts as an empty list rather than null. It is replaced as a whole through the
         /// setter, never filled here.
         /// </summary>
-        private static List<Tb_PrjPlaySalePolicy> currentWebMemberLicPrjPlayPolciyList = new List<Tb_PrjPlaySalePolicy>();
+        private static List<Web.PrjPlay.Model.Tb_PrjPlaySalePolicy> currentWebMemberLicPrjPlayPolciyList = new List<Web.PrjPlay.Model.Tb_PrjPlaySalePolicy>();
         /// <summary>
         ///当前卡持卡人证件匹配的优惠项目
         /// </summary>
-        public static List<Tb_PrjPlaySalePolicy> CurrentWebMemberLicPrjPlayPolciyList
+        public static List<Web.PrjPlay.Model.Tb_PrjPlaySalePolicy> CurrentWebMemberLicPrjPlayPolciyList
         {
             get
             {

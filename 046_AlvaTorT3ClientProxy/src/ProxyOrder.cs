@@ -7,7 +7,6 @@ using PrjPlay.Model;
 using Ticket.Model;
 using System.Collections;
 using CyveVo.Oracle.Model;
-using Web.PrjPlay.Model;
 using Order.Model;
 using Ticket.GateWayClient;
 using MapDraw;
@@ -146,6 +145,7 @@ namespace AlvaTor.T3Client.Proxy
                     mOrderItem.F_ExpressMoney = Convert.ToDecimal(itemDict["F_ExpressMoney"]);
                     mOrderItem.F_ExpressNo = itemDict["F_ExpressNo"].ToString();
                     mOrderItem.F_FreeDomInput = itemDict["F_FreeDomInput"].ToString();
+                    mOrderItem.F_Id = Convert.ToInt32(itemDict["F_Id"]);
                     mOrderItem.F_InvoiceContentId = Convert.ToByte(itemDict["F_InvoiceContentId"]);
                     mOrderItem.F_InvoiceTitle = itemDict["F_InvoiceTitle"].ToString();
                     mOrderItem.F_IsBespeak = Convert.ToBoolean(itemDict["F_IsBespeak"]);
@@ -189,7 +189,7 @@ namespace AlvaTor.T3Client.Proxy
                     mOrderItem.F_UseAdvance = Convert.ToDecimal(itemDict["F_UseAdvance"]);
                     mOrderItem.F_Taxpayerno = itemDict["F_taxpayerno"].ToString();
                     mOrderItem.F_Email= itemDict["F_Email"].ToString(); 
-                    mOrderItem.F_Pay_status= Convert.ToInt32(itemDict["F_Pay_status"]);
+                    mOrderItem.F_Pay_status= Convert.ToByte(itemDict["F_Pay_status"]);
                     mOutOrderList.Add(mOrderItem);
                 }
                 // The keys "prjpalyinfo" and "prjpalypolicy" are spelled as the gateway sends

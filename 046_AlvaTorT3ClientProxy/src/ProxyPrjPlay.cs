@@ -11,7 +11,6 @@ using Ticket.GateWayClient;
 
 using PrjPlay.Model;
 using Order.Utils;
-using Web.PrjPlay.Model;
 
 namespace AlvaTor.T3Client.Proxy
 {
