@@ -3,7 +3,9 @@
 //   application/octet-stream  BinaryFormatter { userName, password, MessageObject } -> MessageObject
 //   application/json          { head: { method, account, password }, body } -> { head: { result, comment }, body }
 //   text/plain                { username, password, hello } -> greeting text (HelloWCF)
-// A GET answers 404 (the answer GetWebRequest reports for a page that is gone).
+//   application/x-www-form-urlencoded  the web channel's 3DES request (header "username") -> 3DES reply
+// A GET answers a published seat file (ProxyHandlers), else 404 (the answer GetWebRequest reports
+// for a page that is gone).
 // Tables are rows in a TableStore; see MessageHandlers, OrderHandlers and JsonServices for what each
 // call does.
 using System;
@@ -24,6 +26,7 @@ namespace GateWayServer
         private readonly TableStore store;
         private readonly MessageHandlers messages;
         private readonly JsonServices json;
+        private readonly ProxyHandlers proxies;
         private HttpListener listener;
         private Thread thread;
 
@@ -34,8 +37,9 @@ namespace GateWayServer
         {
             store = new TableStore(dataDir, workDir, modelDirs);
             messages = new MessageHandlers(store);
-            new OrderHandlers(store, messages);
+            OrderHandlers orders = new OrderHandlers(store, messages);
             json = new JsonServices(store, messages);
+            proxies = new ProxyHandlers(store, messages, orders, json, () => Url);
         }
 
         /// <summary>The folder of the seed files in the application folder.</summary>
@@ -127,7 +131,14 @@ namespace GateWayServer
                 string contentType = context.Request.ContentType ?? "";
                 if (context.Request.HttpMethod == "GET")
                 {
-                    reply = null;
+                    string file = proxies.GetFile(context.Request.Url.AbsolutePath.Replace("/gateway/", ""));
+                    contentType = "application/json; charset=utf-8";
+                    reply = file == null ? null : Encoding.UTF8.GetBytes(file);
+                }
+                else if (contentType.StartsWith("application/x-www-form-urlencoded"))
+                {
+                    string answer = proxies.AnswerEncrypted(context.Request.Headers["username"], ReadText(context.Request));
+                    reply = answer == null ? null : Encoding.UTF8.GetBytes(answer);
                 }
                 else if (contentType.StartsWith("application/json"))
                 {

@@ -62,18 +62,13 @@ namespace GateWayServer
                     call.Body = request["body"] as Dictionary<string, object> ?? new Dictionary<string, object>();
                     EnumRequestResult result;
                     call.User = users.FindUser(Convert.ToString(requestHead["account"]), Convert.ToString(requestHead["password"]), out result);
-                    Func<JsonCall, bool> handler;
                     if (call.User == null)
                     {
                         call.Comment = "用户名或密码无效";
                     }
-                    else if (!services.TryGetValue(service, out handler))
-                    {
-                        call.Comment = "no service " + service;
-                    }
                     else
                     {
-                        success = handler(call);
+                        success = Handle(call, service);
                     }
                 }
                 catch (Exception ex)
@@ -83,6 +78,56 @@ namespace GateWayServer
                     call.Comment = ex.Message;
                 }
             }
+            return Reply(call, success);
+        }
+
+        /// <summary>Runs a service for a user already known (the web channel's signed posts); the reply JSON.</summary>
+        public string Run(DataRow user, string service, Dictionary<string, object> body)
+        {
+            JsonCall call = new JsonCall();
+            call.Store = store;
+            call.User = user;
+            call.Body = body ?? new Dictionary<string, object>();
+            bool success;
+            lock (store.SyncRoot)
+            {
+                try
+                {
+                    success = Handle(call, service);
+                }
+                catch (Exception ex)
+                {
+                    Console.Error.WriteLine(ex);
+                    success = false;
+                    call.Comment = ex.Message;
+                }
+            }
+            return Reply(call, success);
+        }
+
+        /// <summary>A failure reply with the reason.</summary>
+        public string Refuse(string comment)
+        {
+            JsonCall call = new JsonCall();
+            call.Comment = comment;
+            return Reply(call, false);
+        }
+
+        private bool Handle(JsonCall call, string service)
+        {
+            Func<JsonCall, bool> handler;
+            if (!services.TryGetValue(service, out handler))
+            {
+                call.Comment = "no service " + service;
+                return false;
+            }
+            return handler(call);
+        }
+
+        private static string Reply(JsonCall call, bool success)
+        {
+            JavaScriptSerializer serializer = new JavaScriptSerializer();
+            serializer.MaxJsonLength = int.MaxValue;
             if (!success)
             {
                 call.Reply["comment"] = call.Comment;

@@ -24,22 +24,22 @@ namespace GateWayServer
         public const byte SeatLocked = 20;
 
         // Order.Model.Enum.EnumOrderState (Tb_Order.F_StateId)
-        private const byte OrderPrinted = 1;
-        private const byte BookOrderSucc = 2;
+        internal const byte OrderPrinted = 1;
+        internal const byte BookOrderSucc = 2;
         private const byte DiscountBookOrderSucc = 3;
-        private const byte PayBook = 4;
+        internal const byte PayBook = 4;
         private const byte PaymentCancel = 5;
         private const byte Back = 6;
-        private const byte Cancel = 9;
+        internal const byte Cancel = 9;
         private const byte OnlinePayWaitEticketConfirm = 10;
         private const byte DiscountBookOrderRefund = 19;
-        private const byte UnpaidOnlineOrder = 20;
+        internal const byte UnpaidOnlineOrder = 20;
         private const byte DiscountBookOrder = 28;
         private const byte OrderRepeal = 33;
 
         // Order.Model.Enum.EnumOrderItemState (Tb_OrderItem.F_StateId)
-        private const byte ItemPrinted = 1;
-        private const byte ItemBooked = 2;
+        internal const byte ItemPrinted = 1;
+        internal const byte ItemBooked = 2;
         private const byte ItemChecked = 3;
 
         private readonly TableStore store;
@@ -262,7 +262,7 @@ namespace GateWayServer
         /// order number, or -3 when the play is gone, -2 when a seat is sold, booked or locked by
         /// someone else, -1 when a seat is not one of the play's.
         /// </summary>
-        private MessageObject LockSeats(MessageCall call)
+        internal MessageObject LockSeats(MessageCall call)
         {
             RequestParameter p = (RequestParameter)call.Request.BizObject;
             int prjPlayId = Convert.ToInt32(p["@F_PrjPlayId"]);
@@ -295,7 +295,7 @@ namespace GateWayServer
         }
 
         /// <summary>Frees the seats of @strId that @F_UserLockNo holds; a seat another holds or sold fails the call.</summary>
-        private MessageObject UnLockSeats(MessageCall call)
+        internal MessageObject UnLockSeats(MessageCall call)
         {
             RequestParameter p = (RequestParameter)call.Request.BizObject;
             string lockNo = Convert.ToString(p["@F_UserLockNo"]);
@@ -331,7 +331,7 @@ namespace GateWayServer
         /// in the given states and marks the seats (seated sales) taken. Seated printing, e-tickets
         /// and bookings answer the saved order, seatless printing object[] { order, items }.
         /// </summary>
-        private MessageObject Sale(MessageCall call, byte orderState, byte itemState, byte seatState, bool seated)
+        internal MessageObject Sale(MessageCall call, byte orderState, byte itemState, byte seatState, bool seated)
         {
             object[] payload = (object[])call.Request.BizObject;
             object order = payload[0];
@@ -429,7 +429,7 @@ namespace GateWayServer
         /// freeSeats: the items are voided and their seats freed. Answers the rows changed, -2 when
         /// the order is already in state to, 0 when it is in another state.
         /// </summary>
-        private MessageObject ChangeByAdmin(MessageCall call, byte from, byte to, bool freeSeats)
+        internal MessageObject ChangeByAdmin(MessageCall call, byte from, byte to, bool freeSeats)
         {
             RequestParameter p = (RequestParameter)call.Request.BizObject;
             DataRow order = OrderRow(Convert.ToInt32(p["@F_Id"]));
@@ -565,7 +565,7 @@ namespace GateWayServer
         /// (20) or one paid earlier (4), still in oldState, takes the paid state, payment and money
         /// of the notice; its seats are sold and the payment is written to Tb_OrderPayInfo.
         /// </summary>
-        private MessageObject PayNotice(MessageCall call)
+        internal MessageObject PayNotice(MessageCall call)
         {
             object[] payload = (object[])call.Request.BizObject;
             object order = payload[4];
@@ -615,7 +615,7 @@ namespace GateWayServer
         }
 
         /// <summary>object[5] { parameter, organ, user, oldState, order }: an unpaid online order is cancelled and its seats freed.</summary>
-        private MessageObject PayCancel(MessageCall call)
+        internal MessageObject PayCancel(MessageCall call)
         {
             object[] payload = (object[])call.Request.BizObject;
             RequestParameter p = (RequestParameter)payload[0];
@@ -780,7 +780,7 @@ namespace GateWayServer
             return found.Count > 0 ? found[0] : null;
         }
 
-        private List<DataRow> Items(DataRow order)
+        internal List<DataRow> Items(DataRow order)
         {
             return MessageHandlers.Where(store.Table("Tb_OrderItem"), "F_OrderId", order["F_Id"]);
         }
@@ -803,7 +803,7 @@ namespace GateWayServer
         }
 
         /// <summary>Free, locked by lockNo, or locked with the time run out.</summary>
-        private static bool SeatOpen(DataRow seat, string lockNo)
+        internal static bool SeatOpen(DataRow seat, string lockNo)
         {
             byte state = seat.IsNull("F_EditStateId") ? SeatFree : Convert.ToByte(seat["F_EditStateId"]);
             return state == SeatFree
