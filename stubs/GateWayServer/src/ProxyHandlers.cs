@@ -1493,8 +1493,16 @@ namespace GateWayServer
             return rows.Count > 0 ? rows[0] : null;
         }
 
+        /// <summary>The rows in a table of the stored one's columns, with every column the model's DataRow constructor reads.</summary>
         private DataTable Copy(string table, List<DataRow> rows)
         {
+            if (store.ModelType(table) != null)
+            {
+                foreach (DataRow r in rows)
+                {
+                    ToModel(table, r);
+                }
+            }
             DataTable copy = store.Table(table).Clone();
             foreach (DataRow r in rows)
             {
