@@ -229,5 +229,36 @@ namespace Proxies.Tests
             Assert.False(ProxyWebMember.GetWebMemberInfo("13000000000", "", out comment));
             Assert.Equal("会员不存在", comment);
         }
+            [Fact]
+        public void WebMemberOrder_CountsAgainstTheCardQuota_UntilCancelled_PaidOneStays()
+        {
+            string comment;
+            Assert.True(ProxyWebMember.GetWebMemberInfo("", "VIP0001", out comment), comment);
+            int memberId = ProxyApp.CurrentWebCompositMemberInfo.member.F_Id;
+            Assert.True(ProxyWebMember.GetPrjplayWebMemberPolicy(1, 1, out comment), comment);
+            Assert.Equal("会员八折", ProxyApp.CurrentWebMemberLicPrjPlayPolciyList.Single().F_Name);
+            Assert.True(ProxyWebMember.GetWebMemberLimitInfo(memberId, 1, 1, 3, out comment), comment);
+            Assert.Equal(501, ProxyApp.CurrentWebMemberBuyLimitInfo.webPrjPlayId);
+            Assert.True(ProxyWebMember.GetWebMemberLimitInfo(memberId, 1, 2, 3, out comment), comment);
+            int before = ProxyApp.CurrentWebMemberBuyLimitInfo.alreayBuyCount;
+
+            Tb_Order order = NewOrder("W-T3-1", 13);
+            order.F_PrjPlayId = 2;
+            order.F_Mobile = "13900000001";
+            int webOrderId;
+            string webOrderNo;
+            Assert.True(ProxyOrder.BookWebOrderBeforePay(order, "", "LW", out webOrderId, out webOrderNo, out comment), comment);
+            Assert.True(ProxyWebMember.GetWebMemberLimitInfo(memberId, 1, 2, 4, out comment), comment);
+            Assert.Equal(before + 1, ProxyApp.CurrentWebMemberBuyLimitInfo.alreayBuyCount);
+            Assert.True(ProxyApp.CurrentWebMemberBuyLimitInfo.isOverQuota);
+
+            Assert.True(ProxyOrder.CancelNoteWebOrderBeforePay(webOrderId, "W-T3-1", "", out comment), comment);
+            Assert.True(ProxyWebMember.GetWebMemberLimitInfo(memberId, 1, 2, 4, out comment), comment);
+            Assert.Equal(before, ProxyApp.CurrentWebMemberBuyLimitInfo.alreayBuyCount);
+
+            Assert.True(ProxyOrder.BookWebOrderBeforePay(order, "", "LW", out webOrderId, out webOrderNo, out comment), comment);
+            Assert.True(ProxyOrder.PayBookWebOrderBeforePay(order, webOrderId, webOrderNo, 1, "", DateTime.Now, out comment), comment);
+            Assert.False(ProxyOrder.CancelNoteWebOrderBeforePay(webOrderId, "W-T3-1", "", out comment));
+        }
     }
 }

@@ -954,7 +954,11 @@ namespace GateWayServer
             return member;
         }
 
-        /// <summary>mobile/cardno: "WebMemberInfo", "WebMemberCard" (values as text) and its "WebMemberCardType".</summary>
+        /// <summary>
+        /// mobile/cardno: "WebMemberInfo", "WebMemberCard" (values as text) and its
+        /// "WebMemberCardType", and all the member's cards and their types ("WebMemberCardList",
+        /// "WebMemberCardTypeList").
+        /// </summary>
         private bool GetWebMemberInfo(JsonCall call)
         {
             DataRow card;
@@ -968,6 +972,19 @@ namespace GateWayServer
             call.Reply["WebMemberCard"] = card == null ? new Dictionary<string, object>() : RowJson(card, true);
             DataRow type = card == null ? null : FirstRow("Tb_WebMemberCardType", "F_Id", card["F_CardTypeId"]);
             call.Reply["WebMemberCardType"] = type == null ? new Dictionary<string, object>() : RowJson(type, true);
+            ArrayList cards = new ArrayList();
+            ArrayList types = new ArrayList();
+            foreach (DataRow c in Rows("Tb_WebMemberCard", "F_MemberId", member["F_Id"]))
+            {
+                cards.Add(RowJson(c, true));
+                DataRow t = FirstRow("Tb_WebMemberCardType", "F_Id", c["F_CardTypeId"]);
+                if (t != null)
+                {
+                    types.Add(RowJson(t, true));
+                }
+            }
+            call.Reply["WebMemberCardList"] = cards;
+            call.Reply["WebMemberCardTypeList"] = types;
             return true;
         }
 
@@ -998,13 +1015,7 @@ namespace GateWayServer
                     }
                     types.Add(RowJson(type, true));
                     policies.AddRange(Policies(prjPlayId, Text(type, "F_Id")));
-                    int bought = Bought(Int(member["F_Id"]), prjPlayId);
-                    Dictionary<string, object> limit = new Dictionary<string, object>();
-                    limit["cardtypeid"] = Int(type["F_Id"]);
-                    limit["cardQuota"] = Int(type["LimitNum"]);
-                    limit["alreayBuyCount"] = bought;
-                    limit["isOverQuota"] = Int(type["LimitNum"]) > 0 && bought >= Int(type["LimitNum"]);
-                    limits.Add(limit);
+                    limits.Add(Limit(type, Bought(Int(member["F_Id"]), prjPlayId)));
                 }
                 vouchers = Vouchers(member);
             }
@@ -1024,16 +1035,40 @@ namespace GateWayServer
             return true;
         }
 
-        /// <summary>tsprjplayid, webmembercardtypeid: the play's policies licensed to the card type.</summary>
+        /// <summary>tsprjplayid, webmembercardtypeid (one or a "1,2" list): the play's policies licensed to the card types.</summary>
         private bool GetPrjplayWebMemberPolicy(JsonCall call)
         {
-            call.Reply["webmemberpolicylist"] = Policies(Int(Str(call.Body, "tsprjplayid")), Str(call.Body, "webmembercardtypeid"));
+            ArrayList policies = new ArrayList();
+            foreach (string cardTypeId in Str(call.Body, "webmembercardtypeid").Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                policies.AddRange(Policies(Int(Str(call.Body, "tsprjplayid")), cardTypeId.Trim()));
+            }
+            call.Reply["webmemberpolicylist"] = policies;
             return true;
         }
 
-        /// <summary>webmemberid, webmembercardtypeid, tsprjplayid, buytotalcount: the card type's quota against the member's web orders of the play.</summary>
+        /// <summary>
+        /// webmemberid, webmembercardtypeid, tsprjplayid, buytotalcount: the card type's quota
+        /// against the member's web orders of the play; without a card type, the limits of all the
+        /// member's cards ("memberLimit").
+        /// </summary>
         private bool GetWebMemberPrjPlayLimitInfo(JsonCall call)
         {
+            if (Str(call.Body, "webmembercardtypeid").Length == 0)
+            {
+                ArrayList limits = new ArrayList();
+                int memberId = Int(Str(call.Body, "webmemberid"));
+                foreach (DataRow c in Rows("Tb_WebMemberCard", "F_MemberId", memberId))
+                {
+                    DataRow t = FirstRow("Tb_WebMemberCardType", "F_Id", c["F_CardTypeId"]);
+                    if (t != null)
+                    {
+                        limits.Add(Limit(t, Bought(memberId, Int(Str(call.Body, "tsprjplayid")))));
+                    }
+                }
+                call.Reply["memberLimit"] = limits;
+                return true;
+            }
             DataRow type = FirstRow("Tb_WebMemberCardType", "F_Id", Str(call.Body, "webmembercardtypeid"));
             if (type == null)
             {
@@ -1052,11 +1087,22 @@ namespace GateWayServer
             return true;
         }
 
-        /// <summary>mobile/cardno (or memberid): the member's unused vouchers not yet expired ("membervoucher").</summary>
+        /// <summary>A card type's buy limit for a member who bought the given tickets.</summary>
+        private static Dictionary<string, object> Limit(DataRow type, int bought)
+        {
+            Dictionary<string, object> limit = new Dictionary<string, object>();
+            limit["cardtypeid"] = Int(type["F_Id"]);
+            limit["cardQuota"] = Int(type["LimitNum"]);
+            limit["alreayBuyCount"] = bought;
+            limit["isOverQuota"] = Int(type["LimitNum"]) > 0 && bought >= Int(type["LimitNum"]);
+            return limit;
+        }
+
+        /// <summary>webmemberid (or mobile/cardno): the member's unused vouchers not yet expired ("membervoucher").</summary>
         private bool GetWebMemberVoucher(JsonCall call)
         {
             DataRow card;
-            DataRow member = Str(call.Body, "memberid").Length > 0 ? FirstRow("Tb_WebMember", "F_Id", Str(call.Body, "memberid"))
+            DataRow member = Str(call.Body, "webmemberid").Length > 0 ? FirstRow("Tb_WebMember", "F_Id", Str(call.Body, "webmemberid"))
                 : FindMember(Str(call.Body, "mobile"), Str(call.Body, "cardno"), out card);
             if (member == null)
             {
@@ -1099,19 +1145,18 @@ namespace GateWayServer
         #region 网站订单
 
         /// <summary>
-        /// The web order of a local booking: the member (by the mobile sent as username, else the
-        /// order's name), play, local order number, tickets and money; answers status, orderid and
-        /// ordernum. A member over the card type's quota is refused.
+        /// The web order of a local booking: the member (by the card number "vipcardnum", else the
+        /// mobile "tel" or "username"), play, local order number ("tsordernum", else "orderno"),
+        /// tickets and money; answers status, orderid and ordernum. A member over the card type's
+        /// quota is refused.
         /// </summary>
         private bool BookWebOrderBeforePay(JsonCall call)
         {
             call.Reply["orderid"] = 0;
             DataRow card;
-            DataRow member = FindMember(Str(call.Body, "username"), "", out card);
-            if (member == null && Str(call.Body, "tel").Length > 0)
-            {
-                member = FindMember(Str(call.Body, "tel"), "", out card);
-            }
+            DataRow member = FindMember("", Str(call.Body, "vipcardnum"), out card)
+                ?? FindMember(Str(call.Body, "tel"), "", out card)
+                ?? FindMember(Str(call.Body, "username"), "", out card);
             int prjPlayId = Int(Str(call.Body, "productid"));
             int count = 0;
             ArrayList items = call.Body.ContainsKey("orderitem") ? (ArrayList)call.Body["orderitem"] : new ArrayList();
@@ -1139,11 +1184,11 @@ namespace GateWayServer
             }
             row["F_Id"] = id;
             Cell(row, "F_OrderNo", "W" + DateTime.Now.ToString("yyyyMMdd") + id.ToString("D6"));
-            Cell(row, "F_TsOrderNo", Str(call.Body, "orderno"));
+            Cell(row, "F_TsOrderNo", Str(call.Body, "tsordernum").Length > 0 ? Str(call.Body, "tsordernum") : Str(call.Body, "orderno"));
             Cell(row, "F_MemberId", member == null ? 0 : Int(member["F_Id"]));
             Cell(row, "F_PrjPlayId", prjPlayId);
             Cell(row, "F_Count", count);
-            Cell(row, "F_TotalMoney", Dec(Str(call.Body, "ordertotalAmount")));
+            Cell(row, "F_TotalMoney", Dec(Str(call.Body, call.Body.ContainsKey("ordertotalAmount") ? "ordertotalAmount" : "ordertotalsalemoney")));
             Cell(row, "F_StateId", WebOrderUnpaid);
             Cell(row, "F_CreateDate", DateTime.Now.ToString(DateFormat));
             table.Rows.Add(row);
@@ -1169,7 +1214,7 @@ namespace GateWayServer
             return true;
         }
 
-        /// <summary>The web order (by the key's column) is cancelled: status 1, -1 when it was paid.</summary>
+        /// <summary>The web order (by the key's column) is cancelled (status 1); a paid one is refused.</summary>
         private bool CancelWebOrder(JsonCall call, string key, string column)
         {
             DataRow row = FirstRow("Tb_WebOrder", column, Str(call.Body, key));
@@ -1180,9 +1225,8 @@ namespace GateWayServer
             }
             if (Int(row["F_StateId"]) == WebOrderPaid)
             {
-                call.Reply["status"] = -1;
-                call.Reply["comment"] = "网站订单已支付，不能取消";
-                return true;
+                call.Comment = "网站订单已支付，不能取消";
+                return false;
             }
             Cell(row, "F_StateId", WebOrderCancelled);
             store.Changed(row.Table);
