@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using DevExpress.XtraReports.UI;
 using Ticket.Model;
-using PrjPlay.Model.ReportModel;
 using System.Linq;
 using PrjPlay.Utils;
 using PrjPlay.Client.Engine;

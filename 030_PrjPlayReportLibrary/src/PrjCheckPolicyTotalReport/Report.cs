@@ -8,7 +8,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using PrjPlay.Model;
 using Ticket.Model;
-using Venue.Model.FieldOfView;
 
 namespace PrjPlay.ReportLibrary.PrjCheckPolicyTotalReport
 {

@@ -10,7 +10,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using PrjPlay.Model;
 using PrjPlay.Utils;
-using Ticket.ClientEngine;
 using Ticket.Model;
 using Venue.Model;
 

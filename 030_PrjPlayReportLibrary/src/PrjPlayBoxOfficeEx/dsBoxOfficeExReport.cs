@@ -11,6 +11,10 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeEx
         {
             this.DataSetName = "dsBoxOfficeExReport";
             DataTable table = new DataTable("BoxOfficeReports");
+            table.Columns.Add("F_Name", typeof(string));
+            table.Columns.Add("F_NameEn", typeof(string));
+            table.Columns.Add("F_PerformDate", typeof(DateTime));
+            table.Columns.Add("F_Organizer", typeof(string));
             this.Tables.Add(table);
             table = new DataTable("Tb_PrjPlayPrice");
             table.Columns.Add("F_Desc", typeof(string));

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale.dsReportTableAdapters;
 
 namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
 {

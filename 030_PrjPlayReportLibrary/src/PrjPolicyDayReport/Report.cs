@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
+using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using System.Collections.Generic;
 using Ticket.Model;

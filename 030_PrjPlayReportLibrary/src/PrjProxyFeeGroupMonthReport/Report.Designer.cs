@@ -1,6 +1,7 @@
 using System;
 using DevExpress.XtraReports.Parameters;
 using System.Data;
+using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using System.Collections.Generic;
 using System.Drawing;

@@ -163,14 +163,14 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
             var priceNoSeat =
             dsReport.Tables["Tb_PrjPlayPriceNoSeat"].AsEnumerable().
             OrderBy(
-                priceNoSeat => priceNoSeat["F_PriceGradeId"]).
+                row => row["F_PriceGradeId"]).
             Select(
-                priceNoSeat => new
+                row => new
                 {
-                    F_PrjPlayId = Convert.ToInt64(priceNoSeat["F_PrjPlayId"]),
-                    F_PriceGradeId = Convert.ToInt64(priceNoSeat["F_PriceGradeId"]),
-                    F_TotalPriceCount = Convert.ToInt64(priceNoSeat["F_TotalPriceCount"]),
-                    F_SalePirceCount = Convert.ToInt64(priceNoSeat["F_SalePirceCount"]),
+                    F_PrjPlayId = Convert.ToInt64(row["F_PrjPlayId"]),
+                    F_PriceGradeId = Convert.ToInt64(row["F_PriceGradeId"]),
+                    F_TotalPriceCount = Convert.ToInt64(row["F_TotalPriceCount"]),
+                    F_SalePirceCount = Convert.ToInt64(row["F_SalePirceCount"]),
                 });
 
             var seatTableLast = dsReport.Tables["Tb_PrjPlaySeatPicAreaSeatLast"].AsEnumerable().Select(

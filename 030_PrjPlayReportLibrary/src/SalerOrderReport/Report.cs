@@ -7,8 +7,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 
-using DevExpress.Data;
-using DevExpress.Skins;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 

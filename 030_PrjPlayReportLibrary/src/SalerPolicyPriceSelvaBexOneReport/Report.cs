@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Drawing.Printing;
+using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 
 using Ticket.Model;

@@ -131,9 +131,9 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
             oPriceId = oPriceId.Distinct();
             // Likewise, only policies with at least one sold item get a row. Policies are matched
             // on F_CodeId below, not on F_Id.
-            var oPolicyId = orderDetail.Select(oPolicyId => new
+            var oPolicyId = orderDetail.Select(opolicyId => new
             {
-                F_SalePolicyId = oPolicyId.F_SalePolicyId
+                F_SalePolicyId = opolicyId.F_SalePolicyId
             });
             oPolicyId = oPolicyId.Distinct();
             #endregion
@@ -380,24 +380,24 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
                     xrTableQty.Borders = tablePriceTitle.Borders;
                     xrtCellNumber.Controls.Add(xrTableQty);
 
-                    XRTableRow xrrData = new XRTableRow();
+                    XRTableRow xrrPolicyData = new XRTableRow();
                     // Both rows are fixed at height 60 so the quantity and amount lines stay
                     // aligned across the nested tables.
-                    xrrData.HeightF = 60;
-                    XRTableRow xrrMoney = new XRTableRow();
-                    xrrMoney.HeightF = 60;
+                    xrrPolicyData.HeightF = 60;
+                    XRTableRow xrrPolicyMoney = new XRTableRow();
+                    xrrPolicyMoney.HeightF = 60;
 
-                    XRTableCell xrctQty = new XRTableCell();
-                    xrctQty.Text = "数量";
-                    xrctQty.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                    xrctQty.WidthF = xrTableCellTitlePrice.WidthF;
+                    XRTableCell xrctPolicyQty = new XRTableCell();
+                    xrctPolicyQty.Text = "数量";
+                    xrctPolicyQty.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+                    xrctPolicyQty.WidthF = xrTableCellTitlePrice.WidthF;
 
-                    XRTableCell xrctMoney = new XRTableCell();
-                    xrctMoney.Text = "金额";
-                    xrctMoney.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                    xrctMoney.WidthF = xrTableCellTitlePrice.WidthF;
-                    xrrData.Cells.Add(xrctQty);
-                    xrrMoney.Cells.Add(xrctMoney);
+                    XRTableCell xrctPolicyMoney = new XRTableCell();
+                    xrctPolicyMoney.Text = "金额";
+                    xrctPolicyMoney.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+                    xrctPolicyMoney.WidthF = xrTableCellTitlePrice.WidthF;
+                    xrrPolicyData.Cells.Add(xrctPolicyQty);
+                    xrrPolicyMoney.Cells.Add(xrctPolicyMoney);
                     //打印明细   
                     foreach (var drprice in arrPrice)
                     {
@@ -416,7 +416,7 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
                         }
                         xrctQtyD.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
                         xrctQtyD.WidthF = cellWidth;
-                        xrrData.Cells.Add(xrctQtyD);
+                        xrrPolicyData.Cells.Add(xrctQtyD);
 
                         XRTableCell xrctMoneyD = new XRTableCell();
                         if (priceAmount == null)
@@ -431,7 +431,7 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
                         }
                         xrctMoneyD.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
                         xrctMoneyD.WidthF = cellWidth;
-                        xrrMoney.Cells.Add(xrctMoneyD);
+                        xrrPolicyMoney.Cells.Add(xrctMoneyD);
                     }
                     // Row total for the policy across all prices, placed under the total column.
                     var policyAmount = policyDetail.SingleOrDefault(sd => sd.F_SalePolicyId.Equals(policy.F_CodeId));
@@ -446,7 +446,7 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
                     }
                     xrctSaleTypeQty.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
                     xrctSaleTypeQty.WidthF = xrTableCellTitleTotal.WidthF;
-                    xrrData.Cells.Add(xrctSaleTypeQty);
+                    xrrPolicyData.Cells.Add(xrctSaleTypeQty);
 
                     XRTableCell xrctSaleTypeMoney = new XRTableCell();
                     if (policyAmount == null)
@@ -459,10 +459,10 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
                     }
                     xrctSaleTypeMoney.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
                     xrctSaleTypeMoney.WidthF = xrTableCellTitleTotal.WidthF;
-                    xrrMoney.Cells.Add(xrctSaleTypeMoney);
+                    xrrPolicyMoney.Cells.Add(xrctSaleTypeMoney);
 
-                    xrTableQty.Rows.Add(xrrData);
-                    xrTableQty.Rows.Add(xrrMoney);
+                    xrTableQty.Rows.Add(xrrPolicyData);
+                    xrTableQty.Rows.Add(xrrPolicyMoney);
                     // The width of the quantity table is the outer right cell minus the policy
                     // name column, so it lines up with the price header.
                     xrTableQty.WidthF = xrcell.WidthF - xrTableCellTitlePolicy.WidthF;
@@ -487,22 +487,22 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
                 xrTableSumQty.StylePriority.UseBorders = tablePriceTitle.StylePriority.UseBorders;
                 xrctSumNumber.Controls.Add(xrTableSumQty);
 
-                XRTableRow xrrData = new XRTableRow();
-                xrrData.HeightF = 60;
-                XRTableRow xrrMoney = new XRTableRow();
-                xrrMoney.HeightF = 60;
+                XRTableRow xrrTypeData = new XRTableRow();
+                xrrTypeData.HeightF = 60;
+                XRTableRow xrrTypeMoney = new XRTableRow();
+                xrrTypeMoney.HeightF = 60;
 
-                XRTableCell xrctQty = new XRTableCell();
-                xrctQty.Text = "数量";
-                xrctQty.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                xrctQty.WidthF = xrTableCellTitlePrice.WidthF;
+                XRTableCell xrctTypeQty = new XRTableCell();
+                xrctTypeQty.Text = "数量";
+                xrctTypeQty.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+                xrctTypeQty.WidthF = xrTableCellTitlePrice.WidthF;
 
-                XRTableCell xrctMoney = new XRTableCell();
-                xrctMoney.Text = "金额";
-                xrctMoney.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                xrctMoney.WidthF = xrTableCellTitlePrice.WidthF;
-                xrrData.Cells.Add(xrctQty);
-                xrrMoney.Cells.Add(xrctMoney);
+                XRTableCell xrctTypeMoney = new XRTableCell();
+                xrctTypeMoney.Text = "金额";
+                xrctTypeMoney.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+                xrctTypeMoney.WidthF = xrTableCellTitlePrice.WidthF;
+                xrrTypeData.Cells.Add(xrctTypeQty);
+                xrrTypeMoney.Cells.Add(xrctTypeMoney);
 
                 foreach (var drprice in arrPrice)
                 {
@@ -520,7 +520,7 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
                     }
                     xrctQtyD.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
                     xrctQtyD.WidthF = cellWidth;
-                    xrrData.Cells.Add(xrctQtyD);
+                    xrrTypeData.Cells.Add(xrctQtyD);
 
                     XRTableCell xrctMoneyD = new XRTableCell();
                     if (priceAmount == null)
@@ -533,7 +533,7 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
                     }
                     xrctMoneyD.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
                     xrctMoneyD.WidthF = cellWidth;
-                    xrrMoney.Cells.Add(xrctMoneyD);
+                    xrrTypeMoney.Cells.Add(xrctMoneyD);
                 }
                 
                 var saleDetail = detailSaleQtyMoney.SingleOrDefault(sd => sd.F_SaleTypeId.Equals(bigPolicy.F_SaleTypeId));
@@ -549,7 +549,7 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
                 }
                 xrctSumQty.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
                 xrctSumQty.WidthF = xrTableCellTitleTotal.WidthF;
-                xrrData.Cells.Add(xrctSumQty);
+                xrrTypeData.Cells.Add(xrctSumQty);
 
                 XRTableCell xrctMoneyQty = new XRTableCell();
                 if (saleDetail == null)
@@ -562,10 +562,10 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
                 }
                 xrctMoneyQty.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
                 xrctMoneyQty.WidthF = xrTableCellTitleTotal.WidthF;
-                xrrMoney.Cells.Add(xrctMoneyQty);
+                xrrTypeMoney.Cells.Add(xrctMoneyQty);
 
-                xrTableSumQty.Rows.Add(xrrData);
-                xrTableSumQty.Rows.Add(xrrMoney);
+                xrTableSumQty.Rows.Add(xrrTypeData);
+                xrTableSumQty.Rows.Add(xrrTypeMoney);
                 xrTableSumQty.WidthF = xrcell.WidthF - xrTableCellTitlePolicy.WidthF;
                 xrtCellSale.WidthF = xrcell.WidthF;
             }
@@ -798,12 +798,12 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
                         xrPaywayQty.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
                         xrPaywayQty.WidthF = xrTableCellTitlePrice.WidthF;
 
-                        XRTableCell xrPaywayMoney = new XRTableCell();
-                        xrPaywayMoney.Text = "金额";
-                        xrPaywayMoney.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                        xrPaywayMoney.WidthF = xrTableCellTitlePrice.WidthF;
+                        XRTableCell xrPaywayMoneyCell = new XRTableCell();
+                        xrPaywayMoneyCell.Text = "金额";
+                        xrPaywayMoneyCell.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+                        xrPaywayMoneyCell.WidthF = xrTableCellTitlePrice.WidthF;
                         xrPaywayData.Cells.Add(xrPaywayQty);
-                        xrPaywayMoney.Cells.Add(xrPaywayMoney);
+                        xrPaywayMoney.Cells.Add(xrPaywayMoneyCell);
 
                         foreach (var drprice in arrPrice)
                         {

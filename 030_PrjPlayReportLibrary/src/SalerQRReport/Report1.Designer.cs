@@ -3,11 +3,6 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
     public partial class Report : DevExpress.XtraReports.UI.XtraReport
     {
         /// <summary> 
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary> 
         /// Clean up any resources being used.
         /// </summary>
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>

@@ -4,8 +4,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using PrjPlay.Model.ReportModel;
-using PrjPlay.ReportLibrary.Properties;
 using PrjPlay.Utils;
 using Ticket.Model;
 using Venue.Model;
@@ -334,10 +332,10 @@ namespace PrjPlay.ReportLibrary.SalerReportEx
                 policyTotalCellCount.TextAlignment = TextAlignment.MiddleCenter;
                 policyTotalCellCount.WidthF = xrTableCellSaleCountTitle.WidthF;
 
-                var policyTotalCell = new DevExpress.XtraReports.UI.XRTableCell();
-                policyTotalCell.Text = totalAmountMoney.ToString("###,###0.00");
-                policyTotalCell.TextAlignment = TextAlignment.MiddleCenter;
-                policyTotalCell.WidthF = xrTableCellSaleMoneyTitle.WidthF;
+                var policyTotalCellMoney = new DevExpress.XtraReports.UI.XRTableCell();
+                policyTotalCellMoney.Text = totalAmountMoney.ToString("###,###0.00");
+                policyTotalCellMoney.TextAlignment = TextAlignment.MiddleCenter;
+                policyTotalCellMoney.WidthF = xrTableCellSaleMoneyTitle.WidthF;
 
                 var policyTotalBaoewi = new DevExpress.XtraReports.UI.XRTableCell();
                 policyTotalBaoewi.Text = Convert.ToInt32(ticketPaperCount).ToString();
@@ -346,7 +344,7 @@ namespace PrjPlay.ReportLibrary.SalerReportEx
 
                 Total_GroupRow.Cells.Add(policyTotalTitle);
                 Total_GroupRow.Cells.Add(policyTotalCellCount);
-                Total_GroupRow.Cells.Add(policyTotalCell);
+                Total_GroupRow.Cells.Add(policyTotalCellMoney);
                 Total_GroupRow.Cells.Add(policyTotalBaoewi);
 
                 // The show subtotal goes into tablePrice below the seller rows, not into

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Data;
+using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using System.Linq;
 using System.IO;
