@@ -815,7 +815,7 @@ namespace PrjPlay.ReportLibrary.SalerReportEx
 						else//1个网站按照旧的格式显示
 						{
 							//按团体付款组名称显示
-							var tb_SysOrganPayGroupName = tb_SysOrganPayGroupNameList.Find(p => p.F_PaymentId == paymnetVar1.F_PaymentId);
+							var tb_SysOrganPayGroupName = tb_SysOrganPayGroupNameList.Find(p => p.F_PayTypeId == paymnetVar1.F_PaymentId);
 							if (tb_SysOrganPayGroupName != null)
 							{
 								paymentTotText = tb_SysOrganPayGroupName.F_Name;

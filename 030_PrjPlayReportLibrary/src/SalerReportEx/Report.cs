@@ -227,7 +227,7 @@ namespace PrjPlay.ReportLibrary.SalerReportEx
                         policyTableCell.WidthF = xrTableCellPolicyGroupTitle.WidthF;
                         // The sale-type name comes from policyCodeList. With no match, the cell
                         // stays empty but still takes its column width.
-                        var policyCode = policyCodeList.Find(p => p.F_Value == bpSaler.F_SaleTypeId);
+                        var policyCode = policyCodeList.Find(p => p.F_CodeId == bpSaler.F_SaleTypeId);
                         if (policyCode != null)
                         {
                             policyTableCell.Text = policyCode.F_Name;
