@@ -11,8 +11,8 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeEx
         {
             this.DataSetName = "dsBoxOfficeExReport";
             DataTable table = new DataTable("BoxOfficeReports");
-            table.Columns.Add("F_Name", typeof(string));
-            table.Columns.Add("F_NameEn", typeof(string));
+            table.Columns.Add("F_PrjName", typeof(string));
+            table.Columns.Add("F_PrjNameEn", typeof(string));
             table.Columns.Add("F_PerformDate", typeof(DateTime));
             table.Columns.Add("F_Organizer", typeof(string));
             this.Tables.Add(table);

@@ -58,6 +58,9 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
             {
                 this.TableName = "PrjPlay";
                 this.Columns.Add("F_PrjPlayId", typeof(int));
+                this.Columns.Add("F_PrjName", typeof(string));
+                this.Columns.Add("F_PrjNameEn", typeof(string));
+                this.Columns.Add("F_PerformDate", typeof(DateTime));
             }
 
             public DataColumn F_PrjPlayIdColumn
