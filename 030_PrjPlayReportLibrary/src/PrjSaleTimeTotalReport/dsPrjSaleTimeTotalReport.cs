@@ -74,7 +74,11 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
             {
                 this.TableName = "PrjPlay";
                 this.Columns.Add("F_IsNoSeat", typeof(bool));
+                this.Columns.Add("F_PerformDate", typeof(DateTime));
+                this.Columns.Add("F_PrjIdName", typeof(string));
+                this.Columns.Add("F_PrjName", typeof(string));
                 this.Columns.Add("F_PrjPlayId", typeof(int));
+                this.Columns.Add("F_VenueIdName", typeof(string));
             }
 
             public DataColumn F_IsNoSeatColumn
