@@ -19,7 +19,7 @@ namespace PrjPlay.ReportLibrary.ErrorRecoveryReport
             table.Columns.Add("F_CancelUser", typeof(string));
             table.Columns.Add("F_CanceOrgenId", typeof(int));
             table.Columns.Add("F_Count", typeof(int));
-            table.Columns.Add("F_Couse", typeof(string));
+            table.Columns.Add("F_Couse", typeof(byte));
             table.Columns.Add("F_EditDate", typeof(DateTime));
             table.Columns.Add("F_Id", typeof(int));
             table.Columns.Add("F_NetPrice", typeof(decimal));

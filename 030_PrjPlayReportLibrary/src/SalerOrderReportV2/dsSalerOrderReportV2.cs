@@ -13,9 +13,9 @@ namespace PrjPlay.ReportLibrary.SalerOrderReportV2
         {
             this.DataSetName = "dsSalerOrderReportV2";
             DataTable table = new DataTable("Tb_Order");
+            table.Columns.Add("F_ExpressMoney", typeof(decimal));
             table.Columns.Add("F_AmountMoney", typeof(decimal));
             table.Columns.Add("F_PaymentId", typeof(byte));
-            table.Columns.Add("F_PrjId", typeof(int));
             table.Columns.Add("F_PrjPlayId", typeof(int));
             table.Columns.Add("F_SalePolicyId", typeof(int));
             table.Columns.Add("F_SaleTypeId", typeof(byte));

@@ -57,6 +57,14 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
             table.Columns.Add("F_SaleTypeId", typeof(byte));
             this.Tables.Add(table);
             table = new DataTable("Tb_SysOrganPayGroupName");
+            table.Columns.Add("F_Id", typeof(int));
+            table.Columns.Add("F_Name", typeof(string));
+            table.Columns.Add("F_PayTypeId", typeof(int));
+            table.Columns.Add("F_ApiAccount", typeof(string));
+            table.Columns.Add("F_WebOrganId", typeof(int));
+            table.Columns.Add("F_EditOrganId", typeof(int));
+            table.Columns.Add("F_EditUser", typeof(string));
+            table.Columns.Add("F_EditDate", typeof(DateTime));
             this.Tables.Add(table);
             table = new DataTable("Tb_TicketPaperReceipt");
             table.Columns.Add("F_PettyCash", typeof(decimal));

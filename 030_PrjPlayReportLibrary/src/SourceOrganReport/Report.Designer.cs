@@ -624,6 +624,7 @@ namespace PrjPlay.ReportLibrary.SourceOrganReport
             this.PageFooter});
             this.CrossBandControls.AddRange(new DevExpress.XtraReports.UI.XRCrossBandControl[] {
             this.xrCrossBandBox1});
+            this.DataMember = "OrganPrjPlay";
             this.Dpi = 254F;
             this.FormattingRuleSheet.AddRange(new DevExpress.XtraReports.UI.FormattingRule[] {
             this.formattingRule1});
