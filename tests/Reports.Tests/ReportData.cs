@@ -26,22 +26,15 @@ namespace Reports.Tests
         {
             foreach (DataTable table in ds.Tables)
             {
-                if (table.Columns.Contains("F_PrjPlayId") || table.TableName == "Tb_PrjPlay")
-                {
-                    bool perPrice = table.TableName.StartsWith("Tb_PrjPlayPrice") || table.TableName.StartsWith("Tb_PrjPlaySeatPicAreaSeat")
-                        || table.TableName == "Tb_OrderItem" || table.TableName == "Tb_PrjPlaySalePolicyItem" || table.TableName == "Tb_SalePolicySplitDetail";
-                    for (int play = 1; play <= 2; play++)
-                    {
-                        if (table.TableName == "ProxyFee")
-                            continue;
-                        for (int grade = 1; grade <= (perPrice ? 2 : 1); grade++)
-                            table.Rows.Add(Row(table, play, grade));
-                    }
-                }
-                else if (table.TableName != "ProxyFee")
-                {
-                    table.Rows.Add(Row(table, 1, 1));
-                }
+                // ProxyFee is written by the proxy fee reports themselves.
+                if (table.TableName == "ProxyFee")
+                    continue;
+                bool perPlay = table.Columns.Contains("F_PrjPlayId") || table.TableName == "Tb_PrjPlay";
+                bool perPrice = table.TableName.StartsWith("Tb_PrjPlayPrice") || table.TableName.StartsWith("Tb_PrjPlaySeatPicAreaSeat")
+                    || table.TableName == "Tb_OrderItem" || table.TableName == "Tb_PrjPlaySalePolicyItem" || table.TableName == "Tb_SalePolicySplitDetail";
+                for (int play = 1; play <= (perPlay ? 2 : 1); play++)
+                    for (int grade = 1; grade <= (perPrice ? 2 : 1); grade++)
+                        table.Rows.Add(Row(table, play, grade));
             }
         }
 
@@ -78,6 +71,7 @@ namespace Reports.Tests
                 case "F_TotalCount": return Convert.ChangeType(table == "Tb_Order" ? count * 2 : count, type);
                 case "F_NetPrice":
                 case "F_SaleMoney":
+                case "TotalEntryMoney":
                     return price * count;
                 case "F_TotalMoney":
                 case "F_AmountMoney":

@@ -1,0 +1,119 @@
+using System;
+using System.IO;
+using System.Reflection;
+using DevExpress.XtraReports.UI;
+using Xunit;
+using Lib = PrjPlay.ReportLibrary;
+
+namespace Reports.Tests
+{
+    /// <summary>
+    /// Each report is used as the host uses it: new Report(), the inputs set, BindingData(),
+    /// then the document written as HTML. The fixture sells 2 tickets of each of two prices
+    /// (100 and 200) for each of two plays, so a play sells 4 tickets for 600.00 and the whole
+    /// report 8 tickets for 1,200.00. Each case names figures the report's own BeforePrint code
+    /// computes from the rows; a report that throws or prints no totals fails.
+    /// </summary>
+    public class ReportTests
+    {
+        [Theory]
+        [InlineData(typeof(Lib.ErrorRecoveryReport.Report), "8", "2400")]
+        [InlineData(typeof(Lib.OrganBookReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.OrganOrderFlowReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.OrganOrderReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.OrganReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.PrjCheckDayReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.PrjCheckMonthReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.PrjCheckMonthReportEx.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.PrjCheckPolicyTotalReport.Report), "4", "600.00")]
+        [InlineData(typeof(Lib.PrjDayReport.Report), "4", "600.00")]
+        [InlineData(typeof(Lib.PrjETicketDetailReport.Report), "8", "4")]
+        [InlineData(typeof(Lib.PrjETicketTotalReport.Report), "8", "4")]
+        [InlineData(typeof(Lib.PrjMonthReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.PrjMonthReportV4.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.PrjOrderReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.PrjPlayBoxOfficeEx.Report), "1000", "3000")]
+        [InlineData(typeof(Lib.PrjPlayBoxOfficeSale.Report), "600", "3000")]
+        [InlineData(typeof(Lib.PrjPlayOrganizerExSettlementReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.PrjPolicyDayReport.Report), "4", "600.00")]
+        [InlineData(typeof(Lib.PrjPolicyDayReportV2.Report), "4", "600.00")]
+        [InlineData(typeof(Lib.PrjPolicyMonthReport.Report), "4", "600.00")]
+        [InlineData(typeof(Lib.PrjPolicyTotalReport.Report), "600.00", "3000")]
+        [InlineData(typeof(Lib.PrjProxyFeeDayReport.Report), "600.00", "380")]
+        [InlineData(typeof(Lib.PrjProxyFeeGroupDayReport.Report), "600.00", "380")]
+        [InlineData(typeof(Lib.PrjProxyFeeGroupMonthReport.Report), "600.00", "380")]
+        [InlineData(typeof(Lib.PrjProxyFeeMonthReportEx.Report), "4", "380")]
+        [InlineData(typeof(Lib.PrjSaleTicketCreditReport.Report), "600.00", "1,200.00")]
+        [InlineData(typeof(Lib.PrjSaleTicketEntryReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.PrjSaleTimeTotalReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.PrjTotalBookReport.Report), "8", "600.00")]
+        [InlineData(typeof(Lib.PrjTotalReport.Report), "8", "600.00")]
+        [InlineData(typeof(Lib.RefundReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.SalerBookReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.SalerOrderFlowReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.SalerOrderReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.SalerOrderReportV2.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.SalerPolicyPriceSelvaBexOneReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.SalerQRReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.SalerReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.SalerReportEx.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.SalerReportExIncludeOnLinePay.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.SalerReportItemCheckTime.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.SalerSplitHourReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.SelfServicePrjPrintDayReport.Report), "4", "600.00")]
+        [InlineData(typeof(Lib.SelfServicePrjSalerPrintTotalReport.Report), "8", "600.00")]
+        [InlineData(typeof(Lib.SelfServiceSalerPrintDayReport.Report), "8", "4")]
+        [InlineData(typeof(Lib.SmsReport.Report), "通知", "2")]
+        [InlineData(typeof(Lib.SourceOrganReport.Report), "8", "1,200.00")]
+        [InlineData(typeof(Lib.SourceSalerReport.Report), "8", "1,200.00")]
+        public void ReportPrintsTheTotalsItsCodeComputes(Type reportType, string first, string second)
+        {
+            string html = Render(reportType);
+
+            Assert.Contains(Cell(first), html);
+            Assert.Contains(Cell(second), html);
+        }
+
+        /// <summary>
+        /// The example host's second half: the same document printed to the PDF queue that
+        /// stubs/start-cups.sh adds.
+        /// </summary>
+        [Fact]
+        public void SalerReportPrintsToThePdfQueue()
+        {
+            string spool = Environment.GetEnvironmentVariable("HOME") + "/PDF";
+            if (!Directory.Exists(spool) && Directory.Exists("/var/spool/cups-pdf/ANONYMOUS"))
+                spool = "/var/spool/cups-pdf/ANONYMOUS";
+            int before = Directory.Exists(spool) ? Directory.GetFiles(spool, "*.pdf").Length : 0;
+            XtraReport report = Prepare(typeof(Lib.SalerReport.Report));
+
+            report.Print("PDF");
+
+            for (int i = 0; i < 100 && (!Directory.Exists(spool) || Directory.GetFiles(spool, "*.pdf").Length == before); i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.True(Directory.Exists(spool) && Directory.GetFiles(spool, "*.pdf").Length > before, "no PDF in " + spool);
+        }
+
+        static XtraReport Prepare(Type reportType)
+        {
+            XtraReport report = (XtraReport)Activator.CreateInstance(reportType);
+            ReportData.Prepare(report);
+            reportType.GetMethod("BindingData").Invoke(report, null);
+            return report;
+        }
+
+        static string Render(Type reportType)
+        {
+            XtraReport report = Prepare(reportType);
+            string path = Path.Combine(Path.GetTempPath(), reportType.Namespace + ".html");
+            report.ExportToHtml(path);
+            return File.ReadAllText(path);
+        }
+
+        /// <summary>A text box of the HTML document that holds exactly this text.</summary>
+        static string Cell(string text)
+        {
+            return ">" + text + "</div>";
+        }
+    }
+}
