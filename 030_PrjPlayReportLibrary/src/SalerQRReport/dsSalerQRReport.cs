@@ -92,6 +92,10 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
             {
                 this.TableName = "UserPrjPlay";
                 this.Columns.Add("F_CName", typeof(string));
+                this.Columns.Add("F_PerformDate", typeof(DateTime));
+                this.Columns.Add("F_PrjIdName", typeof(string));
+                this.Columns.Add("F_PrjName", typeof(string));
+                this.Columns.Add("F_VenueIdName", typeof(string));
                 this.Columns.Add("F_PrjPlayId", typeof(int));
                 this.Columns.Add("F_UserName", typeof(string));
             }
