@@ -152,11 +152,10 @@ namespace DevExpress.XtraBars
 
         private void ApplyShortcut(ToolStripItem view)
         {
+            // The keys are only shown here; the bar manager runs the item when they are pressed.
             ToolStripMenuItem menuItem = view as ToolStripMenuItem;
-            if (menuItem == null) return;
-            // A shortcut on a sub menu would raise nothing; only commands take keys.
-            if (!(this is BarSubItem)) menuItem.ShortcutKeys = itemShortcut.Key;
-            else menuItem.ShortcutKeyDisplayString = null;
+            if (menuItem != null && !(this is BarSubItem))
+                menuItem.ShortcutKeyDisplayString = itemShortcut.Key == Keys.None ? null : new KeysConverter().ConvertToString(itemShortcut.Key);
         }
 
         private void ApplyImage(ToolStripItem view)

@@ -124,6 +124,7 @@ namespace DevExpress.XtraBars
         private void Build()
         {
             if (Form == null || initializing) return;
+            if (!built) Application.AddMessageFilter(new ShortcutFilter(this));
             built = true;
             foreach (Bar bar in bars)
             {
@@ -136,7 +137,7 @@ namespace DevExpress.XtraBars
             StripKind kind = KindOf(bar);
             ToolStrip strip;
             if (kind == StripKind.Menu) strip = new MenuStrip();
-            else if (kind == StripKind.Status) strip = new StatusStrip { SizingGrip = false };
+            else if (kind == StripKind.Status) strip = new StatusStrip { SizingGrip = false, LayoutStyle = ToolStripLayoutStyle.Table };
             else strip = new ToolStrip();
             strip.Tag = bar;
             strip.Text = bar.Text;

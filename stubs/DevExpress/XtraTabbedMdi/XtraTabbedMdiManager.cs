@@ -80,9 +80,10 @@ namespace DevExpress.XtraTabbedMdi
                 if (active != null) active.Close();
             };
             strip.Items.Add(closeButton);
+            strip.Visible = false;
             mdiParent.Controls.Add(strip);
-            // The strip is laid out after the bars docked on the form and before the MDI area.
-            if (client != null) mdiParent.Controls.SetChildIndex(strip, mdiParent.Controls.GetChildIndex(client));
+            // Front-most, the strip is docked last: inside the bars, right above the MDI area.
+            strip.BringToFront();
             mdiParent.MdiChildActivate += OnMdiChildActivate;
             if (client != null)
             {
@@ -103,7 +104,7 @@ namespace DevExpress.XtraTabbedMdi
                 client.ControlRemoved -= OnClientControlRemoved;
             }
             foreach (Form child in new List<Form>(tabs.Keys)) RemoveTab(child);
-            mdiParent.Controls.Remove(strip);
+            if (!mdiParent.IsDisposed) mdiParent.Controls.Remove(strip);
             strip.Dispose();
             strip = null;
             client = null;
@@ -141,6 +142,7 @@ namespace DevExpress.XtraTabbedMdi
             };
             tabs.Add(child, tab);
             strip.Items.Insert(strip.Items.Count - 1, tab);
+            strip.Visible = true;
             child.TextChanged += OnChildTextChanged;
             child.FormClosed += OnChildClosed;
             if (child.WindowState != FormWindowState.Maximized) child.WindowState = FormWindowState.Maximized;
@@ -153,7 +155,12 @@ namespace DevExpress.XtraTabbedMdi
             tabs.Remove(child);
             child.TextChanged -= OnChildTextChanged;
             child.FormClosed -= OnChildClosed;
-            if (strip != null) strip.Items.Remove(tab);
+            if (strip != null)
+            {
+                strip.Items.Remove(tab);
+                // The header shows while there are pages.
+                strip.Visible = tabs.Count > 0;
+            }
             tab.Dispose();
         }
 

@@ -163,10 +163,10 @@ namespace DevExpress.XtraBars.Docking
     public class DockPanel : Panel
     {
         private readonly AppearanceObject appearance = new AppearanceObject();
-        private readonly Panel captionBand = new Panel();
-        private readonly Label caption = new Label();
-        private readonly System.Windows.Forms.Button pinButton = new System.Windows.Forms.Button();
-        private readonly System.Windows.Forms.Button closeButton = new System.Windows.Forms.Button();
+        private readonly ToolStrip captionBand = new ToolStrip();
+        private readonly ToolStripLabel caption = new ToolStripLabel();
+        private readonly ToolStripButton pinButton = new ToolStripButton();
+        private readonly ToolStripButton closeButton = new ToolStripButton("×");
         private DockVisibility visibility = DockVisibility.Visible;
         private DockingStyle dock = DockingStyle.Right;
         private bool slidOut;
@@ -177,24 +177,15 @@ namespace DevExpress.XtraBars.Docking
         public DockPanel()
         {
             captionBand.Dock = DockStyle.Top;
-            captionBand.Height = 20;
-            captionBand.BackColor = SystemColors.ActiveCaption;
-            caption.Dock = DockStyle.Fill;
-            caption.ForeColor = SystemColors.ActiveCaptionText;
-            caption.TextAlign = ContentAlignment.MiddleLeft;
-            pinButton.Dock = DockStyle.Right;
-            pinButton.Width = 20;
+            captionBand.GripStyle = ToolStripGripStyle.Hidden;
+            pinButton.Alignment = ToolStripItemAlignment.Right;
             pinButton.Click += delegate
             {
                 Visibility = visibility == DockVisibility.Visible ? DockVisibility.AutoHide : DockVisibility.Visible;
             };
-            closeButton.Dock = DockStyle.Right;
-            closeButton.Width = 20;
-            closeButton.Text = "×";
+            closeButton.Alignment = ToolStripItemAlignment.Right;
             closeButton.Click += delegate { Close(); };
-            captionBand.Controls.Add(caption);
-            captionBand.Controls.Add(pinButton);
-            captionBand.Controls.Add(closeButton);
+            captionBand.Items.AddRange(new ToolStripItem[] { caption, closeButton, pinButton });
             Controls.Add(captionBand);
             appearance.Changed += delegate { appearance.ApplyTo(this); };
             UpdatePin();
@@ -288,6 +279,7 @@ namespace DevExpress.XtraBars.Docking
             {
                 MoveTo(host);
                 base.Dock = ToDockStyle(dock);
+                TakeOriginalSize();
                 Visible = true;
                 BringToFront();
             }
@@ -315,7 +307,7 @@ namespace DevExpress.XtraBars.Docking
                 case DockVisibility.Visible:
                     if (host != null) MoveTo(host);
                     base.Dock = ToDockStyle(dock);
-                    if (OriginalSize.Width > 0 && (Width < 30 || dock == DockingStyle.Left || dock == DockingStyle.Right) && Width < OriginalSize.Width) Width = OriginalSize.Width;
+                    TakeOriginalSize();
                     Visible = true;
                     // Docked inside the bars, outside the MDI area: laid out after them.
                     if (Parent != null && HideContainer != null && HideContainer.Parent == Parent)
@@ -332,9 +324,16 @@ namespace DevExpress.XtraBars.Docking
             if (HideContainer != null) HideContainer.Refresh();
         }
 
+        /// <summary>A panel docked on a side gets at least its original width (height on top or bottom).</summary>
+        private void TakeOriginalSize()
+        {
+            if ((dock == DockingStyle.Left || dock == DockingStyle.Right) && Width < OriginalSize.Width) Width = OriginalSize.Width;
+            if ((dock == DockingStyle.Top || dock == DockingStyle.Bottom) && Height < OriginalSize.Height) Height = OriginalSize.Height;
+        }
+
         private void UpdatePin()
         {
-            pinButton.Text = visibility == DockVisibility.Visible ? "□" : "■";
+            pinButton.Text = visibility == DockVisibility.Visible ? "自动隐藏" : "固定";
         }
     }
 }
