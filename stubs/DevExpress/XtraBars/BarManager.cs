@@ -137,7 +137,7 @@ namespace DevExpress.XtraBars
             StripKind kind = KindOf(bar);
             ToolStrip strip;
             if (kind == StripKind.Menu) strip = new MenuStrip();
-            else if (kind == StripKind.Status) strip = new StatusStrip { SizingGrip = false, LayoutStyle = ToolStripLayoutStyle.Table };
+            else if (kind == StripKind.Status) strip = new StatusStrip { SizingGrip = false };
             else strip = new ToolStrip();
             strip.Tag = bar;
             strip.Text = bar.Text;
@@ -151,6 +151,8 @@ namespace DevExpress.XtraBars
             bool vertical = area.Dock == DockStyle.Left || area.Dock == DockStyle.Right;
             strip.Dock = vertical ? DockStyle.Left : DockStyle.Top;
             if (vertical) strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
+            // A table lays out the status bar so that Spring items take the free width.
+            else if (kind == StripKind.Status) strip.LayoutStyle = ToolStripLayoutStyle.Table;
             strip.Visible = bar.Visible;
             area.Controls.Add(strip);
             // Rows stack from the edge inwards: the first row is docked first, i.e. has the highest index.

@@ -32,11 +32,14 @@ namespace DevExpress.XtraBars
             System.Windows.Forms.Form targetForm = target == null ? null : target.FindForm();
             if (targetForm == null || (targetForm != form && targetForm.MdiParent != form)) return false;
             Keys keys = ((Keys)(int)m.WParam.ToInt64() & Keys.KeyCode) | Control.ModifierKeys;
-            return Process(keys);
+            return Process(keys, targetForm == form ? null : targetForm);
         }
 
-        /// <summary>Runs what the keys stand for; false when they stand for nothing.</summary>
-        internal bool Process(Keys keys)
+        /// <summary>
+        /// Runs what the keys stand for; false when they stand for nothing. An access key that a
+        /// control of the MDI child holds is left to the child.
+        /// </summary>
+        internal bool Process(Keys keys, System.Windows.Forms.Form child)
         {
             if ((keys & Keys.KeyCode) == Keys.ControlKey || (keys & Keys.KeyCode) == Keys.ShiftKey || (keys & Keys.KeyCode) == Keys.Menu) return false;
             foreach (BarItem item in manager.Items)
@@ -51,6 +54,7 @@ namespace DevExpress.XtraBars
             if ((keys & Keys.Modifiers) == Keys.Alt && manager.MainMenu != null && manager.MainMenu.Strip != null)
             {
                 char letter = char.ToUpperInvariant((char)(keys & Keys.KeyCode));
+                if (child != null && HasMnemonic(child, letter)) return false;
                 foreach (ToolStripItem view in manager.MainMenu.Strip.Items)
                 {
                     int amp = view.Text == null ? -1 : view.Text.IndexOf('&');
@@ -61,6 +65,16 @@ namespace DevExpress.XtraBars
                         return true;
                     }
                 }
+            }
+            return false;
+        }
+
+        private static bool HasMnemonic(Control parent, char letter)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c.Visible && c.Enabled && Control.IsMnemonic(letter, c.Text)) return true;
+                if (HasMnemonic(c, letter)) return true;
             }
             return false;
         }
