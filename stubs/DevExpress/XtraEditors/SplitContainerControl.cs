@@ -51,10 +51,10 @@ namespace DevExpress.XtraEditors
 
         public SplitContainerControl()
         {
-            split.Dock = DockStyle.Fill;
             split.Panel1.Controls.Add(panel1);
             split.Panel2.Controls.Add(panel2);
             split.SplitterMoved += delegate { ReadSplitterPosition(); };
+
             Controls.Add(split);
             appearance.Changed += delegate { appearance.ApplyTo(this); };
         }
@@ -94,9 +94,11 @@ namespace DevExpress.XtraEditors
             ApplySplitterPosition();
         }
 
+        /// <summary>The inner splitter fills the control; sized here since layout may be suspended.</summary>
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
+            split.SetBounds(0, 0, ClientSize.Width, ClientSize.Height);
             ApplySplitterPosition();
         }
 
