@@ -153,6 +153,8 @@ namespace DevExpress.XtraBars
             if (vertical) strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
             // A table lays out the status bar so that Spring items take the free width.
             else if (kind == StripKind.Status) strip.LayoutStyle = ToolStripLayoutStyle.Table;
+            // A multi-line bar wraps its items onto more rows instead of hiding them.
+            else if (bar.OptionsBar.MultiLine) strip.LayoutStyle = ToolStripLayoutStyle.Flow;
             strip.Visible = bar.Visible;
             area.Controls.Add(strip);
             // Rows stack from the edge inwards: the first row is docked first, i.e. has the highest index.
