@@ -93,7 +93,7 @@ namespace Inventory.Client.Engine
         {
             bool isSuccess;
             string msgCode = "";
-            // An empty RequestParameter with storSeq 0 selects GetListAll0.
+            // An empty RequestParameter with storSeq 0 selects SelectAll.
             RequestParameter parameter = new RequestParameter();
             int storSeq = 0;
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
@@ -131,39 +131,39 @@ namespace Inventory.Client.Engine
                 messageObject.BizObject = parameter;
                 messageObject.ActionId = EnumActionId.Tb_StorageOrderItem;
                 // Valid storSeq is 0 to 9, mapping to GetListAllN, for example 0 gives
-                // GetListAll0. Values outside that range match no case and leave FunctionId as a
+                // SelectAll. Values outside that range match no case and leave FunctionId as a
                 // new MessageObject has it.
                 switch(storSeq)
 	           {
                 case 0:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll0;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll;
                            break;
                 case 1:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll1;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll_1;
                            break;
                 case 2:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll2;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll_2;
                            break;
                 case 3:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll3;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll_3;
                            break;
                 case 4:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll4;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll_4;
                            break;
                 case 5:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll5;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll_5;
                            break;
                 case 6:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll6;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll_6;
                            break;
                 case 7:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll7;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll_7;
                            break;
                 case 8:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll8;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll_8;
                            break;
                 case 9:
-                           messageObject.FunctionId = EnumFunctionId.GetListAll9;
+                           messageObject.FunctionId = EnumFunctionId.SelectAll_9;
                            break;
 	           }
                 
@@ -235,39 +235,39 @@ namespace Inventory.Client.Engine
                 // decided there.
                 messageObject.PageIndex = pageIndex;
                 messageObject.PageSize = pageSize;
-                // Maps 0 to 9 onto GetList0 to GetList9, for example 5 gives GetList5. Other
+                // Maps 0 to 9 onto SelectList to SelectList_9, for example 5 gives SelectList_5. Other
                 // values set no FunctionId here.
                 switch(storSeq)
 	           {
                 case 0:
-                           messageObject.FunctionId = EnumFunctionId.GetList0;
+                           messageObject.FunctionId = EnumFunctionId.SelectList;
                            break;
                 case 1:
-                           messageObject.FunctionId = EnumFunctionId.GetList1;
+                           messageObject.FunctionId = EnumFunctionId.SelectList_1;
                            break;
                 case 2:
-                           messageObject.FunctionId = EnumFunctionId.GetList2;
+                           messageObject.FunctionId = EnumFunctionId.SelectList_2;
                            break;
                 case 3:
-                           messageObject.FunctionId = EnumFunctionId.GetList3;
+                           messageObject.FunctionId = EnumFunctionId.SelectList_3;
                            break;
                 case 4:
-                           messageObject.FunctionId = EnumFunctionId.GetList4;
+                           messageObject.FunctionId = EnumFunctionId.SelectList_4;
                            break;
                 case 5:
-                           messageObject.FunctionId = EnumFunctionId.GetList5;
+                           messageObject.FunctionId = EnumFunctionId.SelectList_5;
                            break;
                 case 6:
-                           messageObject.FunctionId = EnumFunctionId.GetList6;
+                           messageObject.FunctionId = EnumFunctionId.SelectList_6;
                            break;
                 case 7:
-                           messageObject.FunctionId = EnumFunctionId.GetList7;
+                           messageObject.FunctionId = EnumFunctionId.SelectList_7;
                            break;
                 case 8:
-                           messageObject.FunctionId = EnumFunctionId.GetList8;
+                           messageObject.FunctionId = EnumFunctionId.SelectList_8;
                            break;
                 case 9:
-                           messageObject.FunctionId = EnumFunctionId.GetList9;
+                           messageObject.FunctionId = EnumFunctionId.SelectList_9;
                            break;
 	           }
                 rtnMessageObject = GateWayClient.Services(messageObject);
@@ -328,7 +328,7 @@ namespace Inventory.Client.Engine
                 // The id is boxed as an int, which is the form GetSingle receives.
                 messageObject.BizObject = f_Id;
                 messageObject.ActionId = EnumActionId.Tb_StorageOrderItem;
-                messageObject.FunctionId = EnumFunctionId.GetSingle;
+                messageObject.FunctionId = EnumFunctionId.GetSingleObject;
                 rtnMessageObject = GateWayClient.Services(messageObject);
                 enumRequestResult = rtnMessageObject.EnumResult;
                 if (enumRequestResult == EnumRequestResult.Success)
@@ -486,7 +486,7 @@ namespace Inventory.Client.Engine
                 // spaces or repeated ids are not filtered here.
                 messageObject.BizObject = strId;
                 messageObject.ActionId = EnumActionId.Tb_StorageOrderItem;
-                messageObject.FunctionId = EnumFunctionId.Remove;
+                messageObject.FunctionId = EnumFunctionId.Delete;
                 rtnMessageObject = GateWayClient.Services(messageObject);
                 enumRequestResult = rtnMessageObject.EnumResult;
                 if (enumRequestResult == EnumRequestResult.Success)

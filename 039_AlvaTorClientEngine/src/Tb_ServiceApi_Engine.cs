@@ -9,7 +9,7 @@ namespace AlvaTor.Client.Engine
 {
     /// <summary>
     /// Client-side engine for service API definitions. It follows the same gateway pattern under
-    /// EnumActionId.ServiceApi. Exceptions are rethrown here without being e-mailed.
+    /// EnumActionId.Tb_ServiceApi. Exceptions are rethrown here without being e-mailed.
     /// </summary>
     public class Tb_ServiceApi_Engine
     {
@@ -31,7 +31,7 @@ namespace AlvaTor.Client.Engine
         /// <returns></returns>
         public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
         {
-            // Null unless the gateway answers Executed, or when the payload itself is null.
+            // Null unless the gateway answers Success, or when the payload itself is null.
             DataSet result = null;
             try
             {
@@ -43,16 +43,16 @@ namespace AlvaTor.Client.Engine
                 MessageObject msgResult = new MessageObject();
                 EnumRequestResult enumResult = EnumRequestResult.None;
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.ServiceApi;
+                msg.ActionId = EnumActionId.Tb_ServiceApi;
                 msg.FunctionId = EnumFunctionId.GetDataSet;
                 // The report variant is chosen by the storSeq string itself, not by the
-                // EnumSeqType mapping.
+                // numbered mapping.
                 msg.FunctionIdCode = storSeq;
 
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A non-DataSet payload throws InvalidCastException, which the catch rethrows.
@@ -78,8 +78,7 @@ namespace AlvaTor.Client.Engine
         {
             bool isSuccess = false;
             string msgCode = "";
-            // Default call: empty parameters and storSeq 0. A FunctionId is set only if 0 matches
-            // a listed EnumSeqType value.
+            // Default call: empty parameters and storSeq 0. storSeq 0 sends SelectAll.
             RequestParameter parameter = new RequestParameter();
             int storSeq = 0;
             return SelectAll(parameter, storSeq, out isSuccess, out msgCode);
@@ -110,40 +109,40 @@ namespace AlvaTor.Client.Engine
                 EnumRequestResult enumResult = EnumRequestResult.None;
 
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.ServiceApi;
-                // Maps storSeq to the SelectAll family, from Seq1 through Seq90. A new sequence
+                msg.ActionId = EnumActionId.Tb_ServiceApi;
+                // Maps storSeq 0 to 9 onto SelectAll and SelectAll_1 to SelectAll_9. A new sequence
                 // needs both a case and an EnumFunctionId.
                 switch (storSeq)
                 {
-                    case (int)EnumSeqType.Seq1:
+                    case 0:
                         msg.FunctionId = EnumFunctionId.SelectAll;
                         break;
-                    case (int)EnumSeqType.Seq10:
-                        msg.FunctionId = EnumFunctionId.SelectAll10;
+                    case 1:
+                        msg.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
-                    case (int)EnumSeqType.Seq20:
-                        msg.FunctionId = EnumFunctionId.SelectAll20;
+                    case 2:
+                        msg.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
-                    case (int)EnumSeqType.Seq30:
-                        msg.FunctionId = EnumFunctionId.SelectAll30;
+                    case 3:
+                        msg.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
-                    case (int)EnumSeqType.Seq40:
-                        msg.FunctionId = EnumFunctionId.SelectAll40;
+                    case 4:
+                        msg.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
-                    case (int)EnumSeqType.Seq50:
-                        msg.FunctionId = EnumFunctionId.SelectAll50;
+                    case 5:
+                        msg.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
-                    case (int)EnumSeqType.Seq60:
-                        msg.FunctionId = EnumFunctionId.SelectAll60;
+                    case 6:
+                        msg.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
-                    case (int)EnumSeqType.Seq70:
-                        msg.FunctionId = EnumFunctionId.SelectAll70;
+                    case 7:
+                        msg.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
-                    case (int)EnumSeqType.Seq80:
-                        msg.FunctionId = EnumFunctionId.SelectAll80;
+                    case 8:
+                        msg.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
-                    case (int)EnumSeqType.Seq90:
-                        msg.FunctionId = EnumFunctionId.SelectAll90;
+                    case 9:
+                        msg.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                     // Unlisted values still send the request with FunctionId left as the new
                     // MessageObject had it.
@@ -155,7 +154,7 @@ namespace AlvaTor.Client.Engine
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // A null payload becomes a null list while isSuccess is true.
@@ -190,7 +189,7 @@ namespace AlvaTor.Client.Engine
         public static List<Ticket.Model.Tb_ServiceApi> SelectList(int pageIndex, int pageSize, RequestParameter parameter, int storSeq, out int totalCount, out bool isSuccess, out string msgCode)
         {
             List<Ticket.Model.Tb_ServiceApi> result = null;
-            // Out parameter assigned up front. It remains 0 unless the request is Executed.
+            // Out parameter assigned up front. It remains 0 unless the request succeeds.
             totalCount = 0;
             try
             {
@@ -201,42 +200,42 @@ namespace AlvaTor.Client.Engine
                 EnumRequestResult enumResult = EnumRequestResult.None;
 
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.ServiceApi;
+                msg.ActionId = EnumActionId.Tb_ServiceApi;
                 // Page index and size are forwarded as given, with no range check on this side.
                 msg.PageIndex = pageIndex;
                 msg.PageSize = pageSize;
                 // Same storSeq mapping as SelectAll, but to the SelectList functions.
                 switch (storSeq)
                 {
-                    case (int)EnumSeqType.Seq1:
+                    case 0:
                         msg.FunctionId = EnumFunctionId.SelectList;
                         break;
-                    case (int)EnumSeqType.Seq10:
-                        msg.FunctionId = EnumFunctionId.SelectList10;
+                    case 1:
+                        msg.FunctionId = EnumFunctionId.SelectList_1;
                         break;
-                    case (int)EnumSeqType.Seq20:
-                        msg.FunctionId = EnumFunctionId.SelectList20;
+                    case 2:
+                        msg.FunctionId = EnumFunctionId.SelectList_2;
                         break;
-                    case (int)EnumSeqType.Seq30:
-                        msg.FunctionId = EnumFunctionId.SelectList30;
+                    case 3:
+                        msg.FunctionId = EnumFunctionId.SelectList_3;
                         break;
-                    case (int)EnumSeqType.Seq40:
-                        msg.FunctionId = EnumFunctionId.SelectList40;
+                    case 4:
+                        msg.FunctionId = EnumFunctionId.SelectList_4;
                         break;
-                    case (int)EnumSeqType.Seq50:
-                        msg.FunctionId = EnumFunctionId.SelectList50;
+                    case 5:
+                        msg.FunctionId = EnumFunctionId.SelectList_5;
                         break;
-                    case (int)EnumSeqType.Seq60:
-                        msg.FunctionId = EnumFunctionId.SelectList60;
+                    case 6:
+                        msg.FunctionId = EnumFunctionId.SelectList_6;
                         break;
-                    case (int)EnumSeqType.Seq70:
-                        msg.FunctionId = EnumFunctionId.SelectList70;
+                    case 7:
+                        msg.FunctionId = EnumFunctionId.SelectList_7;
                         break;
-                    case (int)EnumSeqType.Seq80:
-                        msg.FunctionId = EnumFunctionId.SelectList80;
+                    case 8:
+                        msg.FunctionId = EnumFunctionId.SelectList_8;
                         break;
-                    case (int)EnumSeqType.Seq90:
-                        msg.FunctionId = EnumFunctionId.SelectList90;
+                    case 9:
+                        msg.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                     default:
                         break;
@@ -245,7 +244,7 @@ namespace AlvaTor.Client.Engine
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (List<Ticket.Model.Tb_ServiceApi>)msgResult.BizObject;
@@ -292,13 +291,13 @@ namespace AlvaTor.Client.Engine
 
                 // The key is sent as a boxed int, while Delete sends a string.
                 msg.BizObject = f_Id;
-                msg.ActionId = EnumActionId.ServiceApi;
+                msg.ActionId = EnumActionId.Tb_ServiceApi;
                 msg.FunctionId = EnumFunctionId.GetSingleObject;
 
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (Ticket.Model.Tb_ServiceApi)msgResult.BizObject;
@@ -343,13 +342,13 @@ namespace AlvaTor.Client.Engine
                 EnumRequestResult enumResult = EnumRequestResult.None;
 
                 msg.BizObject = obj;
-                msg.ActionId = EnumActionId.ServiceApi;
+                msg.ActionId = EnumActionId.Tb_ServiceApi;
                 msg.FunctionId = EnumFunctionId.Save;
 
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // The payload must be a boxed int. Null or any other type throws and is
@@ -384,7 +383,7 @@ namespace AlvaTor.Client.Engine
                 EnumRequestResult enumResult = EnumRequestResult.None;
 
                 msg.BizObject = obj;
-                msg.ActionId = EnumActionId.ServiceApi;
+                msg.ActionId = EnumActionId.Tb_ServiceApi;
                 msg.FunctionId = EnumFunctionId.SaveList;
                 // functionIdCode picks the server-side batch save variant. The returned object's
                 // type depends on it.
@@ -393,7 +392,7 @@ namespace AlvaTor.Client.Engine
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = msgResult.BizObject;
@@ -438,13 +437,13 @@ namespace AlvaTor.Client.Engine
                 EnumRequestResult enumResult = EnumRequestResult.None;
 
                 msg.BizObject = strId;
-                msg.ActionId = EnumActionId.ServiceApi;
+                msg.ActionId = EnumActionId.Tb_ServiceApi;
                 msg.FunctionId = EnumFunctionId.Delete;
 
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     // Unboxing requires an int payload.
@@ -510,14 +509,14 @@ namespace AlvaTor.Client.Engine
                 MessageObject msgResult = new MessageObject();
                 EnumRequestResult enumResult = EnumRequestResult.None;
                 msg.BizObject = parameter;
-                msg.ActionId = EnumActionId.ServiceApi;
+                msg.ActionId = EnumActionId.Tb_ServiceApi;
                 msg.FunctionId = EnumFunctionId.Update;
                 // The update variant is chosen by the storSeq string.
                 msg.FunctionIdCode = storSeq;
                 msgResult = GateWayClient.Services(msg);
 
                 enumResult = msgResult.EnumResult;
-                if (enumResult == EnumRequestResult.Executed)
+                if (enumResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
                     result = (int)msgResult.BizObject;
