@@ -31,6 +31,8 @@ namespace DevExpress.XtraBars
         private readonly AppearanceObject appearance = new AppearanceObject();
         private readonly AppearanceObject appearanceDisabled = new AppearanceObject();
         internal readonly List<ToolStripItem> Views = new List<ToolStripItem>();
+        /// <summary>The separators drawn before the item's links that begin a group; hidden with the item.</summary>
+        internal readonly List<ToolStripSeparator> GroupSeparators = new List<ToolStripSeparator>();
 
         public event ItemClickEventHandler ItemClick;
 
@@ -64,7 +66,7 @@ namespace DevExpress.XtraBars
             set
             {
                 caption = value ?? "";
-                foreach (ToolStripItem v in Views) v.Text = caption;
+                foreach (ToolStripItem v in Views) ShowCaption(v);
             }
         }
 
@@ -85,6 +87,7 @@ namespace DevExpress.XtraBars
             {
                 visibility = value;
                 foreach (ToolStripItem v in Views) v.Available = value != BarItemVisibility.Never;
+                foreach (ToolStripSeparator separator in GroupSeparators) separator.Available = value != BarItemVisibility.Never;
             }
         }
 
@@ -131,7 +134,7 @@ namespace DevExpress.XtraBars
         internal void Register(ToolStripItem view, BarItemLink link)
         {
             view.Tag = link;
-            view.Text = caption;
+            ShowCaption(view);
             view.Enabled = enabled;
             view.Available = visibility != BarItemVisibility.Never;
             appearance.ApplyTo(view);
@@ -140,6 +143,12 @@ namespace DevExpress.XtraBars
             UpdateView(view);
             if (RaisesClick) view.Click += delegate { OnClick(link); };
             Views.Add(view);
+        }
+
+        /// <summary>Shows the caption on a view.</summary>
+        internal virtual void ShowCaption(ToolStripItem view)
+        {
+            view.Text = caption;
         }
 
         /// <summary>False for items whose views open a drop-down or take text instead of running a command.</summary>
@@ -334,8 +343,15 @@ namespace DevExpress.XtraBars
             return host;
         }
 
+        /// <summary>The caption goes on the label before the editor; the editor shows the value.</summary>
+        internal override void ShowCaption(ToolStripItem view)
+        {
+            if (!(view is ToolStripControlHost)) view.Text = Caption;
+        }
+
         internal override void UpdateView(ToolStripItem view)
         {
+            if (!(view is ToolStripControlHost)) return;
             updating = true;
             try
             {

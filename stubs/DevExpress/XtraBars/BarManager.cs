@@ -196,7 +196,12 @@ namespace DevExpress.XtraBars
                 BarItem item = link.Item;
                 if (item == null) continue;
                 if (item.Manager == null) items.Add(item);
-                if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
+                if (link.BeginGroup && target.Count > 0)
+                {
+                    ToolStripSeparator separator = new ToolStripSeparator { Tag = item, Available = item.Visibility != BarItemVisibility.Never };
+                    item.GroupSeparators.Add(separator);
+                    target.Add(separator);
+                }
                 if (item is BarMdiChildrenListItem && owner != null)
                 {
                     // In a drop-down the window list takes the place of the item: a hidden marker
@@ -205,6 +210,12 @@ namespace DevExpress.XtraBars
                     owner.DropDownOpening -= OnWindowListOpening;
                     owner.DropDownOpening += OnWindowListOpening;
                     continue;
+                }
+                if (item is BarEditItem && item.Caption.Length > 0)
+                {
+                    ToolStripLabel label = new ToolStripLabel();
+                    target.Add(label);
+                    item.Register(label, link);
                 }
                 ToolStripItem view = item.CreateView(kind);
                 target.Add(view);
@@ -223,6 +234,7 @@ namespace DevExpress.XtraBars
             {
                 BarItemLink link = view.Tag as BarItemLink;
                 if (link != null && link.Item != null) link.Item.Views.Remove(view);
+                if (view is ToolStripSeparator && view.Tag is BarItem) ((BarItem)view.Tag).GroupSeparators.Remove((ToolStripSeparator)view);
                 ToolStripDropDownItem dropDown = view as ToolStripDropDownItem;
                 if (dropDown != null && dropDown.HasDropDownItems) Unregister(dropDown.DropDownItems);
             }
@@ -244,11 +256,14 @@ namespace DevExpress.XtraBars
             }
             System.Windows.Forms.Form form = Form as System.Windows.Forms.Form;
             if (form == null) return;
+            int first = at;
             foreach (System.Windows.Forms.Form child in form.MdiChildren)
             {
                 if (!child.Visible) continue;
                 list.Insert(at++, new MdiWindowEntry(child, child == form.ActiveMdiChild));
             }
+            // The group line before the list shows only while there are windows to list.
+            if (first >= 2 && list[first - 2] is ToolStripSeparator && list[first - 2].Tag is BarMdiChildrenListItem) list[first - 2].Available = at > first;
         }
     }
 }
