@@ -36,6 +36,7 @@ namespace DevExpress.XtraReports.UI
         public bool UseTextAlignment { get; set; }
         public bool UseBorders { get; set; }
         public bool UseBorderWidth { get; set; }
+        public bool UseBorderColor { get; set; }
         public bool UsePadding { get; set; }
     }
 
@@ -51,8 +52,10 @@ namespace DevExpress.XtraReports.UI
 
         public T this[int index] { get { return (T)List[index]; } }
 
+        /// <summary>An element already in the list moves to its end (an element has one place).</summary>
         public void Add(T item)
         {
+            if (List.Contains(item)) List.Remove(item);
             List.Add(item);
         }
 
