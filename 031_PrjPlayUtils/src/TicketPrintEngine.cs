@@ -844,7 +844,7 @@ namespace PrjPlay.Utils
         /// <returns></returns>
         public PrinterStatus GetPrinterEnumStatus()
         {
-            var status = PrinterStatus.Unknown;
+            var status = PrinterStatus.未知;
 
             status = (PrinterStatus)this.GetPrinterStatus();
             return status;

@@ -46,7 +46,7 @@ namespace PrjPlay.Utils.Printer.TSC247
 
         [DllImport("Printer247\\x64\\TSCLIB.dll",
             CallingConvention = CallingConvention.StdCall,
-            EntryPoint = "closeport")]
+            EntryPoint = "usbportqueryprinter")]
         public static extern Int32 usbportqueryprinter();
 
         [DllImport("Printer247\\x64\\TSCLIB.dll",
@@ -166,7 +166,7 @@ namespace PrjPlay.Utils.Printer.TSC247
 
         [DllImport("Printer247\\x86\\TSCLIB.dll",
             CallingConvention = CallingConvention.StdCall,
-            EntryPoint = "closeport")]
+            EntryPoint = "usbportqueryprinter")]
         public static extern Int32 usbportqueryprinter();
 
         [DllImport("Printer247\\x86\\TSCLIB.dll",
