@@ -55,7 +55,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = parameter;
@@ -67,7 +67,7 @@ namespace AlvaTor.Client.Engine
                 messageObj.FunctionIdCode = storSeq;
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -145,7 +145,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = parameter;
@@ -155,36 +155,36 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     // storSeq 0 to 9 selects the matching SelectAll variant, for example 7 maps to
-                    // SelectAll7. Other values match no case.
+                    // SelectAll_7. Other values match no case.
                     case 0:
                         messageObj.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll1;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll2;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll3;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll4;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll5;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll6;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll7;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll8;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        messageObj.FunctionId = EnumFunctionId.SelectAll9;
+                        messageObj.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                     // Out-of-range storSeq values set no FunctionId here, and the request is still
                     // sent.
@@ -193,7 +193,7 @@ namespace AlvaTor.Client.Engine
                 }
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -258,7 +258,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = parameter;
@@ -272,36 +272,36 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     // Same 0 to 9 mapping, onto SelectList variants. For example, 5 maps to
-                    // SelectList5.
+                    // SelectList_5.
                     case 0:
                         messageObj.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        messageObj.FunctionId = EnumFunctionId.SelectList1;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        messageObj.FunctionId = EnumFunctionId.SelectList2;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        messageObj.FunctionId = EnumFunctionId.SelectList3;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        messageObj.FunctionId = EnumFunctionId.SelectList4;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        messageObj.FunctionId = EnumFunctionId.SelectList5;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        messageObj.FunctionId = EnumFunctionId.SelectList6;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        messageObj.FunctionId = EnumFunctionId.SelectList7;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        messageObj.FunctionId = EnumFunctionId.SelectList8;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        messageObj.FunctionId = EnumFunctionId.SelectList9;
+                        messageObj.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                     // No FunctionId is set by this switch for other values.
                     default:
@@ -309,7 +309,7 @@ namespace AlvaTor.Client.Engine
                 }
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -367,7 +367,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = f_Id;
@@ -375,7 +375,7 @@ namespace AlvaTor.Client.Engine
                 messageObj.FunctionId = EnumFunctionId.GetSingleObject;
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -433,7 +433,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = obj;
@@ -443,7 +443,7 @@ namespace AlvaTor.Client.Engine
                 messageObj.FunctionId = EnumFunctionId.Save;
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -485,7 +485,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = obj;
@@ -495,7 +495,7 @@ namespace AlvaTor.Client.Engine
                 messageObj.FunctionIdCode = functionIdCode;
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -551,7 +551,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = strId;
@@ -559,7 +559,7 @@ namespace AlvaTor.Client.Engine
                 messageObj.FunctionId = EnumFunctionId.Delete;
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
@@ -643,7 +643,7 @@ namespace AlvaTor.Client.Engine
 
                 MessageObject messageObj = new MessageObject();
                 MessageObject resObj = new MessageObject();
-                EnumRequestResult eRes = EnumRequestResult.Failed;
+                EnumRequestResult eRes = EnumRequestResult.None;
 
                 //组织请求数据
                 messageObj.BizObject = parameter;
@@ -653,7 +653,7 @@ namespace AlvaTor.Client.Engine
                 messageObj.FunctionIdCode = storSeq;
 
                 //发送数据
-                resObj = GateWayClient.GateWayClient.Services(messageObj);
+                resObj = Ticket.GateWayClient.GateWayClient.Services(messageObj);
 
                 //发送成功则返回处理结果
                 eRes = resObj.EnumResult;
