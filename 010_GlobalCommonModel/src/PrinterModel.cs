@@ -78,5 +78,10 @@ namespace Global.Common.Model
             get { return _TranslateDY; }
             set { _TranslateDY = value; }
         }
+        /// <summary>
+        /// The printer's control type; an order's tickets go to the entry whose type matches
+        /// UserPrinters.PrinterCtrlType.
+        /// </summary>
+        public int PrinterCtrlType { get; set; }
     }
 }

@@ -249,6 +249,10 @@ namespace Global.Common.Model
             get { return _PrinterZoom; }
             set { _PrinterZoom = value; }
         }
+        /// <summary>
+        /// The printer control type this user prints tickets with (see PrinterModel.PrinterCtrlType).
+        /// </summary>
+        public int PrinterCtrlType { get; set; }
         public List<PrinterModel> PrinterList
         {
             get { return _PrinterList; }

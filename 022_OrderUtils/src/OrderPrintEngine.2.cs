@@ -14,7 +14,6 @@ using PrintedRfidQRCheck;
 using System.Threading;
 using System.Windows.Forms;
 using Order.Utils.DialogForm;
-using Ticket.Utils.BarCode;
 
 namespace Order.Utils
 {
@@ -73,7 +72,7 @@ namespace Order.Utils
                     // Each seat maps to the order item whose seat list holds that seat id, so
                     // prnOrderItemList follows the seat order instead of the order's own item
                     // order.
-                    currOrderItem = order.OrderItemList.Find(p => p.F_OrderItemSeatList.Count(m => m.F_Id == seat.F_Id) > 0);
+                    currOrderItem = order.OrderItemList.Find(p => p.F_PrjPlaySeatId == seat.F_Id);
                     prnOrderItemList.Add(currOrderItem);
                 }
             }
@@ -90,8 +89,8 @@ namespace Order.Utils
                 Tb_PrjPlaySeatPicArea seatPicAreaMode = new Tb_PrjPlaySeatPicArea();
                 if (!prjPlayMode.F_IsNoSeat)
                 {
+                    seatMode = mSeatList.Find(c => c.F_Id == orderItem.F_PrjPlaySeatId);
                     seatPicAreaMode = seatPicAreaList.Find(l => l.F_Id == seatMode.F_PrjPlaySeatPicAreaId);
-                    seatMode = mSeatList.Find(c => c.F_Id == orderItem.F_OrderItemSeatList[0].F_PrjPlaySeatPicAreaId);
 
                     if (isChangeAreaStopPrint)
                     {
@@ -122,7 +121,7 @@ namespace Order.Utils
                 Tb_PrjPlayPrice priceMode;
                 priceMode = mPriceList.Find(c => c.F_PriceGradeId == orderItem.F_PriceId);
 
-                PrinterModel printModel = clientTicketPrinterList.Find(c => c.PrinterIP == userPrinters.PrinterA);
+                PrinterModel printModel = clientTicketPrinterList.Find(c => c.PrinterName == userPrinters.PrinterA);
                 string printerName = "";
                 if (printModel != null)
                 {
@@ -167,9 +166,9 @@ namespace Order.Utils
                 // Once any ticket's policy writes a chip, isRfidPrint stays true for the rest of
                 // the order. It is never reset to false, and it later decides whether the readers
                 // are closed.
-                if (salePolicyMode.F_PrintRFIDTypeId ==(int)EnumPrinteRfidErm.WriteTicketRfid ||
-                    salePolicyMode.F_PrintRFIDTypeId == (int)EnumPrinteRfidErm.WriteRfid ||
-                    salePolicyMode.F_PrintRFIDTypeId == (int)EnumPrinteRfidErm.WriteAllRfid)
+                if (salePolicyMode.F_PrintRFIDTypeId ==(int)Ticket.Utils.PrintRFIDType.MIFARE_M1 ||
+                    salePolicyMode.F_PrintRFIDTypeId == (int)Ticket.Utils.PrintRFIDType.UHF_CARD ||
+                    salePolicyMode.F_PrintRFIDTypeId == (int)Ticket.Utils.PrintRFIDType.Both)
                 {
                     isRfidPrint =  true;
                 }
@@ -179,9 +178,9 @@ namespace Order.Utils
                     // The paper position dialog only runs before the first successful print, and
                     // only when the card engine asks for it. If the operator declines, the whole
                     // order stops with "checkprintjobs" and no ticket is printed.
-                    if (isFirstPrint && cardEngine.IsNeedDialogValidPrinter && (salePolicyMode.F_PrintRFIDTypeId == (int)EnumPrinteRfidErm.WriteTicketRfid ||
-                        salePolicyMode.F_PrintRFIDTypeId == (int)EnumPrinteRfidErm.WriteRfid ||
-                    salePolicyMode.F_PrintRFIDTypeId == (int)EnumPrinteRfidErm.WriteAllRfid))
+                    if (isFirstPrint && cardEngine.IsNeedDialogValidPrinter && (salePolicyMode.F_PrintRFIDTypeId == (int)Ticket.Utils.PrintRFIDType.MIFARE_M1 ||
+                        salePolicyMode.F_PrintRFIDTypeId == (int)Ticket.Utils.PrintRFIDType.UHF_CARD ||
+                    salePolicyMode.F_PrintRFIDTypeId == (int)Ticket.Utils.PrintRFIDType.Both))
                     {
                         string printMsg = "";
                         string logMsg = "";
@@ -204,8 +203,8 @@ namespace Order.Utils
                 {
                     isSuccessPrint = true;
 
-                    if (salePolicyMode.F_PrintRFIDTypeId == (int)EnumPrinteRfidErm.WriteTicketRfid ||
-                    salePolicyMode.F_PrintRFIDTypeId == (int)EnumPrinteRfidErm.WriteRfid)
+                    if (salePolicyMode.F_PrintRFIDTypeId == (int)Ticket.Utils.PrintRFIDType.MIFARE_M1 ||
+                    salePolicyMode.F_PrintRFIDTypeId == (int)Ticket.Utils.PrintRFIDType.UHF_CARD)
                     {
                         //写内容栏位
                         TimeSpan ts = System.DateTime.Now - prevPrintTime;
@@ -327,7 +326,7 @@ namespace Order.Utils
                     }
                     isRePrint = false;
 
-                    if (salePolicyMode.F_PrintRFIDTypeId == (int)EnumPrinteRfidErm.WriteAllRfid)
+                    if (salePolicyMode.F_PrintRFIDTypeId == (int)Ticket.Utils.PrintRFIDType.Both)
                     {
                         // The two-second wait lets the printed ticket reach the chip encoder
                         // before the post-print write.

@@ -162,7 +162,7 @@ namespace Order.Utils
                 {
                     printName = printModel.PrinterName;
                 }
-                Tb_PrjPlaySalePolicy salePolicyMode = new Tb_PrjPlaySalePolicy(mSalePolicyList.Find(c => c.F_Id == oitem.F_PrjPlaySalePolicyId));
+                Tb_PrjPlaySalePolicy salePolicyMode = new Tb_PrjPlaySalePolicy(mSalePolicyList.Find(c => c.F_Id == oitem.F_SalePolicyId));
                 Tb_PrjPlayFace printModelExtendMode = mTb_PrjPlayFaceList.Find(c => c.F_Id == oitem.F_PrjPlayFaceId);
                 oitem.OrderPrintNo = countPrintNo;
                 Tb_SysBaseCode printRfidType = printRFIDSysBaseCodeList.Find(l => l.F_Id == salePolicyMode.F_PrintRFIDTypeId);

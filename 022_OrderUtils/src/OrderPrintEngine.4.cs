@@ -9,12 +9,9 @@ using System.Threading;
 using System.Windows.Forms;
 
 using MapDraw.Core;
-using MapDraw.Drawing.Printing;
-using MapDraw.Drawing;
 
 using MapDraw.Tools;
 
-using Web.PrjPlay.Model;
 using PrjPlay.Model;
 using Global.Common.Model;
 using Venue.Model;
@@ -22,11 +19,8 @@ using Ticket.Model;
 using Order.Model;
 using PrjPlay.Utils;
 
-using DotNet.Utilities;
 using CYVOTOR.IDCardReader.Utils;
-using Global.Common.Utils;
 using AlvaTor.BarCode;
-using Order.BLL;
 using System.Diagnostics;
 using PrintedRfidQRCheck;
 using Order.Utils.DialogForm;
@@ -262,7 +256,7 @@ namespace Order.Utils
             TicketPrintEngine printEngine = new TicketPrintEngine();
             // If the mark printer is not ready, the method returns before any read, with the
             // printer description as the comment and outIsPrinterReadly set to false.
-            bool isPrinterReadly = printEngine.ValidPrinterStatus(checkRfidQrConfig.CheckMarkPrinter.PrinterName, ref printerComment);
+            bool isPrinterReadly = printEngine.ValidPrinterStatus(checkRfidQrConfig.CheckMarkPrinter.PrinterName, out printerComment);
             if (!isPrinterReadly)
             {
                 outIsPrinterReadly = false;
@@ -483,7 +477,7 @@ namespace Order.Utils
             stringBuilder.AppendLine(string.Format("写RFID前校验开始时间：{0:yyyy-MM-dd HH:mm:ss:fff}", sTime));
             do
             {
-                bool isReadlyPrinter = printEngine.ValidPrinterStatus(ref printerComment);
+                bool isReadlyPrinter = printEngine.ValidPrinterStatus(out printerComment);
                 TimeSpan tSpan = DateTime.Now - sTime;
                 stringBuilder.AppendLine(string.Format("查询时间：{0:yyyy-MM-dd HH:mm:ss:fff},状态：{1},描述:{2}，耗时毫秒：{3}", DateTime.Now, isReadlyPrinter, printerComment, tSpan.TotalMilliseconds));
                 if (isReadlyPrinter && printerComment!="打印中" && printerComment != "缓冲非空")
@@ -561,7 +555,7 @@ namespace Order.Utils
                 {
                     // Waits for the calibration job to finish, with the same ready rule and wait
                     // dialog as ValidPrinterStatus.
-                    bool isReadlyPrinter = printEngine.ValidPrinterStatus(ref printerComment);
+                    bool isReadlyPrinter = printEngine.ValidPrinterStatus(out printerComment);
                     TimeSpan tSpan = DateTime.Now - sTime;
                     stringBuilder.AppendLine(string.Format("查询时间：{0:yyyy-MM-dd HH:mm:ss:fff},状态：{1},描述:{2},总耗时毫秒：{3}", DateTime.Now, isReadlyPrinter, printerComment, tSpan.TotalMilliseconds));
                     if (isReadlyPrinter && printerComment != "打印中" && printerComment != "缓冲非空" )
@@ -875,7 +869,7 @@ namespace Order.Utils
             // Looks up the printer assigned to the price's printer ID. With no match an empty
             // printer name is passed on.
             bool result = true;
-            PrinterModel printerModel = userPrinters.PrinterList.Find((PrinterModel p) => { return p.F_PrinterID == priceMode.F_PrinterID; });
+            PrinterModel printerModel = userPrinters.PrinterList.Find((PrinterModel p) => { return p.PrinterCodeId == priceMode.F_PrinterID; });
                         
             string printName = "";
             if (printerModel != null)
@@ -938,7 +932,7 @@ namespace Order.Utils
         public static bool PrintPositionPaper(Tb_PrjPlaySeatPicAreaSeat mSeat, Tb_PrjPlayPrice priceMode, UserPrinters userPrinters)
         {
             bool result = true;
-            PrinterModel printerModel = userPrinters.PrinterList.Find((PrinterModel p) => { return p.F_PrinterID == priceMode.F_PrinterID; });
+            PrinterModel printerModel = userPrinters.PrinterList.Find((PrinterModel p) => { return p.PrinterCodeId == priceMode.F_PrinterID; });
 
             string printName = "";
             if (printerModel != null)
@@ -1036,16 +1030,16 @@ namespace Order.Utils
             {
                 if (isValid)
                 {
-                    printFace = ClientCheckRfidQrConfig.CheckSucessMarkPrintTemplete;
+                    printFace = (Tb_PrjPlayFace)ClientCheckRfidQrConfig.CheckSucessMarkPrintTemplete;
                 }
                 else
                 {
-                    printFace = ClientCheckRfidQrConfig.CheckFailMarkPrintTemplete;
+                    printFace = (Tb_PrjPlayFace)ClientCheckRfidQrConfig.CheckFailMarkPrintTemplete;
                 }
             }
             else
             {
-                printFace = ClientCheckRfidQrConfig.CheckVoidMarkPrintTemplete;
+                printFace = (Tb_PrjPlayFace)ClientCheckRfidQrConfig.CheckVoidMarkPrintTemplete;
             }
 
             printResult = Print(printTask, printFace, F_OrderItemId, Printers, printerName);

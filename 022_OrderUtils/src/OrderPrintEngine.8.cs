@@ -10,7 +10,6 @@ using Venue.Model;
 using PrjPlay.Model;
 
 using MapDraw.Core;
-using MapDraw.Mgr;
 using MapDraw.Objects;
 using System.Text.RegularExpressions;
 using PrjPlay.Utils;
@@ -177,7 +176,7 @@ namespace Order.Utils
                 string errMsg = "";
                 // If the printer is not ready, the user is asked whether to submit the job anyway.
                 // Choosing "Yes" prints despite the reported status.
-                if (printEngine.ValidPrinterStatus(ref errMsg))
+                if (printEngine.ValidPrinterStatus(out errMsg))
                 {
                     printEngine.Print();
                     printStatus = "1";

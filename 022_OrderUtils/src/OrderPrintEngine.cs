@@ -17,7 +17,6 @@ using Order.Model;
 using Ticket.Model;
 using Ticket.Utils;
 
-using Web.PrjPlay.Model;
 
 using Venue.Model;
 using Global.Common;
