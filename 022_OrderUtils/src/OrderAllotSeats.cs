@@ -491,7 +491,7 @@ namespace Order.Utils
                 result = minY - statePoint.Y;
             }
             //在左方的位置
-            else if (statePoint.X < minX && statePoint.Y > minY && statePoint.X < maxY)
+            else if (statePoint.X < minX && statePoint.Y > minY && statePoint.Y < maxY)
             {
                 stateDirection = StateDirection.Left;
                 // The stage is left of the box, so the gap is the horizontal distance to its left
@@ -499,10 +499,10 @@ namespace Order.Utils
                 result = minX - statePoint.X;
             }
             //在右方的位置
-            else if (statePoint.X > maxX && statePoint.Y > minY && statePoint.X < maxY)
+            else if (statePoint.X > maxX && statePoint.Y > minY && statePoint.Y < maxY)
             {
                 stateDirection = StateDirection.Right;
-                result = statePoint.X - minX;
+                result = statePoint.X - maxX;
             }
             //在下方的位置
             else if (statePoint.Y > maxY && statePoint.X > minX && statePoint.X < maxX)
@@ -511,7 +511,7 @@ namespace Order.Utils
                 result = statePoint.Y - maxY;
             }
             //在中间的位置
-            else if (statePoint.Y > minY && statePoint.X < maxY && statePoint.X > minX && statePoint.X < maxX)
+            else if (statePoint.Y > minY && statePoint.Y < maxY && statePoint.X > minX && statePoint.X < maxX)
             {
                 stateDirection = StateDirection.Center;
                 // For the centre and no-match cases the stage Y itself is returned as the starting

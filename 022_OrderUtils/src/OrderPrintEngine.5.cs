@@ -36,8 +36,8 @@ namespace Order.Utils
 
         /// <summary>
         /// Gives back the ticket as a Base64 XML string (printType 3), built only from the single
-        /// print organ and card type passed in. The printer list is empty, so the matched printer
-        /// model is null.
+        /// print organ and card type passed in. The printer list holds only the named printer, at
+        /// its default DPI.
         /// </summary>
         public static string GetPrintContentXmlBase64String(Tb_SysOrgan printOrgan, Tb_SysUser printUser, Tb_PrjPlay prjPlayMode, Venue.Model.Tb_Venue venueMode,
             Tb_PrjPlaySeatPicArea seatPicAreaMode, Tb_PrjPlayPrice priceMode, Tb_PrjPlaySalePolicy salePolicy,
@@ -47,6 +47,7 @@ namespace Order.Utils
             List<Tb_SysOrgan> tb_SysOrganList = new List<Tb_SysOrgan>();
             List<Tb_SysBaseCode> tb_SysBaseCodeList = new List<Tb_SysBaseCode>();
             UserPrinters userPrinters = new UserPrinters();
+            userPrinters.PrinterList.Add(new PrinterModel() { PrinterName = printerName });
             bool f_PrintMarkId0=false;
             bool f_PrintMarkId1=false;
             Document currentDocument = GetTicketFaceDocument(mTb_PrjPlayFace);
@@ -93,6 +94,7 @@ namespace Order.Utils
             List<Tb_SysOrgan> tb_SysOrganList = new List<Tb_SysOrgan>();
             List<Tb_SysBaseCode> tb_SysBaseCodeList = new List<Tb_SysBaseCode>();
             UserPrinters userPrinters = new UserPrinters();
+            userPrinters.PrinterList.Add(new PrinterModel() { PrinterName = printerName });
             bool f_PrintMarkId0 = false;
             bool f_PrintMarkId1 = false;
             Document currentDocument = GetTicketFaceDocument(mTb_PrjPlayFace);
@@ -238,9 +240,9 @@ namespace Order.Utils
             // "12号".
             currentDocument.Name = Document_Name.Replace(".", "-").Replace(" ", "").Replace("•", "");
             currentDocument.PrinterDpi = printerModel.PrinterDpi;
-            // printOrgan and venueOrgan are null when no organ in the list has the matching id.
+            // printOrgan and saleOrgan are null when no organ in the list has the matching id.
             // The Img and Xml entry points only put the single print organ in the list, so
-            // venueOrgan is found only when the venue belongs to that organ.
+            // saleOrgan is found only when the order was sold by that organ.
             Tb_SysOrgan printOrgan = tb_SysOrganList.Find(m=>m.F_Id==printUser.F_OrganId);
             if (orderf_CardType == null) {
                
@@ -249,9 +251,9 @@ namespace Order.Utils
                 orderf_CardType = tb_SysBaseCodeList.FindAll(l => l.F_PId == 67).Find(m => m.F_CodeId == 1);
             }
           
-            Tb_SysOrgan venueOrgan=tb_SysOrganList.Find(m=>m.F_Id==venueMode.F_OrganId);
+            Tb_SysOrgan saleOrgan=tb_SysOrganList.Find(m=>m.F_Id==morder.F_SaleOrganId);
             //判断条码打印类型（条码类型和台次状态以订单为准，结算价以订单项目为准）
-            DrawDocument(ref currentDocument,printOrgan,venueOrgan,tb_SysBaseCodeList,prjPlayMode,venueMode,seatPicAreaMode,priceMode,
+            DrawDocument(ref currentDocument,saleOrgan,printOrgan,tb_SysBaseCodeList,prjPlayMode,venueMode,seatPicAreaMode,priceMode,
                 salePolicy,
                 orderf_CardType,
                 mSeat,morder,mItem, isPrintTicket);
@@ -416,9 +418,9 @@ namespace Order.Utils
                 orderf_CardType = tb_SysBaseCodeList.FindAll(l => l.F_PId == 67).Find(m => m.F_CodeId == 1);
             }
 
-            Tb_SysOrgan venueOrgan = tb_SysOrganList.Find(m => m.F_Id == venueMode.F_OrganId);
+            Tb_SysOrgan saleOrgan = tb_SysOrganList.Find(m => m.F_Id == morder.F_SaleOrganId);
             //判断条码打印类型（条码类型和台次状态以订单为准，结算价以订单项目为准）
-            DrawDocumentWeb(ref currentDocument, printOrgan, venueOrgan, tb_SysBaseCodeList, prjPlayMode, venueMode, seatPicAreaMode, priceMode,
+            DrawDocumentWeb(ref currentDocument, saleOrgan, printOrgan, tb_SysBaseCodeList, prjPlayMode, venueMode, seatPicAreaMode, priceMode,
                 salePolicy,
                 orderf_CardType,
                 mSeat, morder, mItem, isPrintTicket);

@@ -509,7 +509,7 @@ namespace Order.Utils
                                     // the card number.
                                     card = mItem.F_TwoDimensionalCode.Trim();
                                 }
-                                if (card.Length >= 14)
+                                if (card.Length > 14)
                                 {
                                     // Keeps the first 3 characters, replaces the next 12 with 12
                                     // asterisks, and keeps the rest. An 18-character value prints
