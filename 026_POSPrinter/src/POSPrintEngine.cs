@@ -48,27 +48,27 @@ namespace POSPrinter
         internal PrintDocument printDocument;
 
         /// <summary>
-        /// These settings are static, so a second engine overwrites the printer name, width,
-        /// margins and copy list of the first one.
+        /// These settings are static, so a second engine overwrites the printer name and copy
+        /// list of the first one; the width and margins belong to each engine.
         /// </summary>
         private static string AppPath = string.Empty;
 
         private static string PrinterName = string.Empty;
-        private static float Printerwidth = 0;
+        private float Printerwidth = 0;
 
         /// <summary>
         /// Usable text width in hundredths of an inch after margins; recomputed in
         /// IntiPrintParameter, so the default of 80 holds only until a template is loaded.
         /// </summary>
-        private static float printerwidthlast = 80;
+        private float printerwidthlast = 80;
 
-        private static float printerleftmargin = 5;
+        private float printerleftmargin = 5;
 
-        private static float printerrightmargin = 5;
+        private float printerrightmargin = 5;
 
-        private static float printertopmargin = 5;
+        private float printertopmargin = 5;
 
-        private static float printerbottommargin = 5;
+        private float printerbottommargin = 5;
 
         /// <summary>
         /// Pause after each per-ticket-type copy; can be replaced by "sleepmilliseconds" in the
@@ -297,8 +297,7 @@ namespace POSPrinter
             }
             
             // Millimetres to hundredths of an inch, the unit PrintPageEventArgs.Graphics uses by
-            // default: 0.0393701 inch per mm times 100, e.g. 80 mm becomes about 315. A second
-            // call converts the already-converted static width and margins again.
+            // default: 0.0393701 inch per mm times 100, e.g. 80 mm becomes about 315.
             Printerwidth = Convert.ToSingle(Printerwidth * 0.0393701 * 100);
 
             printerleftmargin = Convert.ToSingle(printerleftmargin * 0.0393701 * 100);

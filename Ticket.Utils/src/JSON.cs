@@ -29,7 +29,7 @@ namespace Ticket.Utils
 
         /// <summary>
         /// A JSON object as a dictionary: nested objects become dictionaries, arrays become
-        /// lists (object[]), values become their plain .NET value.
+        /// ArrayLists (as JavaScriptSerializer gives them), values become their plain .NET value.
         /// </summary>
         public static Dictionary<string, object> JsonToDictionary(string json)
         {
@@ -48,12 +48,12 @@ namespace Ticket.Utils
                     }
                     return dict;
                 case JTokenType.Array:
-                    List<object> list = new List<object>();
+                    System.Collections.ArrayList list = new System.Collections.ArrayList();
                     foreach (JToken t in (JArray)token)
                     {
                         list.Add(ToPlain(t));
                     }
-                    return list.ToArray();
+                    return list;
                 case JTokenType.Null:
                 case JTokenType.Undefined:
                     return null;
