@@ -277,7 +277,7 @@ namespace TELMELIX.Selfhelp.Engine
                 {
                     width = Convert.ToInt32(60 * t_k);
                     height = Convert.ToInt32(60 * t_k);
-                    drawObject.Rectangle = new Rectangle(locY, locX, width, height);
+                    drawObject.Rectangle = new Rectangle(locX, locY, width, height);
                 }
                 else
                 {
@@ -288,7 +288,7 @@ namespace TELMELIX.Selfhelp.Engine
                         //票面价字符标签宽度
                         width = Convert.ToInt32((Convert.ToDouble(feildFormats.Width) + 50) * t_k);
                     }
-                    drawObject.Rectangle = new Rectangle(locY, locX, width, height);
+                    drawObject.Rectangle = new Rectangle(locX, locY, width, height);
                 }
                 // Elements are added in template order, which is also the order in which they are
                 // drawn.
