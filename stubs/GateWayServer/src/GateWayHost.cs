@@ -34,6 +34,7 @@ namespace GateWayServer
             store = new TableStore(dataDir, workDir, modelDirs);
             messages = new MessageHandlers(store);
             json = new JsonServices(store, messages);
+            new T3Handlers(store, json);
         }
 
         /// <summary>The folder of the seed files in the application folder.</summary>
