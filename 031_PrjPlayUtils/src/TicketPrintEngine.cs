@@ -780,6 +780,16 @@ namespace PrjPlay.Utils
         /// </summary>
         void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            // Under Mono, libgdiplus places text and images on a printer page in points while
+            // lines and rectangles follow the page's hundredths of an inch. The page is then drawn
+            // in points scaled to hundredths, and the fonts are enlarged by the same factor.
+            float pageZoom = 1.0f;
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                pageZoom = 0.72f;
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.ScaleTransform(pageZoom, pageZoom);
+            }
             if (scaleX != 1.0f || scaleY != 1.0f)
             {
                 e.Graphics.ScaleTransform(scaleX, scaleY);
@@ -824,7 +834,7 @@ namespace PrjPlay.Utils
             {
                 e.Graphics.TranslateTransform(translateDX, translateDY);
             }
-            GraphicsContainer container = e.Graphics.BeginContainer();
+            GraphicsContainer container = Type.GetType("Mono.Runtime") != null ? null : e.Graphics.BeginContainer();
             e.Graphics.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
 
             // The flag is cleared after one page. Any further page draws the document instead.
@@ -834,8 +844,8 @@ namespace PrjPlay.Utils
                 isPrintMetafile = false;
             }
             else
-                Document.Items.Draw(e.Graphics);
-            e.Graphics.EndContainer(container);
+                Document.Items.Draw(e.Graphics, pageZoom);
+            if (container != null) e.Graphics.EndContainer(container);
         }
 
         /// <summary>
