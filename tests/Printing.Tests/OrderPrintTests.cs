@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Text;
 using Order.Utils;
 using PrjPlay.Model;
 using PrintedRfidQRCheck;
@@ -38,6 +42,39 @@ namespace Printing.Tests
             }
             Assert.Contains("Row 5 Seat 12", first + second);
             Assert.Contains("Row 5 Seat 13", first + second);
+        }
+    
+        [Fact]
+        public void A_ticket_renders_to_a_printer_resolution_image_and_to_xml_with_its_seat_filled()
+        {
+            Scene s = new Scene();
+
+            string jpg = OrderPrintEngine.GetPrintContentImgBase64String(s.Organ, s.User, s.Play, s.Venue, s.Area, s.Price, s.Policy,
+                s.CardType, s.Face, s.Seats[1], s.Order, s.Order.OrderItemList[1], "");
+            string xml = OrderPrintEngine.GetPrintContentXmlBase64String(s.Organ, s.User, s.Play, s.Venue, s.Area, s.Price, s.Policy,
+                s.CardType, s.Face, s.Seats[1], s.Order, s.Order.OrderItemList[1], "");
+
+            // 80 x 50 mm at the default 200 dpi of the named printer.
+            using (Bitmap bmp = new Bitmap(new MemoryStream(Convert.FromBase64String(jpg))))
+            {
+                Assert.Equal(629, bmp.Width);
+                Assert.Equal(393, bmp.Height);
+                Assert.True(Dark(bmp, new Rectangle(320, 80, 240, 56)) > 50, "seat text at (160, 40) of the face");
+                Assert.Equal(0, Dark(bmp, new Rectangle(0, 300, 60, 90)));
+            }
+            string text = Encoding.UTF8.GetString(Convert.FromBase64String(xml));
+            Assert.Contains("<LabelText>Row 5 Seat 13</LabelText>", text);
+            Assert.Contains("<LabelText>20260216000123</LabelText>", text);
+            Assert.Contains("<Value>" + Ticket.Utils.StringUtil.EncryptSimple("123456713") + "#</Value>", text);
+        }
+
+        private static int Dark(Bitmap bmp, Rectangle r)
+        {
+            int n = 0;
+            for (int x = r.Left; x < r.Right; x++)
+                for (int y = r.Top; y < r.Bottom; y++)
+                    if (bmp.GetPixel(x, y).GetBrightness() < 0.5f) n++;
+            return n;
         }
     }
 }

@@ -1,0 +1,97 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using Order.Model;
+using Order.Utils;
+using PrjPlay.Model;
+using Xunit;
+
+namespace Printing.Tests
+{
+    public class OrderAllotSeatsTests
+    {
+        /// <summary>Rows y = 1..3 of seats x = 1..8, one price, all free.</summary>
+        private static List<Tb_PrjPlaySeatPicAreaSeat> Hall()
+        {
+            List<Tb_PrjPlaySeatPicAreaSeat> seats = new List<Tb_PrjPlaySeatPicAreaSeat>();
+            for (int y = 1; y <= 3; y++)
+            {
+                for (int x = 1; x <= 8; x++)
+                {
+                    Tb_PrjPlaySeatPicAreaSeat seat = new Tb_PrjPlaySeatPicAreaSeat();
+                    seat.F_Id = y * 100 + x;
+                    seat.F_X = x;
+                    seat.F_Y = y;
+                    seat.F_PriceId = 3;
+                    seat.F_EditStateId = 1;
+                    seats.Add(seat);
+                }
+            }
+            return seats;
+        }
+
+        private static List<Tb_OrderItem> Items(int count)
+        {
+            List<Tb_OrderItem> items = new List<Tb_OrderItem>();
+            for (int i = 0; i < count; i++)
+            {
+                Tb_OrderItem item = new Tb_OrderItem();
+                item.F_PriceId = 3;
+                items.Add(item);
+            }
+            return items;
+        }
+
+        [Fact]
+        public void Seats_for_an_order_are_one_free_run_in_the_row_nearest_the_stage()
+        {
+            List<Tb_PrjPlaySeatPicAreaSeat> hall = Hall();
+            // The front row is broken up by sold seats: no three free seats side by side there.
+            foreach (int x in new[] { 3, 6 })
+            {
+                hall.First(s => s.F_Y == 1 && s.F_X == x).F_EditStateId = 4;
+            }
+            bool ok;
+
+            List<Tb_PrjPlaySeatPicAreaSeat> got = OrderAllotSeats.GetOrderAllotSeats(new Point(4, -2), hall, Items(3),
+                new List<Tb_PrjPlayAdvanceLic>(), true, out ok);
+
+            Assert.True(ok);
+            Assert.Equal(3, got.Count);
+            Assert.All(got, s => Assert.Equal(2, s.F_Y));
+            List<int> xs = got.Select(s => s.F_X).OrderBy(x => x).ToList();
+            Assert.Equal(Enumerable.Range(xs[0], 3), xs);
+        }
+
+        [Fact]
+        public void An_order_larger_than_the_free_seats_of_its_price_gets_none()
+        {
+            List<Tb_PrjPlaySeatPicAreaSeat> hall = Hall().Where(s => s.F_Y == 1).ToList();
+            hall.ForEach(s => s.F_EditStateId = 4);
+            hall[0].F_EditStateId = 1;
+            bool ok;
+
+            List<Tb_PrjPlaySeatPicAreaSeat> got = OrderAllotSeats.GetOrderAllotSeats(new Point(4, -2), hall, Items(2),
+                new List<Tb_PrjPlayAdvanceLic>(), true, out ok);
+
+            Assert.False(ok);
+            Assert.Empty(got);
+        }
+
+        [Theory]
+        [InlineData(8, -3, StateDirection.Top, 4)]
+        [InlineData(4, 2, StateDirection.Left, 1)]
+        [InlineData(15, 2, StateDirection.Right, 3)]
+        [InlineData(8, 7, StateDirection.Buttom, 4)]
+        public void The_first_radius_is_the_stage_distance_to_the_nearest_edge_of_the_seats(int x, int y, StateDirection side, int radius)
+        {
+            StateDirection direction;
+
+            // Seats span x 5..12 and y 1..3.
+            int r = OrderAllotSeats.GetMinRadius(new Point(x, y), 5, 12, 1, 3, out direction);
+
+            Assert.Equal(side, direction);
+            Assert.Equal(radius, r);
+        }
+    }
+}
