@@ -325,6 +325,17 @@ namespace POSPrinter
         /// <param name="e"></param>
         private void Print_ContentByJsonTemplet(object sender, PrintPageEventArgs e)
         {
+            // Under Mono, libgdiplus places text and images on a printer page in points while
+            // lines follow the page's hundredths of an inch. The page is then drawn in points
+            // scaled to hundredths, and the fonts are enlarged by the same factor.
+            float pageZoom = 1.0f;
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                pageZoom = 0.72f;
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.ScaleTransform(pageZoom, pageZoom);
+            }
+
             float colheight = 0;
 
             float lastheight = 0;
@@ -379,7 +390,7 @@ namespace POSPrinter
                         break;
                 }
 
-                Font font = new Font(new FontFamily(fontstrs[0]), Convert.ToSingle(fontstrs[1]), fontstyle);
+                Font font = new Font(new FontFamily(fontstrs[0]), Convert.ToSingle(fontstrs[1]) / pageZoom, fontstyle);
 
                 ArrayList arrayContents = (ArrayList)fonts["contents"];
 
