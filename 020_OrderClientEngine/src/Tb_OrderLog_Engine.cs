@@ -9,7 +9,7 @@ using Ticket.GateWayClient;
 namespace Order.Client.Engine
 {
     /// <summary>
-    /// Static client for order log records. Every call builds a MessageObject with ActionId Order
+    /// Static client for order log records. Every call builds a MessageObject with ActionId Tb_OrderLog
     /// and sends it through GateWayClient.Services. Failures reported by the gateway come back
     /// through isSuccess and msgCode. Exceptions are e-mailed and then rethrown, so callers see
     /// both channels.
@@ -29,7 +29,7 @@ namespace Order.Client.Engine
         }
         /// <summary>
         /// Returns null with isSuccess false and msgCode set to the gateway's Error_Code when the
-        /// result is anything but Successful. The out values are set inside the try, so they are
+        /// result is anything but Success. The out values are set inside the try, so they are
         /// always assigned before any return.
         /// </summary>
         public static DataSet GetDataSet(RequestParameter parameter, string storSeq, out bool isSuccess, out string msgCode)
@@ -42,11 +42,11 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.Order;
-                requestMessage.FunctionId = EnumFunctionId.DYS_GetList;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderLog;
+                requestMessage.FunctionId = EnumFunctionId.GetDataSet;
                 // For this call the variant travels as a string in FunctionIdCode rather than
                 // through a switch on FunctionId. Any string is passed through unchanged.
                 requestMessage.FunctionIdCode = storSeq;
@@ -55,11 +55,11 @@ namespace Order.Client.Engine
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
-                    // The cast assumes the gateway put a DataSet in BizObject for DYS_GetList. Any
+                    // The cast assumes the gateway put a DataSet in BizObject for GetDataSet. Any
                     // other type throws InvalidCastException, which goes to the catch below.
                     returnData = (DataSet)responseMessage.BizObject;
                 }
@@ -72,7 +72,7 @@ namespace Order.Client.Engine
             {
                 // The context string carries the method name and storSeq, for example
                 // "Tb_OrderLog_Engine.GetDataSet_3", so the e-mail shows which variant failed.
-                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumTable.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.GetDataSet_" + storSeq);
+                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.GetDataSet_" + storSeq);
                 throw ex;
             }
             return returnData;
@@ -113,13 +113,13 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.Order;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderLog;
 
                 // storSeq picks which numbered select function the gateway runs: 0 maps to
-                // SelectAll and 1 to 9 map to SelectAll1 to SelectAll9. Any other value matches no
+                // SelectAll and 1 to 9 map to SelectAll_1 to SelectAll_9. Any other value matches no
                 // case, so FunctionId is never assigned here and the request goes out with
                 // whatever value MessageObject starts with.
                 switch (storSeq)
@@ -128,31 +128,31 @@ namespace Order.Client.Engine
                         requestMessage.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll1;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll2;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll3;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll4;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll5;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll6;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll7;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll8;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        requestMessage.FunctionId = EnumFunctionId.SelectAll9;
+                        requestMessage.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
 
                 }
@@ -161,7 +161,7 @@ namespace Order.Client.Engine
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -174,7 +174,7 @@ namespace Order.Client.Engine
             }
             catch (Exception ex)
             {
-                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumTable.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.SelectAll_" + storSeq);
+                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.SelectAll_" + storSeq);
                 throw ex;
             }
             return returnData;
@@ -210,47 +210,47 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.Order;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderLog;
                 requestMessage.PageIndex = pageIndex;
                 requestMessage.PageSize = pageSize;
 
-                // storSeq picks the paged query variant: 0 maps to GetList and 1 to 9 map to
-                // GetList1 to GetList9. A value outside 0 to 9 leaves FunctionId unassigned, so
+                // storSeq picks the paged query variant: 0 maps to SelectList and 1 to 9 map to
+                // SelectList_1 to SelectList_9. A value outside 0 to 9 leaves FunctionId unassigned, so
                 // keep the callers and these cases in step.
                 switch (storSeq)
                 {
                     case 0:
-                        requestMessage.FunctionId = EnumFunctionId.GetList;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        requestMessage.FunctionId = EnumFunctionId.GetList1;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        requestMessage.FunctionId = EnumFunctionId.GetList2;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        requestMessage.FunctionId = EnumFunctionId.GetList3;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        requestMessage.FunctionId = EnumFunctionId.GetList4;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        requestMessage.FunctionId = EnumFunctionId.GetList5;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        requestMessage.FunctionId = EnumFunctionId.GetList6;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        requestMessage.FunctionId = EnumFunctionId.GetList7;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        requestMessage.FunctionId = EnumFunctionId.GetList8;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        requestMessage.FunctionId = EnumFunctionId.GetList9;
+                        requestMessage.FunctionId = EnumFunctionId.SelectList_9;
                         break;
 
                 }
@@ -259,7 +259,7 @@ namespace Order.Client.Engine
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -275,7 +275,7 @@ namespace Order.Client.Engine
             }
             catch (Exception ex)
             {
-                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumTable.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.SelectList_" + storSeq);
+                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.SelectList_" + storSeq);
                 throw ex;
             }
             return returnData;
@@ -302,17 +302,17 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = f_Id;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.Order;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderLog;
                 requestMessage.FunctionId = EnumFunctionId.GetSingleObject;
 
                 responseMessage = GateWayClient.Services(requestMessage);
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -325,7 +325,7 @@ namespace Order.Client.Engine
             }
             catch (Exception ex)
             {
-                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumTable.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.GetSingleObject(" + f_Id + ")");
+                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.GetSingleObject(" + f_Id + ")");
                 throw ex;
             }
             return returnData;
@@ -351,17 +351,17 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = obj;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.Order;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderLog;
                 requestMessage.FunctionId = EnumFunctionId.Save;
 
                 responseMessage = GateWayClient.Services(requestMessage);
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -376,7 +376,7 @@ namespace Order.Client.Engine
             {
                 // This builds the e-mail context from obj.F_Id. If obj is null, a
                 // NullReferenceException is raised here and replaces the original exception.
-                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumTable.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.Save(" + obj.F_Id + ")");
+                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.Save(" + obj.F_Id + ")");
                 throw ex;
             }
             return returnData;
@@ -397,10 +397,10 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = obj;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.Order;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderLog;
                 requestMessage.FunctionId = EnumFunctionId.SaveList;
                 requestMessage.FunctionIdCode = functionIdCode;
 
@@ -408,7 +408,7 @@ namespace Order.Client.Engine
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -421,9 +421,9 @@ namespace Order.Client.Engine
             }
             catch (Exception ex)
             {
-                // The table tag here is EnumTable.Tb_Order, unlike the other methods in this
+                // The table tag here is Tb_Order, unlike the other methods in this
                 // class, so SaveList failures are grouped under that table in the e-mail.
-                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumTable.Tb_Order.ToString(), "Tb_OrderLog_Engine.SaveList.functionIdCode:" + functionIdCode);
+                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_Order.ToString(), "Tb_OrderLog_Engine.SaveList.functionIdCode:" + functionIdCode);
                 throw ex;
             }
             return returnData;
@@ -449,17 +449,17 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = strId;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.Order;
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderLog;
                 requestMessage.FunctionId = EnumFunctionId.Delete;
 
                 responseMessage = GateWayClient.Services(requestMessage);
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -472,7 +472,7 @@ namespace Order.Client.Engine
             }
             catch (Exception ex)
             {
-                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumTable.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.Delete(" + strId + ")");
+                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.Delete(" + strId + ")");
                 throw ex;
             }
             return returnData;
@@ -506,12 +506,12 @@ namespace Order.Client.Engine
 
                 MessageObject requestMessage = new MessageObject();
                 MessageObject responseMessage = new MessageObject();
-                EnumRequestResult requestResult = EnumRequestResult.Unknown;
+                EnumRequestResult requestResult = EnumRequestResult.None;
 
                 requestMessage.BizObject = parameter;
-                requestMessage.ActionId = Global.Common.Model.EnumActionId.Order;
-                requestMessage.FunctionId = EnumFunctionId.NonQuery;
-                // Update reuses the NonQuery function, and storSeq names the statement to run as a
+                requestMessage.ActionId = Global.Common.Model.EnumActionId.Tb_OrderLog;
+                requestMessage.FunctionId = EnumFunctionId.Update;
+                // Update uses the Update function, and storSeq names the statement to run as a
                 // string in FunctionIdCode. The int result is whatever count the gateway returns
                 // in BizObject.
                 requestMessage.FunctionIdCode = storSeq;
@@ -520,7 +520,7 @@ namespace Order.Client.Engine
 
                 requestResult = responseMessage.EnumResult;
 
-                if (requestResult == EnumRequestResult.Successful)
+                if (requestResult == EnumRequestResult.Success)
                 {
                     isSuccess = true;
 
@@ -533,7 +533,7 @@ namespace Order.Client.Engine
             }
             catch (Exception ex)
             {
-                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumTable.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.Update_" + storSeq);
+                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.Update_" + storSeq);
                 throw ex;
             }
             return returnData;
@@ -558,7 +558,7 @@ namespace Order.Client.Engine
             }
             catch (Exception ex)
             {
-                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumTable.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.GetListFromDataTable()");
+                Ticket.ExceptionUtil.ExceptionUtil.SendExptionEmail(ex, EnumActionId.Tb_OrderLog.ToString(), "Tb_OrderLog_Engine.GetListFromDataTable()");
                 throw ex;
             }
             return returnList;
