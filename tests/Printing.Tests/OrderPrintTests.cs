@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Text;
+using Global.Common.Model;
 using Order.Utils;
 using PrjPlay.Model;
 using PrintedRfidQRCheck;
@@ -75,6 +76,19 @@ namespace Printing.Tests
                 for (int y = r.Top; y < r.Bottom; y++)
                     if (bmp.GetPixel(x, y).GetBrightness() < 0.5f) n++;
             return n;
+        }
+    
+        [Fact]
+        public void The_calibration_sheet_prints_from_its_in_memory_face_when_no_face_file_is_there()
+        {
+            UserPrinters printers = new UserPrinters();
+            printers.PrinterA = PrintQueue.Printer;
+            HashSet<string> before = PrintQueue.Snapshot();
+
+            Assert.True(OrderPrintEngine.PrintPositionPaper("", printers));
+
+            // The face names the missing file, under its title.
+            Assert.Contains("打印机走纸定位", PrintQueue.Text(PrintQueue.WaitForNew(before, 1)[0]));
         }
     }
 }
