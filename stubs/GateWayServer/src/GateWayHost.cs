@@ -36,6 +36,7 @@ namespace GateWayServer
             messages = new MessageHandlers(store);
             new OrderHandlers(store, messages);
             json = new JsonServices(store, messages);
+            new T3Handlers(store, json);
         }
 
         /// <summary>The folder of the seed files in the application folder.</summary>
