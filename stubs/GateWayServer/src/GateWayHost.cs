@@ -39,6 +39,7 @@ namespace GateWayServer
             messages = new MessageHandlers(store);
             OrderHandlers orders = new OrderHandlers(store, messages);
             json = new JsonServices(store, messages);
+            new T3Handlers(store, json);
             proxies = new ProxyHandlers(store, messages, orders, json, () => Url);
         }
 
