@@ -260,5 +260,17 @@ namespace Proxies.Tests
             Assert.True(ProxyOrder.PayBookWebOrderBeforePay(order, webOrderId, webOrderNo, 1, "", DateTime.Now, out comment), comment);
             Assert.False(ProxyOrder.CancelNoteWebOrderBeforePay(webOrderId, "W-T3-1", "", out comment));
         }
+            [Fact]
+        public void TicketFaces_ComeWithTheirDrawingDocument()
+        {
+            List<Tb_PrjPlayFace> faces;
+            string comment;
+            Assert.True(ProxyPrjPlay.GetPrjPlayTicketFaceList(1, out faces, out comment), comment);
+            Tb_PrjPlayFace face = faces.Single();
+            Assert.Equal("标准票面", face.F_Name);
+            MapDraw.Core.Document document = (MapDraw.Core.Document)face.F_DrawObjectsDocument;
+            Assert.Equal(200, document.Width);
+            Assert.Equal(80, document.Height);
+        }
     }
 }
