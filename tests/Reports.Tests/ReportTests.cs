@@ -1,6 +1,9 @@
 using System;
+using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using DevExpress.XtraReports.UI;
 using Xunit;
 using Lib = PrjPlay.ReportLibrary;
@@ -74,6 +77,30 @@ namespace Reports.Tests
             Assert.Contains(Cell(second), html);
         }
 
+        /// <summary>The box office header labels name their fields in brackets ("[F_PrjName]"); they print the play's.</summary>
+        [Fact]
+        public void BoxOfficeHeaderPrintsThePlayOfTheRow()
+        {
+            string html = Render(typeof(Lib.PrjPlayBoxOfficeEx.Report));
+
+            Assert.Contains(Cell("演出1"), html);
+            Assert.DoesNotContain("[F_PrjName]", html);
+        }
+
+        /// <summary>
+        /// The settlement report adds its price rows in code without a height: each takes a row
+        /// of its own, and the table grows over the label the designer put below it.
+        /// </summary>
+        [Fact]
+        public void OrganizerExSettlementRowsDoNotOverlap()
+        {
+            string html = Render(typeof(Lib.PrjPlayOrganizerExSettlementReport.Report));
+
+            RectangleF price100 = Box(html, "100"), price200 = Box(html, "200");
+            Assert.True(price100.Height > 0 && price200.Top >= price100.Bottom, price100 + " / " + price200);
+            Assert.True(Box(html, "其他平台销售明细").Top >= Box(html, "总计").Bottom);
+        }
+
         /// <summary>
         /// The example host's second half: the same document printed to the PDF queue that
         /// stubs/start-cups.sh adds.
@@ -114,6 +141,15 @@ namespace Reports.Tests
         static string Cell(string text)
         {
             return ">" + text + "</div>";
+        }
+
+        /// <summary>Where the first text box holding exactly this text is placed, in inches.</summary>
+        static RectangleF Box(string html, string text)
+        {
+            Match m = Regex.Match(html, @"left:([\d.]+)in;top:([\d.]+)in;width:([\d.]+)in;height:([\d.]+)in;[^>]*>(<img[^>]*>)?<div[^>]*>" + Regex.Escape(text) + "</div>");
+            Assert.True(m.Success, text);
+            Func<int, float> value = i => float.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture);
+            return new RectangleF(value(1), value(2), value(3), value(4));
         }
     }
 }

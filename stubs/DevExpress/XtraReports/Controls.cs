@@ -269,10 +269,14 @@ namespace DevExpress.XtraReports.UI
         public Image Image { get; set; }
     }
 
-    /// <summary>A table: rows share its height by Weight unless given their own HeightF.</summary>
+    /// <summary>
+    /// A table: the rows it held when given its height share that height by Weight; rows added
+    /// later take their own HeightF or one row height, and the table grows by them.
+    /// </summary>
     public class XRTable : XRControl, ISupportInitialize
     {
         private readonly XRTableRowCollection rows;
+        private readonly List<XRTableRow> sharingRows = new List<XRTableRow>();
 
         public XRTable()
         {
@@ -290,19 +294,29 @@ namespace DevExpress.XtraReports.UI
         }
 
         /// <summary>
-        /// The height a row takes: its own HeightF, or its weight's share of the table's own height
-        /// (rows given their own height come on top of it).
+        /// The height a row takes: its own HeightF, its weight's share of the table's own height
+        /// if it was in the table when that height was given, else one row height (the 60 units
+        /// at 254 dpi the reports give the rows they size themselves).
         /// </summary>
         internal float RowHeight(XRTableRow row)
         {
             if (row.HasOwnHeight) return row.OwnHeight;
+            if (!sharingRows.Contains(row))
+            {
+                XRControl root = this;
+                while (root.Parent != null) root = root.Parent;
+                return root.Dpi * 60f / 254f;
+            }
             double weights = 0;
-            foreach (XRTableRow r in rows)
+            foreach (XRTableRow r in sharingRows)
             {
                 if (!r.HasOwnHeight) weights += r.Weight;
             }
             return weights <= 0 ? 0 : (float)(base.HeightF * row.Weight / weights);
         }
+
+        /// <summary>The height the table was given (what it takes before rows are added in code).</summary>
+        internal float OwnHeight { get { return base.HeightF; } }
 
         /// <summary>The height of the rows together (the table's own height while it has none).</summary>
         public override float HeightF
@@ -314,7 +328,12 @@ namespace DevExpress.XtraReports.UI
                 foreach (XRTableRow r in rows) sum += RowHeight(r);
                 return sum;
             }
-            set { base.HeightF = value; }
+            set
+            {
+                base.HeightF = value;
+                sharingRows.Clear();
+                sharingRows.AddRange(rows);
+            }
         }
     }
 

@@ -11,6 +11,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraReports.UI
@@ -81,7 +82,17 @@ namespace DevExpress.XtraReports.UI
             band.OnBeforePrint();
             if (!band.Visible) return top;
             float bottom = top + band.HeightF;
-            foreach (XRControl control in band.Controls.ToList()) bottom = Math.Max(bottom, LayoutControl(control, 0, top));
+            // A control that grew past its given height pushes down the controls placed below it.
+            List<PointF> grown = new List<PointF>();
+            foreach (XRControl control in band.Controls.OrderBy(c => c.LocationFloat.Y).ToList())
+            {
+                float y = control.LocationFloat.Y;
+                float shift = grown.Where(g => g.X <= y).Select(g => g.Y).DefaultIfEmpty(0).Max();
+                float end = LayoutControl(control, 0, top + shift);
+                float given = control is XRTable ? ((XRTable)control).OwnHeight : control.HeightF;
+                grown.Add(new PointF(y + given, Math.Max(0, end - (top + y + given))));
+                bottom = Math.Max(bottom, end);
+            }
             return bottom;
         }
 
@@ -106,28 +117,31 @@ namespace DevExpress.XtraReports.UI
                 float rowHeight = row.HeightF;
                 float rowBottom = rowTop + rowHeight;
                 float cellLeft = x;
+                List<Brick> cells = new List<Brick>();
                 foreach (XRTableCell cell in row.Cells.ToList())
                 {
                     float width = cell.WidthF;
                     if (cell.Visible)
                     {
                         ApplyBindings(cell);
-                        Add(cell, new RectangleF(cellLeft, rowTop, width, rowHeight));
+                        cells.Add(Add(cell, new RectangleF(cellLeft, rowTop, width, rowHeight)));
                         foreach (XRControl inner in cell.Controls.ToList()) rowBottom = Math.Max(rowBottom, LayoutControl(inner, cellLeft, rowTop));
                     }
                     cellLeft += width;
                 }
+                // The row's cells grow with what they hold.
+                foreach (Brick cell in cells) cell.Bounds.Height = rowBottom - rowTop;
                 rowTop = rowBottom;
             }
             return rowTop;
         }
 
-        private void Add(XRControl control, RectangleF bounds)
+        private Brick Add(XRControl control, RectangleF bounds)
         {
             Brick brick = new Brick
             {
                 Bounds = bounds,
-                Text = control.Text,
+                Text = control is XRPageInfo ? control.Text : FillFields(control.Text),
                 Font = control.Font,
                 ForeColor = control.ForeColor,
                 BackColor = control.BackColor,
@@ -140,6 +154,16 @@ namespace DevExpress.XtraReports.UI
                 PageInfo = control as XRPageInfo
             };
             bricks.Add(brick);
+            return brick;
+        }
+
+        /// <summary>A text's embedded fields, "[Column]", filled from the current row of the data member.</summary>
+        private string FillFields(string text)
+        {
+            DataTable table = report.DataTable;
+            if (table == null || text.IndexOf('[') < 0) return text;
+            return Regex.Replace(text, @"\[(\w+)\]", m => table.Columns.Contains(m.Groups[1].Value)
+                ? Convert.ToString(report.GetCurrentColumnValue(m.Groups[1].Value)) : m.Value);
         }
 
         /// <summary>Sets the bound Text from the current row (of the data member, or the first row of another table).</summary>
