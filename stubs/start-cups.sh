@@ -9,3 +9,5 @@ if ! lpstat -p PDF >/dev/null 2>&1; then
     || lpadmin -p PDF -E -v cups-pdf:/
 fi
 lpadmin -d PDF
+# Jobs left over from an earlier run would keep the queue busy: drop them.
+cancel -a PDF 2>/dev/null || true
