@@ -26,7 +26,7 @@ namespace GateWayServer
         // Order.Model.Enum.EnumOrderState (Tb_Order.F_StateId)
         internal const byte OrderPrinted = 1;
         internal const byte BookOrderSucc = 2;
-        private const byte DiscountBookOrderSucc = 3;
+        internal const byte DiscountBookOrderSucc = 3;
         internal const byte PayBook = 4;
         private const byte PaymentCancel = 5;
         private const byte Back = 6;

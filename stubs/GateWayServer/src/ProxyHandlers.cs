@@ -443,9 +443,9 @@ namespace GateWayServer
                     && Is(order, "F_OrderNo", Str(b, "F_OrderNo")) && Is(order, "F_BarCode", Str(b, "OrderBarCode"))
                     && Has(order, "F_CName", Str(b, "OrderCName")) && Has(order, "F_Mobile", Str(b, "OrderMoble"))
                     && Is(order, "F_CardNumber", Str(b, "OrderCardNumber")) && Has(order, "F_Address", Str(b, "OrderAddress"))
-                    && Has(order, "F_Desc", Str(b, "OrderDesc")) && Is(order, "F_SaleOrganId", Str(b, "F_SaleOrganId"))
-                    && Is(order, "F_TypeID", Str(b, "F_TypeID")) && Is(order, "F_StateId", Str(b, "F_StateId"))
-                    && Is(order, "F_ClinetLevelId", Str(b, "F_ClinetLevelId")) && Is(order, "F_Pay_status", Str(b, "F_Pay_status"))
+                    && Has(order, "F_Desc", Str(b, "OrderDesc")) && InOrgans(order, Str(b, "F_SaleOrganId"))
+                    && Is(order, "F_TypeID", All(Str(b, "F_TypeID"), "255")) && Is(order, "F_StateId", All(Str(b, "F_StateId"), "255"))
+                    && Is(order, "F_ClinetLevelId", All(Str(b, "F_ClinetLevelId"), "-1")) && Is(order, "F_Pay_status", All(Str(b, "F_Pay_status"), "255"))
                     && Is(order, "F_SaleUser", Str(b, "F_SaleUser")) && Is(order, "F_BookUser", Str(b, "F_BookUser"))
                     && Is(order, "F_PrintUser", Str(b, "F_PrintUser"))
                     && Within(order, "F_SaleDate", Str(b, "F_SaleDateStart"), Str(b, "F_SaleDateEnd"))
@@ -662,7 +662,7 @@ namespace GateWayServer
             return true;
         }
 
-        /// <summary>orderid/orderno: a paid booking (state 4) is printed (order and tickets state 1); printstatus 1, else -1.</summary>
+        /// <summary>orderid/orderno: a booking (state 2 or 3, as the order list prints them) or a paid booking (4) is printed (order and tickets state 1); printstatus 1, else -1.</summary>
         private bool PrintBookOrder(JsonCall call)
         {
             DataRow row = OrderOf(call);
@@ -671,10 +671,11 @@ namespace GateWayServer
                 return false;
             }
             call.Reply["orderno"] = Text(row, "F_OrderNo");
-            if (Int(row["F_StateId"]) != OrderHandlers.PayBook)
+            int state = Int(row["F_StateId"]);
+            if (state != OrderHandlers.BookOrderSucc && state != OrderHandlers.DiscountBookOrderSucc && state != OrderHandlers.PayBook)
             {
                 call.Reply["printstatus"] = -1;
-                call.Reply["comment"] = "订单不是已付款预订状态: " + row["F_StateId"];
+                call.Reply["comment"] = "订单不是预订状态: " + row["F_StateId"];
                 return true;
             }
             row["F_StateId"] = OrderHandlers.OrderPrinted;
@@ -708,7 +709,7 @@ namespace GateWayServer
             return true;
         }
 
-        /// <summary>orderid/orderno: an unpaid or booked order is cancelled by the administrator (state 9, seats freed).</summary>
+        /// <summary>orderid/orderno: an unpaid or booked order (20, 2, 3: the states the order list cancels) is cancelled by the administrator (state 9, seats freed).</summary>
         private bool CancelOrderByAdmin(JsonCall call)
         {
             DataRow row = OrderOf(call);
@@ -717,7 +718,7 @@ namespace GateWayServer
                 return false;
             }
             byte state = Convert.ToByte(row["F_StateId"]);
-            if (state != OrderHandlers.UnpaidOnlineOrder && state != OrderHandlers.BookOrderSucc)
+            if (state != OrderHandlers.UnpaidOnlineOrder && state != OrderHandlers.BookOrderSucc && state != OrderHandlers.DiscountBookOrderSucc)
             {
                 call.Comment = "订单状态不能取消: " + state;
                 return false;
@@ -1703,6 +1704,29 @@ namespace GateWayServer
         }
 
         /// <summary>The filter is empty or the cell contains it.</summary>
+        /// <summary>The list's "all" code of a filter (255 for base codes, -1 for the member level) filters nothing.</summary>
+        private static string All(string filter, string all)
+        {
+            return filter == all ? "" : filter;
+        }
+
+        /// <summary>The sale organ filter: "-1" (all) or the organ ids ("000100,000101") the order's organ is one of.</summary>
+        private static bool InOrgans(DataRow order, string filter)
+        {
+            if (filter.Length == 0 || filter == "-1")
+            {
+                return true;
+            }
+            foreach (string id in filter.Split(','))
+            {
+                if (Int(id) == Int(order["F_SaleOrganId"]))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         private static bool Has(DataRow row, string column, string filter)
         {
             return filter.Length == 0 || Text(row, column).Contains(filter);
