@@ -180,7 +180,14 @@ namespace AlvaTor.T3Client.OrderManage
             this.Close();
             if (returnMode == "retrun")
             {
-                celerity.client.mvcframework.Windows.Controls.Form owner = this.Owner as celerity.client.mvcframework.Windows.Controls.Form;
+                // A dialog sent from a form of the main frame is owned by the frame; the sender is
+                // its active child.
+                System.Windows.Forms.Form sender = this.Owner;
+                if (sender != null && sender.IsMdiContainer && sender.ActiveMdiChild != null)
+                {
+                    sender = sender.ActiveMdiChild;
+                }
+                celerity.client.mvcframework.Windows.Controls.Form owner = sender as celerity.client.mvcframework.Windows.Controls.Form;
                 if (owner != null)
                 {
                     owner.OnLookupReturn(play);
