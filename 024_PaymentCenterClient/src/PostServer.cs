@@ -134,7 +134,8 @@ namespace PaymentCenter.Client
             body = bodyText.ToString();
             if (body.Length > 0)
             {
-                body = body.Remove(body.Length - 3);
+                // Drops the last "," and the line end AppendLine wrote ("\r\n" or "\n").
+                body = body.Remove(body.Length - 1 - Environment.NewLine.Length);
             }
             
             url += "?account=" + account;
