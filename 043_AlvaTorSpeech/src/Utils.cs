@@ -80,7 +80,8 @@ namespace AlvaTor.Speech
                         }
                     }
 
-                    speak.SelectVoice(microphone);
+                    // Without a zh-CN voice the synthesizer keeps its default voice.
+                    if (microphone != "") speak.SelectVoice(microphone);
                     speak.Volume = 100;// 音量大小 0－100 
                     //加上这条语句，播放发音的声音既可以播到耳机，也可以播到扬声器。
                     speak.SetOutputToDefaultAudioDevice();
