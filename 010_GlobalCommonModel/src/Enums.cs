@@ -186,7 +186,17 @@ namespace Global.Common.Model
         /// <summary>
         /// New action ids go after this member so that existing numbers stay put.
         /// </summary>
-        Tb_ProjectClients
+        Tb_ProjectClients,
+        /// <summary>登录验证</summary>
+        EmpValidate,
+        /// <summary>取登录用户的菜单</summary>
+        EmpGetMenu,
+        /// <summary>取登录用户的功能点</summary>
+        EmpGetFuncPoint,
+        /// <summary>注销</summary>
+        LogOut,
+        // order engines (020/028)
+        Tb_ReportCachedData
     }
 
     /// <summary>
@@ -200,7 +210,24 @@ namespace Global.Common.Model
         OpenModalForm,
         CallNewForm,
         BackToParentForm,
-        OpenNewFormNoMDIForm
+        OpenNewFormNoMDIForm,
+        View,
+        Execute,
+        ASync,
+        Add,
+        Refresh,
+        NewWindowDialog
+    }
+
+    /// <summary>
+    /// The kind of a user account (Tb_SysUser.F_Type): operators, managers and self-service
+    /// terminals, whose logon turns on self-help mode.
+    /// </summary>
+    public enum EnumEmpType
+    {
+        Operator = 1,
+        Manager = 2,
+        SelfHelper = 3
     }
 
     /// <summary>

@@ -10,7 +10,6 @@ using Venue.Model;
 using PrjPlay.Model;
 
 using MapDraw.Core;
-using MapDraw.Mgr;
 using MapDraw.Objects;
 using System.Text.RegularExpressions;
 using PrjPlay.Utils;
@@ -32,7 +31,7 @@ namespace Order.Utils
             // their existing label text.
             switch (drawObj.TypeEnum)
             {
-                case DrawObjectTypeEnum.Property:
+                case DrawObjectTypeEnum.DrawRectangleDBText:
                     // Property names are matched in upper case, so the casing in the layout does
                     // not matter.
                     switch (drawObj.DataPropertyName.ToUpper())
@@ -77,7 +76,7 @@ namespace Order.Utils
                     }
                     break;
 
-                case DrawObjectTypeEnum.Text:
+                case DrawObjectTypeEnum.DrawRectangleDBTextRegex:
                     // A dummy sale policy with print mark 2 stands in for real policy data when
                     // formatting text during preview.
                     Tb_PrjPlaySalePolicy mSalePolicy = new Tb_PrjPlaySalePolicy();
@@ -122,7 +121,7 @@ namespace Order.Utils
             {
                 switch (drawObj.TypeEnum)
                 {
-                    case DrawObjectTypeEnum.Property:
+                    case DrawObjectTypeEnum.DrawRectangleDBText:
                         // Property items named TICKETNO receive the number.
                         switch (drawObj.DataPropertyName.ToUpper())
                         {
@@ -131,7 +130,7 @@ namespace Order.Utils
                                 break;
                         }
                         break;
-                    case DrawObjectTypeEnum.Text:
+                    case DrawObjectTypeEnum.DrawRectangleDBTextRegex:
                         // Text items are rebuilt from their format, with [TICKETNO] replaced. This
                         // overwrites any label text they held before, including items that contain
                         // no placeholder.
@@ -177,7 +176,7 @@ namespace Order.Utils
                 string errMsg = "";
                 // If the printer is not ready, the user is asked whether to submit the job anyway.
                 // Choosing "Yes" prints despite the reported status.
-                if (printEngine.ValidPrinterStatus(ref errMsg))
+                if (printEngine.ValidPrinterStatus(out errMsg))
                 {
                     printEngine.Print();
                     printStatus = "1";

@@ -90,7 +90,7 @@ namespace TELMELIX.Selfhelp.Engine
                         break;
                     case "3"://数据库字段
                         drawObject = new MapDraw.Objects.DrawRectangleDBText();
-                        drawObject.TypeEnum = MapDraw.Objects.DrawObjectTypeEnum.RectangleDBText;
+                        drawObject.TypeEnum = MapDraw.Objects.DrawObjectTypeEnum.DrawRectangleDBText;
                         // The order of these replacements matters. "[mm]" becomes "[MM]" before
                         // "[mi]" is turned into "[mm]", so a template minute token is never
                         // rewritten a second time into the month token.
@@ -277,7 +277,7 @@ namespace TELMELIX.Selfhelp.Engine
                 {
                     width = Convert.ToInt32(60 * t_k);
                     height = Convert.ToInt32(60 * t_k);
-                    drawObject.Rectangle = new Rectangle(locY, locX, width, height);
+                    drawObject.Rectangle = new Rectangle(locX, locY, width, height);
                 }
                 else
                 {
@@ -288,7 +288,7 @@ namespace TELMELIX.Selfhelp.Engine
                         //票面价字符标签宽度
                         width = Convert.ToInt32((Convert.ToDouble(feildFormats.Width) + 50) * t_k);
                     }
-                    drawObject.Rectangle = new Rectangle(locY, locX, width, height);
+                    drawObject.Rectangle = new Rectangle(locX, locY, width, height);
                 }
                 // Elements are added in template order, which is also the order in which they are
                 // drawn.

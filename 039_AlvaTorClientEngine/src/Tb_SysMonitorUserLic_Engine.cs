@@ -43,7 +43,7 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject msgIn = new MessageObject();
                 MessageObject msgOut = new MessageObject();
-                EnumRequestResult enumRst = EnumRequestResult.Unknow;
+                EnumRequestResult enumRst = EnumRequestResult.None;
 
                 msgIn.BizObject = parameter;
                 msgIn.ActionId = EnumActionId.Tb_SysMonitorUserLic;
@@ -82,7 +82,7 @@ namespace AlvaTor.Client.Engine
 
         /// <summary>
         /// Uses an empty RequestParameter and storSeq 0, which the switch below maps to
-        /// SelectAll_Sp.
+        /// SelectAll.
         /// </summary>
         public static List<Tb_SysMonitorUserLic> SelectAll()
         {
@@ -101,8 +101,8 @@ namespace AlvaTor.Client.Engine
         }
 
         /// <summary>
-        /// storSeq picks the gateway retrieval variant. The codes 0 to 9 are fixed by the switch,
-        /// and the SelectList numbering differs from this one. Any value outside 0 to 9 matches no
+        /// storSeq picks the gateway retrieval variant. The codes 0 to 9 pick SelectAll to
+        /// SelectAll_9. Any value outside 0 to 9 matches no
         /// case, so FunctionId keeps the value a new MessageObject starts with.
         /// </summary>
         public static List<Tb_SysMonitorUserLic> SelectAll(RequestParameter parameter, int storSeq, out bool isSuccess, out string msgCode)
@@ -114,41 +114,41 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject msgIn = new MessageObject();
                 MessageObject msgOut = new MessageObject();
-                EnumRequestResult enumRst = EnumRequestResult.Unknow;
+                EnumRequestResult enumRst = EnumRequestResult.None;
 
                 msgIn.BizObject = parameter;
                 msgIn.ActionId = EnumActionId.Tb_SysMonitorUserLic;
                 switch (storSeq)
                 {
                     case 0:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_Sp;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll;
                         break;
                     case 1:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_Sql;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll_1;
                         break;
                     case 2:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_Linq;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll_2;
                         break;
                     case 3:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_Dapper;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll_3;
                         break;
                     case 4:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_Ef;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll_4;
                         break;
                     case 5:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_FromDataSet;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll_5;
                         break;
                     case 6:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_FromXml;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll_6;
                         break;
                     case 7:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_FromJson;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll_7;
                         break;
                     case 8:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_Dac;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll_8;
                         break;
                     case 9:
-                        msgIn.FunctionId = EnumFunctionId.SelectAll_GateWay;
+                        msgIn.FunctionId = EnumFunctionId.SelectAll_9;
                         break;
                 }
                 // FunctionId must be set before this call, because the gateway dispatches on it.
@@ -191,8 +191,7 @@ namespace AlvaTor.Client.Engine
 
         /// <summary>
         /// Paged query. pageIndex and pageSize are sent to the gateway unchanged and are not
-        /// checked here. storSeq uses its own numbering: here 1 means SelectList_SpCount and 7
-        /// means Dapper, while in SelectAll 1 means Sql and 3 means Dapper.
+        /// checked here. storSeq 0 to 9 picks SelectList to SelectList_9.
         /// </summary>
         public static List<Tb_SysMonitorUserLic> SelectList(int pageIndex, int pageSize, RequestParameter parameter, int storSeq, out int totalCount, out bool isSuccess, out string msgCode)
         {
@@ -205,7 +204,7 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject msgIn = new MessageObject();
                 MessageObject msgOut = new MessageObject();
-                EnumRequestResult enumRst = EnumRequestResult.Unknow;
+                EnumRequestResult enumRst = EnumRequestResult.None;
 
                 msgIn.BizObject = parameter;
                 msgIn.ActionId = EnumActionId.Tb_SysMonitorUserLic;
@@ -216,34 +215,34 @@ namespace AlvaTor.Client.Engine
                 switch (storSeq)
                 {
                     case 0:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_Sp;
+                        msgIn.FunctionId = EnumFunctionId.SelectList;
                         break;
                     case 1:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_SpCount;
+                        msgIn.FunctionId = EnumFunctionId.SelectList_1;
                         break;
                     case 2:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_Sql;
+                        msgIn.FunctionId = EnumFunctionId.SelectList_2;
                         break;
                     case 3:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_Ef;
+                        msgIn.FunctionId = EnumFunctionId.SelectList_3;
                         break;
                     case 4:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_FromDataSet;
+                        msgIn.FunctionId = EnumFunctionId.SelectList_4;
                         break;
                     case 5:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_FromXml;
+                        msgIn.FunctionId = EnumFunctionId.SelectList_5;
                         break;
                     case 6:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_FromJson;
+                        msgIn.FunctionId = EnumFunctionId.SelectList_6;
                         break;
                     case 7:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_Dapper;
+                        msgIn.FunctionId = EnumFunctionId.SelectList_7;
                         break;
                     case 8:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_Dac;
+                        msgIn.FunctionId = EnumFunctionId.SelectList_8;
                         break;
                     case 9:
-                        msgIn.FunctionId = EnumFunctionId.SelectList_GateWay;
+                        msgIn.FunctionId = EnumFunctionId.SelectList_9;
                         break;
                 }
                 msgOut = Ticket.GateWayClient.GateWayClient.Services(msgIn);
@@ -281,7 +280,7 @@ namespace AlvaTor.Client.Engine
         }
 
         /// <summary>
-        /// The boxed int f_Id is the whole payload. The GetSingleObject_Sp variant is always used.
+        /// The boxed int f_Id is the whole payload. The GetSingleObject variant is always used.
         /// </summary>
         public static Tb_SysMonitorUserLic GetSingleObject(int f_Id, out bool isSuccess, out string msgCode)
         {
@@ -292,11 +291,11 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject msgIn = new MessageObject();
                 MessageObject msgOut = new MessageObject();
-                EnumRequestResult enumRst = EnumRequestResult.Unknow;
+                EnumRequestResult enumRst = EnumRequestResult.None;
 
                 msgIn.BizObject = f_Id;
                 msgIn.ActionId = EnumActionId.Tb_SysMonitorUserLic;
-                msgIn.FunctionId = EnumFunctionId.GetSingleObject_Sp;
+                msgIn.FunctionId = EnumFunctionId.GetSingleObject;
 
                 msgOut = Ticket.GateWayClient.GateWayClient.Services(msgIn);
 
@@ -346,7 +345,7 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject msgIn = new MessageObject();
                 MessageObject msgOut = new MessageObject();
-                EnumRequestResult enumRst = EnumRequestResult.Unknow;
+                EnumRequestResult enumRst = EnumRequestResult.None;
 
                 msgIn.BizObject = obj;
                 msgIn.ActionId = EnumActionId.Tb_SysMonitorUserLic;
@@ -391,7 +390,7 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject msgIn = new MessageObject();
                 MessageObject msgOut = new MessageObject();
-                EnumRequestResult enumRst = EnumRequestResult.Unknow;
+                EnumRequestResult enumRst = EnumRequestResult.None;
 
                 msgIn.BizObject = obj;
                 msgIn.ActionId = EnumActionId.Tb_SysMonitorUserLic;
@@ -444,7 +443,7 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject msgIn = new MessageObject();
                 MessageObject msgOut = new MessageObject();
-                EnumRequestResult enumRst = EnumRequestResult.Unknow;
+                EnumRequestResult enumRst = EnumRequestResult.None;
 
                 msgIn.BizObject = strId;
                 msgIn.ActionId = EnumActionId.Tb_SysMonitorUserLic;
@@ -511,7 +510,7 @@ namespace AlvaTor.Client.Engine
                 msgCode = "";
                 MessageObject msgIn = new MessageObject();
                 MessageObject msgOut = new MessageObject();
-                EnumRequestResult enumRst = EnumRequestResult.Unknow;
+                EnumRequestResult enumRst = EnumRequestResult.None;
 
                 msgIn.BizObject = parameter;
                 msgIn.ActionId = EnumActionId.Tb_SysMonitorUserLic;

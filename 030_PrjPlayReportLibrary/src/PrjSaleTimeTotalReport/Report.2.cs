@@ -163,14 +163,14 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
             var priceNoSeat =
             dsReport.Tables["Tb_PrjPlayPriceNoSeat"].AsEnumerable().
             OrderBy(
-                priceNoSeat => priceNoSeat["F_PriceGradeId"]).
+                row => row["F_PriceGradeId"]).
             Select(
-                priceNoSeat => new
+                row => new
                 {
-                    F_PrjPlayId = Convert.ToInt64(priceNoSeat["F_PrjPlayId"]),
-                    F_PriceGradeId = Convert.ToInt64(priceNoSeat["F_PriceGradeId"]),
-                    F_TotalPriceCount = Convert.ToInt64(priceNoSeat["F_TotalPriceCount"]),
-                    F_SalePirceCount = Convert.ToInt64(priceNoSeat["F_SalePirceCount"]),
+                    F_PrjPlayId = Convert.ToInt64(row["F_PrjPlayId"]),
+                    F_PriceGradeId = Convert.ToInt64(row["F_PriceGradeId"]),
+                    F_TotalPriceCount = Convert.ToInt64(row["F_TotalPriceCount"]),
+                    F_SalePirceCount = Convert.ToInt64(row["F_SalePirceCount"]),
                 });
 
             var seatTableLast = dsReport.Tables["Tb_PrjPlaySeatPicAreaSeatLast"].AsEnumerable().Select(
@@ -229,7 +229,7 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
                 XRTableCell xrTableCellTitle = new XRTableCell();
                 // The heading is the F_Name whose F_CodeValue equals the grade id as a string.
                 // priceLayerList must contain every grade in the seat table.
-                xrTableCellTitle.Text = priceLayerList.Find(m => m.F_CodeValue == vPrice.Key.F_PriceGradeId.ToString()).F_Name;
+                xrTableCellTitle.Text = priceLayerList.Find(m => m.F_CodeId.ToString() == vPrice.Key.F_PriceGradeId.ToString()).F_Name;
                 xrTableCellTitle.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomCenter;
                 xrTableCellTitle.WidthF = columWidth;
                 xrTableRowTitle.Cells.Add(xrTableCellTitle);

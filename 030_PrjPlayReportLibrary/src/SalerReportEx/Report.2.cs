@@ -799,7 +799,7 @@ namespace PrjPlay.ReportLibrary.SalerReportEx
 						if (isNeedSpecialDeal)
 						{
 							//2个以上网站需要进行特殊处理，分离不同网站
-							var tb_SysOrganPayGroupName = tb_SysOrganPayGroupNameList.Find(p => p.F_PaymentId == paymnetVar1.F_PaymentId && p.F_OrganId == paymnetVar1.F_WebOrganId);
+							var tb_SysOrganPayGroupName = tb_SysOrganPayGroupNameList.Find(p => p.F_PayTypeId == paymnetVar1.F_PaymentId && p.F_Id == paymnetVar1.F_WebOrganId);
 							if (tb_SysOrganPayGroupName != null)
 							{
 								//对应的网站付款组存在，直接使用
@@ -815,7 +815,7 @@ namespace PrjPlay.ReportLibrary.SalerReportEx
 						else//1个网站按照旧的格式显示
 						{
 							//按团体付款组名称显示
-							var tb_SysOrganPayGroupName = tb_SysOrganPayGroupNameList.Find(p => p.F_PaymentId == paymnetVar1.F_PaymentId);
+							var tb_SysOrganPayGroupName = tb_SysOrganPayGroupNameList.Find(p => p.F_PayTypeId == paymnetVar1.F_PaymentId);
 							if (tb_SysOrganPayGroupName != null)
 							{
 								paymentTotText = tb_SysOrganPayGroupName.F_Name;
