@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+#if SQLCE
 using System.Data.SqlServerCe;
+#endif
 using System.Data;
 using System.IO;
 using PrjPlay.Model;
@@ -27,6 +29,7 @@ namespace CYVOTOR.SQLITE
         /// </summary>
         /// <returns></returns>
         */
+#if SQLCE
         public bool CreateSqlCeDate(string dbFilePath, List<Tb_PrjPlay> prjPlayList, List<Tb_PrjPlaySeatPicArea> areaList, Dictionary<int, OrderData> dictOrderData, out  string createMessage)
         {
             // This overload reports progress to the empty ShowChangeProgress, so callers wanting
@@ -130,6 +133,7 @@ namespace CYVOTOR.SQLITE
             }
             return flag;
         }
+#endif
 
         /** <summary>
         /// 生成sqlite数据库文件
@@ -273,7 +277,7 @@ namespace CYVOTOR.SQLITE
                 // dbFilePath is treated as a folder here. The file name is the first performance's
                 // name, "--", then its sync time as yyyyMMddHHmmss. An empty prjPlayList throws at
                 // the index above, and the catch rethrows it.
-                string csvFileName = dbFilePath + "\\" + pp.F_PrjName + "--" + pp.F_SyncTime.ToString("yyyyMMddHHmmss") + ".csv";
+                string csvFileName = Path.Combine(dbFilePath, pp.F_PrjName + "--" + pp.F_SyncTime.ToString("yyyyMMddHHmmss") + ".csv");
                 if (File.Exists(csvFileName))
                 {
                     // File.Delete fails on a read-only file, so the attributes are reset before

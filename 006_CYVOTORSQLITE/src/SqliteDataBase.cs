@@ -21,10 +21,10 @@ namespace CYVOTOR.SQLITE
         /// </summary>
         private static string CONST_APP_PATH = @"c:\";
         /// <summary>
-        /// Starts with a backslash, so the folder path is joined without a trailing separator:
-        /// "d:\data" gives "d:\data\checkticket.db".
+        /// Starts with the system's path separator, so the folder path is joined without a trailing
+        /// separator: "d:\data" gives "d:\data\checkticket.db", "/data" gives "/data/checkticket.db".
         /// </summary>
-        private static string CONST_DATABASE_FILE = @"\checkticket.db";
+        private static string CONST_DATABASE_FILE = System.IO.Path.DirectorySeparatorChar + "checkticket.db";
         private static string CONST_Password = "<password>";
         private static string CONST_PasswordConn = @";Password='<password>'";
 
@@ -287,7 +287,7 @@ namespace CYVOTOR.SQLITE
         /// <returns></returns>
         public SQLiteDataReader ExecuteReader(string sql, SQLiteParameter[] parameters)
         {
-            return ExecuteReader(sql, parameters);
+            return sqliteHelp.ExecuteReader(sql, parameters);
         }
 
         #region 将查询数据库结果集ExecuteDataTable
@@ -299,7 +299,7 @@ namespace CYVOTOR.SQLITE
         /// <returns></returns>
         public DataTable ExecuteDataTable(string sql, SQLiteParameter[] parameters)
         {
-            return ExecuteDataTable(sql, parameters);
+            return sqliteHelp.ExecuteDataTable(sql, parameters);
         }
         #endregion
 
