@@ -324,6 +324,11 @@ namespace UniversalLog.Log.Utils
                 string proName = proObj.Name;
                 if (proValue != null)
                 {
+                    // The object's own F_PrjPlayId names the performance the log belongs to.
+                    if (proName.ToLower() == "f_prjplayid")
+                    {
+                        prjPlayId = proValue.ToString();
+                    }
                     Type proValueType = proValue.GetType();
                     if (proValueType.Equals(typeof(int))
                         || proValueType.Equals(typeof(Int16))
