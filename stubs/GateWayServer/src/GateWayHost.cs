@@ -35,6 +35,7 @@ namespace GateWayServer
             store = new TableStore(dataDir, workDir, modelDirs);
             messages = new MessageHandlers(store);
             new OrderHandlers(store, messages);
+            new PasswordHandler(store, messages);
             json = new JsonServices(store, messages);
         }
 
