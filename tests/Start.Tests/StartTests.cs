@@ -13,7 +13,7 @@ namespace Start.Tests
     [Collection("start")]
     public class LogonTests
     {
-        private static LogonForm NewLogon(string user, string password)
+        internal static LogonForm NewLogon(string user, string password)
         {
             LogonForm logon = new LogonForm();
             Ui.Field<System.Windows.Forms.ComboBox>(logon, "cbUserName").Text = user;
@@ -61,6 +61,70 @@ namespace Start.Tests
                 List<string> modals = Ui.CloseModals(() => Ui.Invoke(logon, "btnOK_Click"));
 
                 Assert.Equal(new[] { FwApplication.GetMessage("FK2006") }, modals);
+            }
+        }
+    }
+
+    [Collection("start")]
+    public class ModifyPasswordTests
+    {
+        private readonly StartFixture fixture;
+
+        public ModifyPasswordTests(StartFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        private static List<string> Submit(string oldPassword, string newPassword)
+        {
+            using (frmModifyPassword form = new frmModifyPassword())
+            {
+                Ui.Field<System.Windows.Forms.TextBox>(form, "txtOldPassword").Text = oldPassword;
+                Ui.Field<System.Windows.Forms.TextBox>(form, "txtNewPassword").Text = newPassword;
+                Ui.Field<System.Windows.Forms.TextBox>(form, "txtConfirmPassword").Text = newPassword;
+                return Ui.CloseModals(() => Ui.Invoke(form, "btnOK_Click"));
+            }
+        }
+
+        private static DialogResult LogOn(string password)
+        {
+            using (LogonForm logon = LogonTests.NewLogon("admin", password))
+            {
+                FwApplication.AppInstance.SessionContext = null;
+                Ui.CloseModals(() => Ui.Invoke(logon, "btnOK_Click"));
+                // The function points come on a background worker: let it end before the password changes.
+                for (DateTime end = DateTime.Now.AddSeconds(5); logon.DialogResult == DialogResult.OK
+                    && FwApplication.AppInstance.SessionContext.Tb_SysFuncPointList == null && DateTime.Now < end; )
+                {
+                    Application.DoEvents();
+                }
+                return logon.DialogResult;
+            }
+        }
+
+        [Fact]
+        public void The_signed_in_user_changes_the_password_only_with_the_right_old_one()
+        {
+            Assert.Equal(DialogResult.OK, LogOn("admin123"));
+            try
+            {
+                Assert.Equal(new[] { FwApplication.GetMessage("FK0008") }, Submit("wrong", "n3w-pass"));
+                Assert.Equal(DialogResult.OK, LogOn("admin123"));
+
+                Assert.Equal(new[] { FwApplication.GetFrameMessage("SubmitSuccess") }, Submit("admin123", "n3w-pass"));
+                Assert.Equal("n3w-pass", GateWayClient.Password);
+                Assert.NotEqual(DialogResult.OK, LogOn("admin123"));
+                Assert.Equal(DialogResult.OK, LogOn("n3w-pass"));
+            }
+            finally
+            {
+                foreach (System.Data.DataRow row in fixture.Host.Store.Table("Tb_SysUser").Rows)
+                {
+                    if ((string)row["F_UserName"] == "admin")
+                    {
+                        row["F_Password"] = "admin123";
+                    }
+                }
             }
         }
     }
