@@ -318,6 +318,9 @@ namespace celerity.client.mvcframework.Windows
                             {
                                 form.ShowDialog();
                             }
+                            // A dialog is only hidden when it closes; left to the finalizer, Mono's
+                            // Form.Dispose detaches it from its owner (long disposed after a log-off) and the process dies.
+                            form.Dispose();
                         }
                         return result;
                     }
