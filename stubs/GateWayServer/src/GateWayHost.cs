@@ -38,6 +38,7 @@ namespace GateWayServer
             store = new TableStore(dataDir, workDir, modelDirs);
             messages = new MessageHandlers(store);
             OrderHandlers orders = new OrderHandlers(store, messages);
+            new PasswordHandler(store, messages);
             json = new JsonServices(store, messages);
             new T3Handlers(store, json);
             proxies = new ProxyHandlers(store, messages, orders, json, () => Url);
