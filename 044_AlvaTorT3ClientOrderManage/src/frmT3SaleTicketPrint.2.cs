@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using celerity.client.mvcframework.Windows;
 using PrjPlay.Model;
-using AlvaTor.Client.OrderManage.Common;
+using Order.Utils;
 using AlvaTor.T3Client.Proxy;
 
 namespace AlvaTor.T3Client.OrderManage
@@ -87,7 +87,7 @@ namespace AlvaTor.T3Client.OrderManage
                                     foreach (Tb_PrjPlayPrice mPrice in mSeatPriceList)
                                     {
                                         if (licPolicy.PolicyItemList.FindIndex(
-                                            m => m.F_PriceGradeId == mPrice.F_Id) < 0)
+                                            m => m.F_PriceGradeId == mPrice.F_PriceGradeId) < 0)
                                         {
                                             HasAllPriceId = false;
                                             break;
@@ -277,7 +277,7 @@ namespace AlvaTor.T3Client.OrderManage
                     {
 
                         Tb_PrjPlaySalePolicyItem mTb_PrjPlaySalePolicyItem =
-                            mTb_PrjPlaySalePolicyItemList.Find(m => m.F_PriceGradeId == mPrice.F_Id);
+                            mTb_PrjPlaySalePolicyItemList.Find(m => m.F_PriceGradeId == mPrice.F_PriceGradeId);
 
 
                         // A StandardPrice policy item is priced for a bundle of F_Count tickets,
@@ -299,7 +299,7 @@ namespace AlvaTor.T3Client.OrderManage
                     foreach (var mPrice in mSeatPriceList)
                     {
                         Tb_PrjPlaySalePolicyItem mTb_PrjPlaySalePolicyItem =
-                            mTb_PrjPlaySalePolicyItemList.Find(m => m.F_PriceGradeId == mPrice.F_Id);
+                            mTb_PrjPlaySalePolicyItemList.Find(m => m.F_PriceGradeId == mPrice.F_PriceGradeId);
 
                         mF_SourcePercentage += mTb_PrjPlaySalePolicyItem.F_SourcePercentage * mPrice.F_Count / mTb_PrjPlaySalePolicy.F_Count;
                     }
@@ -312,7 +312,7 @@ namespace AlvaTor.T3Client.OrderManage
                     foreach (var mPrice in mSeatPriceList)
                     {
                         Tb_PrjPlaySalePolicyItem mTb_PrjPlaySalePolicyItem =
-                            mTb_PrjPlaySalePolicyItemList.Find(m => m.F_PriceGradeId == mPrice.F_Id);
+                            mTb_PrjPlaySalePolicyItemList.Find(m => m.F_PriceGradeId == mPrice.F_PriceGradeId);
 
                         mF_SourcePercentage += mTb_PrjPlaySalePolicyItem.F_SourcePercentage * mPrice.F_Count / mTb_PrjPlaySalePolicy.F_Count;
                     }
@@ -443,7 +443,7 @@ namespace AlvaTor.T3Client.OrderManage
 
                     // For NewPrice, the net price is the seat's list price times the policy's
                     // percentage discount. Example: 200 at 85 gives 170.
-                    F_NetPrice = mSeatPriceList.Find(m => m.F_Id == F_PriceId).F_Price * F_Discount / 100;
+                    F_NetPrice = mSeatPriceList.Find(m => m.F_PriceGradeId == F_PriceId).F_Price * F_Discount / 100;
 
                     F_NetPrice = Math.Round(F_NetPrice, 4);
 
@@ -496,7 +496,7 @@ namespace AlvaTor.T3Client.OrderManage
                 case (int)global::PrjPlay.Model.Enumerate.Tb_PrjPlaySalePolicy_F_StateId.NewPrice:
                     // F_Discount here is the sale discount passed in as a percentage. It is not
                     // the policy's own F_Discount.
-                    mF_SaleMoney = mSeatPriceList.Find(m => m.F_Id == F_PriceId).F_Price * F_Discount / 100;
+                    mF_SaleMoney = mSeatPriceList.Find(m => m.F_PriceGradeId == F_PriceId).F_Price * F_Discount / 100;
                     mF_SaleMoney = Math.Round(mF_SaleMoney, 4);
                     break;
                 case (int)global::PrjPlay.Model.Enumerate.Tb_PrjPlaySalePolicy_F_StateId.Free:

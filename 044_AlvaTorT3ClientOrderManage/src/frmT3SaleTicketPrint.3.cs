@@ -1,11 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms.VisualStyles;
-using AlvaTor.Client.OrderManage.OrderUpChange;
-using AlvaTor.Client.OrderManage.PrintTicket;
-using AlvaTor.Client.PrjPlay;
-using AlvaTor.T3Client.PrjPlay.TicketDisplay;
-using AlvaTor.T3Client.PrjPlay;
 namespace AlvaTor.T3Client.OrderManage
 {
     using System;
@@ -25,14 +20,9 @@ namespace AlvaTor.T3Client.OrderManage
     using Ticket.Model;
     using Ticket.Utils;
     using AlvaTor.T3Client.Proxy;
-    using AlvaTor.T3Client.PrjPlay.TicketDisplay;
-    using AlvaTor.Client.OrderManage;
-    using AlvaTor.Client.OrderManage.OrderUp;
-    using AlvaTor.Client.OrderManage.PrintTicket;
-    using AlvaTor.Client.PrjPlay;
     using UsbProxy;
-    using AlvaTor.Client.OrderManage.OrderUpChange;
     using PaymentCenter.Client;
+    using Order.Utils;
 
     public partial class frmT3SaleTicketPrint : celerity.client.mvcframework.Windows.Controls.Form
     {
@@ -255,11 +245,11 @@ namespace AlvaTor.T3Client.OrderManage
                     }
 
                     Tb_PrjPlayPrice mPrice = mSeatPriceList.Find(
-                             delegate(Tb_PrjPlayPrice s) { return s.F_Id == oitme.F_PriceId; }
+                             delegate(Tb_PrjPlayPrice s) { return s.F_PriceGradeId == oitme.F_PriceId; }
                             );
                     // priceModeLIst holds each price once, whatever the number of seats at that
                     // price. mPrice must be found in mSeatPriceList, or the lookup here fails.
-                    if (priceModeLIst.FindIndex(delegate(Tb_PrjPlayPrice s) { return s.F_Id == mPrice.F_Id; }) < 0)
+                    if (priceModeLIst.FindIndex(delegate(Tb_PrjPlayPrice s) { return s.F_PriceGradeId == mPrice.F_PriceGradeId; }) < 0)
                     {
                         priceModeLIst.Add(mPrice);
                     }
@@ -457,7 +447,7 @@ namespace AlvaTor.T3Client.OrderManage
         private bool Print(PrjPlay.Model.Tb_PrjPlaySeatPicAreaSeat mSeat, Order.Model.Tb_Order morder, Order.Model.Tb_OrderItem mItem, PrjPlay.Model.Tb_PrjPlaySalePolicy salePolicy, Venue.Model.Tb_Venue venue, PrjPlay.Model.Tb_PrjPlayFace mFace)
         {
             bool isOk = true;
-            Tb_PrjPlayPrice priceMode = mPriceList.Find(delegate(Tb_PrjPlayPrice s) { return s.F_Id == mSeat.F_PriceId; });
+            Tb_PrjPlayPrice priceMode = mPriceList.Find(delegate(Tb_PrjPlayPrice s) { return s.F_PriceGradeId == mSeat.F_PriceId; });
             // If no client printer matches the face's print driver, an empty printer name is
             // passed on.
             PrinterModel modl = FwApplication.ClientTicketPrinterList.Find(delegate(PrinterModel m) { return m.F_TypeId == mFace.F_PrintDriveId; });
@@ -467,7 +457,7 @@ namespace AlvaTor.T3Client.OrderManage
                 printerName = modl.PrinterName;
             }
 
-            isOk = PrintEngine.Print(prjPlayMode, venue, vSPAMode, priceMode, salePolicy, ckF_PrintMarkId0.Checked, rdF_PrintMarkId1.Checked, mF_CardTypeList.Find(delegate(Tb_SysBaseCode m) { return m.F_Id == morder.F_CardType; }), mFace, mSeat, morder, mItem, printerName);
+            isOk = OrderPrintEngine.Print(FwApplication.Tb_SysOrganList, FwApplication.Tb_SysBaseCodeList, FwApplication.AppInstance.SessionContext.UserInfo, FwApplication.ClientPrinerts, prjPlayMode, venue, vSPAMode, priceMode, salePolicy, ckF_PrintMarkId0.Checked, rdF_PrintMarkId1.Checked, mF_CardTypeList.Find(delegate(Tb_SysBaseCode m) { return m.F_Id == morder.F_CardType; }), mFace, mSeat, morder, mItem, true, printerName);
 
             return isOk;
         }
@@ -488,7 +478,7 @@ namespace AlvaTor.T3Client.OrderManage
             Tb_OrderItem mItem = new Tb_OrderItem();
             Tb_PrjPlayPrice priceMode = new Tb_PrjPlayPrice();
 
-            isOk = PrintEngine.Print(prjPlayMode, venue, vSPAMode, priceMode, salePolicy, ckF_PrintMarkId0.Checked, rdF_PrintMarkId1.Checked, mF_CardTypeList.Find(delegate(Tb_SysBaseCode m) { return m.F_Id == morder.F_CardType; }), FwApplication.OrderExpressDocument, mSeat, morder, mItem, false, "");
+            isOk = OrderPrintEngine.Print(FwApplication.Tb_SysOrganList, FwApplication.Tb_SysBaseCodeList, FwApplication.AppInstance.SessionContext.UserInfo, FwApplication.ClientPrinerts, prjPlayMode, venue, vSPAMode, priceMode, salePolicy, ckF_PrintMarkId0.Checked, rdF_PrintMarkId1.Checked, mF_CardTypeList.Find(delegate(Tb_SysBaseCode m) { return m.F_Id == morder.F_CardType; }), FwApplication.OrderExpressDocument, mSeat, morder, mItem, false, "");
 
             return isOk;
         }

@@ -13,8 +13,6 @@ using Ticket.Model;
 using Ticket.Utils;
 using Order.Model;
 using Global.Common.Model;
-using AlvaTor.T3Client.PrjPlay;
-using AlvaTor.Client.OrderManage;
 using UsbProxy;
 
 namespace AlvaTor.T3Client.OrderManage
@@ -57,7 +55,7 @@ namespace AlvaTor.T3Client.OrderManage
 
             if (dataGridView1.Columns[e.ColumnIndex].Name == "F_Price")
             {
-                Tb_PrjPlayPrice vModel = mSeatPriceList.Find(p => p.F_Id == (byte)e.Value);
+                Tb_PrjPlayPrice vModel = mSeatPriceList.Find(p => p.F_PriceGradeId == Convert.ToByte(e.Value));
                 e.Value = vModel.F_Price.ToString();
             }
 
@@ -857,7 +855,7 @@ namespace AlvaTor.T3Client.OrderManage
                 byte payStatus = (byte)results[1];
                 decimal payMoney = (decimal)results[2];
                 DateTime payTime = (DateTime)results[3];
-                SavePayStatus(payType, payStatus, payMoney, payTime);
+                SavePayStatus(payStatus, payType, payMoney, payTime);
             }
         }
 

@@ -5,32 +5,22 @@ using System.Text;
 using System.Windows.Forms;  
 using celerity.client.mvcframework.Windows;  
 using celerity.client.mvcframework.Windows.Controls;  
-using CyveVo.Oracle.Model.SysCommand;  
-using Member.LogicService;  
 using Member.Model;  
-using Order.LogicService;  
 using Order.Model;  
-using PaymentCenter.LogicService;  
 using PaymentCenter.Model;  
-using PrjPlay.LogicService;  
 using PrjPlay.Model;  
 using System.Linq;  
   
-using AlvaTor.Client.OrderManage.PrintTicket;  
 using AlvaTor.T3Client.Proxy;  
 using System.ComponentModel;  
-using AlvaTor.Client.OrderManage;  
 using CyveVo.Oracle.Model;  
-using AlvaTor.Client.OrderManage.PrintTicket.E.User.UserExcellentCommon;  
 using DevExpress.XtraEditors;  
 using System.Threading;  
 using Ticket.Utils;  
 using Ticket.GateWayClient;  
 using Ticket.Model;  
-using GateWay;  
 using System.Net.Sockets;  
 using UsbProxy;  
-using Venue.LogicService;  
 using Venue.Model;  
 
   
@@ -60,6 +50,16 @@ namespace AlvaTor.T3Client.OrderManage
         /// or null.
         /// </summary>
         static PrintNoEngine printNoEngine = null;  
+
+        /// <summary>
+        /// The digits GenerateRandom draws from.
+        /// </summary>
+        static readonly char[] constant = { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' };
+
+        /// <summary>
+        /// Runs SubmitPrint for one seat on a pool thread while the next ticket prints.
+        /// </summary>
+        delegate bool Asyncdelegate(int seatId);
 
         public StringBuilder name;
         public string sex;
@@ -279,7 +279,7 @@ namespace AlvaTor.T3Client.OrderManage
             // The cash box is switched off whenever the print engine cannot be built, either
             // because the printer flag is off or because the template file is missing. The early
             // returns make that branch the last step of the constructor.
-            if (FwApplication.ClientPrinerts.PrinterESatate)  
+            if (FwApplication.ClientPrinerts != null && FwApplication.ClientPrinerts.PrinterESatate)  
             {  
                 string filePath = Application.StartupPath + "\\" + FwApplication.PrintTempletFile;  
                 if (System.IO.File.Exists(filePath))  
@@ -424,7 +424,7 @@ namespace AlvaTor.T3Client.OrderManage
             mSeatPriceList = new List<Tb_PrjPlayPrice>();  
             foreach (var aGroup in proup)  
             {  
-                Tb_PrjPlayPrice seatPrice = mPriceList.Find(m => m.F_Id == aGroup.Key);  
+                Tb_PrjPlayPrice seatPrice = mPriceList.Find(m => m.F_PriceGradeId == aGroup.Key);  
                 // F_Count is written onto the price object taken from mPriceList, so mPriceList
                 // shows the same counts afterwards.
                 seatPrice.F_Count = aGroup.Count();  

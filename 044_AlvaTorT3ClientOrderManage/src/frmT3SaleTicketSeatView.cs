@@ -6,10 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 
-using celerity.client.mvcframework;
 using celerity.client.mvcframework.Windows;
-using celerity.client.mvcframework.Windows.Serialization;
-using celerity.client.mvcframework.RPC;
 using Ticket.GateWayClient;
 
 
@@ -18,29 +15,21 @@ using PrjPlay.Model;
 using Ticket.Model;
 using Venue.Model;
 
-using MapDraw;
 using MapDraw.Core;
-using MapDraw.Interfaces;
 using MapDraw.Objects;
 using MapDraw.Tools;
 using MapDraw.Controls;
-using MapDraw.GUIObjects.ContextMenu;
 
 using TicketSeatControl;
 
 using Venue.Draw;
 using Venue.Draw.StageObjects;
 
-using AlvaTor.Client.Prj.DrawMapEx;
 using AlvaTor.T3Client.Prj.ClassEX;
-using Global.Common.Model.ClassEx;
 using celerity.client.mvcframework.Windows.Controls;
 using DevExpress.XtraEditors;
 
-using Global.Common.Utils;
-using AlvaTor.T3Client.Prj;
 using Ticket.Utils;
-using AlvaTor.T3Client.PrjPlay.PayComponent;
 
 namespace AlvaTor.T3Client.OrderManage
 {
