@@ -95,15 +95,8 @@ namespace AlvaTor.T3Client.OrderManage
             ProxyPrjPlay.GetPrjPlayTicketFaceList(play.F_Id, out faceList, out comment);
             prjPlay = play;
             areaList = areas;
-            seatPic = new Tb_PrjPlaySeatPic();
-            seatPic.F_PrjPlayId = play.F_Id;
-            seatPic.F_VenueId = play.F_VenueId;
-            seatPic.F_Name = play.F_PrjName;
-            seatPic.F_BackGroundPic = "";
-            if (areas.Count > 0)
-            {
-                seatPic.F_Id = areas[0].F_PrjPlaySeatPicId;
-            }
+            seatPic = new Tb_PrjPlaySeatPic(areas.Count > 0 ? areas[0].F_PrjPlaySeatPicId : 0, play.F_Id, play.F_VenueId, play.F_PrjName,
+                "", areas.Count, areas.Sum(m => m.F_SeatCount), "", 0, "", "", "", new byte[0], false, "", 0, 1, "", DateTime.Now);
             lblPrjPlay.Text = play.F_PrjName + "  " + play.F_PerformDate.ToString("yyyy-MM-dd HH:mm");
 
             if (customerView == null || customerView.IsDisposed)

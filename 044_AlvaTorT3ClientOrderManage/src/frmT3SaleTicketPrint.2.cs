@@ -161,7 +161,7 @@ namespace AlvaTor.T3Client.OrderManage
         {
 
 
-            Tb_PrjPlaySalePolicyLic currentLic = mSalePolicyLicList.Find(m => m.F_PolicyId == mTb_PrjPlaySalePolicy.F_CodeId);
+            Tb_PrjPlaySalePolicyLic currentLic = mSalePolicyLicList.Find(m => m.F_PrjPlaySalePolicyId == mTb_PrjPlaySalePolicy.F_CodeId);
 
 
 
@@ -248,7 +248,7 @@ namespace AlvaTor.T3Client.OrderManage
         private void InitF_DiscountChange(Tb_PrjPlaySalePolicy mTb_PrjPlaySalePolicy)
         {
 
-            Tb_PrjPlaySalePolicyLic currentLic = mSalePolicyLicList.Find(m => m.F_PolicyId == mTb_PrjPlaySalePolicy.F_CodeId);
+            Tb_PrjPlaySalePolicyLic currentLic = mSalePolicyLicList.Find(m => m.F_PrjPlaySalePolicyId == mTb_PrjPlaySalePolicy.F_CodeId);
 
 
             List<Tb_PrjPlaySalePolicyItem> mTb_PrjPlaySalePolicyItemList = mTb_PrjPlaySalePolicy.PolicyItemList;

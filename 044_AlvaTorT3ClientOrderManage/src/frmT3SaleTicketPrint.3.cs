@@ -286,7 +286,7 @@ namespace AlvaTor.T3Client.OrderManage
                 if (isWebMemberPolicyLic)
                 {
                     //预占锁定
-                    isNext = ProxyOrder.BookWebOrderBeforePay(order, optName, optCount, ref webOrderId, ref webOrderNo, ref errormsgWeb);
+                    isNext = ProxyOrder.BookWebOrderBeforePay(order, optName, optCount, out webOrderId, out webOrderNo, out errormsgWeb);
                 }
                 if (isNext)
                 {
@@ -294,7 +294,7 @@ namespace AlvaTor.T3Client.OrderManage
                     // webOrderNo keeps whatever value the field already held.
                     order.F_Desc = webOrderNo;
                     //预占当前座位
-                    string errormsgSdk = ProxyOrder.BookOrderBeforePay(order, optName, optCount, ref boResult, ref errormsg);
+                    string errormsgSdk = ProxyOrder.BookOrderBeforePay(order, optName, optCount, out boResult, out errormsg);
                 }
                 
                 FwApplication.CloseWaitDialog();
@@ -418,8 +418,8 @@ namespace AlvaTor.T3Client.OrderManage
                 reqPar.Add("@F_Id", seatId);
                 msg.BizObject = reqPar;
 
-                msg.ActionId = Global.Common.Model.EnumActionId.Submit;
-                msg.FunctionId = Global.Common.Model.EnumFunctionId.OrderManage;
+                msg.ActionId = Global.Common.Model.EnumActionId.Tb_Order;
+                msg.FunctionId = Global.Common.Model.EnumFunctionId.Update;
                 msg.FunctionIdCode = "PrintID";
 
                 Global.Common.Model.MessageObject msg1 = GateWayClient.Services(msg);
@@ -450,7 +450,7 @@ namespace AlvaTor.T3Client.OrderManage
             Tb_PrjPlayPrice priceMode = mPriceList.Find(delegate(Tb_PrjPlayPrice s) { return s.F_PriceGradeId == mSeat.F_PriceId; });
             // If no client printer matches the face's print driver, an empty printer name is
             // passed on.
-            PrinterModel modl = FwApplication.ClientTicketPrinterList.Find(delegate(PrinterModel m) { return m.F_TypeId == mFace.F_PrintDriveId; });
+            PrinterModel modl = FwApplication.ClientTicketPrinterList.Find(delegate(PrinterModel m) { return m.PrinterCodeId == mFace.F_PrintDriveId; });
             string printerName = "";
             if (modl != null)
             {
@@ -832,8 +832,8 @@ namespace AlvaTor.T3Client.OrderManage
 
             msg.BizObject = reqPar;
 
-            msg.ActionId = EnumActionId.Submit;
-            msg.FunctionId = EnumFunctionId.OrderManage;
+            msg.ActionId = EnumActionId.Tb_Order;
+            msg.FunctionId = EnumFunctionId.Update;
             msg.FunctionIdCode = "ReLock";
             // The lock start is taken before the relock call, so the call's duration counts
             // against the remaining time.

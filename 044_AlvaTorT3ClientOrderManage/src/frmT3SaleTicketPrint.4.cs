@@ -217,12 +217,12 @@ namespace AlvaTor.T3Client.OrderManage
 
             List<Tb_SysUser> list = FwApplication.Tb_SysUserList.FindAll(p => p.F_UserName == sourceUserName);
 
-            // Only a user whose F_Sid matches an F_SalePolicyLicNo in mSalePolicyLicList becomes
-            // the source here. With several matching names, the first user in list order wins.
+            // Only a user who holds a policy licence in mSalePolicyLicList (F_User) becomes the
+            // source here. With several matching names, the first user in list order wins.
             foreach (Tb_SysUser user in list)
             {
 
-                if (mSalePolicyLicList.FindIndex(p => p.F_SalePolicyLicNo == user.F_Sid) >= 0)
+                if (mSalePolicyLicList.FindIndex(p => p.F_User == user.F_UserName) >= 0)
                 {
                     sourceLastUser = user;
                     break;

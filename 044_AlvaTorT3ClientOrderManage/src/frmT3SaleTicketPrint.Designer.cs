@@ -27,23 +27,23 @@ namespace AlvaTor.T3Client.OrderManage
                 string msg = "";
                 if (F_StateId == 1 || F_StateId == 2)
                 {
-                    order = ProxyOrder.PayBookOrderBeforePay(order, F_StateId, UserCode, payTime, ref isSave, ref msg);
+                    order = ProxyOrder.PayBookOrderBeforePay(order, F_StateId, UserCode, payTime, out isSave, out msg);
                     boPrint = true;
                     isSuccess = true;
                     if (isWebMemberPolicyLic)
                     {
                         order.F_Id = webOrderId;
-                        ProxyOrder.PayBookWebOrderBeforePay(order, webOrderId, webOrderNo, F_StateId, UserCode, payTime, ref msg);
+                        ProxyOrder.PayBookWebOrderBeforePay(order, webOrderId, webOrderNo, F_StateId, UserCode, payTime, out msg);
                     }
                     
                 }
                 else
                 {
-                    isSave = ProxyOrder.CancelBookOrderBeforePay(order.F_OrderNo, order.F_OrderNo, UserCode, ref msg);
+                    isSave = ProxyOrder.CancelBookOrderBeforePay(order.F_OrderNo, order.F_OrderNo, UserCode, out msg);
                     boPrint = true;
                     if (isWebMemberPolicyLic)
                     {
-                        ProxyOrder.CancelNoteWebOrderBeforePay(webOrderId,"",UserCode,ref msg);
+                        ProxyOrder.CancelNoteWebOrderBeforePay(webOrderId,"",UserCode,out msg);
                     }
                 }
                 FwApplication.CloseWaitDialog();
@@ -219,7 +219,6 @@ namespace AlvaTor.T3Client.OrderManage
             }
             base.Dispose(disposing);
         }
-    }
 
         #region Windows 窗体设计器生成的代码
 

@@ -359,11 +359,11 @@ namespace AlvaTor.T3Client.OrderManage
                         MessageObject objSend = new MessageObject();
                         Tb_SysFileSet modeSysFileSet = new Tb_SysFileSet();
                         objSend.BizObject = this.vSPMode.F_BackGroundPicID;
-                        objSend.ActionId = EnumActionId.GET_BY_ID;
-                        objSend.FunctionId = EnumFunctionId.TB_SYSFILESET;
+                        objSend.ActionId = EnumActionId.Tb_SysFileSet;
+                        objSend.FunctionId = EnumFunctionId.GetSingleObject;
     
                         MessageObject messageObject = GateWayClient.Services(objSend);
-                        if (messageObject.EnumResult == EnumRequestResult.SUCCESS)
+                        if (messageObject.EnumResult == EnumRequestResult.Success)
                         {
                             modeSysFileSet = (Tb_SysFileSet)messageObject.BizObject;
                             mBackGroundPicFile = Application.StartupPath + "\\images\\" + vSPMode.F_BackGroundPic;
