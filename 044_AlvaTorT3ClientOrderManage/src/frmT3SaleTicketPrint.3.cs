@@ -759,6 +759,8 @@ namespace AlvaTor.T3Client.OrderManage
                     CloseRfid();                   
                 }
                 InitSalePolicyChange(salePolicy);
+                // The amounts follow the new policy even when its discount leaves the text as it was.
+                InitF_DiscountChange(salePolicy);
                 InitPrjPlayFace();
                 // Face type 5 also opens the IC card reader.
                 if (mTb_PrjPlayFace.F_Type == 5)

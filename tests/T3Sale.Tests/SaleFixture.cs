@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.Reflection;
+using System.Windows.Forms;
+using celerity.client.mvcframework.Windows;
+using GateWayServer;
+using Xunit;
+
+// FwApplication, the gateway client and the proxies keep their state in static fields.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace T3Sale.Tests
+{
+    /// <summary>
+    /// The gateway stand-in on a free loopback port with its seed tables, the client pointed at it,
+    /// FwApplication's configuration read and the seeded administrator logged on.
+    /// </summary>
+    public sealed class SaleFixture : IDisposable
+    {
+        public GateWayHost Host { get; private set; }
+
+        public SaleFixture()
+        {
+            Host = new GateWayHost(GateWayHost.DefaultDataDir, null, AppDomain.CurrentDomain.BaseDirectory);
+            Host.Start(0);
+            SetAppSetting("ServiceURI", Host.Url);
+            FwApplication.LoadConfig(AppDomain.CurrentDomain.BaseDirectory);
+            using (LogonForm logon = new LogonForm())
+            {
+                Ui.Field<ComboBox>(logon, "cbUserName").Text = "admin";
+                Ui.Field<TextBox>(logon, "txtPassword").Text = "admin123";
+                Ui.Field<CheckBox>(logon, "cbRemember").Checked = false;
+                Ui.CloseModals(() => Ui.Invoke(logon, "btnOK_Click"));
+            }
+            FwApplication.LoadBaseData();
+            FwApplication.LoadClientSettings(AppDomain.CurrentDomain.BaseDirectory);
+        }
+
+        public void Dispose()
+        {
+            Host.Stop();
+        }
+
+        /// <summary>
+        /// Sets an appSetting at run time (Mono rebuilds AppSettings from its cached
+        /// Configuration; .NET Framework's collection is opened for writing).
+        /// </summary>
+        public static void SetAppSetting(string key, string value)
+        {
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            PropertyInfo cached = system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (cached != null)
+            {
+                Configuration configuration = (Configuration)cached.GetValue(system, null);
+                configuration.AppSettings.Settings.Remove(key);
+                configuration.AppSettings.Settings.Add(key, value);
+                return;
+            }
+            NameValueCollection settings = ConfigurationManager.AppSettings;
+            typeof(NameObjectCollectionBase).GetField("_readOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
+            settings[key] = value;
+        }
+    }
+
+    [CollectionDefinition("sale")]
+    public class SaleCollection : ICollectionFixture<SaleFixture>
+    {
+    }
+
+    /// <summary>
+    /// Reaching into the forms as the user would: private controls and handlers by name, and the
+    /// modal windows a call opens noted and closed by a timer while the call waits on them.
+    /// </summary>
+    internal static class Ui
+    {
+        public static T Field<T>(object obj, string name)
+        {
+            return (T)obj.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(obj);
+        }
+
+        public static void Invoke(object obj, string method)
+        {
+            obj.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, new object[] { obj, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs the action; each modal window it opens is recorded (a message box by its text,
+        /// any other form by its type name) and closed.
+        /// </summary>
+        public static List<string> CloseModals(Action action)
+        {
+            List<string> seen = new List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(EnumerateForms()))
+                {
+                    if (!f.Visible || !f.Modal)
+                    {
+                        continue;
+                    }
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    seen.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
+                    f.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return seen;
+        }
+
+        private static IEnumerable<Form> EnumerateForms()
+        {
+            foreach (Form f in Application.OpenForms)
+            {
+                yield return f;
+            }
+        }
+    }
+}
