@@ -49,11 +49,12 @@ namespace AlvaTor.T3Client.OrderManage
             ckBook.Text = "预定";
             btnSale.SetBounds(730, 8, 120, 26);
             btnSale.Text = "锁定并结算";
-            seatGrid.SetBounds(8, 42, 884, 570);
-            seatGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            seatGrid.Location = new Point(8, 42);
+            this.AutoScroll = true;
             seatGrid.EditEnable = false;
-            btnPrjPlay.Click += delegate { SendCommand("t3prjplay.t3prjplayselect", new object[] { "", "retrun", false, true }, Global.Common.Model.EnumActionMode.NewWindowDialog); };
-            cbArea.SelectedIndexChanged += delegate { ShowArea(); };
+            // The picker sends the chosen play on through this form's own action (its open window takes it in Execute).
+            btnPrjPlay.Click += delegate { SendCommand("t3prjplay.t3prjplayselect", new object[] { "t3ordermanage.t3saleticket", "", false, true }, Global.Common.Model.EnumActionMode.NewWindowDialog); };
+            cbArea.SelectedIndexChanged += cbArea_SelectedIndexChanged;
             seatGrid.MouseUp += delegate { ShowSelection(); };
             btnSale.Click += delegate { LockAndSale(); };
             this.FormClosed += delegate { if (customerView != null) customerView.Close(); };
@@ -102,7 +103,7 @@ namespace AlvaTor.T3Client.OrderManage
             if (customerView == null || customerView.IsDisposed)
             {
                 customerView = new frmT3SaleTicketSeatView();
-                customerView.Execute("ordermanage.saleticketseatview", new object[] { "", this.ModuleCode });
+                customerView.Execute("ordermanage.saleticketseatview", new object[] { "", this.ModuleCode ?? "" });
                 customerView.Show();
             }
             customerView.OnLookupReturn(prjPlay);
@@ -111,14 +112,22 @@ namespace AlvaTor.T3Client.OrderManage
             customerView.OnLookupReturn(areaList);
             customerView.OnLookupReturn(advanceLicList);
 
+            cbArea.SelectedIndexChanged -= cbArea_SelectedIndexChanged;
             cbArea.DataSource = null;
             cbArea.DisplayMember = "F_Name";
             cbArea.DataSource = areaList;
+            cbArea.SelectedIndexChanged += cbArea_SelectedIndexChanged;
+            ShowArea();
+        }
+
+        void cbArea_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ShowArea();
         }
 
         /// <summary>
-        /// Reads the area's seats and their states (the listed seats are in the state given) and
-        /// shows them in the grid and on the customer display.
+        /// Reads the area's seats and their states (the listed seats are in the state given, the
+        /// others free) and shows them in the grid and on the customer display.
         /// </summary>
         void ShowArea()
         {
@@ -139,16 +148,16 @@ namespace AlvaTor.T3Client.OrderManage
             }
             foreach (Tb_PrjPlaySeatPicAreaSeat seat in seats)
             {
-                if (seatIds.Contains(seat.F_Id))
-                {
-                    seat.F_EditStateId = (byte)stateTypeId;
-                }
+                seat.F_EditStateId = seatIds.Contains(seat.F_Id) ? (byte)stateTypeId : (byte)1;
             }
             int cols = seats.Count == 0 ? 3 : seats.Max(m => m.F_X) + 3;
             int rows = seats.Count == 0 ? 3 : seats.Max(m => m.F_Y) + 3;
             seatView = new SeatGridDataViewEx(new Size(cols, rows), seats, EnumInfoText.F_Price, false, false, false) { AdvanceLicList = advanceLicList };
             seatView.Refresh();
             seatGrid.DataView = seatView;
+            // The whole area in view: square cells as large as the window allows (at least 6 pixels).
+            int cell = Math.Max(6, Math.Min((this.ClientSize.Width - 16) / cols, (this.ClientSize.Height - 50) / rows));
+            seatGrid.CellSize = new Size(cell, cell);
             seatGrid.Refresh();
 
             customerView.OnLookupReturn(area);

@@ -49,7 +49,8 @@ namespace AlvaTor.T3Client.OrderManage
             {
                 byte priceId = Convert.ToByte(dataGridView1.Rows[e.RowIndex].Cells["F_Price"].Value);
                 string fileName = Application.StartupPath + "\\img\\" + priceId.ToString() + ".png";
-                Bitmap bitmap = new Bitmap(fileName);
+                // Read through File, so the backslash path is mapped as every other file path is.
+                Bitmap bitmap = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(fileName)));
                 e.Value = bitmap;
             }
 

@@ -471,7 +471,7 @@ namespace AlvaTor.T3Client.OrderManage
             for (int i = 0; i < dataGridViewPrice.RowCount; i++)
             {
                 byte F_PriceGradeId = (byte)dataGridViewPrice.Rows[i].Cells["F_PriceGradeId"].Value;
-                Bitmap bitmap = new Bitmap(Application.StartupPath + "\\img\\" + F_PriceGradeId + ".png");
+                Bitmap bitmap = new Bitmap(new MemoryStream(File.ReadAllBytes(Application.StartupPath + "\\img\\" + F_PriceGradeId + ".png")));
                 dataGridViewPrice.Rows[i].Cells["F_Name"].Value = bitmap;
             }
         }
@@ -483,7 +483,7 @@ namespace AlvaTor.T3Client.OrderManage
             {
                 int seatId = (int)dataGridViewSelectSeats.Rows[i].Cells["F_Id"].Value;
                 Tb_PrjPlaySeatPicAreaSeat seat = selectSeatList.Find(m => m.F_Id == seatId);
-                Bitmap bitmap = new Bitmap(Application.StartupPath + "\\img\\sm" + seat.F_PriceId + ".png");
+                Bitmap bitmap = new Bitmap(new MemoryStream(File.ReadAllBytes(Application.StartupPath + "\\img\\sm" + seat.F_PriceId + ".png")));
                 dataGridViewSelectSeats.Rows[i].Cells["F_PriceId"].Value = bitmap;
                 Tb_PrjPlayPrice priceMode = mPriceList.Find(m => m.F_PriceGradeId == seat.F_PriceId);
                 money = money + priceMode.F_Price;

@@ -159,6 +159,12 @@ namespace GateWayServer
                 return Fail(call.Request, EnumRequestResult.ServerFail, NotServedCode, "UserSession/Tb_SysUser model class not found");
             }
             object user = store.ToObject(userType, row);
+            // Each log-on gets its own temporary code: the client locks, books and unlocks seats under it.
+            PropertyInfo tmpCode = userType.GetProperty("F_TmpCode");
+            if (tmpCode != null && tmpCode.CanWrite)
+            {
+                tmpCode.SetValue(user, Guid.NewGuid().ToString("N").Substring(0, 12), null);
+            }
             PropertyInfo organProperties = userType.GetProperty("OrganPropertyList");
             Type propertyType = store.ModelType("Tb_SysOrganProperty");
             if (organProperties != null && organProperties.CanWrite && propertyType != null)
