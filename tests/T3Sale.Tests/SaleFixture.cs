@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Configuration;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using celerity.client.mvcframework.Windows;
@@ -36,11 +37,37 @@ namespace T3Sale.Tests
             }
             FwApplication.LoadBaseData();
             FwApplication.LoadClientSettings(AppDomain.CurrentDomain.BaseDirectory);
+            PlacePriceMarks();
+        }
+
+        private readonly List<string> placedMarks = new List<string>();
+
+        /// <summary>
+        /// The forms read the price-grade marks from Application.StartupPath + "\\img\\..." (the
+        /// program's folder); under the test host that is the host's folder, so the program's
+        /// placeholders are put there for the run, by the name the code builds, and taken away after.
+        /// </summary>
+        private void PlacePriceMarks()
+        {
+            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "img");
+            foreach (string file in Directory.GetFiles(source, "*.png"))
+            {
+                string target = Application.StartupPath + "\\img\\" + Path.GetFileName(file);
+                if (!File.Exists(target))
+                {
+                    File.Copy(file, target);
+                    placedMarks.Add(target);
+                }
+            }
         }
 
         public void Dispose()
         {
             Host.Stop();
+            foreach (string file in placedMarks)
+            {
+                File.Delete(file);
+            }
         }
 
         /// <summary>
@@ -83,6 +110,58 @@ namespace T3Sale.Tests
         public static void Invoke(object obj, string method)
         {
             obj.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, new object[] { obj, EventArgs.Empty });
+        }
+
+        public static void InvokeMethod(object obj, string method)
+        {
+            obj.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, null);
+        }
+
+        /// <summary>
+        /// Runs the action; the first other modal form it opens is handed to the user's steps once,
+        /// each message box is recorded by its text and answered OK (a question Cancel).
+        /// </summary>
+        public static List<string> DriveModals(Action action, Action<Form> user)
+        {
+            List<string> seen = new List<string>();
+            bool handled = false;
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(EnumerateForms()))
+                {
+                    if (!f.Visible || !f.Modal)
+                    {
+                        continue;
+                    }
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text != null)
+                    {
+                        seen.Add((string)text.GetValue(f));
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                    else if (!handled)
+                    {
+                        // Posted, so this tick ends and the next ones answer the boxes the steps open.
+                        handled = true;
+                        Form form = f;
+                        f.BeginInvoke((MethodInvoker)delegate { user(form); });
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            Assert.True(handled, "no form was opened");
+            return seen;
         }
 
         /// <summary>

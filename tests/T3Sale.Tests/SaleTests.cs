@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AlvaTor.T3Client.OrderManage;
+using AlvaTor.T3Client.Prj.ClassEX;
+using AlvaTor.T3Client.Proxy;
+using celerity.client.mvcframework.Windows;
+using Global.Common.Model;
+using PrjPlay.Model;
+using TicketSeatControl;
+using Xunit;
+
+namespace T3Sale.Tests
+{
+    /// <summary>
+    /// The seat sale as the menu opens it (frmT3SaleTicket) against the gateway stand-in: the
+    /// play, its first area, two free seats selected, locked and checked out in
+    /// frmT3SaleTicketPrint.
+    /// </summary>
+    [Collection("sale")]
+    public class SaleTests
+    {
+        private readonly SaleFixture fixture;
+
+        public SaleTests(SaleFixture fixture)
+        {
+            this.fixture = fixture;
+            // The seeded policies sell from 9:00 to 21:30: open them all day for the test.
+            lock (fixture.Host.Store.SyncRoot)
+            {
+                foreach (DataRow policy in fixture.Host.Store.Table("Tb_PrjPlaySalePolicy").Rows)
+                {
+                    policy["F_SaleStartHH"] = 0;
+                    policy["F_SaleStartMM"] = 0;
+                    policy["F_SaleEndHH"] = 23;
+                    policy["F_SaleEndMM"] = 59;
+                }
+            }
+            Global.Common.Model.UserPrinters printers = new Global.Common.Model.UserPrinters(PrintQueue.Printer, PrintQueue.Printer, "", "", "");
+            Global.Common.Model.PrinterModel printer = new Global.Common.Model.PrinterModel();
+            printer.PrinterName = PrintQueue.Printer;
+            printer.PrinterDpi = 203;
+            printers.PrinterList.Add(printer);
+            FwApplication.ClientPrinerts = printers;
+            FwApplication.ClientTicketPrinterList = new List<Global.Common.Model.PrinterModel> { printer };
+        }
+
+        private static frmT3SaleTicket OpenFirstArea()
+        {
+            int count;
+            bool ok;
+            string comment;
+            Tb_PrjPlay play = ProxyPrjPlay.GetPrjPlayList("雷雨", "", "", DateTime.Today, DateTime.Today.AddYears(3), 0, 10, out count, out ok, out comment).Single();
+            frmT3SaleTicket form = new frmT3SaleTicket();
+            form.Show();
+            form.SetPrjPlay(play);
+            return form;
+        }
+
+        /// <summary>Selects the first two free seats of the grid, as two clicks would.</summary>
+        private static List<Tb_PrjPlaySeatPicAreaSeat> SelectTwoFreeSeats(frmT3SaleTicket form)
+        {
+            SeatGridDataViewEx view = Ui.Field<SeatGridDataViewEx>(form, "seatView");
+            List<Tb_PrjPlaySeatPicAreaSeat> free = view.SeatPicAreaSeatList.Where(s => s.F_EditStateId == 1).OrderBy(s => s.F_Id).Take(2).ToList();
+            Assert.Equal(2, free.Count);
+            foreach (Tb_PrjPlaySeatPicAreaSeat seat in free)
+            {
+                view.SelectGridCell(view.GridCellList.Single(c => c.RowIndex == seat.F_Y && c.ColIndex == seat.F_X));
+            }
+            Ui.InvokeMethod(form, "ShowSelection");
+            return free;
+        }
+
+        private static List<int> TakenSeats(frmT3SaleTicket form)
+        {
+            Tb_PrjPlaySeatPicArea area = (Tb_PrjPlaySeatPicArea)Ui.Field<ComboBox>(form, "cbArea").SelectedItem;
+            int stateTypeId;
+            List<int> ids;
+            string comment;
+            Assert.True(ProxyPrjPlay.GetPrjPlayAreaSeatsState(area, out stateTypeId, out ids, out comment), comment);
+            return ids;
+        }
+
+        [Fact]
+        public void Two_seats_are_sold_printed_and_then_read_as_taken()
+        {
+            using (frmT3SaleTicket form = OpenFirstArea())
+            {
+                List<Tb_PrjPlaySeatPicAreaSeat> seats = SelectTwoFreeSeats(form);
+                frmT3SaleTicketSeatView display = Ui.Field<frmT3SaleTicketSeatView>(form, "customerView");
+                Assert.Equal("2张", Ui.Field<Label>(display, "lblF_TotalCount").Text);
+                Assert.Equal("560元", Ui.Field<Label>(display, "lblF_TotalMoney").Text);
+
+                HashSet<string> before = PrintQueue.Snapshot();
+                List<string> messages = Ui.DriveModals(() => Ui.InvokeMethod(form, "LockAndSale"), checkout =>
+                {
+                    Assert.Equal("560", Ui.Field<Label>(checkout, "lblAmount").Text);
+                    Ui.Field<TextBox>(checkout, "txtF_CName2").Text = "张三";
+                    Ui.Invoke(checkout, "BtnSave_Click");
+                });
+
+                Assert.Contains(FwApplication.GetMessage("order0003"), messages);
+                List<string> pdfs = PrintQueue.WaitForNew(before, 2);
+                List<string> texts = pdfs.Select(f => PrintQueue.Run("pdftotext", "-raw \"" + f + "\" -").Item2).ToList();
+                foreach (Tb_PrjPlaySeatPicAreaSeat seat in seats)
+                {
+                    // The face prints the play, the date, the row and seat number, and the sale price.
+                    Assert.Contains(texts, t => t.Contains("雷雨") && t.Contains("280") && t.Split('\n').Any(l => l.Trim().Split(' ').Last() == seat.F_Seat.ToString()));
+                }
+                List<int> taken = TakenSeats(form);
+                Assert.All(seats, s => Assert.Contains(s.F_Id, taken));
+            }
+        }
+
+        [Fact]
+        public void Closing_the_checkout_without_saving_unlocks_the_seats()
+        {
+            using (frmT3SaleTicket form = OpenFirstArea())
+            {
+                List<Tb_PrjPlaySeatPicAreaSeat> seats = SelectTwoFreeSeats(form);
+                List<int> lockedWhileOpen = null;
+                Ui.DriveModals(() => Ui.InvokeMethod(form, "LockAndSale"), checkout =>
+                {
+                    lockedWhileOpen = TakenSeats(form);
+                    Ui.Invoke(checkout, "btnClose_Click");
+                });
+
+                Assert.All(seats, s => Assert.Contains(s.F_Id, lockedWhileOpen));
+                List<int> taken = TakenSeats(form);
+                Assert.All(seats, s => Assert.DoesNotContain(s.F_Id, taken));
+            }
+        }
+    }
+}
