@@ -197,7 +197,7 @@ namespace AlvaTor.T3Client.OrderManage
                 dic.Add("#orderitemcount#", order.F_TotalCount.ToString());
                 dic.Add("#totalmoney#", order.F_TotalMoney.ToString());
                 dic.Add("#amountmoney#", order.F_AmountMoney.ToString());
-                printNoEngine.Print(dic);
+                printNoEngine.Print(dic, order.F_OrderNo);
             }
             this.lblPrintMsg.Text = "出票成功!";
             this.lblPrintMsg.Visible = true;

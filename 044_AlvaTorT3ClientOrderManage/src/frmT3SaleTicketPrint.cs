@@ -49,7 +49,7 @@ namespace AlvaTor.T3Client.OrderManage
         /// when the template file exists, so otherwise it keeps whatever an earlier instance set,
         /// or null.
         /// </summary>
-        static PrintNoEngine printNoEngine = null;  
+        static POSPrinter.POSPrintEngine printNoEngine = null;  
 
         /// <summary>
         /// The digits GenerateRandom draws from.
@@ -284,7 +284,7 @@ namespace AlvaTor.T3Client.OrderManage
                 string filePath = Application.StartupPath + "\\" + FwApplication.PrintTempletFile;  
                 if (System.IO.File.Exists(filePath))  
                 {  
-                    printNoEngine = new PrintNoEngine(filePath);  
+                    printNoEngine = new POSPrinter.POSPrintEngine(filePath, Application.StartupPath);  
                 }  
                 else
                 {
