@@ -116,6 +116,26 @@ namespace T3Sale.Tests
         }
 
         [Fact]
+        public void Relocking_from_the_checkout_restarts_the_countdown()
+        {
+            using (frmT3SaleTicket form = OpenFirstArea())
+            {
+                SelectTwoFreeSeats(form);
+                int left = -1;
+                List<string> messages = Ui.DriveModals(() => Ui.InvokeMethod(form, "LockAndSale"), checkout =>
+                {
+                    Ui.Field<ProgressBar>(checkout, "progressBarlblLastTime").Value = 30;
+                    Ui.Invoke(checkout, "btnReFlash_Click");
+                    left = Ui.Field<ProgressBar>(checkout, "progressBarlblLastTime").Value;
+                    Ui.Invoke(checkout, "btnClose_Click");
+                });
+
+                Assert.DoesNotContain(FwApplication.GetMessage("order0002"), messages);
+                Assert.InRange(left, 115, 120);
+            }
+        }
+
+        [Fact]
         public void Closing_the_checkout_without_saving_unlocks_the_seats()
         {
             using (frmT3SaleTicket form = OpenFirstArea())

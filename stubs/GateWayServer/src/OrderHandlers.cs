@@ -58,6 +58,7 @@ namespace GateWayServer
             }
             messages.Register(order + "LockTimeV2_3", LockSeats);
             messages.Register(order + "UnLock", UnLockSeats);
+            messages.Register(order + "ReLock", ReLockSeats);
             messages.Register(order + "Printing", call => Sale(call, OrderPrinted, ItemPrinted, SeatSold, true));
             messages.Register(order + "PrintingNoSeat", call => Sale(call, OrderPrinted, ItemPrinted, SeatSold, false));
             messages.Register(order + "Book", call => Sale(call, BookOrderSucc, ItemBooked, SeatBooked, true));
@@ -320,6 +321,37 @@ namespace GateWayServer
             }
             store.Changed(store.Table("Tb_PrjPlaySeatPicAreaSeat"));
             return MessageHandlers.Reply(call.Request, EnumRequestResult.Success, freed);
+        }
+
+        /// <summary>
+        /// @strId, @F_Count: the checkout's relock. Renews for two minutes (its countdown) the lock the
+        /// caller holds on these seats; a seat the caller does not hold locked fails the call.
+        /// </summary>
+        internal MessageObject ReLockSeats(MessageCall call)
+        {
+            RequestParameter p = (RequestParameter)call.Request.BizObject;
+            DataTable table = store.Table("Tb_PrjPlaySeatPicAreaSeat");
+            string user = TableStore.FormatCell(call.User["F_UserName"]);
+            List<DataRow> seats = new List<DataRow>();
+            foreach (string id in Convert.ToString(p["@strId"]).Split(','))
+            {
+                List<DataRow> found = MessageHandlers.Where(table, "F_Id", id.Trim());
+                if (found.Count == 0 || Convert.ToByte(found[0]["F_EditStateId"]) != SeatLocked || TableStore.FormatCell(found[0]["F_EditMan"]) != user)
+                {
+                    return Fail(call, "座位不是本次锁定: " + id);
+                }
+                seats.Add(found[0]);
+            }
+            if (seats.Count != Convert.ToInt32(p["@F_Count"]))
+            {
+                return Fail(call, "座位不存在");
+            }
+            foreach (DataRow seat in seats)
+            {
+                seat["F_UnLockTime"] = DateTime.Now.AddMinutes(2);
+            }
+            store.Changed(table);
+            return MessageHandlers.Reply(call.Request, EnumRequestResult.Success, seats.Count);
         }
 
         #endregion
