@@ -1,11 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms.VisualStyles;
-using AlvaTor.Client.OrderManage.OrderUpChange;
-using AlvaTor.Client.OrderManage.PrintTicket;
-using AlvaTor.Client.PrjPlay;
-using AlvaTor.T3Client.PrjPlay.TicketDisplay;
-using AlvaTor.T3Client.PrjPlay;
 namespace AlvaTor.T3Client.OrderManage
 {
     using System;
@@ -25,14 +20,9 @@ namespace AlvaTor.T3Client.OrderManage
     using Ticket.Model;
     using Ticket.Utils;
     using AlvaTor.T3Client.Proxy;
-    using AlvaTor.T3Client.PrjPlay.TicketDisplay;
-    using AlvaTor.Client.OrderManage;
-    using AlvaTor.Client.OrderManage.OrderUp;
-    using AlvaTor.Client.OrderManage.PrintTicket;
-    using AlvaTor.Client.PrjPlay;
     using UsbProxy;
-    using AlvaTor.Client.OrderManage.OrderUpChange;
     using PaymentCenter.Client;
+    using Order.Utils;
 
     public partial class frmT3SaleTicketPrint : celerity.client.mvcframework.Windows.Controls.Form
     {
@@ -255,11 +245,11 @@ namespace AlvaTor.T3Client.OrderManage
                     }
 
                     Tb_PrjPlayPrice mPrice = mSeatPriceList.Find(
-                             delegate(Tb_PrjPlayPrice s) { return s.F_Id == oitme.F_PriceId; }
+                             delegate(Tb_PrjPlayPrice s) { return s.F_PriceGradeId == oitme.F_PriceId; }
                             );
                     // priceModeLIst holds each price once, whatever the number of seats at that
                     // price. mPrice must be found in mSeatPriceList, or the lookup here fails.
-                    if (priceModeLIst.FindIndex(delegate(Tb_PrjPlayPrice s) { return s.F_Id == mPrice.F_Id; }) < 0)
+                    if (priceModeLIst.FindIndex(delegate(Tb_PrjPlayPrice s) { return s.F_PriceGradeId == mPrice.F_PriceGradeId; }) < 0)
                     {
                         priceModeLIst.Add(mPrice);
                     }
@@ -296,7 +286,7 @@ namespace AlvaTor.T3Client.OrderManage
                 if (isWebMemberPolicyLic)
                 {
                     //预占锁定
-                    isNext = ProxyOrder.BookWebOrderBeforePay(order, optName, optCount, ref webOrderId, ref webOrderNo, ref errormsgWeb);
+                    isNext = ProxyOrder.BookWebOrderBeforePay(order, optName, optCount, out webOrderId, out webOrderNo, out errormsgWeb);
                 }
                 if (isNext)
                 {
@@ -304,7 +294,7 @@ namespace AlvaTor.T3Client.OrderManage
                     // webOrderNo keeps whatever value the field already held.
                     order.F_Desc = webOrderNo;
                     //预占当前座位
-                    string errormsgSdk = ProxyOrder.BookOrderBeforePay(order, optName, optCount, ref boResult, ref errormsg);
+                    string errormsgSdk = ProxyOrder.BookOrderBeforePay(order, optName, optCount, out boResult, out errormsg);
                 }
                 
                 FwApplication.CloseWaitDialog();
@@ -428,8 +418,8 @@ namespace AlvaTor.T3Client.OrderManage
                 reqPar.Add("@F_Id", seatId);
                 msg.BizObject = reqPar;
 
-                msg.ActionId = Global.Common.Model.EnumActionId.Submit;
-                msg.FunctionId = Global.Common.Model.EnumFunctionId.OrderManage;
+                msg.ActionId = Global.Common.Model.EnumActionId.Tb_Order;
+                msg.FunctionId = Global.Common.Model.EnumFunctionId.Update;
                 msg.FunctionIdCode = "PrintID";
 
                 Global.Common.Model.MessageObject msg1 = GateWayClient.Services(msg);
@@ -457,17 +447,17 @@ namespace AlvaTor.T3Client.OrderManage
         private bool Print(PrjPlay.Model.Tb_PrjPlaySeatPicAreaSeat mSeat, Order.Model.Tb_Order morder, Order.Model.Tb_OrderItem mItem, PrjPlay.Model.Tb_PrjPlaySalePolicy salePolicy, Venue.Model.Tb_Venue venue, PrjPlay.Model.Tb_PrjPlayFace mFace)
         {
             bool isOk = true;
-            Tb_PrjPlayPrice priceMode = mPriceList.Find(delegate(Tb_PrjPlayPrice s) { return s.F_Id == mSeat.F_PriceId; });
+            Tb_PrjPlayPrice priceMode = mPriceList.Find(delegate(Tb_PrjPlayPrice s) { return s.F_PriceGradeId == mSeat.F_PriceId; });
             // If no client printer matches the face's print driver, an empty printer name is
             // passed on.
-            PrinterModel modl = FwApplication.ClientTicketPrinterList.Find(delegate(PrinterModel m) { return m.F_TypeId == mFace.F_PrintDriveId; });
+            PrinterModel modl = FwApplication.ClientTicketPrinterList.Find(delegate(PrinterModel m) { return m.PrinterCodeId == mFace.F_PrintDriveId; });
             string printerName = "";
             if (modl != null)
             {
                 printerName = modl.PrinterName;
             }
 
-            isOk = PrintEngine.Print(prjPlayMode, venue, vSPAMode, priceMode, salePolicy, ckF_PrintMarkId0.Checked, rdF_PrintMarkId1.Checked, mF_CardTypeList.Find(delegate(Tb_SysBaseCode m) { return m.F_Id == morder.F_CardType; }), mFace, mSeat, morder, mItem, printerName);
+            isOk = OrderPrintEngine.Print(FwApplication.Tb_SysOrganList, FwApplication.Tb_SysBaseCodeList, FwApplication.AppInstance.SessionContext.UserInfo, FwApplication.ClientPrinerts, prjPlayMode, venue, vSPAMode, priceMode, salePolicy, ckF_PrintMarkId0.Checked, rdF_PrintMarkId1.Checked, mF_CardTypeList.Find(delegate(Tb_SysBaseCode m) { return m.F_Id == morder.F_CardType; }), mFace, mSeat, morder, mItem, true, printerName);
 
             return isOk;
         }
@@ -488,7 +478,7 @@ namespace AlvaTor.T3Client.OrderManage
             Tb_OrderItem mItem = new Tb_OrderItem();
             Tb_PrjPlayPrice priceMode = new Tb_PrjPlayPrice();
 
-            isOk = PrintEngine.Print(prjPlayMode, venue, vSPAMode, priceMode, salePolicy, ckF_PrintMarkId0.Checked, rdF_PrintMarkId1.Checked, mF_CardTypeList.Find(delegate(Tb_SysBaseCode m) { return m.F_Id == morder.F_CardType; }), FwApplication.OrderExpressDocument, mSeat, morder, mItem, false, "");
+            isOk = OrderPrintEngine.Print(FwApplication.Tb_SysOrganList, FwApplication.Tb_SysBaseCodeList, FwApplication.AppInstance.SessionContext.UserInfo, FwApplication.ClientPrinerts, prjPlayMode, venue, vSPAMode, priceMode, salePolicy, ckF_PrintMarkId0.Checked, rdF_PrintMarkId1.Checked, mF_CardTypeList.Find(delegate(Tb_SysBaseCode m) { return m.F_Id == morder.F_CardType; }), FwApplication.OrderExpressDocument, mSeat, morder, mItem, false, "");
 
             return isOk;
         }
@@ -769,6 +759,8 @@ namespace AlvaTor.T3Client.OrderManage
                     CloseRfid();                   
                 }
                 InitSalePolicyChange(salePolicy);
+                // The amounts follow the new policy even when its discount leaves the text as it was.
+                InitF_DiscountChange(salePolicy);
                 InitPrjPlayFace();
                 // Face type 5 also opens the IC card reader.
                 if (mTb_PrjPlayFace.F_Type == 5)
@@ -842,8 +834,8 @@ namespace AlvaTor.T3Client.OrderManage
 
             msg.BizObject = reqPar;
 
-            msg.ActionId = EnumActionId.Submit;
-            msg.FunctionId = EnumFunctionId.OrderManage;
+            msg.ActionId = EnumActionId.Tb_Order;
+            msg.FunctionId = EnumFunctionId.Update;
             msg.FunctionIdCode = "ReLock";
             // The lock start is taken before the relock call, so the call's duration counts
             // against the remaining time.

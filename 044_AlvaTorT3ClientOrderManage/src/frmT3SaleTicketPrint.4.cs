@@ -13,8 +13,6 @@ using Ticket.Model;
 using Ticket.Utils;
 using Order.Model;
 using Global.Common.Model;
-using AlvaTor.T3Client.PrjPlay;
-using AlvaTor.Client.OrderManage;
 using UsbProxy;
 
 namespace AlvaTor.T3Client.OrderManage
@@ -51,13 +49,14 @@ namespace AlvaTor.T3Client.OrderManage
             {
                 byte priceId = Convert.ToByte(dataGridView1.Rows[e.RowIndex].Cells["F_Price"].Value);
                 string fileName = Application.StartupPath + "\\img\\" + priceId.ToString() + ".png";
-                Bitmap bitmap = new Bitmap(fileName);
+                // Read through File, so the backslash path is mapped as every other file path is.
+                Bitmap bitmap = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(fileName)));
                 e.Value = bitmap;
             }
 
             if (dataGridView1.Columns[e.ColumnIndex].Name == "F_Price")
             {
-                Tb_PrjPlayPrice vModel = mSeatPriceList.Find(p => p.F_Id == (byte)e.Value);
+                Tb_PrjPlayPrice vModel = mSeatPriceList.Find(p => p.F_PriceGradeId == Convert.ToByte(e.Value));
                 e.Value = vModel.F_Price.ToString();
             }
 
@@ -219,12 +218,12 @@ namespace AlvaTor.T3Client.OrderManage
 
             List<Tb_SysUser> list = FwApplication.Tb_SysUserList.FindAll(p => p.F_UserName == sourceUserName);
 
-            // Only a user whose F_Sid matches an F_SalePolicyLicNo in mSalePolicyLicList becomes
-            // the source here. With several matching names, the first user in list order wins.
+            // Only a user who holds a policy licence in mSalePolicyLicList (F_User) becomes the
+            // source here. With several matching names, the first user in list order wins.
             foreach (Tb_SysUser user in list)
             {
 
-                if (mSalePolicyLicList.FindIndex(p => p.F_SalePolicyLicNo == user.F_Sid) >= 0)
+                if (mSalePolicyLicList.FindIndex(p => p.F_User == user.F_UserName) >= 0)
                 {
                     sourceLastUser = user;
                     break;
@@ -857,7 +856,7 @@ namespace AlvaTor.T3Client.OrderManage
                 byte payStatus = (byte)results[1];
                 decimal payMoney = (decimal)results[2];
                 DateTime payTime = (DateTime)results[3];
-                SavePayStatus(payType, payStatus, payMoney, payTime);
+                SavePayStatus(payStatus, payType, payMoney, payTime);
             }
         }
 

@@ -6,10 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 
-using celerity.client.mvcframework;
 using celerity.client.mvcframework.Windows;
-using celerity.client.mvcframework.Windows.Serialization;
-using celerity.client.mvcframework.RPC;
 using Ticket.GateWayClient;
 
 
@@ -18,29 +15,21 @@ using PrjPlay.Model;
 using Ticket.Model;
 using Venue.Model;
 
-using MapDraw;
 using MapDraw.Core;
-using MapDraw.Interfaces;
 using MapDraw.Objects;
 using MapDraw.Tools;
 using MapDraw.Controls;
-using MapDraw.GUIObjects.ContextMenu;
 
 using TicketSeatControl;
 
 using Venue.Draw;
 using Venue.Draw.StageObjects;
 
-using AlvaTor.Client.Prj.DrawMapEx;
 using AlvaTor.T3Client.Prj.ClassEX;
-using Global.Common.Model.ClassEx;
 using celerity.client.mvcframework.Windows.Controls;
 using DevExpress.XtraEditors;
 
-using Global.Common.Utils;
-using AlvaTor.T3Client.Prj;
 using Ticket.Utils;
-using AlvaTor.T3Client.PrjPlay.PayComponent;
 
 namespace AlvaTor.T3Client.OrderManage
 {
@@ -370,11 +359,11 @@ namespace AlvaTor.T3Client.OrderManage
                         MessageObject objSend = new MessageObject();
                         Tb_SysFileSet modeSysFileSet = new Tb_SysFileSet();
                         objSend.BizObject = this.vSPMode.F_BackGroundPicID;
-                        objSend.ActionId = EnumActionId.GET_BY_ID;
-                        objSend.FunctionId = EnumFunctionId.TB_SYSFILESET;
+                        objSend.ActionId = EnumActionId.Tb_SysFileSet;
+                        objSend.FunctionId = EnumFunctionId.GetSingleObject;
     
                         MessageObject messageObject = GateWayClient.Services(objSend);
-                        if (messageObject.EnumResult == EnumRequestResult.SUCCESS)
+                        if (messageObject.EnumResult == EnumRequestResult.Success)
                         {
                             modeSysFileSet = (Tb_SysFileSet)messageObject.BizObject;
                             mBackGroundPicFile = Application.StartupPath + "\\images\\" + vSPMode.F_BackGroundPic;
@@ -482,7 +471,7 @@ namespace AlvaTor.T3Client.OrderManage
             for (int i = 0; i < dataGridViewPrice.RowCount; i++)
             {
                 byte F_PriceGradeId = (byte)dataGridViewPrice.Rows[i].Cells["F_PriceGradeId"].Value;
-                Bitmap bitmap = new Bitmap(Application.StartupPath + "\\img\\" + F_PriceGradeId + ".png");
+                Bitmap bitmap = new Bitmap(new MemoryStream(File.ReadAllBytes(Application.StartupPath + "\\img\\" + F_PriceGradeId + ".png")));
                 dataGridViewPrice.Rows[i].Cells["F_Name"].Value = bitmap;
             }
         }
@@ -494,7 +483,7 @@ namespace AlvaTor.T3Client.OrderManage
             {
                 int seatId = (int)dataGridViewSelectSeats.Rows[i].Cells["F_Id"].Value;
                 Tb_PrjPlaySeatPicAreaSeat seat = selectSeatList.Find(m => m.F_Id == seatId);
-                Bitmap bitmap = new Bitmap(Application.StartupPath + "\\img\\sm" + seat.F_PriceId + ".png");
+                Bitmap bitmap = new Bitmap(new MemoryStream(File.ReadAllBytes(Application.StartupPath + "\\img\\sm" + seat.F_PriceId + ".png")));
                 dataGridViewSelectSeats.Rows[i].Cells["F_PriceId"].Value = bitmap;
                 Tb_PrjPlayPrice priceMode = mPriceList.Find(m => m.F_PriceGradeId == seat.F_PriceId);
                 money = money + priceMode.F_Price;
