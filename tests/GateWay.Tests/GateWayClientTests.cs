@@ -6,6 +6,7 @@ using Ticket.GateWayClient;
 using Ticket.Model;
 using Venue.Model;
 using Xunit;
+using Tests.Shared;
 
 namespace GateWay.Tests
 {
@@ -166,7 +167,7 @@ namespace GateWay.Tests
         public void A_server_that_cannot_be_reached_answers_ConnectionFail()
         {
             string url = fixture.Host.Url;
-            GateWayFixture.SetAppSetting("ServiceURI", "http://127.0.0.1:1/gateway/");
+            TestAppSettings.Set("ServiceURI", "http://127.0.0.1:1/gateway/");
             try
             {
                 MessageObject reply = Call(EnumActionId.Tb_Venue, EnumFunctionId.SelectAll, new RequestParameter());
@@ -175,7 +176,7 @@ namespace GateWay.Tests
             }
             finally
             {
-                GateWayFixture.SetAppSetting("ServiceURI", url);
+                TestAppSettings.Set("ServiceURI", url);
             }
         }
     }

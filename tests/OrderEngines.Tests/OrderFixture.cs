@@ -9,6 +9,7 @@ using PrjPlay.Client.Engine;
 using PrjPlay.Model;
 using Ticket.GateWayClient;
 using Xunit;
+using Tests.Shared;
 
 // The gateway client keeps the credentials in static fields, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -27,7 +28,7 @@ namespace OrderEngines.Tests
         {
             Host = new GateWayHost(GateWayHost.DefaultDataDir, null);
             Host.Start(0);
-            SetAppSetting("ServiceURI", Host.Url);
+            TestAppSettings.Set("ServiceURI", Host.Url);
             GateWayClient.UserName = "admin";
             GateWayClient.Password = "admin123";
         }
@@ -73,27 +74,6 @@ namespace OrderEngines.Tests
                 seats[seat.F_Id] = seat;
             }
             return seats;
-        }
-
-        /// <summary>
-        /// Sets an appSetting at run time. Mono rebuilds AppSettings from its cached Configuration
-        /// on every read, so the setting goes there; .NET Framework caches a read-only collection,
-        /// which is opened for writing.
-        /// </summary>
-        public static void SetAppSetting(string key, string value)
-        {
-            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            PropertyInfo cached = system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance);
-            if (cached != null)
-            {
-                Configuration configuration = (Configuration)cached.GetValue(system, null);
-                configuration.AppSettings.Settings.Remove(key);
-                configuration.AppSettings.Settings.Add(key, value);
-                return;
-            }
-            NameValueCollection settings = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetField("_readOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
-            settings[key] = value;
         }
     }
 

@@ -6,8 +6,6 @@ using System.Linq;
 using System.Threading;
 using Xunit;
 
-// The print engines keep their settings in statics and share one CUPS queue: one test at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Printing.Tests
 {

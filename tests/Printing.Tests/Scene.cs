@@ -9,6 +9,10 @@ using Order.Model;
 using PrjPlay.Model;
 using Ticket.Model;
 using Venue.Model;
+using Xunit;
+
+// The print engines keep their settings in statics and share one CUPS queue: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Printing.Tests
 {

@@ -12,6 +12,7 @@ using Order.Utils;
 using TELMELIX.Selfhelp.Engine;
 using Ticket.GateWayClient;
 using Xunit;
+using Tests.Shared;
 
 namespace Printing.Tests
 {
@@ -23,7 +24,7 @@ namespace Printing.Tests
         {
             host = new GateWayHost(GateWayHost.DefaultDataDir, null);
             host.Start(0);
-            SetAppSetting("ServiceURI", host.Url);
+            TestAppSettings.Set("ServiceURI", host.Url);
             GateWayClient.UserName = "admin";
             GateWayClient.Password = "admin123";
         }
@@ -31,23 +32,6 @@ namespace Printing.Tests
         public void Dispose()
         {
             host.Stop();
-        }
-
-        /// <summary>Sets an appSetting at run time (Mono rebuilds AppSettings from its cached Configuration).</summary>
-        private static void SetAppSetting(string key, string value)
-        {
-            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            PropertyInfo cached = system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance);
-            if (cached != null)
-            {
-                Configuration configuration = (Configuration)cached.GetValue(system, null);
-                configuration.AppSettings.Settings.Remove(key);
-                configuration.AppSettings.Settings.Add(key, value);
-                return;
-            }
-            NameValueCollection settings = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetField("_readOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
-            settings[key] = value;
         }
 
         [Fact]

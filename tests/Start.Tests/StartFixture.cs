@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using celerity.client.mvcframework.Windows;
 using GateWayServer;
 using Xunit;
+using Tests.Shared;
 
 // FwApplication and the gateway client keep their state in static fields: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -25,33 +26,13 @@ namespace Start.Tests
         {
             Host = new GateWayHost(GateWayHost.DefaultDataDir, null, AppDomain.CurrentDomain.BaseDirectory);
             Host.Start(0);
-            SetAppSetting("ServiceURI", Host.Url);
+            TestAppSettings.Set("ServiceURI", Host.Url);
             FwApplication.LoadConfig(AppDomain.CurrentDomain.BaseDirectory);
         }
 
         public void Dispose()
         {
             Host.Stop();
-        }
-
-        /// <summary>
-        /// Sets an appSetting at run time (Mono rebuilds AppSettings from its cached
-        /// Configuration; .NET Framework's collection is opened for writing).
-        /// </summary>
-        public static void SetAppSetting(string key, string value)
-        {
-            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            PropertyInfo cached = system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance);
-            if (cached != null)
-            {
-                Configuration configuration = (Configuration)cached.GetValue(system, null);
-                configuration.AppSettings.Settings.Remove(key);
-                configuration.AppSettings.Settings.Add(key, value);
-                return;
-            }
-            NameValueCollection settings = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetField("_readOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
-            settings[key] = value;
         }
     }
 

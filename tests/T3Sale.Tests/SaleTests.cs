@@ -10,6 +10,7 @@ using AlvaTor.T3Client.Proxy;
 using celerity.client.mvcframework.Windows;
 using Global.Common.Model;
 using PrjPlay.Model;
+using Printing.Tests;
 using TicketSeatControl;
 using Xunit;
 
