@@ -7,6 +7,7 @@ using celerity.client.mvcframework.Windows;
 using Global.Common.Model;
 using Ticket.GateWayClient;
 using Xunit;
+using Tests.Shared;
 
 namespace Start.Tests
 {

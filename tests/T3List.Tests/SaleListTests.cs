@@ -10,6 +10,7 @@ using Global.Common.Model;
 using PrjPlay.Model;
 using Ticket.Model;
 using Xunit;
+using Tests.Shared;
 
 namespace T3List.Tests
 {

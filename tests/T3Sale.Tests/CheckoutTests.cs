@@ -5,6 +5,7 @@ using celerity.client.mvcframework.Windows;
 using celerity.client.mvcframework.Windows.Controls;
 using PrjPlay.Model;
 using Xunit;
+using Tests.Shared;
 
 namespace T3Sale.Tests
 {

@@ -13,6 +13,7 @@ using PrjPlay.Model;
 using Printing.Tests;
 using TicketSeatControl;
 using Xunit;
+using Tests.Shared;
 
 namespace T3Sale.Tests
 {
