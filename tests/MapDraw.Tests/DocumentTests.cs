@@ -103,7 +103,7 @@ namespace MapDraw.Tests
         }
 
         [Fact]
-        public void The_xml_form_of_a_face_reads_back_and_draws()
+        public void The_xml_form_of_a_face_reads_back_in_its_order_and_draws()
         {
             XmlSerializer serializer = new XmlSerializer(typeof(Document));
             StringWriter writer = new StringWriter();
@@ -115,11 +115,11 @@ namespace MapDraw.Tests
 
             Document back = (Document)serializer.Deserialize(new StringReader(writer.ToString()));
 
+            // In the saved order: the last added (the QR code) stays on top, at Items[0].
             Assert.Equal(4, back.Items.Count);
-            DrawQRCode qr = null;
-            foreach (DrawObject o in back.Items)
-                if (o is DrawQRCode) qr = (DrawQRCode)o;
-            Assert.NotNull(qr);
+            for (int i = 0; i < 4; i++)
+                Assert.IsType(face.Items[i].GetType(), back.Items[i]);
+            DrawQRCode qr = (DrawQRCode)back.Items[0];
             Assert.Equal("http://127.0.0.1/1024?12345", qr.Value);
             Assert.Equal(new Rectangle(200, 10, 90, 90), qr.Rectangle);
             using (Bitmap bmp = Render(back))

@@ -188,9 +188,20 @@ namespace MapDraw.Core
 		/// All the drawn items are stored in here. They need to be stored in order
 		/// </summary>
         [ComVisible(true)]
+		[XmlIgnore]
 		public GraphicsList Items {
 			get { return _items; }
 			set { _items = value; }
+		}
+
+		/// <summary>
+		/// The items in the XML form, top first as in Items. Loading appends them in that order
+		/// (Items.Add puts each new one on top and would reverse them).
+		/// </summary>
+		[XmlArray("Items")]
+		public DrawObject[] XmlItems {
+			get { return new List<DrawObject>(_items).ToArray(); }
+			set { foreach (DrawObject o in value) _items.Insert(_items.Count, o); }
 		}
 	
 		/// <summary>
