@@ -111,6 +111,9 @@ namespace MapDraw.Controls
             // 
             this.toolStripContainer1.TopToolStripPanel.Controls.Add(this.mainMenu);
             this.toolStripContainer1.TopToolStripPanel.Controls.Add(this.toolStrip1);
+            // The panel takes the height of its rows (menu and tool bar); auto-sized, Mono's
+            // docking gives it one row's height and the tool bar lies under the editor.
+            this.toolStripContainer1.TopToolStripPanel.AutoSize = false;
             this.toolStripContainer1.TopToolStripPanel.Click += new System.EventHandler(this.toolStripContainer1_TopToolStripPanel_Click);
             // 
             // tTools
