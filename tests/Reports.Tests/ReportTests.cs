@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using DevExpress.XtraReports.UI;
@@ -85,6 +86,35 @@ namespace Reports.Tests
 
             Assert.Contains(Cell("演出1"), html);
             Assert.DoesNotContain("[F_PrjName]", html);
+        }
+
+        /// <summary>The box office sale report prints a block per play, each under that play's name.</summary>
+        [Fact]
+        public void BoxOfficeSaleNamesEachPlaysBlock()
+        {
+            string html = Render(typeof(Lib.PrjPlayBoxOfficeSale.Report));
+
+            Assert.True(Box(html, "演出2").Top > Box(html, "演出1").Top);
+        }
+
+        /// <summary>
+        /// The two plays' blocks of the saler report fill two pages: each page ends with the page
+        /// footer and its number of the count, and the second page holds the rest of the blocks.
+        /// </summary>
+        [Fact]
+        public void SalerReportPrintsThePageFooterOnEachPage()
+        {
+            XtraReport report = Prepare(typeof(Lib.SalerReport.Report));
+            string path = Path.Combine(Path.GetTempPath(), "SalerReport.pages.html");
+            report.ExportToHtml(path);
+            string html = File.ReadAllText(path);
+            float page = (report.PageHeight - report.Margins.Top - report.Margins.Bottom) / report.Dpi;
+
+            RectangleF first = Box(html, "第1页  共2页"), second = Box(html, "第2页  共2页");
+            Assert.True(first.Bottom <= page && first.Bottom > page - 0.1f, first.ToString());
+            Assert.True(second.Bottom <= 2 * page && second.Bottom > 2 * page - 0.1f, second.ToString());
+            Assert.Contains(Regex.Matches(html, @"top:([\d.]+)in").Cast<Match>(),
+                m => float.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture) is float top && top > page && top < second.Top);
         }
 
         /// <summary>

@@ -87,12 +87,19 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
             // detailBand1
             // 
             this.detailBand1.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrLabel6,
+            this.lblF_PerformDate,
+            this.xrLabel2,
+            this.xrLabel3,
+            this.lblF_NameEn,
+            this.lblF_Name,
+            this.xrLabel1,
             this.xrLabel4,
             this.xrLabel7,
             this.xrTableTotal,
             this.xrTableArae,
             this.xrLabel5});
-            this.detailBand1.HeightF = 240.1944F;
+            this.detailBand1.HeightF = 290.1944F;
             this.detailBand1.Name = "detailBand1";
             this.detailBand1.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.detailBand1_BeforePrint);
             // 
@@ -100,7 +107,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
             // 
             this.xrLabel4.CanShrink = true;
             this.xrLabel4.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.xrLabel4.LocationFloat = new DevExpress.Utils.PointFloat(0F, 86.11111F);
+            this.xrLabel4.LocationFloat = new DevExpress.Utils.PointFloat(0F, 136.1111F);
             this.xrLabel4.Name = "xrLabel4";
             this.xrLabel4.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xrLabel4.SizeF = new System.Drawing.SizeF(1078F, 33F);
@@ -113,7 +120,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
             // 
             this.xrLabel7.CanShrink = true;
             this.xrLabel7.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.xrLabel7.LocationFloat = new DevExpress.Utils.PointFloat(0F, 136.7084F);
+            this.xrLabel7.LocationFloat = new DevExpress.Utils.PointFloat(0F, 186.7084F);
             this.xrLabel7.Name = "xrLabel7";
             this.xrLabel7.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xrLabel7.SizeF = new System.Drawing.SizeF(366F, 33F);
@@ -129,7 +136,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
             this.xrTableTotal.Borders = DevExpress.XtraPrinting.BorderSide.All;
             this.xrTableTotal.BorderWidth = 1;
             this.xrTableTotal.Font = new System.Drawing.Font("Times New Roman", 12F, System.Drawing.FontStyle.Bold);
-            this.xrTableTotal.LocationFloat = new DevExpress.Utils.PointFloat(0F, 33.00002F);
+            this.xrTableTotal.LocationFloat = new DevExpress.Utils.PointFloat(0F, 83.00002F);
             this.xrTableTotal.Name = "xrTableTotal";
             this.xrTableTotal.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 100F);
             this.xrTableTotal.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
@@ -407,7 +414,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
             | DevExpress.XtraPrinting.BorderSide.Right)));
             this.xrTableArae.BorderWidth = 1;
             this.xrTableArae.Font = new System.Drawing.Font("Times New Roman", 12F, System.Drawing.FontStyle.Bold);
-            this.xrTableArae.LocationFloat = new DevExpress.Utils.PointFloat(0F, 169.7083F);
+            this.xrTableArae.LocationFloat = new DevExpress.Utils.PointFloat(0F, 219.7083F);
             this.xrTableArae.Name = "xrTableArae";
             this.xrTableArae.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 100F);
             this.xrTableArae.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
@@ -571,7 +578,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
             // 
             this.xrLabel5.CanShrink = true;
             this.xrLabel5.Font = new System.Drawing.Font("宋体", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.xrLabel5.LocationFloat = new DevExpress.Utils.PointFloat(7.947286E-06F, 0F);
+            this.xrLabel5.LocationFloat = new DevExpress.Utils.PointFloat(7.947286E-06F, 50F);
             this.xrLabel5.Name = "xrLabel5";
             this.xrLabel5.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xrLabel5.SizeF = new System.Drawing.SizeF(366F, 33F);
@@ -598,15 +605,8 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
             // ReportHeader
             // 
             this.ReportHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.xrlblReportTitle,
-            this.xrLabel6,
-            this.lblF_PerformDate,
-            this.xrLabel2,
-            this.xrLabel3,
-            this.lblF_NameEn,
-            this.lblF_Name,
-            this.xrLabel1});
-            this.ReportHeader.HeightF = 83.33334F;
+            this.xrlblReportTitle});
+            this.ReportHeader.HeightF = 40F;
             this.ReportHeader.Name = "ReportHeader";
             // 
             // xrlblReportTitle
@@ -625,7 +625,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
             // xrLabel6
             // 
             this.xrLabel6.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.xrLabel6.LocationFloat = new DevExpress.Utils.PointFloat(511.9166F, 55.99998F);
+            this.xrLabel6.LocationFloat = new DevExpress.Utils.PointFloat(511.9166F, 23F);
             this.xrLabel6.Name = "xrLabel6";
             this.xrLabel6.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xrLabel6.SizeF = new System.Drawing.SizeF(88.54166F, 23F);
@@ -637,7 +637,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
             // lblF_PerformDate
             // 
             this.lblF_PerformDate.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblF_PerformDate.LocationFloat = new DevExpress.Utils.PointFloat(102.5416F, 55.99998F);
+            this.lblF_PerformDate.LocationFloat = new DevExpress.Utils.PointFloat(102.5416F, 23F);
             this.lblF_PerformDate.Name = "lblF_PerformDate";
             this.lblF_PerformDate.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.lblF_PerformDate.SizeF = new System.Drawing.SizeF(381.25F, 23F);
@@ -649,7 +649,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
             // xrLabel2
             // 
             this.xrLabel2.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.xrLabel2.LocationFloat = new DevExpress.Utils.PointFloat(13.99998F, 55.99998F);
+            this.xrLabel2.LocationFloat = new DevExpress.Utils.PointFloat(13.99998F, 23F);
             this.xrLabel2.Name = "xrLabel2";
             this.xrLabel2.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xrLabel2.SizeF = new System.Drawing.SizeF(88.54166F, 23F);
@@ -661,7 +661,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
             // xrLabel3
             // 
             this.xrLabel3.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.xrLabel3.LocationFloat = new DevExpress.Utils.PointFloat(511.9166F, 32.99999F);
+            this.xrLabel3.LocationFloat = new DevExpress.Utils.PointFloat(511.9166F, 0F);
             this.xrLabel3.Name = "xrLabel3";
             this.xrLabel3.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xrLabel3.SizeF = new System.Drawing.SizeF(88.54166F, 23F);
@@ -673,7 +673,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
             // lblF_NameEn
             // 
             this.lblF_NameEn.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblF_NameEn.LocationFloat = new DevExpress.Utils.PointFloat(600.4583F, 32.99999F);
+            this.lblF_NameEn.LocationFloat = new DevExpress.Utils.PointFloat(600.4583F, 0F);
             this.lblF_NameEn.Name = "lblF_NameEn";
             this.lblF_NameEn.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.lblF_NameEn.SizeF = new System.Drawing.SizeF(382.5417F, 23F);
@@ -685,7 +685,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
             // lblF_Name
             // 
             this.lblF_Name.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.lblF_Name.LocationFloat = new DevExpress.Utils.PointFloat(102.5416F, 32.99999F);
+            this.lblF_Name.LocationFloat = new DevExpress.Utils.PointFloat(102.5416F, 0F);
             this.lblF_Name.Name = "lblF_Name";
             this.lblF_Name.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.lblF_Name.SizeF = new System.Drawing.SizeF(381.25F, 23F);
@@ -697,7 +697,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
             // xrLabel1
             // 
             this.xrLabel1.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Bold);
-            this.xrLabel1.LocationFloat = new DevExpress.Utils.PointFloat(13.99998F, 32.99999F);
+            this.xrLabel1.LocationFloat = new DevExpress.Utils.PointFloat(13.99998F, 0F);
             this.xrLabel1.Name = "xrLabel1";
             this.xrLabel1.Padding = new DevExpress.XtraPrinting.PaddingInfo(2, 2, 0, 0, 100F);
             this.xrLabel1.SizeF = new System.Drawing.SizeF(88.54166F, 23F);

@@ -37,7 +37,8 @@ namespace DevExpress.XtraReports.UI
     {
         private readonly List<Brick> bricks = new List<Brick>();
         private readonly XtraReport report;
-        private float height;
+        private int pageCount = 1;
+        private float footerHeight;
 
         private ReportDocument(XtraReport report)
         {
@@ -48,7 +49,7 @@ namespace DevExpress.XtraReports.UI
         private float Dpi { get { return report.Dpi > 0 ? report.Dpi : 100f; } }
         private float ContentWidth { get { return report.PageWidth - report.Margins.Left - report.Margins.Right; } }
         private float ContentHeight { get { return Math.Max(1, report.PageHeight - report.Margins.Top - report.Margins.Bottom); } }
-        private int PageCount { get { return Math.Max(1, (int)Math.Ceiling(height / ContentHeight)); } }
+        private int PageOf(float y) { return (int)Math.Floor((y + 0.5f) / ContentHeight); }
 
         internal static ReportDocument Build(XtraReport report)
         {
@@ -56,9 +57,13 @@ namespace DevExpress.XtraReports.UI
             report.CurrentRowIndex = 0;
             report.OnBeforePrint();
             DataTable table = report.DataTable;
+            // The margin bands stand for the page margins; the page footer closes each page.
+            Band footer = report.Bands.FirstOrDefault(b => b is PageFooterBand);
+            doc.footerHeight = footer == null ? 0 : footer.HeightF;
             float y = 0;
             foreach (Band band in report.Bands.OrderBy(b => b.Order).ToList())
             {
+                if (band == footer || band is TopMarginBand || band is BottomMarginBand) continue;
                 if (band is DetailBand && table != null)
                 {
                     for (int i = 0; i < table.Rows.Count; i++)
@@ -73,11 +78,32 @@ namespace DevExpress.XtraReports.UI
                     y = doc.LayoutBand(band, y);
                 }
             }
-            doc.height = y;
+            doc.pageCount = doc.bricks.Count == 0 ? 1 : doc.PageOf(doc.bricks.Max(b => b.Bounds.Y)) + 1;
+            for (int page = 0; footer != null && page < doc.pageCount; page++)
+                doc.LayoutBandAt(footer, (page + 1) * doc.ContentHeight - doc.footerHeight);
             return doc;
         }
 
+        /// <summary>
+        /// Lays out a band in the flow of pages: what would cross its page's footer moves to the next page, from the
+        /// first box that would (unless that box starts its page) with every box of the band below it.
+        /// </summary>
         private float LayoutBand(Band band, float top)
+        {
+            int first = bricks.Count;
+            float bottom = LayoutBandAt(band, top);
+            while (true)
+            {
+                Brick cut = bricks.Skip(first).Where(b => b.Bounds.Bottom > (PageOf(b.Bounds.Y) + 1) * ContentHeight - footerHeight
+                    && b.Bounds.Y > PageOf(b.Bounds.Y) * ContentHeight + 0.5f).OrderBy(b => b.Bounds.Y).FirstOrDefault();
+                if (cut == null) return bottom;
+                float from = cut.Bounds.Y, shift = (PageOf(from) + 1) * ContentHeight - from;
+                foreach (Brick moved in bricks.Skip(first).Where(b => b.Bounds.Y >= from)) moved.Bounds.Y += shift;
+                bottom += shift;
+            }
+        }
+
+        private float LayoutBandAt(Band band, float top)
         {
             band.OnBeforePrint();
             if (!band.Visible) return top;
@@ -192,7 +218,7 @@ namespace DevExpress.XtraReports.UI
             if (brick.PageInfo == null) return brick.Text;
             if (brick.PageInfo.PageInfo == PageInfo.DateTime)
                 return string.Format(string.IsNullOrEmpty(brick.PageInfo.Format) ? "{0}" : brick.PageInfo.Format, DateTime.Now);
-            return string.Format(string.IsNullOrEmpty(brick.PageInfo.Format) ? "{0} / {1}" : brick.PageInfo.Format, page, PageCount);
+            return string.Format(string.IsNullOrEmpty(brick.PageInfo.Format) ? "{0} / {1}" : brick.PageInfo.Format, page, pageCount);
         }
 
         private static string Encode(string text)
@@ -218,7 +244,7 @@ namespace DevExpress.XtraReports.UI
                 .Append(Encode(report.Name ?? report.GetType().Name)).Append("</title></head>\n<body style=\"margin:0\">\n");
             html.Append("<div style=\"position:relative;margin:").Append(In(report.Margins.Top)).Append(' ').Append(In(report.Margins.Right)).Append(' ')
                 .Append(In(report.Margins.Bottom)).Append(' ').Append(In(report.Margins.Left)).Append(";width:").Append(In(ContentWidth))
-                .Append(";height:").Append(In(height)).Append("\">\n");
+                .Append(";height:").Append(In(pageCount * ContentHeight)).Append("\">\n");
             foreach (Brick b in bricks)
             {
                 html.Append("<div style=\"position:absolute;box-sizing:border-box;overflow:visible;display:flex;flex-direction:column;")
@@ -256,7 +282,7 @@ namespace DevExpress.XtraReports.UI
                         html.Append("<img style=\"max-width:100%;max-height:100%\" src=\"data:image/png;base64,").Append(Convert.ToBase64String(png.ToArray())).Append("\">");
                     }
                 }
-                string text = TextOf(b, 1);
+                string text = TextOf(b, PageOf(b.Bounds.Y) + 1);
                 if (!string.IsNullOrEmpty(text))
                     html.Append("<div style=\"white-space:pre-wrap\">").Append(Encode(text.Replace("\r\n", "\n"))).Append("</div>");
                 html.Append("</div>\n");
@@ -282,13 +308,13 @@ namespace DevExpress.XtraReports.UI
                     float pageTop = page * ContentHeight;
                     foreach (Brick b in bricks)
                     {
-                        if (b.Bounds.Y < pageTop || b.Bounds.Y >= pageTop + ContentHeight) continue;
+                        if (PageOf(b.Bounds.Y) != page) continue;
                         RectangleF r = new RectangleF((report.Margins.Left + b.Bounds.X) * scale, (report.Margins.Top + b.Bounds.Y - pageTop) * scale,
                             b.Bounds.Width * scale, b.Bounds.Height * scale);
                         Draw(e.Graphics, b, r, page + 1);
                     }
                     page++;
-                    e.HasMorePages = page < PageCount;
+                    e.HasMorePages = page < pageCount;
                 };
                 print.Print();
             }
