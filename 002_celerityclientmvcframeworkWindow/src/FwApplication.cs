@@ -12,6 +12,7 @@ using PrintedRfidQRCheck;
 using Ticket.GateWayClient;
 using Ticket.Model;
 using Ticket.Utils;
+using Ticket.ExceptionUtil;
 
 namespace celerity.client.mvcframework.Windows
 {
@@ -102,11 +103,7 @@ namespace celerity.client.mvcframework.Windows
         {
             try
             {
-                string dir = Path.Combine(Application.StartupPath, "log");
-                Directory.CreateDirectory(dir);
-                File.AppendAllText(Path.Combine(dir, "notice.log"),
-                    string.Format("{0:yyyy-MM-dd HH:mm:ss} {1} {2} {3}{4}{5}{4}", DateTime.Now, title, AppConfig.ProductName, user, Environment.NewLine, content),
-                    Encoding.UTF8);
+                NoticeUtility.NoticeAdministrators.Enqueue(new NoticeUtility.NoticeObject { Title = title + " " + AppConfig.ProductName + " " + user, Content = content });
             }
             catch (Exception ex)
             {
