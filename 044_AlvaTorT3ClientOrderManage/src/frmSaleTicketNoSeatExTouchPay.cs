@@ -77,6 +77,18 @@ namespace AlvaTor.T3Client.OrderManage
             args.scanpayno = txtPayCode.Text.Trim();
             args.createman = FwApplication.AppInstance.SessionContext.UserInfo.F_UserName;
             args.ordername = prjPlay.F_PrjName + "/" + order.F_OrderNo;
+            args.orderitems = new List<OrderItemArgs>();
+            foreach (Tb_OrderItem item in itemList)
+            {
+                Tb_PrjPlayPrice price = priceList.Find(m => m.F_PriceGradeId == item.F_PriceId);
+                OrderItemArgs orderItem = new OrderItemArgs();
+                orderItem.commodityid = item.F_PriceId.ToString();
+                orderItem.commodityname = price == null ? "" : price.F_Name;
+                orderItem.buycount = 1;
+                orderItem.singleprice = item.F_NetPrice;
+                orderItem.discountprice = item.F_SaleMoney;
+                args.orderitems.Add(orderItem);
+            }
             ScanQrcodeResults result = gateWays[0].ScanQrcode(args);
             if (result.isSucceed)
             {
