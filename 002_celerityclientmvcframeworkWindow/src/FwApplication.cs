@@ -7,7 +7,9 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
+using CYVOTOR.IDCardReader.Utils;
 using Global.Common.Model;
+using Order.Utils;
 using PrintedRfidQRCheck;
 using Ticket.GateWayClient;
 using Ticket.Model;
@@ -632,6 +634,55 @@ namespace celerity.client.mvcframework.Windows
                 }
             }
             IsCashBox = ClientPrinerts.PrinterESatate;
+            HandOnClientSettings(folder);
+        }
+
+        /// <summary>
+        /// Hands the printers, the card reader and the check settings on to the ticket printing
+        /// (Order.Utils' OrderPrintEngine), with the check-mark faces of the mark files in folder.
+        /// </summary>
+        public static void HandOnClientSettings(string folder)
+        {
+            OrderPrintEngine.ClientPrinerts = ClientPrinerts;
+            // Code 0 is 无 (no reader).
+            if (CardReaderTypeIdBaseCode != null && CardReaderTypeIdBaseCode.F_CodeId > 0)
+            {
+                OrderPrintEngine.cardEngine = new IDCarderEngine(Convert.ToInt32(CardReaderTypeIdBaseCode.F_CodeId), CardReaderTypeIdBaseCode.F_CodeMark, ClientCheckRfidQrConfig == null ? null : ClientCheckRfidQrConfig.RfidKeyString);
+                OrderPrintEngine.cardEngine.IsNeedDialogValidPrinter = CardReaderTypeIdBaseCode.F_IsLeaf;
+            }
+            if (ClientCheckRfidQrConfig == null)
+            {
+                return;
+            }
+            ClientCheckRfidQrConfig.CheckSucessMarkPrintTemplete = CheckMarkFace(folder + "\\" + AppConfig.CheckRfidQRSuccessMarkTempleteFile);
+            ClientCheckRfidQrConfig.CheckFailMarkPrintTemplete = CheckMarkFace(folder + "\\" + AppConfig.CheckRfidQRFailMarkTempleteFile);
+            ClientCheckRfidQrConfig.CheckVoidMarkPrintTemplete = CheckMarkFace(folder + "\\" + AppConfig.CheckRfidQRVoidMarkTempleteFile);
+            OrderPrintEngine.ClientCheckRfidQrConfig = ClientCheckRfidQrConfig;
+        }
+
+        /// <summary>A 200 x 80 face: the file's text as the mark, and under it the item id (TICKETNO).</summary>
+        private static PrjPlay.Model.Tb_PrjPlayFace CheckMarkFace(string path)
+        {
+            if (!File.Exists(path))
+            {
+                return null;
+            }
+            MapDraw.Core.Document document = new MapDraw.Core.Document();
+            MapDraw.Objects.DrawRectangleText mark = new MapDraw.Objects.DrawRectangleText(0, 0, 200, 40);
+            mark.LabelText = File.ReadAllText(path, Encoding.UTF8).Trim();
+            document.Items.Add(mark);
+            MapDraw.Objects.DrawRectangleDBText itemId = new MapDraw.Objects.DrawRectangleDBText(0, 40, 200, 40);
+            itemId.DataPropertyName = "TICKETNO";
+            document.Items.Add(itemId);
+            PrjPlay.Model.Tb_PrjPlayFace face = new PrjPlay.Model.Tb_PrjPlayFace();
+            face.F_TicketWidth = 200;
+            face.F_TicketHeight = 80;
+            using (MemoryStream ms = new MemoryStream())
+            {
+                new BinaryFormatter().Serialize(ms, document);
+                face.F_DrawObjects = ms.ToArray();
+            }
+            return face;
         }
 
         private static T ReadBinary<T>(string path) where T : class

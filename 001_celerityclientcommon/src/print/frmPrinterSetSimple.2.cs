@@ -482,6 +482,7 @@ namespace celerity.client.common.print
             config.IsIniRfid = checkBoxIsIniRfid.Checked;
             config.IsIniRfidPrintMark = checkBoxIsIniRfidPrintMark.Checked;
             FwApplication.ClientCheckRfidQrConfig = config;
+            FwApplication.HandOnClientSettings(Application.StartupPath);
             // Each file is deleted and then recreated. If a write fails, the partial file is
             // deleted too, so that file is left missing rather than holding the old or
             // half-written settings. Failures are written only to debug output, and the success
