@@ -152,6 +152,7 @@ namespace AlvaTor.Client.Proxy
                     order.F_ExpressMoney = Convert.ToDecimal(orderlistdic["F_ExpressMoney"]);
                     order.F_ExpressNo = orderlistdic["F_ExpressNo"].ToString();
                     order.F_FreeDomInput = orderlistdic["F_FreeDomInput"].ToString();
+                    order.F_Id = Convert.ToInt32(orderlistdic["F_Id"]);
                     order.F_InvoiceContentId = Convert.ToByte(orderlistdic["F_InvoiceContentId"]);
                     order.F_InvoiceTitle = orderlistdic["F_InvoiceTitle"].ToString();
                     order.F_IsBespeak = Convert.ToBoolean(orderlistdic["F_IsBespeak"]);

@@ -1,9 +1,16 @@
+using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using GateWay.Tests;
 using Global.Common.Model;
 using Inventory.Client.Engine;
 using Inventory.Model;
 using Ticket.GateWayClient;
+using Tests.Shared;
 using Xunit;
 
 namespace Engines.Tests
@@ -12,8 +19,11 @@ namespace Engines.Tests
     [Collection("gateway")]
     public class InventoryEngineTests
     {
+        private readonly GateWayFixture fixture;
+
         public InventoryEngineTests(GateWayFixture fixture)
         {
+            this.fixture = fixture;
             GateWayClient.UserName = "admin";
             GateWayClient.Password = "admin123";
         }
@@ -59,6 +69,61 @@ namespace Engines.Tests
             Assert.Null(Tb_Depot_Engine.GetSingleObject(other, out ok, out msgCode));
             Assert.True(ok);
             Assert.Equal(2, Tb_Depot_Engine.Delete(first + "," + second));
+        }
+
+        [Fact]
+        public void The_stand_in_started_as_the_README_says_saves_an_Inventory_model()
+        {
+            DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(root.FullName, "Enterprise.sln")))
+            {
+                root = root.Parent;
+            }
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "stubs/GateWayServer/bin/Debug/GateWayServer.exe --port " + port + " --models TicketClient/bin/Debug");
+            psi.WorkingDirectory = root.FullName;
+            psi.UseShellExecute = false;
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (Process server = Process.Start(psi))
+            {
+                try
+                {
+                    for (int i = 0; i < 80 && !Listening(port); i++)
+                    {
+                        Thread.Sleep(250);
+                    }
+                    TestAppSettings.Set("ServiceURI", "http://127.0.0.1:" + port + "/gateway/");
+                    Tb_Supplier supplier = new Tb_Supplier();
+                    supplier.F_Name = "华东纸业";
+                    bool ok;
+                    string msgCode;
+                    Assert.True(Tb_Supplier_Engine.Save(supplier, out ok, out msgCode) > 0, msgCode);
+                    Assert.True(ok, msgCode);
+                }
+                finally
+                {
+                    TestAppSettings.Set("ServiceURI", fixture.Host.Url);
+                    server.Kill();
+                }
+            }
+        }
+
+        private static bool Listening(int port)
+        {
+            try
+            {
+                using (TcpClient client = new TcpClient("127.0.0.1", port))
+                {
+                    return true;
+                }
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using Global.Common.Model;
 using Order.Client.Engine;
 using Order.Model;
@@ -214,6 +215,21 @@ namespace OrderEngines.Tests
         }
 
         [Fact]
+        public void A_ticket_id_freed_by_a_refund_is_not_given_again()
+        {
+            List<Tb_PrjPlaySeatPicAreaSeat> seats;
+            Tb_PrjPlay play = OrderFixture.NewPlay(1, out seats);
+            Tb_Order first = Sell(play, seats);
+            int ticketId = Detail(first.F_Id).OrderItemList.Single().F_Id;
+            string msgCode;
+            Assert.True(Tb_Order_Engine.RefundOrderSeat(first.F_Id, "admin", 1, out msgCode), msgCode);
+
+            Tb_Order second = Sell(play, seats);
+
+            Assert.True(Detail(second.F_Id).OrderItemList.Single().F_Id > ticketId);
+        }
+
+        [Fact]
         public void A_pay_notice_marks_an_unpaid_online_order_paid_and_only_once()
         {
             List<Tb_PrjPlaySeatPicAreaSeat> seats;
@@ -224,6 +240,7 @@ namespace OrderEngines.Tests
             Tb_OrderItem item = order.OrderItemList[0];
             item.F_OrderId = order.F_Id;
             item.F_PrjPlayId = play.F_Id;
+            item.F_StateId = 2;
             Tb_OrderItem_Engine.Save(item);
 
             PayInfo pay = new PayInfo();
@@ -239,6 +256,7 @@ namespace OrderEngines.Tests
             Tb_Order paid = Detail(order.F_Id);
             Assert.Equal(1, paid.F_StateId);
             Assert.Equal(3, paid.F_PaymentId);
+            Assert.Equal(1, paid.OrderItemList.Single().F_StateId);
             Assert.Equal(4, OrderFixture.SeatsOf(play)[seats[0].F_Id].F_EditStateId);
             RequestParameter byOrder = new RequestParameter();
             byOrder.Add("@F_OrderId", order.F_Id);

@@ -72,6 +72,8 @@ namespace Proxies.Tests
             Assert.Equal(2, item.F_StateId);
             Assert.Equal(7, seats.Single().F_Id);
             Assert.Equal(0, prints.Single().F_PrintCount);
+            // the order code the slips print (made from the order id) finds the order too
+            Assert.True(Fetch(orders.Single().F_BarCode, out orders, out items, out plays, out prints, out seats, out message), message);
 
             Tb_SysUser kiosk = new Tb_SysUser();
             kiosk.F_UserName = "kiosk1";
@@ -89,6 +91,20 @@ namespace Proxies.Tests
             Assert.True(Fetch(item.F_BarCode, out orders, out items, out plays, out prints, out seats, out message), message);
             Assert.Equal(1, orders.Single().F_StateId);
             Assert.Equal(1, prints.Single().F_PrintCount);
+        }
+
+        [Fact]
+        public void OrderList_GivesEachOrderItsId()
+        {
+            int count;
+            bool isSuccess;
+            string comment;
+            List<Tb_PrjPlay> plays;
+            List<Tb_PrjPlaySalePolicy> policies;
+            List<Tb_Order> orders = ProxyOrder.GetOrderList("", "", "T3B9000003", "", "", "", "", "", "", "", "", "", "255", "255", "-1",
+                "", "", "", "", "", "", "", "", "", "255", 0, 10, out count, out isSuccess, out comment, out plays, out policies);
+            Assert.True(isSuccess, comment);
+            Assert.Equal(9000003, orders.Single().F_Id);
         }
 
         [Fact]

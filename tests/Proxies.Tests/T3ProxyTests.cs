@@ -156,6 +156,7 @@ namespace Proxies.Tests
             Assert.True(isSuccess, comment);
             Tb_Order booked = FindOrder(orderNo);
             Assert.Equal(20, booked.F_StateId);
+            Assert.Equal(1, booked.F_Pay_status);
             Assert.Equal(560m, booked.F_TotalSaleMoney);
             order.F_AmountMoney = booked.F_TotalSaleMoney;
 
@@ -166,6 +167,7 @@ namespace Proxies.Tests
             Tb_Order listed = FindOrder(orderNo);
             Assert.Equal(Convert.ToInt32(orderId), listed.F_Id);
             Assert.Equal(4, listed.F_StateId);
+            Assert.Equal(2, listed.F_Pay_status);
             Assert.Contains(3, TakenSeats(1, 1));
             Assert.Contains(4, TakenSeats(1, 1));
             List<Tb_OrderItem> items = ProxyOrder.GetOrderItemList(orderNo, out isSuccess, out comment);

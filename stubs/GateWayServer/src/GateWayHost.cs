@@ -3,7 +3,8 @@
 //   application/octet-stream  BinaryFormatter { userName, password, MessageObject } -> MessageObject
 //   application/json          { head: { method, account, password }, body } -> { head: { result, comment }, body }
 //   text/plain                { username, password, hello } -> greeting text (HelloWCF)
-//   application/x-www-form-urlencoded  the web channel's 3DES request (header "username") -> 3DES reply
+//   application/x-www-form-urlencoded  the web channel's 3DES request (header "username", else the
+//                                      URL's "?account=") -> 3DES reply
 // A GET answers a published seat file (ProxyHandlers), else 404 (the answer GetWebRequest reports
 // for a page that is gone).
 // Tables are rows in a TableStore; see MessageHandlers, OrderHandlers and JsonServices for what each
@@ -139,7 +140,8 @@ namespace GateWayServer
                 }
                 else if (contentType.StartsWith("application/x-www-form-urlencoded"))
                 {
-                    string answer = proxies.AnswerEncrypted(context.Request.Headers["username"], ReadText(context.Request));
+                    // The caller: the "username" header, else the account the open-interface URL names.
+                    string answer = proxies.AnswerEncrypted(context.Request.Headers["username"] ?? context.Request.QueryString["account"], ReadText(context.Request));
                     reply = answer == null ? null : Encoding.UTF8.GetBytes(answer);
                 }
                 else if (contentType.StartsWith("application/json"))

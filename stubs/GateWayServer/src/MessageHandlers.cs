@@ -374,14 +374,7 @@ namespace GateWayServer
             store.CopyToRow(obj, row);
             if (id == 0)
             {
-                foreach (DataRow r in dt.Rows)
-                {
-                    if (!r.IsNull("F_Id"))
-                    {
-                        id = Math.Max(id, Convert.ToInt32(r["F_Id"]));
-                    }
-                }
-                id++;
+                id = store.NextId(dt, 0);
             }
             row["F_Id"] = TableStore.ToColumnValue(id, dt.Columns["F_Id"].DataType);
             if (found.Count == 0)

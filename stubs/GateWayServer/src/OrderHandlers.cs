@@ -31,7 +31,7 @@ namespace GateWayServer
         private const byte PaymentCancel = 5;
         private const byte Back = 6;
         internal const byte Cancel = 9;
-        private const byte OnlinePayWaitEticketConfirm = 10;
+        internal const byte OnlinePayWaitEticketConfirm = 10;
         private const byte DiscountBookOrderRefund = 19;
         internal const byte UnpaidOnlineOrder = 20;
         private const byte DiscountBookOrder = 28;
@@ -595,7 +595,8 @@ namespace GateWayServer
         /// <summary>
         /// object[5] { parameter or PayInfo, organ, user, oldState, order }: an unpaid online order
         /// (20) or one paid earlier (4), still in oldState, takes the paid state, payment and money
-        /// of the notice; its seats are sold and the payment is written to Tb_OrderPayInfo.
+        /// of the notice; its seats are sold, its tickets printed with a printed order (1), and the
+        /// payment is written to Tb_OrderPayInfo.
         /// </summary>
         internal MessageObject PayNotice(MessageCall call)
         {
@@ -623,6 +624,10 @@ namespace GateWayServer
             row["F_PayUser"] = Convert.ToString(Get(payload[2], "F_UserName"));
             foreach (DataRow item in Items(row))
             {
+                if (newState == OrderPrinted)
+                {
+                    item["F_StateId"] = ItemPrinted;
+                }
                 foreach (DataRow seat in MessageHandlers.Where(store.Table("Tb_PrjPlaySeatPicAreaSeat"), "F_Id", item["F_PrjPlaySeatId"]))
                 {
                     SetSeat(seat, SeatSold, "", DateTime.Now, call.UserName);
@@ -919,17 +924,9 @@ namespace GateWayServer
             return id;
         }
 
-        private static int NextId(DataTable table)
+        private int NextId(DataTable table)
         {
-            int id = table.TableName == "Tb_Order" ? 10000000 : 0;
-            foreach (DataRow r in table.Rows)
-            {
-                if (!r.IsNull("F_Id"))
-                {
-                    id = Math.Max(id, Convert.ToInt32(r["F_Id"]));
-                }
-            }
-            return id + 1;
+            return store.NextId(table, table.TableName == "Tb_Order" ? 10000000 : 0);
         }
 
         /// <summary>A new order number: above every stored one and every one handed out.</summary>

@@ -86,6 +86,7 @@ namespace GateWayServer
             json.Register("cancelnoteweborderbeforepaybytsorderno", call => CancelWebOrder(call, "tsordernum", "F_TsOrderNo"));
             json.Register("ewalletpay", EWalletPay);
             json.Register("getweborderinfo", GetWebOrderInfo);
+            json.Register("checkseatstatus", CheckSeatStatus);
             foreach (string code in new string[] { "GetInfoPrintVer3_1", "GetInfoPrintVer4_3", "GetInfoPrintVer4_1_1", "GetInfoPrintVer2026", "GetInfoPrintVer20260411" })
             {
                 messages.Register(EnumActionId.Tb_OrderItem + "/" + code, GetInfoPrint);
@@ -531,7 +532,7 @@ namespace GateWayServer
         }
 
         /// <summary>
-        /// An unpaid order (state 20) of the seats in "orderitem" (seatid, priceid, count) under
+        /// An unpaid order (state 20, pay status 1) of the seats in "orderitem" (seatid, priceid, count) under
         /// the lock number "userlockno", written through the order engine's sale with its seats
         /// booked; the price of each ticket is the policy's item money for its price grade, else the
         /// play's price. Answers "orderid".
@@ -565,6 +566,7 @@ namespace GateWayServer
             Set(order, "F_SaleOrganId", Int(call.User["F_OrganId"]));
             Set(order, "F_BookDate", DateTime.Now);
             Set(order, "F_BookEndDate", DateTime.Now.AddMinutes(LockMinutes));
+            Set(order, "F_Pay_status", 1);
             IList items = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(itemType));
             decimal total = 0m;
             decimal sale = 0m;
@@ -612,7 +614,7 @@ namespace GateWayServer
         /// <summary>
         /// orderno (or orderid), orderpaytotal, paytime, isprint: pays the unpaid order through the
         /// order engine's pay notice (printed, state 1, with isprint "1", else paid booking, state
-        /// 4) and answers its barcodes and tickets.
+        /// 4; pay status 2) and answers its barcodes and tickets.
         /// </summary>
         private bool PayBookOrderBeforePay(JsonCall call)
         {
@@ -639,10 +641,12 @@ namespace GateWayServer
             {
                 MarkPrinted(row, Text(call.User, "F_UserName"), Int(call.User["F_OrganId"]));
             }
+            Cell(row, "F_Pay_status", 2);
             if (row.IsNull("F_BarCode") || Text(row, "F_BarCode").Length == 0)
             {
-                row["F_BarCode"] = Text(row, "F_OrderNo");
-                row["F_TwoDimensionalCode"] = Text(row, "F_OrderNo");
+                // The order code the slips print: the model's F_BarCode, made from the order id.
+                row["F_BarCode"] = Get(ToModel("Tb_Order", row), "F_BarCode");
+                row["F_TwoDimensionalCode"] = row["F_BarCode"];
             }
             store.Changed(row.Table);
             call.Reply["orderbarcode"] = Text(row, "F_BarCode");
@@ -1178,11 +1182,7 @@ namespace GateWayServer
             }
             DataTable table = store.Table("Tb_WebOrder");
             DataRow row = table.NewRow();
-            int id = 1;
-            foreach (DataRow r in table.Rows)
-            {
-                id = Math.Max(id, Int(r["F_Id"]) + 1);
-            }
+            int id = store.NextId(table, 0);
             row["F_Id"] = id;
             Cell(row, "F_OrderNo", "W" + DateTime.Now.ToString("yyyyMMdd") + id.ToString("D6"));
             Cell(row, "F_TsOrderNo", Str(call.Body, "tsordernum").Length > 0 ? Str(call.Body, "tsordernum") : Str(call.Body, "orderno"));
@@ -1283,6 +1283,34 @@ namespace GateWayServer
             return true;
         }
 
+        /// <summary>
+        /// checkseatstatus (023 PostCheckWebOrderPayState): the pay state of the order "ordernum"
+        /// ("status" 200, "payid" its payment record): "orderstatus" 10 paid (printed, paid booking,
+        /// e-ticket), 1 not yet paid while its seats are still booked, 8 gone (cancelled or refunded,
+        /// or unpaid with its seats given up).
+        /// </summary>
+        private bool CheckSeatStatus(JsonCall call)
+        {
+            DataRow order = OrderByNo(call, Str(call.Body, "ordernum"));
+            if (order == null)
+            {
+                return false;
+            }
+            int state = Int(order["F_StateId"]);
+            bool held = state == OrderHandlers.UnpaidOnlineOrder;
+            foreach (DataRow item in orders.Items(order))
+            {
+                DataRow seat = FirstRow("Tb_PrjPlaySeatPicAreaSeat", "F_Id", item["F_PrjPlaySeatId"]);
+                held &= seat == null || Int(seat["F_EditStateId"]) == OrderHandlers.SeatBooked;
+            }
+            DataRow pay = FirstRow("Tb_OrderPayInfo", "F_OrderId", order["F_Id"]);
+            call.Reply["status"] = "200";
+            call.Reply["payid"] = pay == null ? "" : Text(pay, "F_Id");
+            call.Reply["orderstatus"] = state == OrderHandlers.OrderPrinted || state == OrderHandlers.PayBook
+                || state == OrderHandlers.OnlinePayWaitEticketConfirm ? "10" : held ? "1" : "8";
+            return true;
+        }
+
         #endregion
 
         #region 自助机打印 (MessageObject)
@@ -1371,12 +1399,7 @@ namespace GateWayServer
             item["F_PrintDate"] = DateTime.Now;
             DataTable logs = store.Table("Tb_OrderItemPrintLog");
             DataRow log = logs.NewRow();
-            int id = 0;
-            foreach (DataRow r in logs.Rows)
-            {
-                id = Math.Max(id, Int(r["F_Id"]));
-            }
-            log["F_Id"] = id + 1;
+            log["F_Id"] = store.NextId(logs, 0);
             Cell(log, "F_OrderId", item["F_OrderId"]);
             Cell(log, "F_OrderItemId", item["F_Id"]);
             Cell(log, "F_PrjPlayId", item["F_PrjPlayId"]);

@@ -1,6 +1,7 @@
 // Stand-in for the gateway server's database: the tables live in a DataSet loaded from the seed
 // files in data/ (one <Table>.tsv a table); changes stay in memory and, when a work folder is
-// given, are written there, never to the seed. Model classes (Tb_X) are found by name in the
+// given, are written there, never to the seed. New rows take ids that only grow, as a database
+// identity gives them (a work copy keeps the last one in a "#F_Id" line). Model classes (Tb_X) are found by name in the
 // loaded assemblies; objects are built with the model's own DataRow constructor.
 using System;
 using System.Collections;
@@ -21,6 +22,8 @@ namespace GateWayServer
         private readonly string workDir;
         private readonly Dictionary<string, Type> modelTypes = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, Assembly> modelAssemblies = new Dictionary<string, Assembly>(StringComparer.OrdinalIgnoreCase);
+        /// <summary>The last id handed out in each table.</summary>
+        private readonly Dictionary<string, int> lastIds = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
 
         public TableStore(string seedDir, string workDir, IEnumerable<string> modelDirs)
         {
@@ -84,6 +87,23 @@ namespace GateWayServer
             return table;
         }
 
+        /// <summary>A new F_Id for the table: above floor, every id it holds and every id it handed out before.</summary>
+        public int NextId(DataTable table, int floor)
+        {
+            int id;
+            lastIds.TryGetValue(table.TableName, out id);
+            id = Math.Max(id, floor);
+            foreach (DataRow r in table.Rows)
+            {
+                if (!r.IsNull("F_Id"))
+                {
+                    id = Math.Max(id, Convert.ToInt32(r["F_Id"]));
+                }
+            }
+            lastIds[table.TableName] = ++id;
+            return id;
+        }
+
         /// <summary>Writes a changed table to the work folder, when there is one.</summary>
         public void Changed(DataTable table)
         {
@@ -107,6 +127,10 @@ namespace GateWayServer
                     cells.Add(Escape(FormatCell(row[c])));
                 }
                 sb.Append(string.Join("\t", cells.ToArray())).Append('\n');
+            }
+            if (lastIds.ContainsKey(table.TableName))
+            {
+                sb.Append("#F_Id\t").Append(lastIds[table.TableName]).Append('\n');
             }
             File.WriteAllText(Path.Combine(workDir, table.TableName + ".tsv"), sb.ToString(), new UTF8Encoding(false));
         }
@@ -214,7 +238,7 @@ namespace GateWayServer
             return t.IsEnum ? Enum.GetUnderlyingType(t) : null;
         }
 
-        private static void ReadTsv(DataTable table, string file)
+        private void ReadTsv(DataTable table, string file)
         {
             string[] lines = File.ReadAllLines(file, Encoding.UTF8);
             if (lines.Length == 0)
@@ -231,6 +255,10 @@ namespace GateWayServer
             }
             for (int i = 1; i < lines.Length; i++)
             {
+                if (lines[i].StartsWith("#F_Id\t"))
+                {
+                    lastIds[table.TableName] = int.Parse(lines[i].Substring(6), CultureInfo.InvariantCulture);
+                }
                 if (lines[i].Length == 0 || lines[i].StartsWith("#"))
                 {
                     continue;
