@@ -202,8 +202,8 @@ namespace celerity.client.mvcframework.Windows
             }
             else
             {
-                // The designer gives btnOK a DialogResult of OK, so clicking it would close the
-                // dialog whatever the outcome. Resetting to None keeps the form open until Logon
+                // btnOK carries no DialogResult: Mono closes a modal form as soon as one is set,
+                // and setting None afterwards does not reopen it. The form stays open until Logon
                 // sets OK itself after a successful sign-in.
                 this.DialogResult = DialogResult.None;
                 bool isScanQRLogon = false;
@@ -759,7 +759,6 @@ namespace celerity.client.mvcframework.Windows
             // btnOK
             // 
             resources.ApplyResources(this.btnOK, "btnOK");
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Name = "btnOK";
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 

@@ -55,6 +55,33 @@ namespace Start.Tests
         }
 
         [Fact]
+        public void A_wrong_password_then_the_right_one_by_the_button_ends_the_dialog_OK()
+        {
+            FwApplication.AppInstance.SessionContext = null;
+            using (LogonForm logon = NewLogon("admin", "wrong"))
+            {
+                System.Windows.Forms.Button ok = Ui.Field<System.Windows.Forms.Button>(logon, "btnOK");
+                DialogResult result = DialogResult.None;
+                List<string> modals = Ui.DriveModals(() => result = logon.ShowDialog(), form =>
+                {
+                    ok.PerformClick();
+                    // The second click comes later, after the dialog's own loop has run on, as the user's does.
+                    Timer later = new Timer { Interval = 500 };
+                    later.Tick += delegate
+                    {
+                        later.Stop();
+                        Ui.Field<System.Windows.Forms.TextBox>(logon, "txtPassword").Text = "admin123";
+                        ok.PerformClick();
+                    };
+                    later.Start();
+                });
+
+                Assert.Equal(new[] { FwApplication.GetMessage("FK0008") }, modals);
+                Assert.Equal(DialogResult.OK, result);
+            }
+        }
+
+        [Fact]
         public void An_empty_password_is_refused_before_the_server_is_asked()
         {
             using (LogonForm logon = NewLogon("admin", "  "))
