@@ -210,7 +210,7 @@ namespace Proxies.Tests
             List<Xt_yhxx> users;
             string comment;
             Assert.True(ProxyApp.GetCurrentUserChildOrganUserList(out organs, out users, out comment), comment);
-            Assert.Equal(2, organs.Count(o => o.Sj_jg == "000000"));
+            Assert.Equal(2, organs.Count(o => o.Sj_jg == "000001"));
             Assert.Equal(2, users.Count);
             Xt_yhxx me;
             Assert.True(ProxyApp.GetCurrentUserInfo(out me, out comment), comment);
