@@ -533,7 +533,8 @@ namespace celerity.client.mvcframework.Windows
 
         /// <summary>
         /// Reads the base codes, branches, users and venues from the server; a list the server
-        /// refuses stays null.
+        /// refuses stays null. The log-on organ's default express face becomes the express-order
+        /// print template (none: OrderExpressDocument stays null).
         /// </summary>
         public static void LoadBaseData()
         {
@@ -541,6 +542,12 @@ namespace celerity.client.mvcframework.Windows
             Tb_SysOrganList = SelectAll<Tb_SysOrgan>(EnumActionId.Tb_SysOrgan);
             Tb_SysUserList = SelectAll<Tb_SysUser>(EnumActionId.Tb_SysUser);
             Tb_VenueList = SelectAll<Venue.Model.Tb_Venue>(EnumActionId.Tb_Venue);
+
+            RequestParameter byOrgan = new RequestParameter();
+            byOrgan.Add(new Ticket.Model.Parameter.Tb_SysOrganExpessFaceParameter().F_OrganId_2, AppInstance.SessionContext.UserInfo.F_OrganId);
+            List<Tb_SysOrganExpessFace> faces = AlvaTor.Client.Engine.Tb_SysOrganExpessFace_Engine.SelectAll(byOrgan, 0);
+            Tb_SysOrganExpessFace face = faces == null ? null : faces.Find(m => m.F_IsDefault && m.F_DrawObjects.Length > 0);
+            OrderExpressDocument = face == null ? null : (MapDraw.Core.Document)new BinaryFormatter().Deserialize(new MemoryStream(face.F_DrawObjects));
         }
 
         private static List<T> SelectAll<T>(EnumActionId actionId)

@@ -155,5 +155,53 @@ namespace T3Sale.Tests
                 Assert.All(seats, s => Assert.DoesNotContain(s.F_Id, taken));
             }
         }
+
+        /// <summary>Sells the first two free seats to the customer (name, address) typed in the checkout; the messages shown and the amount.</summary>
+        private static List<string> SellTwo(string name, string address, out string amount)
+        {
+            using (frmT3SaleTicket form = OpenFirstArea())
+            {
+                SelectTwoFreeSeats(form);
+                string shown = null;
+                List<string> messages = Ui.DriveModals(() => Ui.InvokeMethod(form, "LockAndSale"), checkout =>
+                {
+                    shown = Ui.Field<Label>(checkout, "lblAmount").Text;
+                    Ui.Field<TextBox>(checkout, "txtF_CName2").Text = name;
+                    Ui.Field<TextBox>(checkout, "txtF_Address2").Text = address;
+                    Ui.Invoke(checkout, "BtnSave_Click");
+                });
+                amount = shown;
+                return messages;
+            }
+        }
+
+        [Fact]
+        public void The_order_list_finds_a_seat_sale_with_its_tickets_and_total()
+        {
+            string amount;
+            SellTwo("列表客户", "", out amount);
+            using (frmT3SaleList list = new frmT3SaleList())
+            {
+                list.InitForm();
+                Ui.Field<TextBox>(list, "txtUserName").Text = "列表客户";
+                Ui.Answer(() => Ui.Invoke(list, "btnSearch_Click"), text => DialogResult.OK);
+
+                DataGridViewRow row = Ui.Field<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal(2, Convert.ToInt32(row.Cells["F_TotalCount"].Value));
+                Assert.Equal(decimal.Parse(amount), Convert.ToDecimal(row.Cells["F_TotalMoney"].Value));
+            }
+        }
+
+        [Fact]
+        public void The_express_note_prints_the_customer_name_and_address()
+        {
+            HashSet<string> before = PrintQueue.Snapshot();
+            string amount;
+            List<string> messages = SellTwo("Wang Xiaoming", "No.8 Test Road", out amount);
+
+            Assert.DoesNotContain(FwApplication.GetMessage("order0040"), messages);
+            List<string> texts = PrintQueue.WaitForNew(before, 3).Select(f => PrintQueue.Run("pdftotext", "-raw \"" + f + "\" -").Item2).ToList();
+            Assert.Contains(texts, t => t.Contains("Wang Xiaoming") && t.Contains("No.8 Test Road"));
+        }
     }
 }
