@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using GateWay.Tests;
@@ -79,10 +78,7 @@ namespace Engines.Tests
             {
                 root = root.Parent;
             }
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = FreePort.Next();
             ProcessStartInfo psi = new ProcessStartInfo("mono", "stubs/GateWayServer/bin/Debug/GateWayServer.exe --port " + port + " --models TicketClient/bin/Debug");
             psi.WorkingDirectory = root.FullName;
             psi.UseShellExecute = false;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using AlvaTor.Client.Log.Engine;
@@ -28,10 +27,7 @@ namespace Payment.Tests
         [Fact]
         public void ALoggedCallIsPostedAgainAndItsAnswerOpened()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/api/order/";
-            probe.Stop();
+            string url = "http://127.0.0.1:" + FreePort.Next() + "/api/order/";
             string received = null;
             using (HttpListener service = new HttpListener())
             {

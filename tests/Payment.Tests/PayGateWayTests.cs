@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Net;
-using System.Net.Sockets;
+using Tests.Shared;
 using PaymentCenter.Client;
 using PaymentCenter.Model;
 using Xunit;
@@ -22,10 +21,7 @@ namespace Payment.Tests
 
         public PayGateWayTests()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = FreePort.Next();
             server = new PaymentServer.PaymentServer(Accounts, port);
             server.Start();
         }

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using AlvaTor.T3Client.OrderManage;
 using Order.Model;
@@ -25,10 +23,7 @@ namespace T3Sale.Tests
         [Fact]
         public void A_pay_code_is_sent_to_the_payment_stand_in_which_answers_unpaid()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = FreePort.Next();
             using (PaymentServer.PaymentServer server = new PaymentServer.PaymentServer(
                 System.IO.File.ReadAllText(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "accounts.xml")), port))
             using (frmSaleTicketNoSeatExTouchPay form = new frmSaleTicketNoSeatExTouchPay())
