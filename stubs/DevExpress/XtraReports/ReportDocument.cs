@@ -133,8 +133,11 @@ namespace DevExpress.XtraReports.UI
             XRTable table = control as XRTable;
             if (table == null)
             {
-                Add(control, new RectangleF(x, y, control.WidthF, control.HeightF));
-                return y + control.HeightF;
+                // A picture box given no size is as big as its image (96 pixels an inch).
+                Image image = control is XRPictureBox && control.SizeF.IsEmpty ? ((XRPictureBox)control).Image : null;
+                SizeF size = image == null ? control.SizeF : new SizeF(image.Width / 96f * Dpi, image.Height / 96f * Dpi);
+                Add(control, new RectangleF(x, y, size.Width, size.Height));
+                return y + size.Height;
             }
             float rowTop = y;
             foreach (XRTableRow row in table.Rows.ToList())
