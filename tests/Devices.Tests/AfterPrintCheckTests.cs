@@ -71,22 +71,11 @@ namespace Devices.Tests
                         out bool isExit, out string barCode, out string validComment, out bool isLast, out bool ready, out bool infoFail);
                     Assert.Equal(chip == 1, valid);
                     Assert.Equal(chip == 1 ? "10000001000000042" : "", barCode);
-                    Assert.Contains(chip == 1 ? "10000001" : "0", MarkPrinted(before, chip == 1 ? "校验通过" : "校验失败"));
+                    Assert.Contains(chip == 1 ? "10000001" : "0", PrintQueue.WaitForNewWith(before, chip == 1 ? "校验通过" : "校验失败"));
                     File.Delete(card.Path + chip);
                 }
             }
             Directory.Delete(logs, true);
-        }
-
-        /// <summary>The text of the new PDF that holds the mark (other test projects print to the same queue).</summary>
-        private static string MarkPrinted(HashSet<string> before, string mark)
-        {
-            for (var sw = System.Diagnostics.Stopwatch.StartNew(); sw.Elapsed < TimeSpan.FromSeconds(30); System.Threading.Thread.Sleep(300))
-                foreach (string pdf in PrintQueue.Snapshot())
-                    if (!before.Contains(pdf) && PrintQueue.Run("pdftotext", "-layout \"" + pdf + "\" -").Item2 is string text && text.Contains(mark))
-                        return text;
-            Assert.Fail("no PDF with " + mark);
-            return null;
         }
 
         private static Tb_PrjPlayFace Mark(string text)

@@ -88,7 +88,7 @@ namespace Printing.Tests
             Assert.True(OrderPrintEngine.PrintPositionPaper("", printers));
 
             // The face names the missing file, under its title.
-            Assert.Contains("打印机走纸定位", PrintQueue.Text(PrintQueue.WaitForNew(before, 1)[0]));
+            Assert.Contains("打印机走纸定位", PrintQueue.WaitForNewWith(before, "打印机走纸定位"));
         }
     }
 }

@@ -79,6 +79,26 @@ namespace Printing.Tests
             return found;
         }
 
+        /// <summary>The text of the first PDF written since the snapshot that holds this text: other test
+        /// projects print to the same queue at the same time.</summary>
+        public static string WaitForNewWith(HashSet<string> before, string content)
+        {
+            for (Stopwatch sw = Stopwatch.StartNew(); sw.Elapsed < TimeSpan.FromSeconds(30); Thread.Sleep(300))
+            {
+                foreach (string pdf in Snapshot().Where(f => !before.Contains(f)))
+                {
+                    // A PDF still being written fails to read: it is read again on the next round.
+                    string text = Run("pdftotext", "-layout \"" + pdf + "\" -").Item2;
+                    if (text.Contains(content))
+                    {
+                        return text;
+                    }
+                }
+            }
+            Assert.Fail(string.Format("no PDF with {0} from queue {1}", content, Printer));
+            return null;
+        }
+
         public static string Text(string pdf)
         {
             Tuple<int, string> r = Run("pdftotext", "-layout \"" + pdf + "\" -");
