@@ -84,6 +84,7 @@ namespace celerity.client.common.Pay
 
         private void comboxConnect_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (this.comboxConnect.SelectedItem == null) return;
             string key = ((KeyValuePair<string, string>)this.comboxConnect.SelectedItem).Key;
             switch (key)
             {
