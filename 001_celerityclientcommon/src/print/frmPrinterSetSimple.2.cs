@@ -384,17 +384,18 @@ namespace celerity.client.common.print
             FwApplication.ClientPrinerts = mMode;
             FwApplication.ClientTicketPrinterList = ticketPrinerList;
             // A direct cast: if an item is selected but is not a Tb_SysBaseCode, this throws. With
-            // no selection it is null, and the F_CodeMark/F_IsLeaf writes below then fail for the
-            // card reader.
+            // no selection it is null, and the F_CodeMark/F_IsLeaf writes below are then skipped
+            // for the card reader.
             FwApplication.PayActionBaseCode = (Ticket.Model.Tb_SysBaseCode)cbPayActionBaseCode.SelectedItem;
             FwApplication.CardReaderTypeIdBaseCode = (Ticket.Model.Tb_SysBaseCode)cbCardReaderTypeId.SelectedItem;
-            if (cbRfidCom.SelectedItem != null)
+            if (FwApplication.CardReaderTypeIdBaseCode != null && cbRfidCom.SelectedItem != null)
             {
                 // The chosen COM port and the verify-card-reader flag are kept on the shared
                 // base-code object, so they are saved together with it further down.
                 FwApplication.CardReaderTypeIdBaseCode.F_CodeMark = cbRfidCom.SelectedItem.ToString();
             }
-            FwApplication.CardReaderTypeIdBaseCode.F_IsLeaf = checkBoxIsDialogValidPrinter.Checked;//是否验证卡机
+            if (FwApplication.CardReaderTypeIdBaseCode != null)
+                FwApplication.CardReaderTypeIdBaseCode.F_IsLeaf = checkBoxIsDialogValidPrinter.Checked;//是否验证卡机
             CheckRfidQrConfig config = new CheckRfidQrConfig();
             config.CheckLogPath = txtCheckLogPath.Text.Trim();
             // An empty log path defaults to the "log" folder under the application directory.
@@ -498,9 +499,10 @@ namespace celerity.client.common.print
                         File.Delete(path);//存在则删除
                     }
 
-                    // If Serialize throws, fs is never closed. The handle can then stay open and
-                    // block the File.Delete in the catch.
-                    FileStream fs = File.Create(path);//创建文件
+                    // The using block closes fs even if Serialize throws, so the File.Delete in
+                    // the catch can remove the file.
+                    using (FileStream fs = File.Create(path))//创建文件
+                    {
                     System.Runtime.Serialization.IFormatter formatter =
                         new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                     // Binary serialization ties the file to the exact UserPrinters type. Renaming
@@ -508,6 +510,7 @@ namespace celerity.client.common.print
                     formatter.Serialize(fs, mMode);
                     fs.Flush();
                     fs.Close();
+                    }
                 }
                 catch (Exception exp)
                 {
@@ -527,12 +530,14 @@ namespace celerity.client.common.print
                         File.Delete(path);//存在则删除
                     }
 
-                    FileStream fs = File.Create(path);//创建文件
+                    using (FileStream fs = File.Create(path))//创建文件
+                    {
                     System.Runtime.Serialization.IFormatter formatter =
                         new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                     formatter.Serialize(fs, ticketPrinerList);
                     fs.Flush();
                     fs.Close();
+                    }
                 }
                 catch (Exception exp)
                 {
@@ -553,12 +558,14 @@ namespace celerity.client.common.print
                         File.Delete(path);//存在则删除
                     }
 
-                    FileStream fs = File.Create(path);//创建文件
+                    using (FileStream fs = File.Create(path))//创建文件
+                    {
                     System.Runtime.Serialization.IFormatter formatter =
                         new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                     formatter.Serialize(fs, FwApplication.PayActionBaseCode);
                     fs.Flush();
                     fs.Close();
+                    }
                 }
                 catch (Exception exp)
                 {
@@ -579,12 +586,14 @@ namespace celerity.client.common.print
                         File.Delete(path);//存在则删除
                     }
 
-                    FileStream fs = File.Create(path);//创建文件
+                    using (FileStream fs = File.Create(path))//创建文件
+                    {
                     System.Runtime.Serialization.IFormatter formatter =
                         new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                     formatter.Serialize(fs, FwApplication.CardReaderTypeIdBaseCode);
                     fs.Flush();
                     fs.Close();
+                    }
                 }
                 catch (Exception exp)
                 {
