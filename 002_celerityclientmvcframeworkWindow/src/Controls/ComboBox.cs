@@ -386,6 +386,7 @@ namespace celerity.client.mvcframework.Windows.Controls
             {
                 this.DroppedDown = true;
             }
+            base.OnKeyDown(e);
         }
 
         /// <summary>
@@ -1337,10 +1338,9 @@ namespace celerity.client.mvcframework.Windows.Controls
             else if (DataSource is DataTable)
             {
                 var dataTable = (DataTable)DataSource;
-                // The value is cast to string and spliced into the filter unquoted. The bound
-                // table needs a column named "Value", and the text must form a valid filter
-                // literal; a number such as 5 gives "Value=5".
-                var rows = dataTable.Select("Value=" + (string)value);
+                // A string value is quoted and any other value is written as invariant text. The
+                // bound table needs a column named "Value"; a number such as 5 gives "Value=5".
+                var rows = dataTable.Select("Value=" + (value is string ? "'" + ((string)value).Replace("'", "''") + "'" : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture)));
                 foreach (DataRow currrow in rows)
                 {
                     // Every row with that value is removed, not just the first.
