@@ -131,6 +131,8 @@ namespace celerity.client.mvcframework.Windows.Controls
                 // Containers are searched recursively. Buttons of other types and other plain
                 // controls are not affected by rights.
                 if (item is ContainerControl ||
+                    item is GroupBox ||
+                    item is Panel ||
                     item is DevExpress.XtraEditors.GroupControl ||
                     item is DevExpress.XtraEditors.PanelControl ||
                     item is UserControl)
@@ -680,7 +682,7 @@ namespace celerity.client.mvcframework.Windows.Controls
                         (System.ComponentModel.CancelEventHandler)
                         Delegate.CreateDelegate(typeof(System.ComponentModel.CancelEventHandler),
                         ctl.FindForm(),
-                        ctl.Name + "_Validating");
+                        ctl.Name + "_Validating", false, false);
                     if (e1 != null)
                     {
                         // The handler gets a new CancelEventArgs whose Cancel result is never
@@ -774,7 +776,7 @@ namespace celerity.client.mvcframework.Windows.Controls
                     DataSet ds = (DataSet)((DataGrid)ctl).DataSource;
                     // For a DataSet source, DataMember is used as the table name.
                     DataTable dt = ds.Tables[((DataGrid)ctl).DataMember];
-                    if (dt.HasErrors)
+                    if (dt != null ? dt.HasErrors : ds.HasErrors)
                     {
                         return false;
                     }
