@@ -59,6 +59,7 @@ namespace celerity.client.mvcframework.Windows.Controls {
         public PagedDataTable(System.ComponentModel.IContainer container) {
             container.Add(this);
             InitializeComponent();
+            m_oPageInfo=new SortedList();
         }
         #endregion
 
@@ -377,9 +378,11 @@ namespace celerity.client.mvcframework.Windows.Controls {
         /// 刷新数据
         /// </summary>
         public void RefreshData() {
-            // The page index is saved before ClearData resets it to 1.
+            // The page index and page count are saved before ClearData resets them to 1.
             int iPageIndex=m_iCurrentPage;
+            int iPageCount=m_iPageCount;
             ClearData();
+            m_iPageCount=iPageCount;
             MoveToPage(iPageIndex);
         }
 		
