@@ -468,6 +468,7 @@ namespace celerity.client.mvcframework.Windows
             this.barManager1.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.recentBill});
             this.barManager1.StatusBar = this.StatusBar;
+            this.barManager1.EndCustomization += new System.EventHandler(this.barManager1_EndCustomization);
             // 
             // ToolBar
             // 
