@@ -60,6 +60,7 @@ namespace CYVOTOR.SQLITE
                     SqlCeTransaction trans = conn.BeginTransaction();
                     SqlCeCommand insertCmd = new SqlCeCommand();
                     insertCmd.Connection = conn;
+                    insertCmd.Transaction = trans;
                     string insertSql = "";
                     foreach (Tb_PrjPlay p in prjPlayList)
                     {
