@@ -69,6 +69,7 @@ namespace CYVOTOR.SQLITE
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
@@ -169,8 +170,7 @@ namespace CYVOTOR.SQLITE
             dbCommand.CommandText = sqlString;
             dbAdapter.SelectCommand = dbCommand;
             ceDataReader = null;
-            ceDataReader = dbCommand.ExecuteReader();
-            CloseDataBase();
+            ceDataReader = dbCommand.ExecuteReader(CommandBehavior.CloseConnection);
             return ceDataReader;
         }
     }
