@@ -1458,6 +1458,12 @@ namespace Global.Common.Model
                 case EnumConfigItem.CardReaderTypeIdSetFile:
                     m_result = "CardReaderTypeIdSetFile";
                     break;
+                case EnumConfigItem.TicketPrinterListFile:
+                    m_result = "TicketPrinterListFile";
+                    break;
+                case EnumConfigItem.ExpressPrinterListFile:
+                    m_result = "ExpressPrinterListFile";
+                    break;
                 case EnumConfigItem.PrinterOrderTempletSetFile:
                     m_result = "PrinterOrderTempletSetFile";
                     break;
@@ -1541,6 +1547,9 @@ namespace Global.Common.Model
                     break;
                 case EnumConfigItem.ApiDataFileUrl:
                     m_result = "ApiDataFileUrl";
+                    break;
+                case EnumConfigItem.ApiPostServerUrl:
+                    m_result = "ApiPostServerUrl";
                     break;
                 case EnumConfigItem.AutoUpdate:
                     m_result = "AutoUpdate";
