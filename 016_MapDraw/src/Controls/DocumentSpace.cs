@@ -215,6 +215,7 @@ namespace MapDraw.Controls
             editor.Dispose();
             toolStripContainer1.ContentPanel.Controls.Remove(editor);
             editor = null;
+            documentFileName = null;
             tTools.Enabled = false;
             
             Commands["SaveDocument"].Disable();
@@ -222,6 +223,12 @@ namespace MapDraw.Controls
             Commands["CloseDocument"].Disable();
             Commands["Print"].Disable();
             Commands["Properties"].Disable();
+            Commands["Delete"].Disable();
+            Commands["Copy"].Disable();
+            Commands["Cut"].Disable();
+            Commands["Paste"].Disable();
+            Commands["BringToFront"].Disable();
+            Commands["SendToBack"].Disable();
 
             tZoom.Enabled = false;
             tZoomIn.Enabled = false;
