@@ -322,6 +322,10 @@ namespace MapDraw.Core
 			if (arrTarget.Count==0)
 				return;
 
+			// Marks left by an earlier cut no longer apply once a new copy or cut is made
+			foreach (DrawObject o in this.Items)
+				o.SetCutState(false);
+
 			// Remember current list to be able to delete again
 			clipBoard = new List<DrawObject>();
 			DrawObject oClone;
@@ -364,15 +368,14 @@ namespace MapDraw.Core
 
 			// The items are pasted in a diagonal style... 
 			DrawObject obj;
-			// Clipboard objects are added to Items directly, not cloned again. A second Paste
-			// therefore moves the same instances another 20,20 and adds them to the list a second
-			// time.
+			// Each Paste adds fresh clones of the clipboard objects, so a second Paste adds new
+			// copies rather than the instances already on the canvas.
 			foreach (DrawObject o in clipBoard)
 			{
-				obj = o;
 				// Each paste shifts the objects 20 right and 20 down, so pasted copies don't cover
 				// their originals. Repeated pastes walk diagonally.
-				obj.Move(20,20);
+				o.Move(20,20);
+				obj = (DrawObject)o.Clone();
 				this.Items.Add(obj);
 			}
 
