@@ -260,6 +260,7 @@ namespace MapDraw.Objects
                     }
 
                 }
+                img.Dispose();
 
             }
         }
