@@ -630,7 +630,7 @@ namespace MapDraw.Objects
         /// <remarks></remarks>
         public virtual void DrawTargetTracker(System.Drawing.Graphics g)
         {
-            if (!this.Selected)
+            if (!this.SelectedTarget)
                 return;
 
             SolidBrush brush = new SolidBrush(Color.White);
