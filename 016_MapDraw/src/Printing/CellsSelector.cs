@@ -129,7 +129,7 @@ namespace MapDraw.Printing {
 		}
 
 		private Cell GetCellFromPoint(int x, int y) {
-			if (PrintEngine.Count == 0)
+			if (PrintEngine == null || PrintEngine.Count == 0)
 				return null;
 			// Only cells on the current page are tested; the loop stops at the last cell when the
 			// final page is partly filled.
@@ -196,7 +196,8 @@ namespace MapDraw.Printing {
 		internal void Redraw() {
 			// Paints straight onto the panel outside a paint message, then asks the panel to
 			// repaint itself.
-			pCells_Paint(pCells, new PaintEventArgs(pCells.CreateGraphics(), pCells.ClientRectangle));
+			using (Graphics g = pCells.CreateGraphics())
+				pCells_Paint(pCells, new PaintEventArgs(g, pCells.ClientRectangle));
 			pCells.Refresh();
 		}
 
@@ -210,8 +211,8 @@ namespace MapDraw.Printing {
 
 		private Rectangle RectFromCell(Cell cell) {
 			return new Rectangle() {
-				X = cell.Column * (cellWidth + Convert.ToInt32(colsSep * 96.0 / 25.4)) + Convert.ToInt32(PrintEngine.Format.PrintableArea.X * 96 / 25.4 * zoomFactorX),
-				Y = cell.Row * (cellHeight + Convert.ToInt32(rowsSep * 96.0 / 25.4)) + Convert.ToInt32(PrintEngine.Format.PrintableArea.Y * 96 / 25.4 * zoomFactorY),
+				X = cell.Column * (cellWidth + colsSep) + Convert.ToInt32(PrintEngine.Format.PrintableArea.X * 96 / 25.4 * zoomFactorX),
+				Y = cell.Row * (cellHeight + rowsSep) + Convert.ToInt32(PrintEngine.Format.PrintableArea.Y * 96 / 25.4 * zoomFactorY),
 				Width = cellWidth,
 				Height = cellHeight
 			};
