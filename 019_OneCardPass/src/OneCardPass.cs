@@ -236,12 +236,12 @@ namespace OneCardPass
                 action("ReadOneCardPass Content:", sdata);
                 outData = sdata;
 
-                // The result code is not checked, so success is still reported when the frame is
-                // bad and cardno stays empty.
+                // A non-zero result code means the frame was incomplete, missing or failed its
+                // checksum, and cardno stays empty.
                 int resultDataInt = ReadData(data, out cardno);
                 action("ReadOneCardPass CardNo=", cardno);
-                isError = false;
-                issuccess = true;
+                isError = resultDataInt != 0;
+                issuccess = resultDataInt == 0;
                 #endregion
             }
             catch (Exception ex)
