@@ -378,7 +378,7 @@ namespace Order.Client.Engine
                             }
                             catch
                             {
-                                dr["uF_PriceIdMoney"] = "等级:" + uF_PriceId;
+                                dr["uF_PriceIdMoney"] = DBNull.Value;
                             }
                             #endregion 
                             #region  赋值修改后订购单销售金额
@@ -392,7 +392,7 @@ namespace Order.Client.Engine
                             }
                             catch
                             {
-                                dr["uF_UpdatePriceIdMoney"] = "等级:" + uF_UpdatePriceId;
+                                dr["uF_UpdatePriceIdMoney"] = DBNull.Value;
                             }
                             #endregion 
                             #region  赋值快递方式
