@@ -2321,8 +2321,8 @@ namespace Order.Client.Engine
                 // the order total to decide between a full and a partial refund.
                 var itemTemp = orderOld.OrderItemList.FindAll(m => m.F_StateId == (byte)EnumOrderItemState.BookSucc ||
                     m.F_StateId == (byte)EnumOrderItemState.OrderPrinted);
-                // Every item on the order is refunded, not just those in itemTemp.
-                foreach (Tb_OrderItem oitem in orderOld.OrderItemList)
+                // Only the items in itemTemp are refunded; items refunded earlier are skipped.
+                foreach (Tb_OrderItem oitem in itemTemp)
                 {
                     Tb_OrderItemErr oitemErr = new Tb_OrderItemErr();
                     itemList.Add(oitem);
