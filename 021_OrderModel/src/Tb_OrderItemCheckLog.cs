@@ -123,9 +123,9 @@ namespace Order.Model
             this.f_PriceId = dr.IsNull("F_PriceId") ? 0 : (int)dr["F_PriceId"];
             this.f_BarCode = dr.IsNull("F_BarCode") ? string.Empty : (string)dr["F_BarCode"];
             this.f_TwoDimensionalCode = dr.IsNull("F_TwoDimensionalCode") ? string.Empty : (string)dr["F_TwoDimensionalCode"];
-            // F_CheckTime is unboxed as byte here and then widened into an int field, so this
-            // column must hold a byte value, not an int.
-            this.f_CheckTime = dr.IsNull("F_CheckTime") ? Convert.ToByte(0) : (byte)dr["F_CheckTime"];
+            // F_CheckTime is converted to int here, so this column may hold a byte or an int
+            // value.
+            this.f_CheckTime = dr.IsNull("F_CheckTime") ? 0 : Convert.ToInt32(dr["F_CheckTime"]);
             this.f_Count = dr.IsNull("F_Count") ? 0 : (int)dr["F_Count"];
             this.f_ClientPhysicalMediaId = dr.IsNull("F_ClientPhysicalMediaId") ? 0 : (int)dr["F_ClientPhysicalMediaId"];
             // F_StateId must come back as byte; an int-typed column would fail the cast.
@@ -205,8 +205,8 @@ namespace Order.Model
 		/// </summary>		
 		public int F_CheckTime
 		{
-			// This property is typed int, but rows are read from a byte column, so values above
-			// 255 cannot come back through the DataRow constructor.
+			// This property is typed int, and the DataRow constructor converts the column to int,
+			// so byte and int columns both load.
 			get{ return f_CheckTime; }
 			set{ f_CheckTime = value; }
 		}
