@@ -28,7 +28,7 @@ namespace Order.Model
         public Tb_Order(Tb_Order mMode)
         {
             // Copies through the public getters. Because of that, F_BarCode is stored as the value
-            // derived from the id when the source id is above 0.
+            // derived from the id when the source id has 7 or more digits.
             this.f_Id = mMode.F_Id;
             this.f_OrderNo = mMode.F_OrderNo;
             this.f_PrjPlayId = mMode.F_PrjPlayId;
@@ -1391,11 +1391,10 @@ namespace Order.Model
         {
             get
             {
-                // Once the order has an id, the barcode is always derived from it and any value
-                // set through the setter is ignored. Before that, the stored value is returned.
-                // The getter inherits every limit of EncryptCode, so ids shorter than 7 digits
-                // make this property throw.
-                if (this.f_Id > 0)
+                // Once the order has an id of 7 or more digits, the barcode is always derived from
+                // it and any value set through the setter is ignored. Otherwise the stored value is
+                // returned, since EncryptCode needs an id of at least 7 digits.
+                if (this.f_Id >= 1000000)
                 {
                     return EncryptCode(this.f_Id)+"";
                 }
