@@ -211,6 +211,8 @@ namespace Order.Utils
                             {
                                 rfidMsg("checkprintjobs",msgString);
                                 isStopPrint = true;
+                                comment ="取消打印";
+                                printResult = false;
                                 // This break leaves the ticket loop at once, so the cancel branch
                                 // after the inner loop is not reached for this case.
                                 break;
@@ -399,8 +401,7 @@ namespace Order.Utils
                         bool isTimeOut = false;
                         bool isWaitQr = true;
                         // Up to four checks run 100 ms apart before alerting. Without
-                        // IsCheckErrorStop, later attempts continue with no pause and repeat the
-                        // sound and message each time, until a check passes.
+                        // IsCheckErrorStop, the check gives up on this ticket after alerting once.
                         do
                         {
                             isTryQrFailCount++;
@@ -486,6 +487,11 @@ namespace Order.Utils
                                         isWaitQr = true;
                                         continue;
                                     }
+                                }
+                                else
+                                {
+                                    isWaitQr = false;
+                                    break;
                                 }
                             }
                             else
