@@ -226,11 +226,12 @@ namespace Order.Utils
                                         if (morder.F_TotalSaleMoney > 0)
                                         {
                                             // The voucher is split across order lines in
-                                            // proportion to each line's share of the order total.
+                                            // proportion to each line's share of the order total,
+                                            // and this is one ticket's part of that share.
                                             // Example: voucher 30, count 2 at 50 gives a line of
-                                            // 100; with an order total of 300 the share is 30 *
-                                            // (100 / 300) = 10.
-                                            voucher3 = morder.F_VoucherMoney * ((mItem.F_Count * mItem.F_SaleMoney) / morder.F_TotalSaleMoney);
+                                            // 100; with an order total of 300 each ticket's share
+                                            // is 30 * (50 / 300) = 5.
+                                            voucher3 = morder.F_VoucherMoney * (mItem.F_SaleMoney / morder.F_TotalSaleMoney);
                                         }
                                         // The "#0.##" format prints at most two decimals and drops
                                         // trailing zeros, so 40.50 prints as "40.5" and 40.00 as
