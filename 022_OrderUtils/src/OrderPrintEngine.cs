@@ -394,7 +394,7 @@ namespace Order.Utils
             out string comment
             )
         {
-           return PrintByRows(order, mSeatList, seatPicAreaList, mPriceList, mSalePolicyList, mTb_PrjPlayFaceList, prjPlayMode, venueMode, tb_SysOrganList, tb_SysBaseCodeList, printUser, userPrinters, clientTicketPrinterList, PringProgress, rfidMsg, false, out comment);
+           return PrintByRows(order, mSeatList, seatPicAreaList, mPriceList, mSalePolicyList, mTb_PrjPlayFaceList, prjPlayMode, venueMode, tb_SysOrganList, tb_SysBaseCodeList, printUser, userPrinters, clientTicketPrinterList, PringProgress, rfidMsg, isChangeAreaStopPrint, out comment);
         }
     }
 }
