@@ -35,10 +35,10 @@ namespace Order.Utils
         public static Tb_PrjPlayFace GetCurretPriceTb_PrjPlayFace(List<Tb_PrjPlayFace> mTb_PrjPlayFaceList, Tb_PrjPlaySalePolicy mTb_PrjPlaySalePolicy, int F_PriceId)
         {
             Tb_PrjPlayFace tbface = new Tb_PrjPlayFace();
-            // The item must exist for this policy and price grade, because mItem is dereferenced
-            // on the next line without a null check.
+            // The item may be missing for this policy and price grade; the fallback chain below
+            // then picks the face.
             var mItem = mTb_PrjPlaySalePolicy.PolicyItemList.Find(m => m.F_CodeId == mTb_PrjPlaySalePolicy.F_CodeId && m.F_PriceGradeId == F_PriceId);
-            tbface = mTb_PrjPlayFaceList.Find(m => m.F_CodeId == mItem.F_PrjPlayFaceCodeId);
+            tbface = mTb_PrjPlayFaceList.Find(m => mItem != null && m.F_CodeId == mItem.F_PrjPlayFaceCodeId);
             if (tbface == null)
             {
                 tbface = mTb_PrjPlayFaceList.Find(m => m.F_CodeId == mTb_PrjPlaySalePolicy.F_PrjPlayFaceId);
