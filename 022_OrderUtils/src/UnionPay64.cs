@@ -11,7 +11,7 @@ namespace Order.Utils
         /// <param name="str1">传入请求报文及输出返回报文字符串</param>
         /// <param name="str2">输出返回报文字符串</param>
         [DllImport(@"UnionPay\x64\posinf.dll", CharSet = CharSet.Ansi, SetLastError = true)]
-        public static extern int bankall(char[] str1, byte[] str2);
+        public static extern int bankall([In, Out] char[] str1, byte[] str2);
 
     }
 }
