@@ -59,6 +59,7 @@ namespace PaymentCenter.Client
             }
             catch (Exception)
             {
+                throw;
             }
             return result;
         }
@@ -129,7 +130,7 @@ namespace PaymentCenter.Client
                         }
                     }
                 }
-                bodyText.AppendLine("\"" + item.Key + "\": \"" + item.Value + "\",");
+                bodyText.AppendLine("\"" + item.Key + "\": " + new JavaScriptSerializer().Serialize(Convert.ToString(item.Value)) + ",");
             }
             body = bodyText.ToString();
             if (body.Length > 0)
