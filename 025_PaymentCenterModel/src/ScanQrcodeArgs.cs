@@ -87,7 +87,7 @@ namespace PaymentCenter.Model
         /// <summary>
         /// 支付金额，本笔支付的支付金额，可小于等于订单金额
         /// </summary>
-        public decimal paymoney = 0.01M;
+        public decimal paymoney;
         
         /// <summary>
         /// 订单创建人
@@ -183,7 +183,7 @@ namespace PaymentCenter.Model
         /// <summary>
         /// 支付金额，本笔支付的支付金额，可小于等于订单金额
         /// </summary>
-        public decimal paymoney = 0.01M;
+        public decimal paymoney;
         
         /// <summary>
         /// 图片缩放比例
