@@ -708,6 +708,10 @@ namespace PrjPlay.Client.Engine
                                         // code, even if it contains commas. For example, "A1,B2"
                                         // is stored as "A1,B2" and not split.
                                         activeRow["F_OtherTicketCode"] = content;
+                                        if (isCheckFormat && f_OtherTicketCodeType == 1 && !IdCardValid.CheckIDCard(content))
+                                        {
+                                            msg01 = msg01 + "," + content;
+                                        }
 
                                     }
                                     else
@@ -741,14 +745,13 @@ namespace PrjPlay.Client.Engine
                                                     break;
                                             }
                                         }  
-                                        // When the header has no name or mobile column, the index
-                                        // stays 0, which is always below fieldCount. In that case
-                                        // the first column's value fills the name or mobile field.
-                                        if (nameIndex < fieldCount)
+                                        // When the header has no name or mobile column, that field
+                                        // is left as an empty string.
+                                        if (IsNameUsed && nameIndex < fieldCount)
                                         {
                                             activeRow["F_OtherTicketCodeName"] = tempRowArray[nameIndex] ;
                                         }
-                                        if (mobileIndex < fieldCount)
+                                        if (IsMobileUsed && mobileIndex < fieldCount)
                                         {
                                             activeRow["F_Mobile"] = tempRowArray[mobileIndex] ;
                                         }
