@@ -628,8 +628,8 @@ namespace PrjPlay.Model
 		/// </summary>
 		public string F_PrjName
 		{
-			// CR and LF are removed on every read, but the stored field keeps them. ToString and
-			// GetHashCode use the raw field, so they can see line breaks that this property hides.
+			// CR and LF are removed on every read, but the stored field keeps them.
+			// ToString uses the raw field, so it can see line breaks that this property hides.
 			// Example: a stored "A\r\nB" reads back as "AB".
 			get { return f_PrjName.Replace("\r", "").Replace("\n", ""); }
 			set { f_PrjName = value; }
@@ -1295,14 +1295,11 @@ namespace PrjPlay.Model
 		}
 
         /// <summary>
-        /// The hash comes from the raw project name only. It does not use the id or edit time that
-        /// Equals compares, so hash-based collections group sessions by name.
+        /// The hash comes from the id and edit time, the same values that Equals compares.
         /// </summary>
         public override int GetHashCode()
         {
-            // The field is set from constructor arguments and the setter without a null check. If
-            // it is null, this call throws.
-            return f_PrjName.GetHashCode();
+            return F_Id.GetHashCode() ^ f_EditTime.GetHashCode();
         }
 		#endregion
 
