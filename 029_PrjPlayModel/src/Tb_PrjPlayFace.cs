@@ -343,9 +343,16 @@ namespace PrjPlay.Model
             {
                 if (isChangeDoc || f_DrawObjectsDocument == null)
                 {
-                    System.IO.Stream stream = new System.IO.MemoryStream(f_DrawObjects);
-                    System.Runtime.Serialization.IFormatter iFormatter = new BinaryFormatter();
-                    f_DrawObjectsDocument = iFormatter.Deserialize(stream);
+                    if (f_DrawObjects != null && f_DrawObjects.Length > 0)
+                    {
+                        System.IO.Stream stream = new System.IO.MemoryStream(f_DrawObjects);
+                        System.Runtime.Serialization.IFormatter iFormatter = new BinaryFormatter();
+                        f_DrawObjectsDocument = iFormatter.Deserialize(stream);
+                    }
+                    else
+                    {
+                        f_DrawObjectsDocument = null;
+                    }
                     isChangeDoc = false;
                 }
                 return f_DrawObjectsDocument;
