@@ -27,8 +27,8 @@ namespace PrjPlay.Model
         { 
         }
         /// <summary>
-        /// Copies the price id string into the field, not through the property. PriceIdList on the
-        /// copy stays empty until F_PriceIdList is set.
+        /// Copies the price id string through the property, so PriceIdList on the copy is parsed
+        /// from it.
         /// </summary>
         public Tb_PrjPlaySalePolicyLic(Tb_PrjPlaySalePolicyLic mMode)
         {
@@ -39,7 +39,7 @@ namespace PrjPlay.Model
             f_User = mMode.F_User;
             f_IsUserPrintOption = mMode.F_IsUserPrintOption;
             f_IsUserDiscount = mMode.F_IsUserDiscount;
-            f_PriceIdList = mMode.F_PriceIdList;
+            F_PriceIdList = mMode.F_PriceIdList;
             f_EditUser = mMode.F_EditUser;
             f_EditDate = mMode.F_EditDate;
         }
