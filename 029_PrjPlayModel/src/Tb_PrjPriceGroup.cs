@@ -109,18 +109,21 @@ namespace PrjPlay.Model
         }
 
         private List<int> priceList = new List<int>();
+        [NonSerialized]
+        private bool priceListParsed;
         /// <summary>
         /// 该组定定价集合。
         /// </summary>
         public List<int> PriceList
         {
             get {
-                // The string is parsed only while the list is empty, so after the first read,
+                // The string is parsed at most once and only while the list is empty, so after the first read,
                 // later changes to F_PriceGradeIdStr are not reflected. The live list is returned,
                 // so a caller's Add or Remove persists. Assigning PriceList does not rewrite
                 // F_PriceGradeIdStr.
-                if (f_PriceGradeIdStr.Length > 0 && priceList.Count==0)
+                if (!priceListParsed && f_PriceGradeIdStr.Length > 0 && priceList.Count==0)
                 {
+                    priceListParsed = true;
                     string[] arrId = f_PriceGradeIdStr.Split(',');
                     foreach (string s in arrId)
                     {
@@ -133,7 +136,7 @@ namespace PrjPlay.Model
                 }
                 return priceList;
             }
-            set { priceList = value; }
+            set { priceList = value; priceListParsed = true; }
         }
 
         private Color backColor;
