@@ -407,8 +407,8 @@ namespace PrjPlay.ReportLibrary.OrganOrderReport
 
 			XRTableCell cell_zijixcoun = new XRTableCell();
 			cell_zijixcoun.WidthF = xrTableCellTitleTotalMoney.WidthF;
-			// This grand total sums F_NetPrice from table2.
-			cell_zijixcoun.Text = table2.Sum(c => c.F_NetPrice).ToString("###,###0.00");
+			// This grand total sums F_SaleMoney from table2.
+			cell_zijixcoun.Text = table2.Sum(c => c.F_SaleMoney).ToString("###,###0.00");
 			cell_zijixcoun.TextAlignment = TextAlignment.MiddleRight;
 			zijID.Cells.Add(cell_zijixcoun);
 
