@@ -182,7 +182,7 @@ namespace PrjPlay.ReportLibrary.OrganReport
 
             // Received is receivable minus deduction, e.g. 1,000.00 − 200.00 = 800.00.
             if(!objNetPrice.Equals(DBNull.Value))
-                this.lblTotalPrepaidMoney.Text = (Convert.ToDecimal(objNetPrice) - Convert.ToDecimal(objUseAdvance)).ToString("###,###0.00");
+                this.lblTotalPrepaidMoney.Text = (Convert.ToDecimal(objNetPrice) - (objUseAdvance.Equals(DBNull.Value) ? 0m : Convert.ToDecimal(objUseAdvance))).ToString("###,###0.00");
             else
                 this.lblTotalPrepaidMoney.Text = "0.00";
 
