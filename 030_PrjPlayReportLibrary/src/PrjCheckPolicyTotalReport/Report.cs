@@ -22,6 +22,11 @@ namespace PrjPlay.ReportLibrary.PrjCheckPolicyTotalReport
         private dsPrjCheckPolicyTotalReport dsReport = null;
         private List<Tb_SysBaseCode> policyCodeList = new List<Tb_SysBaseCode>();
         private List<Tb_SysBaseCode> priceLayerList = new List<Tb_SysBaseCode>();
+        private decimal grandSale = 0;
+        private decimal grandRealSale = 0;
+        private long grandCount = 0;
+        private decimal grandSource = 0;
+        private decimal grandNet = 0;
 
         /// <summary>
         /// 构造
@@ -150,6 +155,11 @@ namespace PrjPlay.ReportLibrary.PrjCheckPolicyTotalReport
 
         private void Report_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
+            grandSale = 0;
+            grandRealSale = 0;
+            grandCount = 0;
+            grandSource = 0;
+            grandNet = 0;
             // Both bounds must equal these exact sentinel values for the period to print as "无限制"
             // (no limit). Any other pair, even one sentinel with a real date, prints as
             // "start～～end" with seconds.
@@ -598,7 +608,7 @@ namespace PrjPlay.ReportLibrary.PrjCheckPolicyTotalReport
             xrTableCellTotalMoney.WidthF = xrTableCellTitleSaleMoney.WidthF;
             xrTableCellTotalMoney.Text = all_price.ToString("###,###0.00");
             // rXS and rRealSale are locals that start at 0 on each call and are added to once. The
-            // grand-total row below therefore repeats this session's subtotal figures.
+            // grand-total row below uses report-wide sums gathered from each session.
             rXS += all_price;
 
             XRTableCell xrTableCellTotalDiscountMoney = new XRTableCell();
@@ -606,6 +616,11 @@ namespace PrjPlay.ReportLibrary.PrjCheckPolicyTotalReport
             xrTableCellTotalDiscountMoney.WidthF = xrTableCellTitleDiscountMoney.WidthF;        
             xrTableCellTotalDiscountMoney.Text = (all_price - all_realsale).ToString("###,###0.00");
             rRealSale += all_realsale;
+            grandSale += rXS;
+            grandRealSale += rRealSale;
+            grandCount += o_query.Sum(m => m.F_Count);
+            grandSource += o_query.Sum(m => m.F_SourcePercentage);
+            grandNet += o_query.Sum(m => m.F_NetPrice);
 
             XRTableCell xrTableCellTotalSourceMoney = new XRTableCell();
             xrTableCellTotalSourceMoney.TextAlignment = TextAlignment.MiddleCenter;
@@ -640,27 +655,27 @@ namespace PrjPlay.ReportLibrary.PrjCheckPolicyTotalReport
             xrTableCellTotalCount = new XRTableCell();
             xrTableCellTotalCount.TextAlignment = TextAlignment.MiddleCenter;
             xrTableCellTotalCount.WidthF = xrTableCellTitleCount.WidthF;
-            xrTableCellTotalCount.Text = o_query.Sum(m => m.F_Count).ToString();
+            xrTableCellTotalCount.Text = grandCount.ToString();
 
             xrTableCellTotalMoney = new XRTableCell();
             xrTableCellTotalMoney.TextAlignment = TextAlignment.MiddleCenter;
             xrTableCellTotalMoney.WidthF = xrTableCellTitleSaleMoney.WidthF;
-            xrTableCellTotalMoney.Text = rXS.ToString("###,###0.00"); ;
+            xrTableCellTotalMoney.Text = grandSale.ToString("###,###0.00"); ;
 
             xrTableCellTotalDiscountMoney = new XRTableCell();
             xrTableCellTotalDiscountMoney.TextAlignment = TextAlignment.MiddleCenter;
             xrTableCellTotalDiscountMoney.WidthF = xrTableCellTitleDiscountMoney.WidthF;
-            xrTableCellTotalDiscountMoney.Text = (rXS - rRealSale).ToString("###,###0.00");
+            xrTableCellTotalDiscountMoney.Text = (grandSale - grandRealSale).ToString("###,###0.00");
 
             xrTableCellTotalSourceMoney = new XRTableCell();
             xrTableCellTotalSourceMoney.TextAlignment = TextAlignment.MiddleCenter;
             xrTableCellTotalSourceMoney.WidthF = xrTableCellSourcePercentage.WidthF;
-            xrTableCellTotalSourceMoney.Text = o_query.Sum(m => m.F_SourcePercentage).ToString("###,###0.00");
+            xrTableCellTotalSourceMoney.Text = grandSource.ToString("###,###0.00");
 
             xrTableCellTotalRealMoney = new XRTableCell();
             xrTableCellTotalRealMoney.TextAlignment = TextAlignment.MiddleCenter;
             xrTableCellTotalRealMoney.WidthF = xrTableCellTitleCloseMoney.WidthF;
-            xrTableCellTotalRealMoney.Text = (o_query.Sum(m => m.F_NetPrice) - o_query.Sum(m => m.F_SourcePercentage)).ToString("###,###0.00");
+            xrTableCellTotalRealMoney.Text = (grandNet - grandSource).ToString("###,###0.00");
 
             xrTableRow1.Cells.Add(xrTableCell);
             xrTableRow1.Cells.Add(xrTableCellTotalCount);
