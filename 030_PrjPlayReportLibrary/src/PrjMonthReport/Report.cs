@@ -807,9 +807,10 @@ namespace PrjPlay.ReportLibrary.PrjMonthReport
             // carrying over.
             tableDetail.Rows.Add(this.xrTableRowTitle);
             //取数据源
+            DataRow[] saleOrderRows = dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + fPrjPlayId);
+            DataTable saleOrderTable = saleOrderRows.Length > 0 ? saleOrderRows.CopyToDataTable() : dsReport.Tables["Tb_Order"].Clone();
             var saledayList = DataTableExtensions.AsEnumerable(
-                dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + fPrjPlayId)
-                .CopyToDataTable().DefaultView.ToTable(true, "F_SaleDate"));
+                saleOrderTable.DefaultView.ToTable(true, "F_SaleDate"));
             var saleday = saledayList.Select(o => new
             {
                 F_SaleDate = Convert.ToString(o["F_SaleDate"])
