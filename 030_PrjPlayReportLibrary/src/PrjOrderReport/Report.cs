@@ -394,10 +394,10 @@ namespace PrjPlay.ReportLibrary.PrjOrderReport
                         XRTableCell newPolictGuidePriceName = new XRTableCell();
                         newPolictGuidePriceName.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
                         newPolictGuidePriceName.WidthF = xrTableCellTitlePriceGuide.WidthF;
-                        newPolictGuidePriceName.Text = row.F_Name;
+                        newPolictGuidePriceName.Text = row != null ? row.F_Name : string.Empty;
 
                         XRTableCell newPolictPirce = new XRTableCell();
-                        newPolictPirce.Text = row.F_Price.ToString();
+                        newPolictPirce.Text = row != null ? row.F_Price.ToString() : string.Empty;
                         newPolictPirce.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
                         newPolictPirce.WidthF = xrTableCellTitlePrice.WidthF;
                         XRTableCell newPolictPirceCount = new XRTableCell();
@@ -406,7 +406,7 @@ namespace PrjPlay.ReportLibrary.PrjOrderReport
                         newPolictPirceCount.WidthF = xrTableCellTitlePriceCount.WidthF;
 
                         //总价
-                        decimal primTotalPrice = (decimal)(policyPirce.F_Count * row.F_Price);
+                        decimal primTotalPrice = row != null ? (decimal)(policyPirce.F_Count * row.F_Price) : 0M;
                         polictCountMoney += primTotalPrice;
                         XRTableCell newPolictPirceAllMoney = new XRTableCell();
                         newPolictPirceAllMoney.Text = primTotalPrice.ToString("###,###0.00");
