@@ -264,18 +264,18 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                 td = new XRTableCell();//C
                 td.Borders = BorderSide.Top | BorderSide.Right;
                 td.WidthF = xrTableTotalCellC.WidthF;
-                td.Text = qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId).Sum(m => m.F_Count).ToString();
+                td.Text = qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId && m.F_ReserveId == 1).Sum(m => m.F_Count).ToString();
                 tr.Cells.Add(td);
                 tr.Cells.Add(new XRTableCell { Borders = BorderSide.Top | BorderSide.Right,
                     WidthF = xrTableTotalCellX.WidthF,
-                    Text = qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId).Sum(m => m.F_Count).ToString()
+                    Text = qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId && m.F_ReserveId == 8).Sum(m => m.F_Count).ToString()
                 });
                 tr.Cells.Add(new XRTableCell
                 {
                     Borders = BorderSide.Top | BorderSide.Right,
                     WidthF = xrTableTotalCellJ.WidthF,
                     Text =
-                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId).Sum(
+                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId && m.F_ReserveId == 10).Sum(
                             m => m.F_Count).ToString()
                 });
                 tr.Cells.Add(new XRTableCell
@@ -283,7 +283,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                     Borders = BorderSide.Top | BorderSide.Right,
                     WidthF = xrTableTotalCellG.WidthF,
                     Text =
-                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId).Sum(
+                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId && m.F_ReserveId == 11).Sum(
                             m => m.F_Count).ToString()
                 });
                 tr.Cells.Add(new XRTableCell
@@ -291,7 +291,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                     Borders = BorderSide.Top | BorderSide.Right,
                     WidthF = xrTableTotalCellF.WidthF,
                     Text =
-                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId).Sum(
+                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId && m.F_ReserveId == 12).Sum(
                             m => m.F_Count).ToString()
                 });
                 tr.Cells.Add(new XRTableCell
@@ -299,7 +299,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                     Borders = BorderSide.Top | BorderSide.Right,
                     WidthF = xrTableTotalCellWH.WidthF,
                     Text =
-                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId).Sum(
+                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId && m.F_ReserveId == 13).Sum(
                             m => m.F_Count).ToString()
                 });
                 tr.Cells.Add(new XRTableCell
@@ -307,7 +307,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                     Borders = BorderSide.Top | BorderSide.Right,
                     WidthF = xrTableTotalCellY.WidthF,
                     Text =
-                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId).Sum(
+                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId && m.F_ReserveId == 9).Sum(
                             m => m.F_Count).ToString()
                 });
                 tr.Cells.Add(new XRTableCell
@@ -315,7 +315,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                     Borders = BorderSide.Top | BorderSide.Right,
                     WidthF = xrTableTotalCellZ.WidthF,
                     Text =
-                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId).Sum(
+                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId && m.F_ReserveId == 2).Sum(
                             m => m.F_Count).ToString()
                 });
                 tr.Cells.Add(new XRTableCell
@@ -323,7 +323,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                     Borders = BorderSide.Top | BorderSide.Right,
                     WidthF = xrTableTotalCellZ1.WidthF,
                     Text =
-                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId).Sum(
+                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId && m.F_ReserveId == 3).Sum(
                             m => m.F_Count).ToString()
                 });
                 tr.Cells.Add(new XRTableCell
@@ -331,7 +331,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                     Borders = BorderSide.Top | BorderSide.Right,
                     WidthF = xrTableTotalCellZ2.WidthF,
                     Text =
-                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId).Sum(
+                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId && m.F_ReserveId == 4).Sum(
                             m => m.F_Count).ToString()
                 });
                 tr.Cells.Add(new XRTableCell
@@ -339,7 +339,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                     Borders = BorderSide.Top | BorderSide.Right,
                     WidthF = xrTableTotalCellZ3.WidthF,
                     Text =
-                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId).Sum(
+                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId && m.F_ReserveId == 5).Sum(
                             m => m.F_Count).ToString()
                 });
                 tr.Cells.Add(new XRTableCell
@@ -347,7 +347,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                     Borders = BorderSide.Top | BorderSide.Right,
                     WidthF = xrTableTotalCellZ4.WidthF,
                     Text =
-                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId).Sum(
+                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId && m.F_ReserveId == 6).Sum(
                             m => m.F_Count).ToString()
                 });
                 tr.Cells.Add(new XRTableCell
@@ -355,7 +355,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                     Borders = BorderSide.Top | BorderSide.Right,
                     WidthF = xrTableTotalCellZ5.WidthF,
                     Text =
-                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId).Sum(
+                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId && m.F_ReserveId == 7).Sum(
                             m => m.F_Count).ToString()
                 });
                 tr.Cells.Add(new XRTableCell
@@ -363,7 +363,8 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                     Borders = BorderSide.Top | BorderSide.Right,
                     WidthF = xrTableTotalCellT1.WidthF,
                     Text =
-                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId).Sum(
+                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId && (m.F_ReserveId == 14
+                                                        || m.F_ReserveId == 16 || m.F_ReserveId == 17)).Sum(
                             m => m.F_Count).ToString()
                 });
                 tr.Cells.Add(new XRTableCell
@@ -371,13 +372,16 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                     Borders = BorderSide.Top | BorderSide.Right,
                     WidthF = xrTableTotalCellW.WidthF,
                     Text =
-                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId).Sum(
+                        qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId && m.F_ReserveId == 15).Sum(
                             m => m.F_Count).ToString()
                 });
                 // Kept in a local variable because both the sales-count cell and the sales-amount
                 // cell use it.
                 var saleCount =
-                    qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId).Sum(
+                    qpq.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId &&
+                                              m.F_ReserveId != 12 && m.F_ReserveId != 11 && m.F_ReserveId != 15 &&
+                                              m.F_ReserveId != 8 && m.F_ReserveId != 9 &&
+                                              m.F_ReserveId != 16 && m.F_ReserveId != 17).Sum(
                         m => m.F_Count);
                 tr.Cells.Add(new XRTableCell
                 {
@@ -555,7 +559,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                 WidthF = xrTableTotalCellSalesCount.WidthF,
                 Text = totalSalesCount.ToString()
             });
-            // The sales amount leaves out states 8, 9, 11, 12 and 15 only. Each remaining count is
+            // The sales amount leaves out the same states as the sales count. Each remaining count is
             // priced through a Single lookup by price id.
             total.Cells.Add(new XRTableCell
             {
@@ -566,7 +570,9 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                                                     m.F_ReserveId != 11&&//锁座
                                                     m.F_ReserveId != 15&&//赠票
                                                     m.F_ReserveId != 8 && //代售点占位
-                                                    m.F_ReserveId != 9 //演出公司占位
+                                                    m.F_ReserveId != 9 && //演出公司占位
+                                                    m.F_ReserveId != 16 && //影城票端主动取走的票
+                                                    m.F_ReserveId != 17  //影城票端打印取票凭条后三小时内无人取走的票
                                                 ).Sum(
                         m => m.F_Count * PriceQuery.ToList().Single(m1 => m.F_PriceGradeId == m1.F_PriceGradeId).F_Price).ToString()
 
@@ -644,9 +650,8 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                     XRTableCell tdPriceCount = new XRTableCell(); //数量
                     tdPriceCount.Borders = BorderSide.Top | BorderSide.Right;
                     tdPriceCount.WidthF = xrTableAreaCellWidth;
-                    // This count is filtered by price only, not by area, so every area shows the
-                    // same figure for a given price.
-                    tdPriceCount.Text = psaQuery.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId).Sum(m => m.F_Count).ToString();
+                    // This count is filtered by price and by area.
+                    tdPriceCount.Text = psaQuery.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId && m.F_PrjPlaySeatPicAreaId == area.F_Id).Sum(m => m.F_Count).ToString();
                     tr1.Cells.Add(tdPriceCount);
 
                     XRTableCell tdMoney = new XRTableCell(); //价格合计
@@ -660,9 +665,9 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                     tdPrintCount.Borders = BorderSide.Top | BorderSide.Right;
                     tdPrintCount.WidthF = xrTableAreaCellWidth;
                     // Tickets issued are taken from order items for this price. The filter uses
-                    // price only, so the figure is not split per area.
+                    // price and area.
                     tdPrintCount.Text =
-                        orderQi.ToList().FindAll(m => m.F_PriceId == price.F_PriceGradeId).Sum(
+                        orderQi.ToList().FindAll(m => m.F_PriceId == price.F_PriceGradeId && m.F_PrjPlaySeatPicAreaId == area.F_Id).Sum(
                             m => m.F_Count).ToString();
                     tr1.Cells.Add(tdPrintCount);
 
@@ -672,7 +677,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                     // Amount paid is sale money minus advance used. For example, 300 − 50 = 250.
                     // The "0.##" format shows at most two decimals and drops trailing zeros.
                     tdRealMoney.Text =
-                        orderQi.ToList().FindAll(m => m.F_PriceId == price.F_PriceGradeId).Sum(
+                        orderQi.ToList().FindAll(m => m.F_PriceId == price.F_PriceGradeId && m.F_PrjPlaySeatPicAreaId == area.F_Id).Sum(
                             m => m.F_SaleMoney - m.F_UseAdvance).ToString("0.##");
                     tr1.Cells.Add(tdRealMoney);
 
