@@ -61,9 +61,9 @@ namespace PrjPlay.ReportLibrary.PrjPlayOrganizerExSettlementReport
                 string childIds = dr[dsReport.PrjPlay.F_OrganizerExChildIdsColumn.ColumnName].ToString();
                 string prjInfoString = dr[dsReport.PrjPlay.F_PrjNameColumn.ColumnName].ToString() + "[" + prjPlayId + "]";
                 // The organizer id joined with its child ids gives the IN list used by both
-                // filters. An empty child id string leaves a trailing comma, and the filter
-                // expression then fails to parse.
-                string str = organizerExId + "," + childIds;
+                // filters. An empty child id string leaves the organizer id alone in the
+                // list.
+                string str = organizerExId + (string.IsNullOrEmpty(childIds) ? "" : "," + childIds);
                
                 DataTable dtOrderItem = dsReport.Tables["Tb_OrderItem"];
                 // Order items of this session sold by the organizer or one of its child ids go to
