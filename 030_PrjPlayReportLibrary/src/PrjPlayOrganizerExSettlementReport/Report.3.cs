@@ -28,7 +28,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayOrganizerExSettlementReport
             string childIds = this.GetCurrentColumnValue(dsReport.PrjPlay.F_OrganizerExChildIdsColumn.ColumnName).ToString();
             // The organizer's own id is always put first, so the IN / NOT IN filters below always
             // include at least one id.
-            string OrganizerIds = oeOrganizerId + "," + childIds;
+            string OrganizerIds = string.IsNullOrWhiteSpace(childIds) ? oeOrganizerId.ToString() : oeOrganizerId + "," + childIds;
             // This assumes the play row exists. If Select returns nothing, indexing [0] throws
             // IndexOutOfRangeException.
             DataRow[] prjplayTable = dsReport.Tables["Tb_PrjPlay"].Select("F_Id=" + prjplayId);
@@ -85,7 +85,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayOrganizerExSettlementReport
                     // every outer iteration. The cost is sales rows times price rows; with 50
                     // prices and 10,000 items that is about 500,000 comparisons.
                     if (OrganizerIdpriceIds.ToList().FindIndex(
-                        rsx => System.Convert.ToInt32(rsx.F_PriceId) == Convert.ToInt32(tbPrice["F_Id"])) > -1)
+                        rsx => System.Convert.ToInt32(rsx.F_PriceId) == Convert.ToInt32(tbPrice["F_PriceGradeId"])) > -1)
                     {
                         OrganizerIdValidtbPriceInfo.ImportRow(tbPrice);
                     }
@@ -154,7 +154,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayOrganizerExSettlementReport
                 foreach (DataRow tbPrice in tbPriceInfo)
                 {
                     if (priceIdsA.ToList().FindIndex(
-                        rsx => System.Convert.ToInt32(rsx.F_PriceId) == Convert.ToInt32(tbPrice["F_Id"])) > -1)
+                        rsx => System.Convert.ToInt32(rsx.F_PriceId) == Convert.ToInt32(tbPrice["F_PriceGradeId"])) > -1)
                     {
                         validtbPriceInfoA.ImportRow(tbPrice);
                     }
