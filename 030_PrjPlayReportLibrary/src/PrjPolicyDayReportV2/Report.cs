@@ -647,11 +647,11 @@ namespace PrjPlay.ReportLibrary.PrjPolicyDayReportV2
                                  };
 
             //当前场次上的所有销售日期
-            var orderForGroupingBySaleterm = (from o in dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + playId).CopyToDataTable().DefaultView.ToTable(true, "F_SaleDate").AsEnumerable()
+            var orderForGroupingBySaleterm = (from o in dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + playId).AsEnumerable()
                                               select new
                                               {
                                                   F_SaleDate = Convert.ToString(o["F_SaleDate"])
-                                              });
+                                              }).Distinct();
 
             // Sale dates are sorted as strings, so the days appear in date order only if the
             // stored text sorts that way.
