@@ -89,6 +89,19 @@ namespace PrjPlay.ReportLibrary.PrjPolicyTotalReport
         {
         }
 
+        private static bool PolicyListHasPrice(string priceIdList, Int64 priceId)
+        {
+            foreach (string s in priceIdList.Split(','))
+            {
+                int id;
+                if (int.TryParse(s, out id) && id == priceId)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         /// <summary>
         /// Assign DsReport before calling this method; the report then binds to that data set and
         /// fills it.
@@ -190,9 +203,9 @@ namespace PrjPlay.ReportLibrary.PrjPolicyTotalReport
             licPriceList=licPriceList.Distinct().ToList();
             // Keeps only order items whose sale policy has a row in Tb_PrjPlaySalePolicyLic and
             // whose price grade is in the combined list built above. The grade is checked against
-            // the union of all policies' lists, not just its own policy's list. Every figure in
+            // its own policy's list. Every figure in
             // the sale policy and issued total sections comes from this list.
-            var orderItems = groupOrderItems.ToList().FindAll(j => PolicyLicPrice.ToList().FindIndex(p => { return p.F_PrjPlaySalePolicyId == j.F_SalePolicyId; }) >= 0).FindAll(i => licPriceList.FindIndex(o => { return o == i.F_PriceId; }) >= 0);
+            var orderItems = groupOrderItems.ToList().FindAll(j => PolicyLicPrice.ToList().FindIndex(p => { return p.F_PrjPlaySalePolicyId == j.F_SalePolicyId && PolicyListHasPrice(p.F_PriceIdList, j.F_PriceId); }) >= 0).FindAll(i => licPriceList.FindIndex(o => { return o == i.F_PriceId; }) >= 0);
             //获取订单中涉及到的价格
             var opriecs = orderItems.Select(opriceId => new { F_PriceId = opriceId.F_PriceId }).Distinct();
             //获取订单中涉及到的政策
@@ -629,8 +642,9 @@ namespace PrjPlay.ReportLibrary.PrjPolicyTotalReport
             {
                 XRTableCell xrCell3 = new XRTableCell();
                 XRTableCell xrCell4 = new XRTableCell();
-                // For a play without seats, the sellable row repeats the total section's figures
-                // from F_TotalPriceCount, while the work section still reads seat stock.
+                // For a play without seats, the sellable row reads the stock left unsold,
+                // F_TotalPriceCount less F_SalePirceCount, while the work section still reads
+                // seat stock.
                 if (drNoSeats)
                 {
                     var p2 = groupNoSeatPrice.SingleOrDefault(m => m.F_PriceGradeId == Convert.ToInt64(drprice["F_PriceGradeId"]));
@@ -641,10 +655,10 @@ namespace PrjPlay.ReportLibrary.PrjPolicyTotalReport
                     }
                     else
                     {
-                        xrCell3.Text = p2.F_TotalPriceCount.ToString();
-                        xrCell4.Text = ((Decimal)(p2.F_TotalPriceCount * Convert.ToInt64(drprice["F_Price"]))).ToString("###,###0.00");
-                        TotalCount3 += Convert.ToInt64(p2.F_TotalPriceCount);
-                        TotalAmountMoney3 += Convert.ToDecimal(p2.F_TotalPriceCount * Convert.ToInt64(drprice["F_Price"]));
+                        xrCell3.Text = (p2.F_TotalPriceCount - p2.F_SalePirceCount).ToString();
+                        xrCell4.Text = ((Decimal)((p2.F_TotalPriceCount - p2.F_SalePirceCount) * Convert.ToInt64(drprice["F_Price"]))).ToString("###,###0.00");
+                        TotalCount3 += Convert.ToInt64(p2.F_TotalPriceCount - p2.F_SalePirceCount);
+                        TotalAmountMoney3 += Convert.ToDecimal((p2.F_TotalPriceCount - p2.F_SalePirceCount) * Convert.ToInt64(drprice["F_Price"]));
                     }
                 }
                 else
