@@ -213,6 +213,10 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeDayReport
             // The Detail band prints once per OrganPrjPlay row. Each pass rebuilds tableDetail for
             // the performance in the current row.
             long prjPlayId = Convert.ToInt64(GetCurrentColumnValue(dsReport.OrganPrjPlay.F_PrjPlayIdColumn.ColumnName));
+            foreach (var oldFee in dsReport.ProxyFee.ToList().FindAll(m => m.F_PrjPlayId == prjPlayId))
+            {
+                dsReport.ProxyFee.Rows.Remove(oldFee);
+            }
 
             #endregion
 
@@ -717,7 +721,7 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeDayReport
                         licXrTableAmountMoney.Text = singleAmountMoney;
                         xrTableDetailRow.Cells.Add(licXrTableAmountMoney);
 
-                        if (isset)
+                        if (isset && prices1.Length > 0)
                         {
                             var col = splits.Length;
                             var p_Count = prices1.Length;
@@ -741,10 +745,10 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeDayReport
                                     fPayable = (Convert.ToDecimal(price["F_Payable"]) * Convert.ToInt32(count)).ToString();
                                     fProxy = ((Convert.ToDecimal(price["F_PaidIn"]) - Convert.ToDecimal(price["F_Payable"])) * Convert.ToInt32(count)).ToString();
                                     
-                                    // ProxyFee rows are added to dsReport and nothing here removes
-                                    // them. The subtotal, day total and grand total below sum
-                                    // every matching row, so they reflect everything this method
-                                    // has added for the performance.
+                                    // ProxyFee rows are added to dsReport; those of this
+                                    // performance are cleared at the start of each pass. The
+                                    // subtotal, day total and grand total below sum every matching
+                                    // row, so they reflect everything this pass has added.
                                     dsPrjProxyFeeDayReport.ProxyFeeRow proxyFeeRow = dsReport.ProxyFee.NewProxyFeeRow();
                                     proxyFeeRow.F_PrjPlayId = prjPlayId;
                                     proxyFeeRow.F_PrjPlaySalePolicyId = policy.F_CodeId;
@@ -796,8 +800,8 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeDayReport
                                     XRTableCell licXrTablePaidIn = new XRTableCell();
                                     licXrTablePaidIn.TextAlignment = TextAlignment.MiddleCenter;
                                     licXrTablePaidIn.WidthF = rowWeight;
-                                    // The amounts go under split 1 or split 2 according to that
-                                    // detail's F_OrderId. The other triple shows fPaidIn, fPayable
+                                    // The amounts go under the split whose position matches that
+                                    // detail's F_OrderId. The other triples show fPaidIn, fPayable
                                     // and fProxy, which are still "0.00" in this branch.
                                     licXrTablePaidIn.Text = price["F_OrderId"].ToString() == "1" ? paidIn : fPaidIn;
                                     xrTableDetailRow.Cells.Add(licXrTablePaidIn);
@@ -814,31 +818,34 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeDayReport
                                     licXrTableProxy.Text = price["F_OrderId"].ToString() == "1" ? proxy : fProxy;
                                     xrTableDetailRow.Cells.Add(licXrTableProxy);
 
-                                    XRTableCell licXrTablePaidIn2 = new XRTableCell();
-                                    licXrTablePaidIn2.TextAlignment = TextAlignment.MiddleCenter;
-                                    licXrTablePaidIn2.WidthF = rowWeight;
-                                    licXrTablePaidIn2.Text = price["F_OrderId"].ToString() == "2" ? paidIn : fPaidIn;
-                                    xrTableDetailRow.Cells.Add(licXrTablePaidIn2);
+                                    for (int j = 2; j <= splits.Length; j++)
+                                    {
+                                        XRTableCell licXrTablePaidIn2 = new XRTableCell();
+                                        licXrTablePaidIn2.TextAlignment = TextAlignment.MiddleCenter;
+                                        licXrTablePaidIn2.WidthF = rowWeight;
+                                        licXrTablePaidIn2.Text = price["F_OrderId"].ToString() == j.ToString() ? paidIn : fPaidIn;
+                                        xrTableDetailRow.Cells.Add(licXrTablePaidIn2);
 
-                                    XRTableCell licXrTablePayable2 = new XRTableCell();
-                                    licXrTablePayable2.TextAlignment = TextAlignment.MiddleCenter;
-                                    licXrTablePayable2.WidthF = rowWeight;
-                                    licXrTablePayable2.Text = price["F_OrderId"].ToString() == "2" ? payable : fPayable;
-                                    xrTableDetailRow.Cells.Add(licXrTablePayable2);
+                                        XRTableCell licXrTablePayable2 = new XRTableCell();
+                                        licXrTablePayable2.TextAlignment = TextAlignment.MiddleCenter;
+                                        licXrTablePayable2.WidthF = rowWeight;
+                                        licXrTablePayable2.Text = price["F_OrderId"].ToString() == j.ToString() ? payable : fPayable;
+                                        xrTableDetailRow.Cells.Add(licXrTablePayable2);
 
-                                    XRTableCell licXrTableProxy2 = new XRTableCell();
-                                    licXrTableProxy2.TextAlignment = TextAlignment.MiddleCenter;
-                                    licXrTableProxy2.WidthF = rowWeight;
-                                    licXrTableProxy2.Text = price["F_OrderId"].ToString() == "2" ? proxy : fProxy;
-                                    xrTableDetailRow.Cells.Add(licXrTableProxy2);
+                                        XRTableCell licXrTableProxy2 = new XRTableCell();
+                                        licXrTableProxy2.TextAlignment = TextAlignment.MiddleCenter;
+                                        licXrTableProxy2.WidthF = rowWeight;
+                                        licXrTableProxy2.Text = price["F_OrderId"].ToString() == j.ToString() ? proxy : fProxy;
+                                        xrTableDetailRow.Cells.Add(licXrTableProxy2);
+                                    }
                                 }
 
                             }
                         }
                         else
                         {
-                            // With no filtered sale for this price, one zero triple is written per
-                            // split, so the row still matches the header width.
+                            // With no filtered sale or no split detail for this price, one zero
+                            // triple is written per split, so the row still matches the header width.
                             for (int j = 0; j < splits.Length; j++)
                             {
                                 XRTableCell licXrTablePaidIn = new XRTableCell();
