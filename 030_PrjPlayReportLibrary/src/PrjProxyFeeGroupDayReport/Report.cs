@@ -360,9 +360,9 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupDayReport
                                 sum_Good_amt = groupedTable.Sum(m => m.F_NetPrice)
                             };
 
-            // These running totals are declared outside the day loop. The count and amount in each
-            // day's 合计 row therefore accumulate every policy block from the first sale day up to
-            // that day.
+            // These running totals are declared outside the day loop and reset at the start of
+            // each sale day, so the count and amount in each day's 合计 row cover that day's
+            // policy blocks only.
             decimal po_amt = 0;
             long pol_qty = 0;
 
@@ -381,6 +381,9 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupDayReport
             foreach (var distSaleday in distinctSalesDay)
             {
                 var saleday = distSaleday;
+                po_amt = 0;
+                pol_qty = 0;
+                isAddRow = false;
 
                 foreach (var policystr in policysList)
                 {
@@ -709,10 +712,10 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupDayReport
                             else
                             {
                                 // Otherwise only the first split row for this price is used, so at
-                                // least one must exist or indexing throws. The row always gets
-                                // exactly two party triples, whatever colcount is. The computed
-                                // triple lands in party 1 or party 2 by that split row's
-                                // F_OrderId, and the other party keeps "0.00".
+                                // least one must exist or indexing throws. The row gets one party
+                                // triple per header party. The computed triple lands in the party
+                                // whose position matches that split row's F_OrderId, and the other
+                                // parties keep "0.00".
                                 DataRow curspliddetailline = curSplits[0];
                                 string splitcp_in = (Convert.ToDecimal(curspliddetailline["F_PaidIn"]) * Convert.ToInt32(curSalesCount)).ToString();
                                 string splitcp_pay = (Convert.ToDecimal(curspliddetailline["F_Payable"]) * Convert.ToInt32(curSalesCount)).ToString();
@@ -732,41 +735,64 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupDayReport
                                 XRTableCell detailpaidincell = new XRTableCell();
                                 detailpaidincell.TextAlignment = TextAlignment.MiddleCenter;
                                 detailpaidincell.WidthF = colwidth;
-                                // If F_OrderId is neither 1 nor 2, both triples print "0.00", yet
-                                // the ProxyFee row above is still recorded under that F_OrderId.
+                                // If F_OrderId matches no header party, every triple prints "0.00",
+                                // yet the ProxyFee row above is still recorded under that F_OrderId.
                                 detailpaidincell.Text = curspliddetailline["F_OrderId"].ToString() == "1" ? splitcp_in : curcp_in;
-                                detailcopy.Cells.Add(detailpaidincell);
+                                if (spliddetaillingsCount > 0) detailcopy.Cells.Add(detailpaidincell);
 
                                 XRTableCell detailpaidpaycell = new XRTableCell();
                                 detailpaidpaycell.TextAlignment = TextAlignment.MiddleCenter;
                                 detailpaidpaycell.WidthF = colwidth;
                                 detailpaidpaycell.Text = curspliddetailline["F_OrderId"].ToString() == "1" ? splitcp_pay : curcp_pay;
-                                detailcopy.Cells.Add(detailpaidpaycell);
+                                if (spliddetaillingsCount > 0) detailcopy.Cells.Add(detailpaidpaycell);
 
                                 XRTableCell detailpaidpaymentcell = new XRTableCell();
                                 detailpaidpaymentcell.TextAlignment = TextAlignment.MiddleCenter;
                                 detailpaidpaymentcell.WidthF = colwidth;
                                 detailpaidpaymentcell.Text = curspliddetailline["F_OrderId"].ToString() == "1" ? splitcp_cost : curcp_cost;
-                                detailcopy.Cells.Add(detailpaidpaymentcell);
+                                if (spliddetaillingsCount > 0) detailcopy.Cells.Add(detailpaidpaymentcell);
 
 
                                 XRTableCell detailpaidincell2 = new XRTableCell();
                                 detailpaidincell2.TextAlignment = TextAlignment.MiddleCenter;
                                 detailpaidincell2.WidthF = colwidth;
                                 detailpaidincell2.Text = curspliddetailline["F_OrderId"].ToString() == "2" ? splitcp_in : curcp_in;
-                                detailcopy.Cells.Add(detailpaidincell2);
+                                if (spliddetaillingsCount > 1) detailcopy.Cells.Add(detailpaidincell2);
 
                                 XRTableCell detailpaidpaycell2 = new XRTableCell();
                                 detailpaidpaycell2.TextAlignment = TextAlignment.MiddleCenter;
                                 detailpaidpaycell2.WidthF = colwidth;
                                 detailpaidpaycell2.Text = curspliddetailline["F_OrderId"].ToString() == "2" ? splitcp_pay : curcp_pay;
-                                detailcopy.Cells.Add(detailpaidpaycell2);
+                                if (spliddetaillingsCount > 1) detailcopy.Cells.Add(detailpaidpaycell2);
 
                                 XRTableCell detailpaidpaymentcell2 = new XRTableCell();
                                 detailpaidpaymentcell2.TextAlignment = TextAlignment.MiddleCenter;
                                 detailpaidpaymentcell2.WidthF = colwidth;
                                 detailpaidpaymentcell2.Text = curspliddetailline["F_OrderId"].ToString() == "2" ? splitcp_cost : curcp_cost;
-                                detailcopy.Cells.Add(detailpaidpaymentcell2);
+                                if (spliddetaillingsCount > 1) detailcopy.Cells.Add(detailpaidpaymentcell2);
+
+                                for (int partyIndex = 2; partyIndex < spliddetaillingsCount; partyIndex++)
+                                {
+                                    bool isSplitParty = curspliddetailline["F_OrderId"].ToString() == (partyIndex + 1).ToString();
+
+                                    XRTableCell detailpaidincelln = new XRTableCell();
+                                    detailpaidincelln.TextAlignment = TextAlignment.MiddleCenter;
+                                    detailpaidincelln.WidthF = colwidth;
+                                    detailpaidincelln.Text = isSplitParty ? splitcp_in : curcp_in;
+                                    detailcopy.Cells.Add(detailpaidincelln);
+
+                                    XRTableCell detailpaidpaycelln = new XRTableCell();
+                                    detailpaidpaycelln.TextAlignment = TextAlignment.MiddleCenter;
+                                    detailpaidpaycelln.WidthF = colwidth;
+                                    detailpaidpaycelln.Text = isSplitParty ? splitcp_pay : curcp_pay;
+                                    detailcopy.Cells.Add(detailpaidpaycelln);
+
+                                    XRTableCell detailpaidpaymentcelln = new XRTableCell();
+                                    detailpaidpaymentcelln.TextAlignment = TextAlignment.MiddleCenter;
+                                    detailpaidpaymentcelln.WidthF = colwidth;
+                                    detailpaidpaymentcelln.Text = isSplitParty ? splitcp_cost : curcp_cost;
+                                    detailcopy.Cells.Add(detailpaidpaymentcelln);
+                                }
                             }
                         }
                         else
@@ -985,7 +1011,7 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupDayReport
                 }
 
                 // Drops the trailing spacer so the 合计 row sits right after the last subtotal.
-                // isAddRow is never reset inside the day loop.
+                // isAddRow is reset at the start of each sale day.
                 if (isAddRow)
                  tableDetail.Rows.RemoveAt(tableDetail.Rows.Count - 1);
 
