@@ -831,7 +831,8 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupMonthReport
                      };
 
             //查询当前场次售卖日期
-             var dtDate = (from o in dsReport.Tables["Tb_Order"].Select("F_PrjPlayId="+mydic.PrjPlayId).CopyToDataTable().DefaultView.ToTable(true, "F_SaleDate").AsEnumerable()
+             DataRow[] playOrderRows = dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + mydic.PrjPlayId);
+             var dtDate = (from o in (playOrderRows.Length > 0 ? playOrderRows.CopyToDataTable() : dsReport.Tables["Tb_Order"].Clone()).DefaultView.ToTable(true, "F_SaleDate").AsEnumerable()
                                       select new 
                                       {
                                           F_SaleDate = Convert.ToString( o["F_SaleDate"])
@@ -948,6 +949,10 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupMonthReport
 
             //清空列
             this.tableDetail.Rows.Clear();
+            foreach (var oldProxyRow in dsReport.ProxyFee.Where(m => m.F_PrjPlayId == mydic.PrjPlayId).ToList())
+            {
+                dsReport.ProxyFee.Rows.Remove(oldProxyRow);
+            }
 
             //表头宽度
             float headwidth = 85;
@@ -955,6 +960,9 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupMonthReport
             bool isEmpty = false;
             foreach (var saleday in dtDate)
             {
+                totalMoney = 0;
+                totalCount = 0;
+                isEmpty = false;
 
                 foreach (var policy in policyRows)
                 {
@@ -1178,7 +1186,7 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupMonthReport
                               cell5_1_1_1_1_4.Text = cell5_1_1_1_1_3_2;
                               xrTableRow5_1_1.Cells.Add(cell5_1_1_1_1_4);
 
-                              if (isTotalPolicyExists)
+                              if (isTotalPolicyExists && curSplitItemPolicys.Length > 0)
                               {
                                   int tempDs = orderSplits.Length;
                                   int tempOs = curSplitItemPolicys.Length;
