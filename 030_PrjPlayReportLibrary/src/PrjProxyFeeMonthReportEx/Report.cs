@@ -630,7 +630,7 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeMonthReportEx
 
                         xorderitem.Cells.Add(tc1);
 
-                        if (isIncludePolicy)
+                        if (isIncludePolicy && prices3.Length > 0)
                         {
                             int splitsCount = splits.Length;
                             int pricesCount = prices3.Length;
@@ -685,12 +685,11 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeMonthReportEx
                             }
                             else
                             {
-                                // Otherwise only the first detail row is used, so at least one
-                                // must exist. This branch always writes exactly two split groups.
-                                // The amounts go to group 1 or group 2 by the row's F_OrderId, and
-                                // the other group shows 0.00. An F_OrderId other than 1 or 2
-                                // leaves both groups at 0.00, though the ProxyFee row still
-                                // carries the amounts.
+                                // Otherwise only the first detail row is used. This branch writes
+                                // one group per split column. The amounts go to the group whose
+                                // position matches the row's F_OrderId, and the others show 0.00.
+                                // An F_OrderId outside the split positions leaves all groups at
+                                // 0.00, though the ProxyFee row still carries the amounts.
                                 DataRow pricerow = prices3[0];
 
                                 youfeiitem = (Convert.ToDecimal(pricerow["F_PaidIn"]) * (Convert.ToInt32(ordercount))).ToString();
@@ -707,44 +706,28 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeMonthReportEx
                                 pFeeRow.F_Proxy = decimal.Parse(proxyitem);
                                 this.dsReport.ProxyFee.Rows.Add(pFeeRow);
 
-                                tc1 = new XRTableCell();
-                                tc1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                                tc1.WidthF = colWidth;
-                                tc1.Text = pricerow["F_OrderId"].ToString() == "1" ? youfeiitem : "0.00";
-                                xorderitem.Cells.Add(tc1);
+                                for (int i = 0; i < splits.Length; i++)
+                                {
+                                    bool isCurSplit = pricerow["F_OrderId"].ToString() == (i + 1).ToString();
 
-                                tc1 = new XRTableCell();
-                                tc1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                                tc1.WidthF = colWidth;
-                                tc1.Text = pricerow["F_OrderId"].ToString() == "1" ? payableitem : "0.00";
-                                xorderitem.Cells.Add(tc1);
+                                    tc1 = new XRTableCell();
+                                    tc1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+                                    tc1.WidthF = colWidth;
+                                    tc1.Text = isCurSplit ? youfeiitem : "0.00";
+                                    xorderitem.Cells.Add(tc1);
 
+                                    tc1 = new XRTableCell();
+                                    tc1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+                                    tc1.WidthF = colWidth;
+                                    tc1.Text = isCurSplit ? payableitem : "0.00";
+                                    xorderitem.Cells.Add(tc1);
 
-                                tc1 = new XRTableCell();
-                                tc1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                                tc1.WidthF = colWidth;
-                                tc1.Text = pricerow["F_OrderId"].ToString() == "1" ? proxyitem : "0.00";
-                                xorderitem.Cells.Add(tc1);
-
-
-                                tc1 = new XRTableCell();
-                                tc1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                                tc1.WidthF = colWidth;
-                                tc1.Text = pricerow["F_OrderId"].ToString() == "2" ? youfeiitem : "0.00";
-                                xorderitem.Cells.Add(tc1);
-
-                                tc1 = new XRTableCell();
-                                tc1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                                tc1.WidthF = colWidth;
-                                tc1.Text = pricerow["F_OrderId"].ToString() == "2" ? payableitem : "0.00";
-                                xorderitem.Cells.Add(tc1);
-
-
-                                tc1 = new XRTableCell();
-                                tc1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                                tc1.WidthF = colWidth;
-                                tc1.Text = pricerow["F_OrderId"].ToString() == "2" ? proxyitem : "0.00";
-                                xorderitem.Cells.Add(tc1);
+                                    tc1 = new XRTableCell();
+                                    tc1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+                                    tc1.WidthF = colWidth;
+                                    tc1.Text = isCurSplit ? proxyitem : "0.00";
+                                    xorderitem.Cells.Add(tc1);
+                                }
                             }
                         }
                         else
