@@ -22,6 +22,7 @@ namespace PrjPlay.ReportLibrary.PrjSaleTicketCreditReport {
         private System.Collections.Generic.List<Tb_SysBaseCode> policyCodeList = new System.Collections.Generic.List<Tb_SysBaseCode>();
         private System.Collections.Generic.List<Tb_SysBaseCode> paymentIdCodeList = new System.Collections.Generic.List<Tb_SysBaseCode>();
         private System.Collections.Generic.List<Tb_SysBaseCode> priceLayerList = new System.Collections.Generic.List<Tb_SysBaseCode>();
+        private System.Collections.Generic.List<XRTableRow> addedTotalRows = new System.Collections.Generic.List<XRTableRow>();
 
         public Report()
         {
@@ -179,6 +180,11 @@ namespace PrjPlay.ReportLibrary.PrjSaleTicketCreditReport {
             }
             // The footer shows the same period text as the header.
             lblReportDate2.Text = lblReportDate.Text;
+            foreach (var addedRow in addedTotalRows)
+            {
+                xrTableTotal.Rows.Remove(addedRow);
+            }
+            addedTotalRows.Clear();
             lblEditUser.Text = editUser.F_CName;
 
             var saleCreditList = dsReport.Tables["Tb_PrjPlaySaleCredit"].AsEnumerable().Select(pirce => new
@@ -296,6 +302,7 @@ namespace PrjPlay.ReportLibrary.PrjSaleTicketCreditReport {
 
 
                 xrTableTotal.Rows.Add(tableRow);
+                addedTotalRows.Add(tableRow);
                 #endregion
                 #region 生成明细
 
@@ -501,6 +508,7 @@ namespace PrjPlay.ReportLibrary.PrjSaleTicketCreditReport {
             tableRowTotal.Cells.Add(cellSaleMoney);
             tableRowTotal.Cells.Add(cellTickePagesCountTotal);
             xrTableTotal.Rows.Add(tableRowTotal);
+            addedTotalRows.Add(tableRowTotal);
             #endregion
 
         }
@@ -697,7 +705,7 @@ namespace PrjPlay.ReportLibrary.PrjSaleTicketCreditReport {
             tablePriceTitle.Rows.Add(xrTableRowPriceTitle);
             tablePriceTitle.Rows.Add(xrTableRowPrice);
             #region 优惠方式
-            var PriceQuery = drprices.OrderBy(price => price["F_PriceGradeId"])
+            var PriceQuery = drprices
                         .AsEnumerable()
                         .Select(price => new
                         {
