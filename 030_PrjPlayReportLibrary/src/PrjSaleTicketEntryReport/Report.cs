@@ -977,6 +977,9 @@ namespace PrjPlay.ReportLibrary.PrjSaleTicketEntryReport {
             var TicketPaperCount = rowGroups.Sum(m => m.F_TicketPaperCount);
             decimal TotalEntryMoneySum =0;
             TotalEntryMoneySum = rowGroups.Sum(m => m.TotalEntryMoney);
+            policGroupSaleList.Clear();
+            this.xrTableTotal.Rows.Clear();
+            this.xrTableTotal.Rows.Add(xrTableRow1);
             // Running row number shown in the 序号 column. It starts at 1.
             int i = 0;
             foreach (DataRow dr in dsReport.Tables["Tb_PrjPlay"].Rows) {
@@ -1067,6 +1070,8 @@ namespace PrjPlay.ReportLibrary.PrjSaleTicketEntryReport {
         /// </summary>
         private void ReportFooter_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
             /*政策分组*/
+            this.xrTablePolicyGroup.Rows.Clear();
+            this.xrTablePolicyGroup.Rows.Add(xrTableRow2);
             var policyGroupCountSum = policGroupSaleList.Sum(m => m.Count);
             // The grand totals come straight from the list, so they equal the sum of the grouped
             // rows below.
