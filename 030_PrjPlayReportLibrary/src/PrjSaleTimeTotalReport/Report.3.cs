@@ -45,10 +45,9 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
             // Each per-price lookup below matches on F_PriceGradeId, using this same order.
             DataRow[] dRowsPriceString = this.dsReport.Tables["Tb_PrjPlayPrice"].Select("F_PrjPlayId=" + PrjPlayId, "F_PriceGradeId Asc");
             DataRow[] dRowsSalePolicy = this.dsReport.Tables["Tb_PrjPlaySalePolicy"].Select("F_PrjPlayId=" + PrjPlayId, "F_CodeId");
-            // A null voucher or subsidy counts as zero. F_UseAdvance has no null guard, so a
-            // DBNull there makes Convert.ToDecimal throw.
+            // A null advance-card value, voucher or subsidy counts as zero.
             var orderTable = from o in this.dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + PrjPlayId).AsEnumerable() select new { 
-                F_UseAdvance = Convert.ToDecimal(o["F_UseAdvance"]), F_VoucherMoney = o["F_VoucherMoney"].Equals(DBNull.Value) ? ((decimal) 0) : Convert.ToDecimal(o["F_VoucherMoney"]), F_SubsidyMoney = (o["F_SubsidyMoney"] == DBNull.Value) ? ((decimal) 0) : Convert.ToDecimal(o["F_SubsidyMoney"])
+                F_UseAdvance = o["F_UseAdvance"].Equals(DBNull.Value) ? ((decimal) 0) : Convert.ToDecimal(o["F_UseAdvance"]), F_VoucherMoney = o["F_VoucherMoney"].Equals(DBNull.Value) ? ((decimal) 0) : Convert.ToDecimal(o["F_VoucherMoney"]), F_SubsidyMoney = (o["F_SubsidyMoney"] == DBNull.Value) ? ((decimal) 0) : Convert.ToDecimal(o["F_SubsidyMoney"])
              };
             // Covers every order-item state. It feeds only the sales-total section, while
             // orderItemTable below leaves out state 2.
