@@ -170,15 +170,15 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
             dt.Columns.Add("KeyName");
             foreach (string cName in groupColumns) dt.Columns.Add(cName);  //添加列名
             string KeyValue = string.Empty;
-            // Once set, flag stays true for the rest of the call, even across later keys.
+            // Once set, flag stays true until the next key starts.
             bool flag = false;
             foreach (var r in enumerable)
             {
-                // KeyValue starts empty, so the first row opens a header only when its KeyName is
-                // not empty.
-                if (KeyValue != r["KeyName"].ToString())
+                // The first row always opens a header, and so does every change of KeyName.
+                if (KeyValue != r["KeyName"].ToString() || dt.Rows.Count == 0)
                 {
                     KeyValue = r["KeyName"].ToString();
+                    flag = false;
                     DataRow KeyRow = dt.NewRow();
                     KeyRow["KeyName"] = KeyValue;
                     Array.ForEach(groupColumns, cName => KeyRow[cName] = DBNull.Value);  //设置默认值
@@ -191,7 +191,7 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
                     // While flag is false, a value fills the header row's empty cell. Example with
                     // groupColumns {A, B}: input row 1 fills A and B of the header. In input row
                     // 2, A is already filled, so it gets its own row and flag turns true. After
-                    // that, B and every later value each get a new row of their own.
+                    // that, B and every later value of that key each get a new row of their own.
                     if (!flag)
                     {
                         int index = dt.Columns.IndexOf(cName);
