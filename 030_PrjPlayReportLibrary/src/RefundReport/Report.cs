@@ -191,6 +191,8 @@ namespace PrjPlay.ReportLibrary.RefundReport
             {
                 this.lblF_PerformDate.Visible = true;
                 this.lblF_PerformDateName.Visible = true;
+                this.lblF_PrjName.Visible = true;
+                this.lblF_PrjNameName.Visible = true;
             }
 
             //查询价格及销售策略列表
