@@ -517,11 +517,11 @@ namespace PrjPlay.ReportLibrary.SalerOrderFlowReport
                 cell.WidthF = xrTotalPayType.WidthF;
                 cell.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
                 row.Cells.Add(cell);
-                // The order state must exist in orderStatusCodeList, because its name is read
-                // without a null check.
+                // If the order state has no entry in the lookup list, the raw numeric id is
+                // printed instead.
                 Tb_SysBaseCode ddzhhuangtai = orderStatusCodeList.Find(m => m.F_CodeId == order.F_StateId);
                 cell = new XRTableCell();
-                cell.Text = ddzhhuangtai.F_Name;
+                cell.Text = ddzhhuangtai != null ? ddzhhuangtai.F_Name : order.F_StateId.ToString();
                 cell.WidthF = xrOrderState.WidthF;
                 cell.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
                 row.Cells.Add(cell);
