@@ -131,6 +131,9 @@ namespace PrjPlay.ReportLibrary.SalerOrderReportV2
 
         string orderStatus = string.Empty;
 
+        List<XRTableRow> payRowsAdded = new List<XRTableRow>();
+        List<XRTableRow> prjRowsAdded = new List<XRTableRow>();
+
         public string OrderStatus
         {
             get { return orderStatus; }
@@ -318,6 +321,9 @@ namespace PrjPlay.ReportLibrary.SalerOrderReportV2
 
             // Generated rows are appended after the designer header row. Their widths were copied
             // from the header cells, so the columns line up.
+            foreach (XRTableRow oldRow in payRowsAdded)
+                this.xrTablePay.Rows.Remove(oldRow);
+            payRowsAdded = trList;
             this.xrTablePay.Rows.AddRange(trList.ToArray());
 
 
@@ -353,7 +359,7 @@ namespace PrjPlay.ReportLibrary.SalerOrderReportV2
             // first enumerated inside the project loop, so this fill must stay ahead of that loop.
             // An order whose play id matches no play keeps DBNull here, and Convert.ToInt32 in the
             // grouping then throws.
-            var temp = dsReport.Tables["Tb_Order"].Columns.Add("F_PrjId", typeof(Int32));
+            var temp = dsReport.Tables["Tb_Order"].Columns.Contains("F_PrjId") ? dsReport.Tables["Tb_Order"].Columns["F_PrjId"] : dsReport.Tables["Tb_Order"].Columns.Add("F_PrjId", typeof(Int32));
 
             foreach (DataRow dr in dsReport.Tables["Tb_Order"].Rows)
             {
@@ -526,6 +532,9 @@ namespace PrjPlay.ReportLibrary.SalerOrderReportV2
             tRow2_2.Cells.Add(cell6_2);
 
 
+            foreach (XRTableRow oldRow in prjRowsAdded)
+                this.xrTableProject.Rows.Remove(oldRow);
+            prjRowsAdded = trList2;
             this.xrTableProject.Rows.AddRange(trList2.ToArray());
 
         }
