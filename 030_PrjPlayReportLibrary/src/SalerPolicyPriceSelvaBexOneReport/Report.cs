@@ -171,7 +171,7 @@ namespace PrjPlay.ReportLibrary.SalerPolicyPriceSelvaBexOneReport
 
             //实际收入
             if (!moneyObject.Equals(DBNull.Value))
-                lblTotalPrepaidMoney.Text = (Convert.ToDecimal(moneyObject) - Convert.ToDecimal(objectVoucher)).ToString("###,###0.00");
+                lblTotalPrepaidMoney.Text = (Convert.ToDecimal(moneyObject) - (objectVoucher.Equals(DBNull.Value) ? 0m : Convert.ToDecimal(objectVoucher))).ToString("###,###0.00");
             else
                 lblTotalPrepaidMoney.Text = "0.00";
 
@@ -244,7 +244,7 @@ namespace PrjPlay.ReportLibrary.SalerPolicyPriceSelvaBexOneReport
                                       select new
                                           {
                                               F_UseAdvance = Convert.ToDecimal(oi["F_UseAdvance"]),//订金抵扣
-                                              F_VoucherMoney = Convert.ToDecimal(oi["F_VoucherMoney"]),//代金券抵扣
+                                              F_VoucherMoney = oi["F_VoucherMoney"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(oi["F_VoucherMoney"]),//代金券抵扣
                                               F_SubsidyMoney = Convert.ToDecimal(oi["F_SubsidyMoney"]),//补贴抵扣
                                               F_SaleUser = oi["F_SaleUser"].ToString(),
                                           };
