@@ -72,10 +72,10 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
             //orderMain
             foreach (DataRow dr in autoOrder)
             {
-                // SingleOrDefault throws if two policies of this play share a sale type, and
-                // withSaleType is null if none matches. Either case stops the report, so every
-                // sale type on an order must appear exactly once among the play's policies.
-                var withSaleType = saleTypeList.SingleOrDefault(pt => pt.F_SaleTypeId.Equals(Convert.ToByte(dr["F_SaleTypeId"])));
+                // FirstOrDefault takes the first policy of this play with the sale type, and
+                // withSaleType is null if none matches. That case stops the report, so every
+                // sale type on an order must appear among the play's policies.
+                var withSaleType = saleTypeList.FirstOrDefault(pt => pt.F_SaleTypeId.Equals(Convert.ToByte(dr["F_SaleTypeId"])));
                 // The matched value always equals the row's own value, so this condition is never
                 // true and the rows are left unchanged.
                 if (Convert.ToByte(dr["F_SaleTypeId"])!= withSaleType.F_SaleTypeId)
@@ -87,8 +87,8 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
             foreach (DataRow dr in orderItem)
             {
                 // Same sale type lookup for order items, with the same rule that each sale type
-                // must be unique among the play's policies.
-                var withSaleType = saleTypeList.SingleOrDefault(pt => pt.F_SaleTypeId.Equals(Convert.ToByte(dr["F_SaleTypeId"])));
+                // must appear among the play's policies.
+                var withSaleType = saleTypeList.FirstOrDefault(pt => pt.F_SaleTypeId.Equals(Convert.ToByte(dr["F_SaleTypeId"])));
                 if (Convert.ToByte(dr["F_SaleTypeId"]) != withSaleType.F_SaleTypeId)
                 {
                     dr["F_SaleTypeId"] = withSaleType.F_SaleTypeId;
