@@ -505,7 +505,7 @@ namespace PrjPlay.ReportLibrary.SalerQRReport {
 
                 foreach (Tb_SysBaseCode paymentBC in paymentIdCodeList) {
                     var payMethodByUserGroupByHost = from p in payMethodByUser
-                                                   where p.F_WebOrganId > 0 && p.F_PaymentId == paymentBC.F_Id
+                                                   where p.F_PaymentId == paymentBC.F_Id
                                                    select new {
                                                        p.F_PaymentId,
                                                        p.F_WebOrganId,
