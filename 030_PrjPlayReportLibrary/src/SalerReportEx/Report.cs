@@ -15,13 +15,19 @@ namespace PrjPlay.ReportLibrary.SalerReportEx
 {
     public partial class Report : DevExpress.XtraReports.UI.XtraReport
     {
+        private int initialTotalRowCount = -1;
+
         /// <summary>
         /// Fills the summary labels, then builds one block per show inside xrTableTotal, ending
-        /// with a grand total row. Rows are added at print time, so every print adds them again to
-        /// the same table.
+        /// with a grand total row. Rows are added at print time; rows left in the table from an
+        /// earlier print are removed first.
         /// </summary>
         private void Report_BeforePrint(object sender, PrintEventArgs e)
         {
+            if (initialTotalRowCount < 0)
+                initialTotalRowCount = xrTableTotal.Rows.Count;
+            while (xrTableTotal.Rows.Count > initialTotalRowCount)
+                xrTableTotal.Rows.Remove(xrTableTotal.Rows[xrTableTotal.Rows.Count - 1]);
             // These two dates mark an unbounded period. Only an exact match on both bounds shows
             // the "no limit" text; any other pair is printed as a range.
             if (startDate == DateTime.Parse("1753-01-01") && endDate == DateTime.Parse("9998-12-31"))
@@ -54,10 +60,10 @@ namespace PrjPlay.ReportLibrary.SalerReportEx
                 lblF_UseAdvance.Text = "0.00";
             // The prepaid figure is net price minus advance used. It tests only aggregateValue1.
             // If Tb_Order sums to DBNull while order items exist,
-            // Convert.ToDecimal(aggregateValue2) throws. For example, 1,200.00 net with 200.00
+            // the advance counts as zero. For example, 1,200.00 net with 200.00
             // advance shows 1,000.00.
             if (!aggregateValue1.Equals(DBNull.Value))
-                lblTotalPrepaidMoney.Text = (Convert.ToDecimal(aggregateValue1) - Convert.ToDecimal(aggregateValue2)).ToString("###,###0.00");
+                lblTotalPrepaidMoney.Text = (Convert.ToDecimal(aggregateValue1) - (aggregateValue2.Equals(DBNull.Value) ? 0m : Convert.ToDecimal(aggregateValue2))).ToString("###,###0.00");
             else
                 lblTotalPrepaidMoney.Text = "0.00";
             lblStatus.Text = OrderStatus;
