@@ -413,14 +413,16 @@ namespace PrjPlay.ReportLibrary.SelfServicePrjSalerPrintTotalReport
 
 
             // Every table below is filtered to this performance. The distinct user list that
-            // follows copies the filtered order items with CopyToDataTable, which throws
-            // InvalidOperationException when the performance has no Tb_OrderItem rows.
+            // follows copies the filtered order items with CopyToDataTable, or uses an empty
+            // copy of the Tb_OrderItem schema when the performance has no Tb_OrderItem rows.
             // DefaultView.ToTable(true, ...) then keeps one row per distinct F_PrintUser.
             DataRow[] listPrice = this.dsReport.Tables["Tb_PrjPlayPrice"].Select("F_PrjPlayId=" + prjPlayId, "F_PriceGradeId Asc");
 
 
             //读取出票用户
-            var userList = from item in this.dsReport.Tables["Tb_OrderItem"].Select("F_PrjPlayId=" + prjPlayId).CopyToDataTable().DefaultView.ToTable(true, "F_PrintUser").AsEnumerable()
+            DataRow[] orderItemRows = this.dsReport.Tables["Tb_OrderItem"].Select("F_PrjPlayId=" + prjPlayId);
+            DataTable orderItemTable = orderItemRows.Length > 0 ? orderItemRows.CopyToDataTable() : this.dsReport.Tables["Tb_OrderItem"].Clone();
+            var userList = from item in orderItemTable.DefaultView.ToTable(true, "F_PrintUser").AsEnumerable()
                            select new
                        {
                            F_PrintUser = Convert.ToString(item["F_PrintUser"])
