@@ -43,10 +43,10 @@ namespace PrjPlay.Utils.Printer.CYVOTOR100
             Byte status3 = b[2];
             Byte status4 = b[3];
 
-            // Every matching check overwrites both comment and result, so the last match wins.
-            // Status1 0x22 reports only the 0x20 text. Status1 0xA0 returns true because the 0x80
-            // check runs after the fault checks. The status3 faults come last and always leave
-            // result false.
+            // Every matching fault check overwrites both comment and result, so the last fault wins.
+            // The printing and buffer checks apply only when no earlier fault was found.
+            // Status1 0x22 reports only the 0x20 text. Status1 0xA0 returns false with the 0x20
+            // text. The status3 faults come last and always leave result false.
             if ((status1 & 0x02) == 0x02)
             {
                 comment = "卡纸出错";
@@ -65,13 +65,13 @@ namespace PrjPlay.Utils.Printer.CYVOTOR100
                 result = false;
             }
 
-            if ((status1 & 0x80) == 0x80)
+            if ((status1 & 0x80) == 0x80 && result)
             {
                 comment = "打印中";
                 result = true;
             }
 
-            if ((status2 & 0x08) == 0x08)
+            if ((status2 & 0x08) == 0x08 && result)
             {
                 comment = "缓冲非空";
                 result = true;
