@@ -306,7 +306,7 @@ namespace PrjPlay.Utils
         /// <summary>
         /// 获取or设置打印纸高度
         /// </summary>
-        public float PaperHeight { get { return printDocument.PrinterSettings.DefaultPageSettings.PaperSize.Height / 100.0f * 25.4f; } 
+        public float PaperHeight { get { return printDocument.DefaultPageSettings.PaperSize.Height / 100.0f * 25.4f; } 
             set { if (printDocument.DefaultPageSettings.PaperSize.Kind == PaperKind.Custom) printDocument.DefaultPageSettings.PaperSize.Height = (int)(value / 25.4 * 100); }
         }
 
@@ -1119,6 +1119,11 @@ namespace PrjPlay.Utils
                         comment = "打印机正在预热";
                         isReady = false;
                         break;
+
+                    default:
+                        comment = status0.ToString();
+                        isReady = false;
+                        break;
                 }
             }
             else
@@ -1162,7 +1167,7 @@ namespace PrjPlay.Utils
         public PrintQueueCollection GetPrintQueues(string printerName)
         {
             // Create print server and print queue objects
-            PrintServer ps = new PrintServer(printerName);
+            PrintServer ps = printerName.StartsWith(@"\\") && printerName.IndexOf('\\', 2) < 0 ? new PrintServer(printerName) : new LocalPrintServer();
             PrintQueueCollection pqc = ps.GetPrintQueues();
 
             // Output details of print queues owned by the local computer
