@@ -718,6 +718,7 @@ namespace SuperLeadQrRfidCom
                                 // Zero padding left by a short write is removed, so an unwritten
                                 // block reads back as an empty string.
                                 barCode = barCode.Replace("\0", "");
+                                this.IsEmptyMCard = barCode.Length == 0;
                                 isRead = false;
                                 isSuccess = true;
                                 break;
