@@ -19,8 +19,8 @@ namespace TELMELIX.Selfhelp.Engine
         /// </summary>
         public static List<string> GetMacsByNetworkInterface()
         {
-            // Collects one colon-separated address per interface that is up and not loopback, in
-            // enumeration order. The list is empty when no interface qualifies.
+            // Collects one colon-separated address per interface that is up, not loopback and has
+            // a hardware address, in enumeration order. The list is empty when no interface qualifies.
             List<string> macAddressList = new List<string>();
             NetworkInterface[] nets = NetworkInterface.GetAllNetworkInterfaces();
             foreach (NetworkInterface adapter in nets)
@@ -32,6 +32,7 @@ namespace TELMELIX.Selfhelp.Engine
                     // PhysicalAddress.ToString() gives the hex digits with no separators, for
                     // example 001A2B3C4D5E.
                     string mac = adapter.GetPhysicalAddress().ToString();
+                    if (mac.Length == 0) { continue; }
                     // Puts a colon after every pair of characters: 001A2B3C4D5E becomes
                     // 00:1A:2B:3C:4D:5E: with a trailing colon.
                     string newMac = Regex.Replace(mac, ".{2}", "$0:");
