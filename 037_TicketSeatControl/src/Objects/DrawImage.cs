@@ -167,7 +167,8 @@ namespace TicketSeatControl.Objects
                 if (base._BackGroundImage != value)
                 {
                     base._BackGroundImage = value;
-                    SetRectangle();
+                    if (value != null)
+                        SetRectangle();
                 }
             }
         }
