@@ -418,8 +418,10 @@ namespace TicketSeatControl.Objects
         /// <param name="deltaY">Y轴移动量</param>
         public override void Move(int deltaX, int deltaY)
         {
-            SetStartPoint(startPoint.X + deltaX, startPoint.Y + deltaY);
-            SetEndPoint(endPoint.X + deltaX, endPoint.Y + deltaY);
+            startPoint.Offset(deltaX, deltaY);
+            endPoint.Offset(deltaX, deltaY);
+            startCellPoint = new PointF((float)startPoint.X / (float)CellSize.Width, (float)startPoint.Y / (float)CellSize.Height);
+            endCellPoint = new PointF((float)endPoint.X / (float)CellSize.Width, (float)endPoint.Y / (float)CellSize.Height);
             Invalidate();
         }
 
