@@ -99,7 +99,7 @@ namespace TicketSeatControl.Objects.Editors
 			isInitControl = false;
 			textObject = (DrawRectangleText)DrawSource;
 			toolStripComboBoxFontName.SelectedItem = textObject.TextFont.Name;
-			toolStripComboBoxFontSize.SelectedItem = textObject.TextFont.Size;
+			toolStripComboBoxFontSize.Text = textObject.TextFont.Size.ToString();
 			toolStripComboBoxFontDirection.SelectedItem = textObject.TextRotationAngle;
 
 			if (textObject.TextFont.Bold)
@@ -258,9 +258,9 @@ namespace TicketSeatControl.Objects.Editors
 			}
 			else
 			{
-				if (this.BackColor != Color.Transparent)
+				if (textObject.BackColor != Color.Transparent)
 				{
-					g.FillRectangle(new SolidBrush(this.BackColor), _ViewRectangle);
+					g.FillRectangle(new SolidBrush(textObject.BackColor), _ViewRectangle);
 				}
 
 				if (textObject.BackGroundImage != null)
