@@ -305,7 +305,7 @@ namespace AlvaTor.Client.Log.Utils
             {
                 object objPi = pi.GetValue(obj, null);
                 string key = pi.Name;
-                if (key.ToLower() == "f_prjplayid")
+                if (key.ToLower() == "f_prjplayid" && objPi != null)
                 {
                     prjPlayId = objPi.ToString();
                 }
