@@ -241,6 +241,7 @@ namespace AlvaTor.Client.Proxy
                 if (seatlistjson == "404")//覆盖页件在远端已被删除时会发生
                 {
                     flag = PublishSeatInfo(areaModel.F_PrjPlayId, out comment);
+                    isSuccess = flag;
                     if (flag)
                     {
                         seatlistjson = GateWayClient.GetWebRequest(areaModel.F_SeatUrl, ref isSuccess);
