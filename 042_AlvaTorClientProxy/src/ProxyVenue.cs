@@ -42,13 +42,13 @@ namespace AlvaTor.Client.Proxy
                     // Each field is copied only when its key is present, so missing keys leave the
                     // Tb_Venue default for that field.
                     if (Item.Keys.Contains("F_Id")) tbVenue.F_Id = Convert.ToInt32(Item["F_Id"]);
-                    if (Item.Keys.Contains("F_Desc")) tbVenue.F_Desc = Item["F_Desc"].ToString();
+                    if (Item.Keys.Contains("F_Desc") && Item["F_Desc"] != null) tbVenue.F_Desc = Item["F_Desc"].ToString();
                     if (Item.Keys.Contains("F_OrganId")) tbVenue.F_OrganId = Convert.ToInt32(Item["F_OrganId"]);
-                    if (Item.Keys.Contains("F_Name")) tbVenue.F_Name = Item["F_Name"].ToString();
-                    if (Item.Keys.Contains("F_NameEn")) tbVenue.F_NameEn = Item["F_NameEn"].ToString();
+                    if (Item.Keys.Contains("F_Name") && Item["F_Name"] != null) tbVenue.F_Name = Item["F_Name"].ToString();
+                    if (Item.Keys.Contains("F_NameEn") && Item["F_NameEn"] != null) tbVenue.F_NameEn = Item["F_NameEn"].ToString();
                     if (Item.Keys.Contains("F_CityId")) tbVenue.F_CityId = Convert.ToInt32(Item["F_CityId"]);
                     if (Item.Keys.Contains("F_ProvinceId")) tbVenue.F_ProvinceId = Convert.ToInt32(Item["F_ProvinceId"]);
-                    if (Item.Keys.Contains("F_EditMan")) tbVenue.F_EditMan = Item["F_EditMan"].ToString();
+                    if (Item.Keys.Contains("F_EditMan") && Item["F_EditMan"] != null) tbVenue.F_EditMan = Item["F_EditMan"].ToString();
                     if (Item.Keys.Contains("F_EditTime")) tbVenue.F_EditTime = Convert.ToDateTime(Item["F_EditTime"]);
                     if (Item.Keys.Contains("F_EditStateId")) tbVenue.F_EditStateId = Convert.ToByte(Item["F_EditStateId"]);
                     outVenueList.Add(tbVenue);
