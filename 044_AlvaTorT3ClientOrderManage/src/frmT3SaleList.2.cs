@@ -304,7 +304,13 @@ namespace AlvaTor.T3Client.OrderManage
             {
                 // The rest of this method works on order and oitemList, which are loaded by this
                 // call for selectF_Id.
+                order = null;
+                oitemList = null;
                 GetOrderInfo();
+                if (order == null || oitemList == null)
+                {
+                    return false;
+                }
                 this.Cursor = Cursors.WaitCursor;
                 FwApplication.SetWaitDialogCaption(WaitMode.DeletingData);
                 FwApplication.SetStatusBar(0, "正在提交数据，请稍后……");
