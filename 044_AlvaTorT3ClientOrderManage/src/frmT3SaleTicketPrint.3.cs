@@ -786,7 +786,11 @@ namespace AlvaTor.T3Client.OrderManage
             {
                 // Change is paid minus amount, rounded to 2 places. Example: 100 − 85.5 gives
                 // 14.50. An empty paid box shows the negative amount.
-                this.lblPaidChange.Text = Math.Round((Convert.ToDecimal(this.txtPaid.Text) - Convert.ToDecimal(this.lblAmount.Text)), 2).ToString();
+                decimal paid;
+                if (decimal.TryParse(this.txtPaid.Text, out paid))
+                {
+                    this.lblPaidChange.Text = Math.Round((paid - Convert.ToDecimal(this.lblAmount.Text)), 2).ToString();
+                }
             }
             else
             {
