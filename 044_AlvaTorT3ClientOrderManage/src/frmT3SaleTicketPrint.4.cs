@@ -728,12 +728,12 @@ namespace AlvaTor.T3Client.OrderManage
         {
             try
             {
-                // Every buffer is 30 bytes, but the lengths passed in for the ID code (36) and the
-                // address (70) are larger than that.
+                // Each buffer is at least as large as the length passed in for it; the ID code
+                // (36) and the address (70) use larger buffers.
                 byte[] peopleName = new byte[30];
                 int sLen = 30;
                 CVR100A_U_DSDK.GetPeopleName(ref peopleName[0], ref sLen);
-                byte[] peopleIDCode = new byte[30];
+                byte[] peopleIDCode = new byte[36];
                 sLen = 36;
                 CVR100A_U_DSDK.GetPeopleIDCode(ref peopleIDCode[0], ref sLen);
 
@@ -749,7 +749,7 @@ namespace AlvaTor.T3Client.OrderManage
                 sLen = 16;
                 CVR100A_U_DSDK.GetPeopleBirthday(ref peopleBirthday[0], ref sLen);
 
-                byte[] peopleAddress = new byte[30];
+                byte[] peopleAddress = new byte[70];
                 sLen = 70;
                 CVR100A_U_DSDK.GetPeopleAddress(ref peopleAddress[0], ref sLen);
 
