@@ -152,6 +152,10 @@ namespace AlvaTor.T3Client.OrderManage
                 i++;
             }
             this.Cursor = Cursors.Default;
+            if (isRfidErr)
+            {
+                return bFlag;
+            }
             if (this.ckPrintOrder.Checked)
             {
                 if (FwApplication.OrderExpressDocument == null)
