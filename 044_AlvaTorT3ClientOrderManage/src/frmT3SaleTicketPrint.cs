@@ -365,9 +365,9 @@ namespace AlvaTor.T3Client.OrderManage
         {
 
             // Throws if the box does not hold an integer. The parsed days are added to the current
-            // F_BookEndDate, not to the date set by InitBookView.
+            // time, the same base InitBookView uses to fill the box.
             int days =int.Parse(this.txtBookDays.Text);
-            F_BookEndDate=F_BookEndDate.AddDays(days);
+            F_BookEndDate=DateTime.Now.AddDays(days);
             this.lblF_BookEndDate.Text = F_BookEndDate.ToString("yyyy年MM月dd日 HH:mm");
 
         }
