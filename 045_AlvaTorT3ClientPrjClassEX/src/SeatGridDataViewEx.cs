@@ -73,8 +73,8 @@ namespace AlvaTor.T3Client.Prj.ClassEX
         /// <param name="sizeRowsCols">座位区域,总行数和总列数</param>
         public SeatGridDataViewEx(Size sizeRowsCols, List<Tb_PrjPlaySeatPicAreaSeat> seatPicAreaSeatList)
         {
-            SizeRowsCols = sizeRowsCols;
             this.seatPicAreaSeatList = seatPicAreaSeatList;
+            SizeRowsCols = sizeRowsCols;
             InitVenueSeatPicAreaSeat();
         }
 
@@ -709,10 +709,9 @@ namespace AlvaTor.T3Client.Prj.ClassEX
             List<Tb_PrjPlaySeatPicAreaSeat> mSeatList = SelectTb_VenueSeatPicAreaSeatList();
             foreach (Tb_PrjPlaySeatPicAreaSeat mMode in mSeatList)
             {
-                // The stored seat is matched by F_Id, not by position, so each selected seat's
-                // F_Id must be present in the model and unique. The returned list holds the
-                // updated copies.
-                SeatPicAreaSeatList.Find(m => m.F_Id == mMode.F_Id).F_PriceId = mF_PriceGradeId;
+                // The stored seat is matched by position, as the selection found it. The returned
+                // list holds the updated copies.
+                SeatPicAreaSeatList.Find(m => m.F_X == mMode.F_X && m.F_Y == mMode.F_Y).F_PriceId = mF_PriceGradeId;
                 mMode.F_PriceId = mF_PriceGradeId;
                 emptyList.Add(mMode);
             }
@@ -731,8 +730,8 @@ namespace AlvaTor.T3Client.Prj.ClassEX
             List<Tb_PrjPlaySeatPicAreaSeat> mSeatList = SelectTb_VenueSeatPicAreaSeatList();
             foreach (Tb_PrjPlaySeatPicAreaSeat mMode in mSeatList)
             {
-                // The stored seat is matched by F_Id, as in SetPriceSelectSeat.
-                SeatPicAreaSeatList.Find(m => m.F_Id == mMode.F_Id).F_ReserveId = mF_ReserveId;
+                // The stored seat is matched by position, as in SetPriceSelectSeat.
+                SeatPicAreaSeatList.Find(m => m.F_X == mMode.F_X && m.F_Y == mMode.F_Y).F_ReserveId = mF_ReserveId;
                 mMode.F_ReserveId = mF_ReserveId;
                 emptyList.Add(mMode);
             }
