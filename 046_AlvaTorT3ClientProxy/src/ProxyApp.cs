@@ -107,8 +107,8 @@ namespace AlvaTor.T3Client.Proxy
             {
                 bool isReadFromServer = false;
                 // Only null triggers a fetch. GetCurrentUserInfo always hands back a new Xt_yhxx,
-                // even on failure, so after the first read this property never calls the server
-                // again.
+                // even on failure, but only a successful result is kept, so after the first
+                // successful read this property never calls the server again.
                 if (currentUserInfo == null)
                 {
                     isReadFromServer = true;
@@ -118,8 +118,14 @@ namespace AlvaTor.T3Client.Proxy
                 {
                     Xt_yhxx tmpUserInfo;
                     string comment = "";
-                    ProxyApp.GetCurrentUserInfo(out tmpUserInfo, out comment);
-                    currentUserInfo = tmpUserInfo;
+                    if (ProxyApp.GetCurrentUserInfo(out tmpUserInfo, out comment))
+                    {
+                        currentUserInfo = tmpUserInfo;
+                    }
+                    else
+                    {
+                        return tmpUserInfo;
+                    }
                 }
                 return currentUserInfo;
             }
