@@ -488,6 +488,10 @@ namespace AlvaTor.T3Client.Proxy
             {
                 isSucc = true;
             }
+            else
+            {
+                isSucc = false;
+            }
             return isSucc;
         }
         /// <summary>
