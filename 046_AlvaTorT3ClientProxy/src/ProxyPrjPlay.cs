@@ -218,6 +218,11 @@ namespace AlvaTor.T3Client.Proxy
                     if (httpisSuccess)
                     {
                         strSeat = GateWayClient.GetWebRequest(areaModel.F_SeatUrl, ref isSuccess);
+                        if (!isSuccess)
+                        {
+                            comment = strSeat;
+                            return seatsList;
+                        }
                     }
 
                 }
