@@ -114,8 +114,8 @@ namespace AlvaTor.T3Client.Proxy
             StringBuilder sbBody = new StringBuilder();
             // Both mobile and cardno are always sent; a null argument is concatenated as an empty
             // string.
-            sbBody.AppendLine("\"mobile\":\"" + mobile + "\",");
-            sbBody.AppendLine("\"cardno\":\"" + cardNo + "\"");
+            sbBody.AppendLine("\"mobile\":\"" + HttpUtility.JavaScriptStringEncode(mobile) + "\",");
+            sbBody.AppendLine("\"cardno\":\"" + HttpUtility.JavaScriptStringEncode(cardNo) + "\"");
 
             Dictionary<string, object> dictReturnResult = GateWayClient.ServicesWebGetBodyDict(sbBody.ToString(), "GetWebMemberInfo", ref isSuc);
 
