@@ -268,8 +268,8 @@ namespace UsbProxy
                 {
                     autoEvent.WaitOne();
 
-                    // A null code throws here, is caught and logged, and the method still returns
-                    // true.
+                    // A null code throws here, is caught and logged, and the method returns
+                    // false.
                     if (code.Length != verifyCodeLen)
                     {
                         log.Invoke("MCardHelper_WriteTwoDimensionCode_401", "验证码格式不合法！");
@@ -295,8 +295,9 @@ namespace UsbProxy
                     if (MCard.Auth_M1(0, 0, MCardHelper.authKey) != 0)
                     {
                         // UpdateKey calls NoTCpu_Out in its finally while the card is still in use
-                        // here; the second Auth_M1 then depends on the card still answering.
+                        // here, so the card is found again before the second Auth_M1.
                         MCardHelper.UpdateKey(MCardHelper.defalutKey, MCardHelper.authKey, log);
+                        MCard.Find_M1();
                     }
                     if (MCard.Auth_M1(0, 0, MCardHelper.authKey) == 0)
                     {
@@ -365,9 +366,9 @@ namespace UsbProxy
                 }
                 catch (Exception ex)
                 {
-                    // An exception is logged but the method falls through to return true, so true
-                    // does not prove the write finished.
+                    // An exception is logged and the method returns false.
                     log.Invoke("MCardHelper_WriteTwoDimensionCode","异常：" + ex.ToString());
+                    return false;
                 }
                 finally
                 {
@@ -391,10 +392,12 @@ namespace UsbProxy
             // qrCode stays "-1" when an exception is thrown, and the method still returns true;
             // callers must check for "-1".
             qrCode = "-1";
-            // Unlike the write methods, this read takes neither Locker1 nor autoEvent and does not
-            // open the device.
+            // Unlike the write methods, this read does not open the device.
+            lock (Locker1)
             try
             {
+                autoEvent.WaitOne();
+
                 //读M1卡数据
                 StringBuilder sbQrCode = new StringBuilder();
                 int responseStatus = 0;
@@ -476,6 +479,8 @@ namespace UsbProxy
             {
                 //停止M1卡操作
                 MCard.NoTCpu_Out();
+
+                autoEvent.Set();
             }
 
             return true;
@@ -601,7 +606,7 @@ namespace UsbProxy
 
             barCode = Encoding.Default.GetString(barCodeBytes, 0, barCodeLen);
 
-            for (int i = 0; i < barCodeLen; i++)
+            for (int i = 0; i < barCode.Length; i++)
             {
                 if (barCode[i] == 0)
                 {
@@ -710,6 +715,7 @@ namespace UsbProxy
                     if (MCard.Auth_M1(3, 0, MCardHelper.authKey) != 0)
                     {
                         MCardHelper.UpdateKey(MCardHelper.defalutKey, MCardHelper.authKey, log);
+                        MCard.Find_M1();
                     }
                     if (MCard.Auth_M1(3, 0, MCardHelper.authKey) == 0)
                     {
@@ -764,7 +770,7 @@ namespace UsbProxy
 
             barCode = Encoding.Default.GetString(barCodeBytes, 0, barCodeLen);
 
-            for (int i = 0; i < barCodeLen; i++)
+            for (int i = 0; i < barCode.Length; i++)
             {
                 if (barCode[i] == 0)
                 {
@@ -878,6 +884,7 @@ namespace UsbProxy
                     if (MCard.Auth_M1(b, 0, MCardHelper.authKey) != 0)
                     {
                         MCardHelper.UpdateKey(MCardHelper.defalutKey, MCardHelper.authKey, log);
+                        MCard.Find_M1();
                     }
                     if (MCard.Auth_M1(b, 0, MCardHelper.authKey) == 0)
                     {
@@ -1174,6 +1181,7 @@ namespace UsbProxy
                 catch (Exception ex)
                 {
                     log.Invoke("MCardHelper_ReadIdentityCard", ex.ToString());
+                    return false;
                 }
                 finally
                 {
@@ -1183,7 +1191,7 @@ namespace UsbProxy
                 }
             }
 
-            // After an exception the method returns true, with card holding only the fields read
+            // After an exception the method returns false, with card holding only the fields read
             // before it.
             return true;
         }
@@ -1365,6 +1373,7 @@ namespace UsbProxy
                 catch (Exception ex)
                 {
                     log.Invoke("ReadSerialCode", ex.ToString());
+                    return -11;
                 }
                 finally
                 {
