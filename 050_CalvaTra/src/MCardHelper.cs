@@ -403,8 +403,9 @@ namespace CalvaTra
         {
             bool isSuccess = false;
             card = string.Empty;
-            // Lock order is Locker1 first, then autoEvent. The event is always set again in
-            // finally, so an exception does not block the next caller.
+            bool readPending = false;
+            // Lock order is Locker1 first, then autoEvent. The event is set again in finally,
+            // or once a timed-out read ends, so an exception does not block the next caller.
             lock (Locker1)
             {
                 try
@@ -413,7 +414,7 @@ namespace CalvaTra
                     Func<string> operation = ReadIdentityCardOnly;
                     // The read runs on a thread-pool delegate so the caller can give up after
                     // timeOut milliseconds. On a timeout the delegate keeps running against the
-                    // device with no lock held by it, and EndInvoke is never called.
+                    // device, and autoEvent stays reset until it ends and EndInvoke is called.
                     IAsyncResult ar = operation.BeginInvoke(null, null);
                     if (ar.AsyncWaitHandle.WaitOne(timeOut, true))
                     {
@@ -422,6 +423,22 @@ namespace CalvaTra
                     else
                     {
                         log("读取身份证超时", "ReadIdentityCardOnlyNoByTimeOut 超时，超时阀值=" + timeOut);
+                        ThreadPool.RegisterWaitForSingleObject(ar.AsyncWaitHandle, (state, timedOut) =>
+                        {
+                            try
+                            {
+                                operation.EndInvoke(ar);
+                            }
+                            catch (Exception e2)
+                            {
+                                log("读取身份证异常", "ReadIdentityCardOnlyNoByTimeOut" + e2.ToString());
+                            }
+                            finally
+                            {
+                                autoEvent.Set();
+                            }
+                        }, null, Timeout.Infinite, true);
+                        readPending = true;
                     }
 
                     if (string.IsNullOrEmpty(card))
@@ -446,7 +463,10 @@ namespace CalvaTra
                 }
                 finally
                 {
-                    autoEvent.Set();
+                    if (!readPending)
+                    {
+                        autoEvent.Set();
+                    }
                 }
             }
 
