@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
@@ -132,6 +133,51 @@ namespace Reports.Tests
         }
 
         /// <summary>
+        /// A report still prints when no order was sold in its period: the deduction sum is then
+        /// null, and a session has no orders to take its sale dates from.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(Lib.OrganReport.Report))]
+        [InlineData(typeof(Lib.PrjMonthReport.Report))]
+        [InlineData(typeof(Lib.PrjPolicyDayReportV2.Report))]
+        public void ReportPrintsWithoutOrders(Type reportType)
+        {
+            string html = Render(reportType, ds => ds.Tables["Tb_Order"].Clear());
+
+            Assert.Contains(Cell("演出2"), html);
+        }
+
+        /// <summary>
+        /// Price rows numbered on across plays as the server stores them (play 2's grades 1 and 2
+        /// are rows 3 and 4): order items name the grade, so each settlement row still finds its
+        /// face value.
+        /// </summary>
+        [Fact]
+        public void OrganizerExSettlementFindsPricesByGrade()
+        {
+            string html = Render(typeof(Lib.PrjPlayOrganizerExSettlementReport.Report), ds =>
+            {
+                int id = 1;
+                foreach (DataRow price in ds.Tables["Tb_PrjPlayPrice"].Rows)
+                    price["F_Id"] = id++;
+            });
+
+            Assert.Contains(Cell("演出2[2]"), html);
+        }
+
+        /// <summary>
+        /// The sellable row of a play without seats shows the stock left after sales: 10 less 2
+        /// sold of each price, so 8 × 100 + 8 × 200 = 2400.
+        /// </summary>
+        [Fact]
+        public void PolicyTotalSellsWhatIsLeftOfAPlayWithoutSeats()
+        {
+            string html = Render(typeof(Lib.PrjPolicyTotalReport.Report));
+
+            Assert.Contains(Cell("2400"), html);
+        }
+
+        /// <summary>
         /// The example host's second half: the same document printed to the PDF queue that
         /// stubs/start-cups.sh adds.
         /// </summary>
@@ -151,17 +197,18 @@ namespace Reports.Tests
             Assert.True(Directory.Exists(spool) && Directory.GetFiles(spool, "*.pdf").Length > before, "no PDF in " + spool);
         }
 
-        static XtraReport Prepare(Type reportType)
+        static XtraReport Prepare(Type reportType, Action<DataSet> change = null)
         {
             XtraReport report = (XtraReport)Activator.CreateInstance(reportType);
-            ReportData.Prepare(report);
+            DataSet ds = ReportData.Prepare(report);
+            change?.Invoke(ds);
             reportType.GetMethod("BindingData").Invoke(report, null);
             return report;
         }
 
-        static string Render(Type reportType)
+        static string Render(Type reportType, Action<DataSet> change = null)
         {
-            XtraReport report = Prepare(reportType);
+            XtraReport report = Prepare(reportType, change);
             string path = Path.Combine(Path.GetTempPath(), reportType.Namespace + ".html");
             report.ExportToHtml(path);
             return File.ReadAllText(path);
