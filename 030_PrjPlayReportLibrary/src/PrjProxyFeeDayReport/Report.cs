@@ -303,10 +303,10 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeDayReport
             // This keeps only the price lists of policies that survived the filter and have sales.
             var policyLicsArray = dsReport.Tables["Tb_PrjPlaySalePolicyLic"].Select("F_PrjPlayId=" + prjPlayId).AsEnumerable().Select(lic => new { F_PrjPlaySalePolicyId = Convert.ToInt32(lic["F_PrjPlaySalePolicyId"]), F_PriceIdList = Convert.ToString(lic["F_PriceIdList"]) }).ToList().FindAll(m => policyLicList.FindIndex(p => p == m.F_PrjPlaySalePolicyId) >= 0);
 
-            // CopyToDataTable throws InvalidOperationException when the performance has no
-            // Tb_Order rows, so at least one order is required. ToTable(true, ...) keeps one row
-            // per distinct F_SaleDate.
-            var licSaleDate = dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + prjPlayId).CopyToDataTable().DefaultView.ToTable(true, new string[] { "F_SaleDate" }).AsEnumerable();
+            // A performance with no Tb_Order rows has no sale date. ToTable(true, ...) keeps one
+            // row per distinct F_SaleDate.
+            DataRow[] playOrderRows = dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + prjPlayId);
+            var licSaleDate = (playOrderRows.Length > 0 ? playOrderRows.CopyToDataTable() : dsReport.Tables["Tb_Order"].Clone()).DefaultView.ToTable(true, new string[] { "F_SaleDate" }).AsEnumerable();
             var licSaleDateArray = licSaleDate.Select(o => new { F_SaleDate = Convert.ToString(o["F_SaleDate"]) });
             // Dates are sorted as strings. This is chronological only for a fixed-width,
             // year-first format.
@@ -460,6 +460,7 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeDayReport
             {
                 decimal dayTotalAmountMoney = 0;
                 long dayCount = 0;
+                haveSetData = false;
                 #region 销售日期增加行
 
                 XRTableRow xrTableRowDay = new XRTableRow();
@@ -1065,8 +1066,7 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeDayReport
                 #endregion
 
                 // Drops the last row added, so the day total follows the last policy block
-                // directly instead of a spacer. haveSetData is not reset per day; once any block
-                // has been written, every later day removes a row here.
+                // directly instead of a spacer. haveSetData is reset per day.
                 if (haveSetData) this.tableDetail.Rows.RemoveAt(this.tableDetail.Rows.Count - 1);
 
                 #region Footer2
