@@ -243,9 +243,10 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupDayReport
             {
                 F_PriceIdList = Convert.ToString(lic["F_PriceIdList"])
             });
-            // CopyToDataTable throws on an empty sequence, so the play must have at least one
-            // Tb_Order row. ToTable(true, ...) keeps one row per distinct F_SaleDate.
-            var distinctSalesDay = dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + curPrjPlayId).CopyToDataTable().DefaultView.ToTable(true, new[] { "F_SaleDate" }).AsEnumerable().Select(o => new
+            // A play with no Tb_Order row has no sale day. ToTable(true, ...) keeps one row per
+            // distinct F_SaleDate.
+            DataRow[] playOrderRows = dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + curPrjPlayId);
+            var distinctSalesDay = (playOrderRows.Length > 0 ? playOrderRows.CopyToDataTable() : dsReport.Tables["Tb_Order"].Clone()).DefaultView.ToTable(true, new[] { "F_SaleDate" }).AsEnumerable().Select(o => new
             {
                 F_SaleDate = Convert.ToString(o["F_SaleDate"])
             });
@@ -371,6 +372,10 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupDayReport
             // Detail_BeforePrint runs once per OrganPrjPlay row and rebuilds the whole table each
             // time. Clearing also removes the designer title row.
             tableDetail.Rows.Clear();
+            foreach (var oldFee in dsReport.ProxyFee.ToList().FindAll(m => m.F_PrjPlayId == curPrjPlayId))
+            {
+                dsReport.ProxyFee.Rows.Remove(oldFee);
+            }
             // Widths are in report units, here tenths of a millimetre, so each column is 8.5 mm. A
             // nested block is 5 fixed columns plus 3 per party. Example: 2 parties give 85 × (5 +
             // 6) = 935.
@@ -650,7 +655,7 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupDayReport
                         TotalMoney.Text = curMoney;
                         detailcopy.Cells.Add(TotalMoney);
 
-                        if (isDetailChargeFlag)
+                        if (isDetailChargeFlag && curSplits.Length > 0)
                         {
                             int spliddetaillingsCount = curspliddetaillings.Length;
                             int spliddetaillingstableCount = curSplits.Length;
@@ -676,9 +681,8 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupDayReport
 
                                     // Every triple is also stored in dsReport.ProxyFee, and the
                                     // subtotal and day-total rows are summed back from there,
-                                    // grouped by F_OrderId. Rows are only ever appended in this
-                                    // method, so ProxyFee must hold no earlier rows for this play,
-                                    // day and policy.
+                                    // grouped by F_OrderId. The play's earlier rows are removed
+                                    // at the start of this method.
                                     dsPrjProxyFeeGroupDayReport.ProxyFeeRow proxyfee = dsReport.ProxyFee.NewProxyFeeRow();
                                     proxyfee.F_PrjPlayId = curPrjPlayId;
                                     proxyfee.F_PrjPlaySalePolicyId = policy.F_CodeId;
@@ -711,11 +715,10 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupDayReport
                             }
                             else
                             {
-                                // Otherwise only the first split row for this price is used, so at
-                                // least one must exist or indexing throws. The row gets one party
-                                // triple per header party. The computed triple lands in the party
-                                // whose position matches that split row's F_OrderId, and the other
-                                // parties keep "0.00".
+                                // Otherwise only the first split row for this price is used. The
+                                // row gets one party triple per header party. The computed triple
+                                // lands in the party whose position matches that split row's
+                                // F_OrderId, and the other parties keep "0.00".
                                 DataRow curspliddetailline = curSplits[0];
                                 string splitcp_in = (Convert.ToDecimal(curspliddetailline["F_PaidIn"]) * Convert.ToInt32(curSalesCount)).ToString();
                                 string splitcp_pay = (Convert.ToDecimal(curspliddetailline["F_Payable"]) * Convert.ToInt32(curSalesCount)).ToString();
@@ -797,8 +800,8 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupDayReport
                         }
                         else
                         {
-                            // With no sales for this price, each party still gets a zero triple so
-                            // that the row keeps the header's column count.
+                            // With no sales or no split row for this price, each party still
+                            // gets a zero triple so that the row keeps the header's column count.
                             for(int p=0; p < curspliddetaillings.Length; p++)
                             {
                                 XRTableCell detailpaidincell = new XRTableCell();
