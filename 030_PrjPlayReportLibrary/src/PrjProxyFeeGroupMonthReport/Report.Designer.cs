@@ -1259,41 +1259,28 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupMonthReport
 
                                       dsReport.ProxyFee.Rows.Add(row);
 
-                                      XRTableCell cell5_1_1_1_1_5 = new XRTableCell();
-                                      cell5_1_1_1_1_5.TextAlignment = TextAlignment.MiddleCenter;
-                                      cell5_1_1_1_1_5.Width = (int)headwidth;
-                                      cell5_1_1_1_1_5.Text = curSplitItemPolicy["F_OrderId"].ToString()=="1"?addPaidIn:"0.00";
-                                      xrTableRow5_1_1.Cells.Add(cell5_1_1_1_1_5);
+                                      for (int spCnt = 0; spCnt < orderSplits.Length; spCnt++)
+                                      {
+                                          bool isCurSplit = curSplitItemPolicy["F_OrderId"].ToString() == (spCnt + 1).ToString();
 
-                                      XRTableCell cell5_1_1_1_1_6 = new XRTableCell();
-                                      cell5_1_1_1_1_6.TextAlignment = TextAlignment.MiddleCenter;
-                                      cell5_1_1_1_1_6.Width = (int)headwidth;
-                                      cell5_1_1_1_1_6.Text = curSplitItemPolicy["F_OrderId"].ToString()=="1"?addPayable:"0.00";
-                                      xrTableRow5_1_1.Cells.Add(cell5_1_1_1_1_6);
+                                          XRTableCell cell5_1_1_1_1_5 = new XRTableCell();
+                                          cell5_1_1_1_1_5.TextAlignment = TextAlignment.MiddleCenter;
+                                          cell5_1_1_1_1_5.Width = (int)headwidth;
+                                          cell5_1_1_1_1_5.Text = isCurSplit ? addPaidIn : "0.00";
+                                          xrTableRow5_1_1.Cells.Add(cell5_1_1_1_1_5);
 
-                                      XRTableCell cell5_1_1_1_1_7 = new XRTableCell();
-                                      cell5_1_1_1_1_7.TextAlignment = TextAlignment.MiddleCenter;
-                                      cell5_1_1_1_1_7.Width = (int)headwidth;
-                                      cell5_1_1_1_1_7.Text = curSplitItemPolicy["F_OrderId"].ToString()=="1"?addProxy:"0.00";
-                                      xrTableRow5_1_1.Cells.Add(cell5_1_1_1_1_7);
+                                          XRTableCell cell5_1_1_1_1_6 = new XRTableCell();
+                                          cell5_1_1_1_1_6.TextAlignment = TextAlignment.MiddleCenter;
+                                          cell5_1_1_1_1_6.Width = (int)headwidth;
+                                          cell5_1_1_1_1_6.Text = isCurSplit ? addPayable : "0.00";
+                                          xrTableRow5_1_1.Cells.Add(cell5_1_1_1_1_6);
 
-                                      XRTableCell cell5_1_1_1_1_5_1 = new XRTableCell();
-                                      cell5_1_1_1_1_5_1.TextAlignment = TextAlignment.MiddleCenter;
-                                      cell5_1_1_1_1_5_1.Width = (int)headwidth;
-                                      cell5_1_1_1_1_5_1.Text = curSplitItemPolicy["F_OrderId"].ToString() == "2" ? addPaidIn : "0.00";
-                                      xrTableRow5_1_1.Cells.Add(cell5_1_1_1_1_5_1);
-
-                                      XRTableCell cell5_1_1_1_1_6_2 = new XRTableCell();
-                                      cell5_1_1_1_1_6_2.TextAlignment = TextAlignment.MiddleCenter;
-                                      cell5_1_1_1_1_6_2.Width = (int)headwidth;
-                                      cell5_1_1_1_1_6_2.Text = curSplitItemPolicy["F_OrderId"].ToString() == "2" ? addPayable : "0.00";
-                                      xrTableRow5_1_1.Cells.Add(cell5_1_1_1_1_6_2);
-
-                                      XRTableCell cell5_1_1_1_1_7_3 = new XRTableCell();
-                                      cell5_1_1_1_1_7_3.TextAlignment = TextAlignment.MiddleCenter;
-                                      cell5_1_1_1_1_7_3.Width = (int)headwidth;
-                                      cell5_1_1_1_1_7_3.Text = curSplitItemPolicy["F_OrderId"].ToString() == "2" ? addProxy : "0.00";
-                                      xrTableRow5_1_1.Cells.Add(cell5_1_1_1_1_7_3);
+                                          XRTableCell cell5_1_1_1_1_7 = new XRTableCell();
+                                          cell5_1_1_1_1_7.TextAlignment = TextAlignment.MiddleCenter;
+                                          cell5_1_1_1_1_7.Width = (int)headwidth;
+                                          cell5_1_1_1_1_7.Text = isCurSplit ? addProxy : "0.00";
+                                          xrTableRow5_1_1.Cells.Add(cell5_1_1_1_1_7);
+                                      }
                                   }
 
                               }
