@@ -207,9 +207,9 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeMonthReportEx
                .Select(lic => new { F_PriceIdList = Convert.ToString(lic["F_PriceIdList"]) });
 
 
-            // Distinct sale dates of this play's orders. CopyToDataTable throws
-            // InvalidOperationException when the play has no order rows.
-            var saledate = dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + PrjPlayId).CopyToDataTable().DefaultView.ToTable(true, new string[] { "F_SaleDate" }).AsEnumerable()
+            // Distinct sale dates of this play's orders. A play with no order rows has none.
+            DataRow[] playOrderRows = dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + PrjPlayId);
+            var saledate = (playOrderRows.Length > 0 ? playOrderRows.CopyToDataTable() : dsReport.Tables["Tb_Order"].Clone()).DefaultView.ToTable(true, new string[] { "F_SaleDate" }).AsEnumerable()
                 .Select(o => new { F_SaleDate = Convert.ToString(o["F_SaleDate"]) });
 
 
@@ -260,27 +260,32 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeMonthReportEx
             prices = prices.ToList().FindAll(l => licPriceList.FindIndex(o => o == l.F_PriceGradeId) >= 0);
             prices2 = prices2.ToList().FindAll(i => licPriceList.FindIndex(o => o == i.F_PriceId) >= 0);
 
-            // Not reset per sale date. Each date's total row shows the count and amount summed
-            // over that date and every earlier date of the play.
+            // Reset per sale date, so each date's total row shows that date's count and amount.
             long totalSaleCount = 0;
             decimal realSaleTotal = 0;
 
             // This also clears the designer's title row. The whole table is rebuilt for each
             // OrganPrjPlay row.
             this.tableDetail.Rows.Clear();
+            foreach (var oldFee in dsReport.ProxyFee.ToList().FindAll(m => m.F_PrjPlayId == PrjPlayId))
+            {
+                dsReport.ProxyFee.Rows.Remove(oldFee);
+            }
 
 
             // Report units are tenths of a millimetre (Dpi 254), so a column is 8.5 mm and a
             // spacer row of height 300 is 30 mm.
             float colWidth = 85;
 
-            // subcount and isRowDate outlive each pass of the date loop. subcount is the split
-            // count of the last policy block written, and it sizes the date total row. isRowDate
-            // stays true for all later dates once any block is written.
+            // subcount outlives each pass of the date loop. It is the split count of the last
+            // policy block written, and it sizes the date total row. isRowDate is reset per date.
             int subcount = 0;
             bool isRowDate = false;
             foreach (var saleday in saledate)
             {
+                totalSaleCount = 0;
+                realSaleTotal = 0;
+                isRowDate = false;
                 XRTableRow tdRow = new XRTableRow();
                 tdRow.HeightF = 300;
                 tdRow.WidthF = tableDetail.WidthF;
@@ -1007,8 +1012,7 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeMonthReportEx
 
 
                 // Drops the spacer that closes the last policy block, so the total row follows it
-                // directly. If no block was written for this date but one was for an earlier date,
-                // the row removed is this date's leading spacer instead.
+                // directly.
                 if (isRowDate)
                     this.tableDetail.Rows.RemoveAt(this.tableDetail.Rows.Count - 1);
 
