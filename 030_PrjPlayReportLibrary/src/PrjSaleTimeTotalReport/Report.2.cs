@@ -125,11 +125,10 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
             var orderTable = from o in dsReport.Tables["Tb_Order"].AsEnumerable()
                              select new
                              {
-                                 // Null voucher and subsidy fields count as 0. F_PrjPlayId and
-                                 // F_UseAdvance are converted directly, so a DBNull in them
-                                 // throws.
+                                 // Null advance, voucher and subsidy fields count as 0.
+                                 // F_PrjPlayId is converted directly, so a DBNull in it throws.
                                  F_PrjPlayId = Convert.ToInt64(o["F_PrjPlayId"]),
-                                 F_UseAdvance = Convert.ToDecimal(o["F_UseAdvance"]),
+                                 F_UseAdvance = o["F_UseAdvance"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(o["F_UseAdvance"]),
                                  F_VoucherMoney = o["F_VoucherMoney"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(o["F_VoucherMoney"]),
                                  F_SubsidyMoney = o["F_SubsidyMoney"] == DBNull.Value ? 0 : Convert.ToDecimal(o["F_SubsidyMoney"])
                              };
