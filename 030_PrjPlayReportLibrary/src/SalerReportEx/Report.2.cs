@@ -92,7 +92,7 @@ namespace PrjPlay.ReportLibrary.SalerReportEx
 				F_TotalCount = System.Convert.ToInt64(o["F_TotalCount"]),
 				F_TotalMoney = System.Convert.ToDecimal(o["F_TotalMoney"]),
 				F_AmountMoney = System.Convert.ToDecimal(o["F_AmountMoney"]),
-				F_UseAdvance = System.Convert.ToDecimal(o["F_UseAdvance"]),
+				F_UseAdvance = o["F_UseAdvance"].Equals(DBNull.Value) ? 0 : System.Convert.ToDecimal(o["F_UseAdvance"]),
 				F_VoucherMoney = o["F_VoucherMoney"].Equals(DBNull.Value) ? 0 : System.Convert.ToDecimal(o["F_VoucherMoney"]),
 				F_SubsidyMoney = (o["F_SubsidyMoney"] == DBNull.Value ? 0 : System.Convert.ToDecimal(o["F_SubsidyMoney"])),
 				F_SaleUser = o["F_SaleUser"].ToString()
