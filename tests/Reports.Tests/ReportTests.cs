@@ -197,6 +197,75 @@ namespace Reports.Tests
             Assert.True(Directory.Exists(spool) && Directory.GetFiles(spool, "*.pdf").Length > before, "no PDF in " + spool);
         }
 
+        /// <summary>
+        /// Preview then print or export makes the document twice over the same data: the second
+        /// document is the first again, with no rows or fee amounts added twice.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(Lib.PrjProxyFeeDayReport.Report))]
+        [InlineData(typeof(Lib.PrjProxyFeeGroupDayReport.Report))]
+        [InlineData(typeof(Lib.PrjProxyFeeGroupMonthReport.Report))]
+        [InlineData(typeof(Lib.PrjProxyFeeMonthReportEx.Report))]
+        [InlineData(typeof(Lib.PrjSaleTicketCreditReport.Report))]
+        [InlineData(typeof(Lib.PrjSaleTicketEntryReport.Report))]
+        [InlineData(typeof(Lib.SalerOrderReportV2.Report))]
+        [InlineData(typeof(Lib.SalerReportEx.Report))]
+        public void ReportMadeTwiceShowsTheSameDocument(Type reportType)
+        {
+            XtraReport report = Prepare(reportType);
+            string first = Export(report);
+
+            report.CreateDocument();
+
+            Assert.Equal(first, Export(report));
+        }
+
+        /// <summary>
+        /// A play listed without orders (or order items) prints the other play's block; a price
+        /// grade with sales but no split detail prints zero splits.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(Lib.PrjProxyFeeDayReport.Report), "Tb_Order", "600.00")]
+        [InlineData(typeof(Lib.PrjProxyFeeGroupDayReport.Report), "Tb_Order", "600.00")]
+        [InlineData(typeof(Lib.PrjProxyFeeGroupMonthReport.Report), "Tb_Order", "600.00")]
+        [InlineData(typeof(Lib.PrjProxyFeeMonthReportEx.Report), "Tb_Order", "4")]
+        [InlineData(typeof(Lib.SelfServicePrjSalerPrintTotalReport.Report), "Tb_OrderItem", "600.00")]
+        [InlineData(typeof(Lib.PrjProxyFeeDayReport.Report), "Tb_SalePolicySplitDetail", "600.00")]
+        [InlineData(typeof(Lib.PrjProxyFeeGroupDayReport.Report), "Tb_SalePolicySplitDetail", "600.00")]
+        [InlineData(typeof(Lib.PrjProxyFeeGroupMonthReport.Report), "Tb_SalePolicySplitDetail", "600.00")]
+        [InlineData(typeof(Lib.PrjProxyFeeMonthReportEx.Report), "Tb_SalePolicySplitDetail", "4")]
+        public void ReportPrintsWithoutThePlaysSecondRows(Type reportType, string table, string total)
+        {
+            string html = Render(reportType, ds =>
+            {
+                foreach (DataRow row in ds.Tables[table].Select(table == "Tb_SalePolicySplitDetail" ? "F_PriceGradeId=2" : "F_PrjPlayId=2"))
+                    row.Delete();
+            });
+
+            Assert.Contains(Cell(total), html);
+        }
+
+        /// <summary>
+        /// Orders with no advance or voucher amount, or in a state the state list lacks, still
+        /// print with their totals.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(Lib.PrjSaleTimeTotalReport.Report), "F_UseAdvance", null)]
+        [InlineData(typeof(Lib.SalerPolicyPriceSelvaBexOneReport.Report), "F_VoucherMoney", null)]
+        [InlineData(typeof(Lib.SalerReportEx.Report), "F_UseAdvance", null)]
+        [InlineData(typeof(Lib.SalerOrderFlowReport.Report), "F_StateId", 9)]
+        public void ReportPrintsOrdersWithThisValue(Type reportType, string column, object value)
+        {
+            string html = Render(reportType, ds =>
+            {
+                DataColumn col = ds.Tables["Tb_Order"].Columns[column];
+                foreach (DataRow row in ds.Tables["Tb_Order"].Rows)
+                    row[col] = value == null ? DBNull.Value : Convert.ChangeType(value, col.DataType);
+            });
+
+            Assert.Contains(Cell(ReportData.NetPrice), html);
+        }
+
         static XtraReport Prepare(Type reportType, Action<DataSet> change = null)
         {
             XtraReport report = (XtraReport)Activator.CreateInstance(reportType);
@@ -208,8 +277,12 @@ namespace Reports.Tests
 
         static string Render(Type reportType, Action<DataSet> change = null)
         {
-            XtraReport report = Prepare(reportType, change);
-            string path = Path.Combine(Path.GetTempPath(), reportType.Namespace + ".html");
+            return Export(Prepare(reportType, change));
+        }
+
+        static string Export(XtraReport report)
+        {
+            string path = Path.Combine(Path.GetTempPath(), report.GetType().Namespace + ".html");
             report.ExportToHtml(path);
             return File.ReadAllText(path);
         }
