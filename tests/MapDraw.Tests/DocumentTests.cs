@@ -178,5 +178,32 @@ namespace MapDraw.Tests
 
             Assert.Equal(1, changes);
         }
+
+        [Fact]
+        public void Paste_adds_fresh_copies_and_removes_only_what_the_last_cut_took()
+        {
+            Document doc = new Document();
+            DrawRectangle a = new DrawRectangle(0, 0, 40, 40);
+            DrawRectangle b = new DrawRectangle(100, 0, 40, 40);
+            doc.Items.Add(a);
+            doc.Items.Add(b);
+
+            // Cut a, then copy b instead: the paste brings b's copy and a stays.
+            a.SetSelectedState(true);
+            doc.CutSelection();
+            a.SetSelectedState(false);
+            b.SetSelectedState(true);
+            doc.CopySelection();
+            doc.Paste();
+            Assert.Equal(3, doc.Items.Count);
+            Assert.Contains(a, doc.Items);
+
+            // A second paste adds another copy, 20 further on; the first copy stays where it was.
+            doc.Paste();
+            Assert.Equal(4, doc.Items.Count);
+            Assert.NotSame(doc.Items[0], doc.Items[1]);
+            Assert.Equal(new Rectangle(140, 40, 40, 40), doc.Items[0].Rectangle);
+            Assert.Equal(new Rectangle(120, 20, 40, 40), doc.Items[1].Rectangle);
+        }
     }
 }
