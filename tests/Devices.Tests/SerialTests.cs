@@ -55,5 +55,19 @@ namespace Devices.Tests
                 Assert.Equal("1010203040506070809A", cardno);
             }
         }
+
+        [Fact]
+        public void OneCardPass_reports_a_failed_read_when_no_card_was_swiped()
+        {
+            using (var log = new CardFile())
+            using (var device = new SerialDevice("onecard"))
+            using (var sp = new SerialPort(device.PortName, 9600))
+            {
+                sp.Open();
+                Assert.False(OneCardHelper.ReadOneCardPass(sp, out bool isError, out string data, out string cardno, log.Action));
+                Assert.True(isError);
+                Assert.Equal("", cardno);
+            }
+        }
     }
 }
