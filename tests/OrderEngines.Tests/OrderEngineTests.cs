@@ -290,5 +290,34 @@ namespace OrderEngines.Tests
             Assert.False(Tb_Order_Engine.CheckTicket(order, checkedTicket, false, User, out outMsg));
             Assert.Equal("该票已核销", outMsg);
         }
+
+        [Fact]
+        public void The_order_update_list_fills_when_a_price_grade_has_no_price_row()
+        {
+            List<Tb_PrjPlaySeatPicAreaSeat> seats;
+            Tb_PrjPlay play = OrderFixture.NewPlay(1, out seats);
+            Tb_Order sold = Sell(play, seats);
+            Tb_OrderUpdate update = new Tb_OrderUpdate();
+            update.F_OrderId = sold.F_Id;
+            update.F_PrjPlayId = play.F_Id;
+            update.F_PriceId = 1;
+            update.F_UpdatePriceId = 2;
+            Tb_OrderUpdate_Engine.Save(update);
+            RequestParameter byOrder = new RequestParameter();
+            byOrder.Add("@F_OrderId", sold.F_Id);
+            List<Tb_SysBaseCode> none = new List<Tb_SysBaseCode>();
+
+            int recordCount, totalCount;
+            bool isSuccess;
+            string outMsg;
+            decimal totalSaleMoney;
+            DataSet ds = Tb_OrderUpdate_Engine.GetDataSet_SaleList(byOrder, "0", out recordCount, out isSuccess, out outMsg, out totalCount, out totalSaleMoney,
+                none, none, none, none, none, none, none, new List<Tb_SysOrgan>(), new List<Tb_SysUser>(), none, none, none, none);
+
+            Assert.True(isSuccess, outMsg);
+            DataRow row = ds.Tables[0].Rows[0];
+            Assert.True(row.IsNull("uF_PriceIdMoney"));
+            Assert.True(row.IsNull("uF_UpdatePriceIdMoney"));
+        }
     }
 }
