@@ -245,6 +245,11 @@ namespace AlvaTor.Client.Proxy
                     if (flag)
                     {
                         seatlistjson = GateWayClient.GetWebRequest(areaModel.F_SeatUrl, ref isSuccess);
+                        if (!isSuccess)
+                        {
+                            comment = seatlistjson;
+                            return returnvalue;
+                        }
                     }
                 }
                 if (flag)
