@@ -43,13 +43,13 @@ namespace AlvaTor.T3Client.Proxy
                     // Each field is copied only when its key is present; absent keys leave the
                     // model's default value.
                     if (m.Keys.Contains("F_Id")) ticket.F_Id = Convert.ToInt32(m["F_Id"]);
-                    if (m.Keys.Contains("F_Desc")) ticket.F_Desc = m["F_Desc"].ToString();
+                    if (m.Keys.Contains("F_Desc") && m["F_Desc"] != null) ticket.F_Desc = m["F_Desc"].ToString();
                     if (m.Keys.Contains("F_OrganId")) ticket.F_OrganId = Convert.ToInt32(m["F_OrganId"]);
-                    if (m.Keys.Contains("F_Name")) ticket.F_Name = m["F_Name"].ToString();
-                    if (m.Keys.Contains("F_NameEn")) ticket.F_NameEn = m["F_NameEn"].ToString();
+                    if (m.Keys.Contains("F_Name") && m["F_Name"] != null) ticket.F_Name = m["F_Name"].ToString();
+                    if (m.Keys.Contains("F_NameEn") && m["F_NameEn"] != null) ticket.F_NameEn = m["F_NameEn"].ToString();
                     if (m.Keys.Contains("F_CityId")) ticket.F_CityId = Convert.ToInt32(m["F_CityId"]);
                     if (m.Keys.Contains("F_ProvinceId")) ticket.F_ProvinceId = Convert.ToInt32(m["F_ProvinceId"]);
-                    if (m.Keys.Contains("F_EditMan")) ticket.F_EditMan = m["F_EditMan"].ToString();
+                    if (m.Keys.Contains("F_EditMan") && m["F_EditMan"] != null) ticket.F_EditMan = m["F_EditMan"].ToString();
                     if (m.Keys.Contains("F_EditTime")) ticket.F_EditTime = Convert.ToDateTime(m["F_EditTime"]);
                     if (m.Keys.Contains("F_EditStateId")) ticket.F_EditStateId = Convert.ToByte(m["F_EditStateId"]);
                     #endregion
