@@ -126,6 +126,25 @@ namespace SeatMap.Tests
         }
 
         [Fact]
+        public void PastedLineKeepsItsLengthAndFollowsTheCellSize()
+        {
+            var doc = new Document { CellSize = new Size(20, 20) };
+            // As long as the paste offset of 20 by 20.
+            var line = new DrawLine(40, 40, 60, 60, doc.CellSize);
+            doc.Items.Add(line);
+            line.SetSelectedState(true);
+            doc.CopySelection();
+            doc.Paste();
+
+            var copy = (DrawLine)doc.Items.Find(o => o != line);
+            Assert.Equal(new Point(60, 60), copy.StartPoint);
+            Assert.Equal(new Point(80, 80), copy.EndPoint);
+            doc.CellSize = new Size(10, 10);
+            Assert.Equal(new Point(30, 30), copy.StartPoint);
+            Assert.Equal(new Point(40, 40), copy.EndPoint);
+        }
+
+        [Fact]
         public void PaintShowsCellColourStateBitmapAndSelection()
         {
             var grid = NewGrid();
