@@ -242,6 +242,10 @@ namespace TicketSeatControl.Core
             if (list.Count == 0)
                 return;
 
+            // Marks left by an earlier cut no longer apply once a new copy or cut is made
+            foreach (DrawObject o in this.Items)
+                o.SetCutState(false);
+
             clipBoard = new List<DrawObject>();
 
             foreach (DrawObject g in list)
