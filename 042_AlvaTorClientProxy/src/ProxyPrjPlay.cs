@@ -144,6 +144,11 @@ namespace AlvaTor.Client.Proxy
                     if (isSuccess)
                     {
                         arealistjson = GateWayClient.GetWebRequest(url, ref isSuccess);
+                        if (!isSuccess)
+                        {
+                            comment = arealistjson;
+                            return false;
+                        }
                         dictJson = GateWayClient.JsonToDictionary(arealistjson);
                     }
                 }
@@ -161,6 +166,11 @@ namespace AlvaTor.Client.Proxy
                         if (isSuccess)
                         {
                             arealistjson = GateWayClient.GetWebRequest(url, ref isSuccess);
+                            if (!isSuccess)
+                            {
+                                comment = arealistjson;
+                                return false;
+                            }
                             dictJson = GateWayClient.JsonToDictionary(arealistjson);
                         }
                     }
