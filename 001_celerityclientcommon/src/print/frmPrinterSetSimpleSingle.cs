@@ -288,13 +288,15 @@ namespace celerity.client.common.print
                         File.Delete(strPath);
                     }
 
-                    // If Serialize throws, the stream is not closed, and the later File.Delete in
-                    // the catch may fail on the file that is still open.
-                    System.IO.FileStream fs = System.IO.File.Create(strPath);
+                    // The using block closes the stream even if Serialize throws, so the File.Delete
+                    // in the catch can remove the file.
+                    using (System.IO.FileStream fs = System.IO.File.Create(strPath))
+                    {
                     System.Runtime.Serialization.IFormatter iFt = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                     iFt.Serialize(fs, mMode);
                     fs.Flush();
                     fs.Close();
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -312,11 +314,13 @@ namespace celerity.client.common.print
                         File.Delete(strPath);
                     }
 
-                    System.IO.FileStream fs = System.IO.File.Create(strPath);
+                    using (System.IO.FileStream fs = System.IO.File.Create(strPath))
+                    {
                     System.Runtime.Serialization.IFormatter iFt = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                     iFt.Serialize(fs, ticketPrinerList);
                     fs.Flush();
                     fs.Close();
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -337,11 +341,13 @@ namespace celerity.client.common.print
                         File.Delete(strPath);
                     }
 
-                    System.IO.FileStream fs = System.IO.File.Create(strPath);
+                    using (System.IO.FileStream fs = System.IO.File.Create(strPath))
+                    {
                     System.Runtime.Serialization.IFormatter iFt = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                     iFt.Serialize(fs, FwApplication.PayActionBaseCode);
                     fs.Flush();
                     fs.Close();
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -360,11 +366,13 @@ namespace celerity.client.common.print
                         File.Delete(strPath);
                     }
 
-                    System.IO.FileStream fs = System.IO.File.Create(strPath);
+                    using (System.IO.FileStream fs = System.IO.File.Create(strPath))
+                    {
                     System.Runtime.Serialization.IFormatter iFt = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                     iFt.Serialize(fs, FwApplication.CardReaderTypeIdBaseCode);
                     fs.Flush();
                     fs.Close();
+                    }
                 }
                 catch (Exception ex)
                 {
