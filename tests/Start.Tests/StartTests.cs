@@ -218,6 +218,21 @@ namespace Start.Tests
                 Assert.Equal(File.ReadAllText(ini.X64), File.ReadAllText(ini.X86));
             }
         }
+
+        [Fact]
+        public void The_form_opens_on_a_file_without_a_connection_type()
+        {
+            using (PosIni ini = new PosIni())
+            {
+                File.WriteAllText(ini.X64, "[TERMINF]\r\nIP=10.1.2.3\r\n");
+                using (frmUnionPaySet form = new frmUnionPaySet())
+                {
+                    form.Show();
+                    Assert.Equal("10.1.2.3", Ui.Field<System.Windows.Forms.TextBox>(form, "textBoxIP").Text);
+                    form.Close();
+                }
+            }
+        }
     }
 
     /// <summary>
