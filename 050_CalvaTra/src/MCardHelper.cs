@@ -726,7 +726,7 @@ namespace CalvaTra
 
                     result = Encoding.Default.GetString(buf, 0, len);
 
-                    for (int i = 0; i < len; i++)
+                    for (int i = 0; i < result.Length; i++)
                     {
                         if (result[i] == '\0')
                         {
@@ -1035,7 +1035,7 @@ namespace CalvaTra
 
                     result = Encoding.Default.GetString(buf, 0, len);
 
-                    for (int i = 0; i < len; i++)
+                    for (int i = 0; i < result.Length; i++)
                     {
                         if (result[i] == '\0')
                         {
