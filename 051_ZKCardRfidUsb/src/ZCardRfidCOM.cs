@@ -546,7 +546,7 @@ namespace ZKCardRfidUsb
                     // zeros gives an empty string and marks the card as blank.
                     dataLen = num_blk * 16;
                     barCode = System.Text.Encoding.Default.GetString(buffer, 0, dataLen);
-                    for (int i = 0; i < dataLen; i++)
+                    for (int i = 0; i < barCode.Length; i++)
                     {
                         if (barCode[i] == '\0')
                         {
