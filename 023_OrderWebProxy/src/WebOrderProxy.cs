@@ -58,8 +58,8 @@ namespace Order.WebProxy
             sbPrjPlaySalePolicy.AppendLine("\"weborganid\":\"" + orgId + "\",");
             sbPrjPlaySalePolicy.AppendLine("\"tsprjplayid\":\"" + tsprjplayid + "\",");
             sbPrjPlaySalePolicy.AppendLine("\"weborgname\":\"" + orgName + "\",");
-            sbPrjPlaySalePolicy.AppendLine("\"mobile\":\"" + mobile + "\",");
-            sbPrjPlaySalePolicy.AppendLine("\"cardno\":\"" + cardNo + "\",");
+            sbPrjPlaySalePolicy.AppendLine("\"mobile\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(mobile) + "\",");
+            sbPrjPlaySalePolicy.AppendLine("\"cardno\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(cardNo) + "\",");
             sbPrjPlaySalePolicy.AppendLine("\"cardqr\":\"" + cardQr + "\"");
             return sbPrjPlaySalePolicy.ToString();
         }
