@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using AlvaTor.T3Client.OrderManage;
 using celerity.client.mvcframework.Windows;
 using celerity.client.mvcframework.Windows.Controls;
@@ -139,6 +140,36 @@ namespace T3Sale.Tests
 
                 Ui.Field<NumericBox>(form, "txtPaid").Text = "200";
                 Assert.Equal("30", Ui.Field<Label>(form, "lblPaidChange").Text);
+                // A lone point, as typed before the digits, is not a number yet: the change stays.
+                Ui.Field<NumericBox>(form, "txtPaid").Text = ".";
+                Assert.Equal("30", Ui.Field<Label>(form, "lblPaidChange").Text);
+            }
+        }
+
+        [Fact]
+        public void An_id_card_fills_its_whole_address()
+        {
+            // 38 bytes in GB2312: longer than the 30 bytes the other fields get.
+            string address = "北京市东城区示例路1号院2号楼3单元401室";
+            string card = Path.GetTempFileName();
+            File.WriteAllLines(card, new[] { "id.name=张三", "id.sex=男", "id.address=" + address, "id.number=110101199001021234" });
+            Environment.SetEnvironmentVariable("STANDIN_CARD_FILE", card);
+            try
+            {
+                using (frmT3SaleTicketPrint form = Checkout(false))
+                {
+                    Assert.Equal(1, CVR100A_U_DSDK.CVR_InitComm(1001));
+                    Assert.Equal(1, CVR100A_U_DSDK.CVR_Read_Content(1));
+                    Assert.Empty(Ui.CloseModals(() => form.FillData()));
+
+                    Assert.Equal(address, Ui.Field<System.Windows.Forms.TextBox>(form, "txtF_Address2").Text);
+                    CVR100A_U_DSDK.CVR_CloseComm();
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("STANDIN_CARD_FILE", null);
+                File.Delete(card);
             }
         }
 
