@@ -119,6 +119,23 @@ namespace SeatMap.Tests
         }
 
         [Fact]
+        public void CopiedSeatsTakeThePriceAndReserveSetOnThem()
+        {
+            SignIn(1);
+            var seats = new List<Tb_PrjPlaySeatPicAreaSeat> { Seat(1, 1, 1, 1), Seat(2, 2, 1, 1) };
+            var view = new SeatGridDataViewEx(new Size(3, 2), seats, EnumInfoText.None, true, true);
+            var grid = new GridUnderTest { CellSize = new Size(20, 20), DataView = view };
+
+            grid.Drag(new Point(5, 5), new Point(25, 15));
+            Assert.True(view.CopySelectSeat(EnumPosition.Down, 1, EnumAddType.Seat, 0, 1, new List<Tb_PrjPlaySeatPicAreaRow>()));
+            grid.Drag(new Point(5, 25), new Point(25, 35));   // the two copies, both with id 0
+            view.SetPriceSelectSeat(2);
+            view.SetAdvanceSelectSeat(15);
+
+            Assert.Equal("1,1:1/0 2,1:1/0 1,2:2/15 2,2:2/15", string.Join(" ", view.SeatPicAreaSeatList.Select(s => s.F_X + "," + s.F_Y + ":" + s.F_PriceId + "/" + s.F_ReserveId)));
+        }
+
+        [Fact]
         public void RowRulerNamesEachRowWithSeats()
         {
             SignIn(1);
