@@ -641,12 +641,16 @@ namespace AlvaTor.Client.Proxy
                 if (resultDict.Keys.Contains("comment"))
                     comment = resultDict["comment"].ToString();
             }
-            // A non-negative status can only raise success. A negative status leaves a successful
-            // transport result as true. When transport fails the status stays -1 and the result
-            // stays false.
+            // Status stays -1 unless a successful reply supplies one. A failed call therefore
+            // always returns false, and a successful call whose status is negative also returns
+            // false.
             if (orderstatus >= 0)
             {
                 success = true;
+            }
+            else
+            {
+                success = false;
             }
             return success;
         }
@@ -678,6 +682,10 @@ namespace AlvaTor.Client.Proxy
             if (orderstatus >= 0)
             {
                 success = true;
+            }
+            else
+            {
+                success = false;
             }
             return success;
         }
