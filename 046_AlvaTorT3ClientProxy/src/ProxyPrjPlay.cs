@@ -125,6 +125,11 @@ namespace AlvaTor.T3Client.Proxy
                     if (isSuccess)
                     {
                         strAreaAndPrice = GateWayClient.GetWebRequest(dsAreaUrl, ref isSuccess);
+                        if (!isSuccess)
+                        {
+                            comment = strAreaAndPrice;
+                            return false;
+                        }
                         dictAreaAndPrice = GateWayClient.JsonToDictionary(strAreaAndPrice);
                     }
                 }
@@ -143,6 +148,11 @@ namespace AlvaTor.T3Client.Proxy
                         if (isSuccess)
                         {
                             strAreaAndPrice = GateWayClient.GetWebRequest(dsAreaUrl, ref isSuccess);
+                            if (!isSuccess)
+                            {
+                                comment = strAreaAndPrice;
+                                return false;
+                            }
                             dictAreaAndPrice = GateWayClient.JsonToDictionary(strAreaAndPrice);
                         }
                     }
