@@ -191,6 +191,8 @@ namespace Order.Utils
                         {
                             rfidMsg("checkprintjobs", printMsg);
                             isAppendContinue = false;
+                            comment = "取消打印";
+                            isAllPrinted = false;
                             break;
                         }
                     }
@@ -409,7 +411,7 @@ namespace Order.Utils
                             isShowFaildForm = true;
                             // The first three failures retry silently every 100 ms. From the
                             // fourth on, a sound and message are given. When IsCheckErrorStop is
-                            // off, the loop keeps retrying with the alert on every attempt and
+                            // off, the check gives up on this ticket after alerting once and
                             // never shows the choice form.
                             if (validCount > 3)
                             {
@@ -499,6 +501,11 @@ namespace Order.Utils
                                         isShowFaildForm = true;
                                         continue;
                                     }
+                                }
+                                else
+                                {
+                                    isShowFaildForm = false;
+                                    break;
                                 }
                             }
                             else
