@@ -206,14 +206,14 @@ namespace Order.Utils
                                         if (morder.F_TotalSaleMoney > 0)
                                         {
                                             // The voucher is split by this item's share of the
-                                            // order total. For example, voucher 20, count 2, unit
-                                            // sale 50 and order total 200 give 20 × (100 / 200) =
-                                            // 10.
-                                            db3 = morder.F_VoucherMoney * (mItem.F_Count * mItem.F_SaleMoney / morder.F_TotalSaleMoney);
+                                            // order total, and one ticket takes its part of that
+                                            // share. For example, voucher 20, count 2, unit sale 50
+                                            // and order total 200 give 20 × (50 / 200) = 5.
+                                            db3 = morder.F_VoucherMoney * (mItem.F_SaleMoney / morder.F_TotalSaleMoney);
                                         }
                                         // Sale money minus the share is printed with at most two
-                                        // decimals. With the numbers above this prints 50 − 10 =
-                                        // 40.
+                                        // decimals. With the numbers above this prints 50 − 5 =
+                                        // 45.
                                         o.LabelText = (mItem.F_SaleMoney - db3).ToString("#0.##");
                                         break;
                                     case 0:
