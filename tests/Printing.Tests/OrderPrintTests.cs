@@ -2,8 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using Global.Common.Model;
+using MapDraw.Core;
+using MapDraw.Objects;
+using Order.Model;
 using Order.Utils;
 using PrjPlay.Model;
 using PrintedRfidQRCheck;
@@ -67,6 +71,31 @@ namespace Printing.Tests
             Assert.Contains("<LabelText>Row 5 Seat 13</LabelText>", text);
             Assert.Contains("<LabelText>20260216000123</LabelText>", text);
             Assert.Contains("<Value>" + Ticket.Utils.StringUtil.EncryptSimple("123456713") + "#</Value>", text);
+        }
+
+        [Fact]
+        public void A_voucher_takes_one_tickets_share_off_the_face_price_of_a_line_of_two()
+        {
+            Scene s = new Scene();
+            Document doc = new Document("face");
+            DrawRectangleDBText price = new DrawRectangleDBText(10, 10, 120, 28);
+            price.DataPropertyName = "FACEPIRCE";
+            doc.Items.Add(price);
+            MemoryStream ms = new MemoryStream();
+            new BinaryFormatter().Serialize(ms, doc);
+            s.Face.F_DrawObjects = ms.ToArray();
+            s.Policy.F_PrintMarkId = 3;
+            s.Order.F_VoucherMoney = 30;
+            s.Order.F_TotalSaleMoney = 300;
+            Tb_OrderItem item = s.Order.OrderItemList[0];
+            item.F_Count = 2;
+            item.F_SaleMoney = 50;
+
+            string xml = OrderPrintEngine.GetPrintContentXmlBase64String(s.Organ, s.User, s.Play, s.Venue, s.Area, s.Price, s.Policy,
+                s.CardType, s.Face, s.Seats[0], s.Order, item, "");
+
+            // The line of 100 bears 30 * 100 / 300 = 10 of the voucher: 5 for each of its tickets.
+            Assert.Contains("<LabelText>45</LabelText>", Encoding.UTF8.GetString(Convert.FromBase64String(xml)));
         }
 
         private static int Dark(Bitmap bmp, Rectangle r)
