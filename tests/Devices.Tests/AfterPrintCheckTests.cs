@@ -78,6 +78,42 @@ namespace Devices.Tests
             Directory.Delete(logs, true);
         }
 
+        [Fact]
+        public void Without_stop_on_error_a_ticket_whose_check_keeps_failing_is_counted_and_the_job_ends()
+        {
+            string logs = Path.Combine(Path.GetTempPath(), "checklog-" + Guid.NewGuid().ToString("N"));
+            using (var card = new CardFile())
+            using (var device = new SerialDevice("superlead", card))
+            {
+                var printers = new UserPrinters { PrinterA = PrintQueue.Printer };
+                printers.PrinterList.Add(new PrinterModel { PrinterCodeId = 1, PrinterName = PrintQueue.Printer, PrinterDpi = 203 });
+                OrderPrintEngine.ClientPrinerts = printers;
+                OrderPrintEngine.cardEngine = new IDCarderEngine(7, device.PortName, "A1B2C3D4E5F6");
+                OrderPrintEngine.ClientCheckRfidQrConfig = new CheckRfidQrConfig
+                {
+                    IsPrintedCheck = true, IsCheckErrorStop = false, StopWaitSecond = 0, CheckLogPath = Path.Combine(logs, "log"),
+                    CheckRfidTypeId = 7, CheckRfidCom = device.PortName, CheckQrScanTypeId = 7, CheckQrScanCom = device.PortName,
+                    RfidKeyString = "A1B2C3D4E5F6",
+                };
+                var face = new Tb_PrjPlayFace { F_Id = 21, F_TicketWidth = 80, F_TicketHeight = 50, F_DrawObjects = Face(new DrawQRCode(10, 50, 100, 100)) };
+                var order = new Tb_Order { F_OrderNo = "20261224000043", OrderItemList = new List<Tb_OrderItem>() };
+                order.OrderItemList.Add(new Tb_OrderItem { F_Id = 10000001, F_PriceId = 3, F_SalePolicyId = 11, F_PrjPlayFaceId = 21, F_BarCode = "10000001000000043" });
+                // The reader sees another ticket's code every time.
+                device.Present(AppConfig.OrderQRUrl + "/1024?10000002000000043");
+                string comment = null;
+
+                var job = System.Threading.Tasks.Task.Run(() => OrderPrintEngine.Print(order, new List<Tb_PrjPlaySeatPicAreaSeat>(), new Tb_PrjPlaySeatPicArea(),
+                    new List<Tb_PrjPlayPrice> { new Tb_PrjPlayPrice { F_PriceGradeId = 3, F_Price = 280 } },
+                    new List<Tb_PrjPlaySalePolicy> { new Tb_PrjPlaySalePolicy { F_Id = 11, F_PrintMarkId = 1, F_PrintRFIDTypeId = 1, F_PrjPlayFaceId = 21 } },
+                    new List<Tb_PrjPlayFace> { face }, new Tb_PrjPlay { F_Id = 1024, F_IsNoSeat = true }, new Tb_Venue(), new List<Tb_SysOrgan>(), new List<Tb_SysBaseCode>(),
+                    new Tb_SysUser(), printers, printers.PrinterList, (progress, count, seatId) => { }, card.Action, out comment));
+
+                Assert.True(job.Wait(TimeSpan.FromSeconds(60)), "the job still checks the ticket");
+                Assert.StartsWith("芯片二维码校验失败张数：1，", comment);
+            }
+            Directory.Delete(logs, true);
+        }
+
         private static Tb_PrjPlayFace Mark(string text)
         {
             return new Tb_PrjPlayFace { F_TicketWidth = 200, F_TicketHeight = 80,
