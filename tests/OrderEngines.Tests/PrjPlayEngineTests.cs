@@ -70,6 +70,18 @@ namespace OrderEngines.Tests
                 File.WriteAllText(file, "姓名,身份证号码\n王五,110105194912310012\n", Encoding.Default);
                 Assert.False(Tb_PrjPlayOtherTicketCode_Engine.UploadOtherTicketCode(502, 11, "B组", 1, true, 0, file, out successCount, out msgCode));
                 Assert.Equal("无效证件号码：,110105194912310012", msgCode);
+
+                // one number a line, no header: checked alike
+                File.WriteAllText(file, "110105194912310012\n", Encoding.Default);
+                Assert.False(Tb_PrjPlayOtherTicketCode_Engine.UploadOtherTicketCode(503, 11, "C组", 1, true, 0, file, out successCount, out msgCode));
+                Assert.Equal("无效证件号码：,110105194912310012", msgCode);
+
+                // no name column: the name stays empty
+                File.WriteAllText(file, "身份证号码,手机\n11010519491231002X,13800000003\n", Encoding.Default);
+                Assert.True(Tb_PrjPlayOtherTicketCode_Engine.UploadOtherTicketCode(504, 11, "D组", 1, true, 1, file, out successCount, out msgCode), msgCode);
+                byPlay = new RequestParameter();
+                byPlay.Add("@F_PrjPlayId", 504);
+                Assert.Equal("", Tb_PrjPlayOtherTicketCode_Engine.SelectAll(byPlay, 0)[0].F_OtherTicketCodeName);
             }
             finally
             {
