@@ -142,10 +142,10 @@ namespace PrjPlay.ReportLibrary.PrjDayReport
             //场次票价集合
             DataRow[] rowsPrice = dsReport.Tables["Tb_PrjPlayPrice"].Select(@"F_PrjPlayId=" + prjplayId, "F_PriceGradeId Asc");
 
-            // Each performance needs at least one Tb_Order row here, because CopyToDataTable
-            // throws on an empty sequence. ToTable(true, ...) keeps one row per distinct
-            // F_SaleDate, so each sale day gets exactly one header row.
-            DataTable distinctTable = dsReport.Tables["Tb_Order"].Select(@"F_PrjPlayId=" + prjplayId).CopyToDataTable().DefaultView.ToTable(true, new string[] { "F_SaleDate" });           //合并重复的销售日期
+            // A performance with no Tb_Order row has no sale day. ToTable(true, ...) keeps one row
+            // per distinct F_SaleDate, so each sale day gets exactly one header row.
+            DataRow[] playOrderRows = dsReport.Tables["Tb_Order"].Select(@"F_PrjPlayId=" + prjplayId);
+            DataTable distinctTable = (playOrderRows.Length > 0 ? playOrderRows.CopyToDataTable() : dsReport.Tables["Tb_Order"].Clone()).DefaultView.ToTable(true, new string[] { "F_SaleDate" });           //合并重复的销售日期
 
             
                 //日期集合
