@@ -212,10 +212,10 @@ namespace PrjPlay.ReportLibrary.PrjCheckMonthReport
 				F_Desc = price["F_Desc"].ToString().Trim()
 			});
 
-			// The session must have at least one order item, because CopyToDataTable throws on an
-			// empty sequence. ToTable(true, ...) keeps one row per distinct F_CheckDate, and the
-			// sort compares the dates as strings.
-			var uniquesaleday = dsReport.Tables["Tb_OrderItem"].Select("F_PrjPlayId=" + currentprojectPlayid).AsEnumerable().CopyToDataTable().DefaultView.ToTable(true, "F_CheckDate").AsEnumerable().Select(o => new { F_CheckDate = Convert.ToString(o["F_CheckDate"]) });
+			// A session with no order item has no check date. ToTable(true, ...) keeps one row per
+			// distinct F_CheckDate, and the sort compares the dates as strings.
+			DataRow[] playItemRows = dsReport.Tables["Tb_OrderItem"].Select("F_PrjPlayId=" + currentprojectPlayid);
+			var uniquesaleday = (playItemRows.Length > 0 ? playItemRows.CopyToDataTable() : dsReport.Tables["Tb_OrderItem"].Clone()).DefaultView.ToTable(true, "F_CheckDate").AsEnumerable().Select(o => new { F_CheckDate = Convert.ToString(o["F_CheckDate"]) });
 			uniquesaleday = uniquesaleday.OrderBy(m => m.F_CheckDate);
 
 			// Only F_SourcePercentage may be DBNull, which is read as 0. The other columns must
