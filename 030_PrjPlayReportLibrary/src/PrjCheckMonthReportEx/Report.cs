@@ -227,10 +227,10 @@ namespace PrjPlay.ReportLibrary.PrjCheckMonthReportEx
             System.Data.DataRow[] rowsPrjPlaySalePolicy = dsReport.Tables["Tb_PrjPlaySalePolicy"].Select("F_PrjPlayId=" + lPrjPlayId, "F_CodeId");
 
             #region 关联每日的价格 销售策略
-            // The distinct check dates of this show become the day groups. CopyToDataTable throws
-            // when the Select returns no rows, so every show in OrganPrjPlay is expected to have
-            // at least one Tb_OrderItem row.
-            var saleDays = dsReport.Tables["Tb_OrderItem"].Select("F_PrjPlayId=" + lPrjPlayId).CopyToDataTable().DefaultView.ToTable(true, new string[] { "F_CheckDate" }).AsEnumerable().Select(o => new
+            // The distinct check dates of this show become the day groups. A show with no
+            // Tb_OrderItem row has none.
+            DataRow[] playItemRows = dsReport.Tables["Tb_OrderItem"].Select("F_PrjPlayId=" + lPrjPlayId);
+            var saleDays = (playItemRows.Length > 0 ? playItemRows.CopyToDataTable() : dsReport.Tables["Tb_OrderItem"].Clone()).DefaultView.ToTable(true, new string[] { "F_CheckDate" }).AsEnumerable().Select(o => new
             {
                 F_CheckDate = Convert.ToString(o["F_CheckDate"])
             });
