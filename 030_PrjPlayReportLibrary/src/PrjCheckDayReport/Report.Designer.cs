@@ -819,7 +819,8 @@ namespace PrjPlay.ReportLibrary.PrjCheckDayReport
                 "=" + planId.ToString(), dsReport.Tb_PrjPlayPrice.F_PriceGradeIdColumn.ColumnName + " Asc");
 
             //1.获取场次检票日期与价格列表
-            var saleDayQueryTable = dsReport.Tables[dsReport.Tb_OrderItem.TableName].Select("F_PrjPlayId=" + planId).CopyToDataTable().DefaultView.ToTable(true, dsReport.Tb_OrderItem.F_CheckDateColumn.ColumnName).AsEnumerable();
+            System.Data.DataRow[] planItemRows = dsReport.Tables[dsReport.Tb_OrderItem.TableName].Select("F_PrjPlayId=" + planId);
+            var saleDayQueryTable = (planItemRows.Length > 0 ? planItemRows.CopyToDataTable() : dsReport.Tables[dsReport.Tb_OrderItem.TableName].Clone()).DefaultView.ToTable(true, dsReport.Tb_OrderItem.F_CheckDateColumn.ColumnName).AsEnumerable();
             var saleDayQuery = from o in saleDayQueryTable
                                select new { F_CheckDate = System.Convert.ToString(o[dsReport.Tb_OrderItem.F_CheckDateColumn.ColumnName]) };
             saleDayQuery = saleDayQuery.OrderBy(m => m.F_CheckDate);
