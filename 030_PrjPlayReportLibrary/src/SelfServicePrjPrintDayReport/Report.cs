@@ -110,15 +110,15 @@ namespace PrjPlay.ReportLibrary.SelfServicePrjPrintDayReport
 
 
             //按日期分组;
-            var prjPlaySaleDayList = dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + PrjPlayId).CopyToDataTable().DefaultView.ToTable(true, "F_SaleDate").AsEnumerable().Select(o => new
+            DataRow[] playOrderRows = dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + PrjPlayId);
+            var prjPlaySaleDayList = (playOrderRows.Length > 0 ? playOrderRows.CopyToDataTable() : dsReport.Tables["Tb_Order"].Clone()).DefaultView.ToTable(true, "F_SaleDate").AsEnumerable().Select(o => new
             {
                 F_SaleDate = Convert.ToString(o["F_SaleDate"])
             }).OrderBy(m => m.F_SaleDate);
            
             // These rows are filtered the same way as the sale-date list above, but they feed only
-            // the grand total row. The date list uses CopyToDataTable, which throws when the
-            // session has no Tb_Order rows, so every printed session needs at least one order. A
-            // null promotion cost counts as 0.
+            // the grand total row. A session with no Tb_Order rows has no sale date. A null
+            // promotion cost counts as 0.
             var op = dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + PrjPlayId).AsEnumerable().Select(o => new
             {
                 F_PrjPlayId = Convert.ToInt64(o["F_PrjPlayId"]),
