@@ -159,10 +159,10 @@ namespace PrjPlay.ReportLibrary.PrjMonthReportV4
             //项目场次价格列表
             DataRow[] arrPrjPlayPriceRow = dsReport.Tables["Tb_PrjPlayPrice"].Select("F_PrjPlayId=" + prjPlayId, "F_PriceGradeId Asc");
             //日期细分
-            var arrRows = dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + prjPlayId).CopyToDataTable().DefaultView.ToTable(true, "F_SaleDate").AsEnumerable();
-            // arrRows holds the distinct F_SaleDate values of the session's orders.
-            // CopyToDataTable throws when no Tb_Order row matches, so each printed session needs
-            // at least one order.
+            DataRow[] playOrderRows = dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + prjPlayId);
+            var arrRows = (playOrderRows.Length > 0 ? playOrderRows.CopyToDataTable() : dsReport.Tables["Tb_Order"].Clone()).DefaultView.ToTable(true, "F_SaleDate").AsEnumerable();
+            // arrRows holds the distinct F_SaleDate values of the session's orders, none when no
+            // Tb_Order row matches.
             var qsaleday = from o in arrRows
                            select new
                            {
