@@ -202,10 +202,10 @@ namespace PrjPlay.ReportLibrary.PrjPolicyMonthReport
 
             // Day blocks come from the distinct F_SaleDate values of this play's Tb_Order rows,
             // not from the filtered order items. So a date whose items were all filtered out still
-            // gets a block, with an empty price area and zero totals. CopyToDataTable throws
-            // InvalidOperationException when the play has no order rows at all, so each play
-            // printed needs at least one order.
-            var saledayList = dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + curPrjPlayId).CopyToDataTable().DefaultView.ToTable(true, "F_SaleDate").AsEnumerable().Select(o => new
+            // gets a block, with an empty price area and zero totals. A play with no order rows at
+            // all gets no day block.
+            DataRow[] playOrderRows = dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + curPrjPlayId);
+            var saledayList = (playOrderRows.Length > 0 ? playOrderRows.CopyToDataTable() : dsReport.Tables["Tb_Order"].Clone()).DefaultView.ToTable(true, "F_SaleDate").AsEnumerable().Select(o => new
             {
                 F_SaleDate = Convert.ToString(o["F_SaleDate"])
             });
