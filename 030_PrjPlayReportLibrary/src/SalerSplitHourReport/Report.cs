@@ -212,9 +212,9 @@ namespace PrjPlay.ReportLibrary.SalerSplitHourReport
             var expr1 = from o in dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + prjPlayId + " and F_SaleUser='" + saleUserFilter + "'").AsEnumerable()
                         select new { F_PrjPlayId = Convert.ToInt64(o["F_PrjPlayId"]), F_SalePolicyId = Convert.ToInt64(o["F_SalePolicyId"]), F_SaleDate = Convert.ToString(o["F_SaleDate"]), F_SaleTypeId = Convert.ToByte(o["F_SaleTypeId"]), F_TotalCount = Convert.ToInt64(o["F_TotalCount"]), F_TotalMoney = Convert.ToDecimal(o["F_TotalMoney"]), F_AmountMoney = Convert.ToDecimal(o["F_AmountMoney"]), F_SaleUser = o["F_SaleUser"].ToString() };
             //获取改场次的销售单的销售时间
-            var salerDay = dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + prjPlayId + " and F_SaleUser='" + saleUserFilter + "'").CopyToDataTable().DefaultView.ToTable(true, "F_SaleDate").AsEnumerable().Select(o =>new{F_SaleDate = Convert.ToString(o["F_SaleDate"])});
-            // CopyToDataTable throws InvalidOperationException when this saler has no orders for
-            // this show, so each UserPrjPlay record needs at least one matching Tb_Order.
+            DataRow[] salerOrderRows = dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + prjPlayId + " and F_SaleUser='" + saleUserFilter + "'");
+            var salerDay = (salerOrderRows.Length > 0 ? salerOrderRows.CopyToDataTable() : dsReport.Tables["Tb_Order"].Clone()).DefaultView.ToTable(true, "F_SaleDate").AsEnumerable().Select(o =>new{F_SaleDate = Convert.ToString(o["F_SaleDate"])});
+            // A saler with no orders for this show has no sale date.
             // ToTable(true, ...) keeps distinct sale dates. The ordering compares strings, so
             // dates come out in calendar order only when the F_SaleDate text is fixed-width and
             // year-first.
