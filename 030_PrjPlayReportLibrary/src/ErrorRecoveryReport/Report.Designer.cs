@@ -335,6 +335,8 @@ namespace PrjPlay.ReportLibrary.ErrorRecoveryReport
 			lastRow.Cells.Add(finalTotal);
 
 			rows.Add(lastRow);
+			this.xrTableTotal.Rows.Clear();
+			this.xrTableTotal.Rows.Add(this.xrTableRow1);
 			this.xrTableTotal.Rows.AddRange(rows.ToArray());
 		}
 
@@ -389,11 +391,11 @@ namespace PrjPlay.ReportLibrary.ErrorRecoveryReport
 									   F_NetPrice = Convert.ToDecimal(oi["F_NetPrice"]),
 									   F_SaleMoney =Convert.ToDecimal(oi["F_SaleMoney"]),
 									   F_TotalCount = Convert.ToInt64(oi["F_TotalCount"]),
-                                       F_UseAdvance = Convert.ToDecimal(oi["F_UseAdvance"]),
+                                       F_UseAdvance = oi["F_UseAdvance"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(oi["F_UseAdvance"]),
                                        F_TotalSaleMoney = Convert.ToDecimal(oi["F_TotalSaleMoney"]),
                                        F_TotalNetPrice = Convert.ToDecimal(oi["F_TotalNetPrice"]),
                                        F_SubsidyMoney = Convert.ToDecimal(oi["F_SubsidyMoney"]),
-                                       F_VoucherMoney = Convert.ToDecimal(oi["F_VoucherMoney"])
+                                       F_VoucherMoney = oi["F_VoucherMoney"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(oi["F_VoucherMoney"])
 								   };
 			var seatViewModelList = from s in dsReport.Tables["Tb_PrjPlaySeatPicAreaSeat"]
 										.Select("F_PrjPlayId=" + prjPlayId).AsEnumerable()
