@@ -284,8 +284,8 @@ namespace PrjPlay.ReportLibrary.OrganOrderFlowReport
                             };
 
             // Only orders of the current sale point and show are taken, oldest sale first. The
-            // money columns here must not be DBNull, except F_VoucherMoney and F_SubsidyMoney,
-            // which become 0.
+            // money columns here must not be DBNull, except F_UseAdvance, F_VoucherMoney and
+            // F_SubsidyMoney, which become 0.
             var orderList = from o in dsReport.Tables["Tb_Order"].Select("F_PrjPlayId=" + fPrjPlayId+" and  F_SaleOrganId='"+fSaleOrgId+"'", "F_SaleDate ASC").AsEnumerable()
                             select new
                             {
@@ -301,7 +301,7 @@ namespace PrjPlay.ReportLibrary.OrganOrderFlowReport
                                 F_ExpressMoney = Convert.ToDecimal(o["F_ExpressMoney"]),
                                 F_PrepaidMoney = Convert.ToDecimal(o["F_PrepaidMoney"]),
                                 F_AmountMoney = Convert.ToDecimal(o["F_AmountMoney"]),
-                                F_UseAdvance = Convert.ToDecimal(o["F_UseAdvance"]),
+                                F_UseAdvance = o["F_UseAdvance"].Equals(System.DBNull.Value) ? 0 : Convert.ToDecimal(o["F_UseAdvance"]),
                                 F_VoucherMoney = o["F_VoucherMoney"].Equals(System.DBNull.Value) ? 0 : Convert.ToDecimal(o["F_VoucherMoney"]),
                                 F_SubsidyMoney = o["F_SubsidyMoney"] == System.DBNull.Value ? 0 : Convert.ToDecimal(o["F_SubsidyMoney"]),
                                 F_StateId = Convert.ToInt32(o["F_StateId"]),
