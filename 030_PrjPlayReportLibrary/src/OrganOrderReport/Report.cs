@@ -198,11 +198,10 @@ namespace PrjPlay.ReportLibrary.OrganOrderReport
             lblStatus.Text = OrderStatus;
             lblStatus2.Text = OrderStatus;
 
-            // F_UseAdvance is converted without a DBNull check, so the column must hold a value on
-            // every order. Voucher and subsidy treat DBNull as 0.
+            // Advance, voucher and subsidy treat DBNull as 0.
             var preTable = dsReport.Tables["Tb_Order"].AsEnumerable().Select(o => new
             {
-                F_UseAdvance = Convert.ToDecimal(o["F_UseAdvance"]),
+                F_UseAdvance = o["F_UseAdvance"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(o["F_UseAdvance"]),
                 F_VoucherMoney = o["F_VoucherMoney"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(o["F_VoucherMoney"]),
                 F_SubsidyMoney = o["F_SubsidyMoney"] == DBNull.Value ? 0 : Convert.ToDecimal(o["F_SubsidyMoney"]),
                 F_SaleOrganId = Convert.ToInt32(o["F_SaleOrganId"])
@@ -491,7 +490,7 @@ namespace PrjPlay.ReportLibrary.OrganOrderReport
                                       F_TotalCount = Convert.ToInt64(o["F_TotalCount"]),
                                       F_TotalMoney = Convert.ToDecimal(o["F_TotalMoney"]),
                                       F_AmountMoney = Convert.ToDecimal(o["F_AmountMoney"]),
-                                      F_UseAdvance = Convert.ToDecimal(o["F_UseAdvance"]),
+                                      F_UseAdvance = o["F_UseAdvance"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(o["F_UseAdvance"]),
                                       F_VoucherMoney = o["F_VoucherMoney"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(o["F_VoucherMoney"]),
                                       F_SubsidyMoney = o["F_SubsidyMoney"] == DBNull.Value ? 0 : Convert.ToDecimal(o["F_SubsidyMoney"]),
                                       F_SaleOrganId = Convert.ToInt64(o["F_SaleOrganId"])
