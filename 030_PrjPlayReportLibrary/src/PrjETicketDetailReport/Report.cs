@@ -348,7 +348,7 @@ namespace PrjPlay.ReportLibrary.PrjETicketDetailReport
                 F_Mobile = o["F_Mobile"].ToString(),
                 F_TotalMoney = Convert.ToDecimal(o["F_TotalMoney"]),
                 F_AmountMoney = Convert.ToDecimal(o["F_AmountMoney"]),
-                F_UseAdvance = Convert.ToDecimal(o["F_UseAdvance"]),
+                F_UseAdvance = o["F_UseAdvance"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(o["F_UseAdvance"]),
                 F_VoucherMoney = o["F_VoucherMoney"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(o["F_VoucherMoney"]),
                 F_SubsidyMoney = o["F_SubsidyMoney"] == DBNull.Value ? 0 : Convert.ToDecimal(o["F_SubsidyMoney"]),
                 F_StateId = Convert.ToInt32(o["F_StateId"]),
