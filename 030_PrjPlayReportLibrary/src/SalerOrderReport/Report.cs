@@ -202,7 +202,7 @@ namespace PrjPlay.ReportLibrary.SalerOrderReport
                     F_TotalCount = Convert.ToInt64(o["F_TotalCount"]),
                     F_TotalMoney = Convert.ToDecimal(o["F_TotalMoney"]),
                     F_AmountMoney = Convert.ToDecimal(o["F_AmountMoney"]),
-                    F_UseAdvance = Convert.ToDecimal(o["F_UseAdvance"]),
+                    F_UseAdvance = o["F_UseAdvance"].Equals(DBNull.Value) ? 0.00M : Convert.ToDecimal(o["F_UseAdvance"]),
                     F_VoucherMoney = o["F_VoucherMoney"].Equals(DBNull.Value) ? 0.00M : Convert.ToDecimal(o["F_VoucherMoney"]),
                     F_SubsidyMoney = o["F_SubsidyMoney"]==DBNull.Value?0.00M:Convert.ToDecimal(o["F_SubsidyMoney"]),
                     F_SaleUser = o["F_SaleUser"].ToString()
