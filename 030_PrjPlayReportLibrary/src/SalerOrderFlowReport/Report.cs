@@ -280,7 +280,7 @@ namespace PrjPlay.ReportLibrary.SalerOrderFlowReport
                                F_TotalMoney = Convert.ToDecimal(o["F_TotalMoney"]),
                                F_PrepaidMoney = Convert.ToDecimal(o["F_PrepaidMoney"]),
                                F_AmountMoney = Convert.ToDecimal(o["F_AmountMoney"]),
-                               F_UseAdvance = Convert.ToDecimal(o["F_UseAdvance"]),
+                               F_UseAdvance = o["F_UseAdvance"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(o["F_UseAdvance"]),
                                F_VoucherMoney = f_VoucherMoney,
                                F_SubsidyMoney = f_SubsidyMoney,
                                F_PaymentId = Convert.ToInt32(o["F_PaymentId"]),
