@@ -205,8 +205,8 @@ namespace PrjPlay.ReportLibrary.SalerOrderReportV2
                            group o by new
                            {
                                // Payment ids must fit in a byte, or Convert.ToByte throws. The
-                               // summed columns must be non-null, because Field<T> with a
-                               // non-nullable T throws on DBNull.
+                               // summed columns other than advance and voucher must be non-null,
+                               // because Field<T> with a non-nullable T throws on DBNull.
                                F_PaymentId = Convert.ToByte(o["F_PaymentId"]),
 
                            } into groupedTable
@@ -216,8 +216,8 @@ namespace PrjPlay.ReportLibrary.SalerOrderReportV2
                                F_TotalCount = Convert.ToInt32(groupedTable.Select(m => m.Field<int>("F_TotalCount")).Sum()),
                                F_TotalMoney = Convert.ToDecimal(groupedTable.Select(m => m.Field<decimal>("F_TotalMoney")).Sum()),
                                F_AmountMoney = Convert.ToDecimal(groupedTable.Select(m => m.Field<decimal>("F_AmountMoney")).Sum()),
-                               F_UseAdvance = Convert.ToDecimal(groupedTable.Select(m => m.Field<decimal>("F_UseAdvance")).Sum()),
-                               F_VoucherMoney = Convert.ToDecimal(groupedTable.Select(m => m.Field<decimal>("F_VoucherMoney")).Sum()),
+                               F_UseAdvance = Convert.ToDecimal(groupedTable.Select(m => m.Field<decimal?>("F_UseAdvance")).Sum()),
+                               F_VoucherMoney = Convert.ToDecimal(groupedTable.Select(m => m.Field<decimal?>("F_VoucherMoney")).Sum()),
                                F_SubsidyMoney = Convert.ToDecimal(groupedTable.Select(m => m.Field<decimal>("F_SubsidyMoney")).Sum()),
                                F_ExpressMoney = Convert.ToDecimal(groupedTable.Select(m => m.Field<decimal>("F_ExpressMoney")).Sum()),
                            };
@@ -388,8 +388,8 @@ namespace PrjPlay.ReportLibrary.SalerOrderReportV2
                                  F_TotalCount = Convert.ToInt32(groupedTable.Select(m => m.Field<int>("F_TotalCount")).Sum()),
                                  F_TotalMoney = Convert.ToDecimal(groupedTable.Select(m => m.Field<decimal>("F_TotalMoney")).Sum()),
                                  F_AmountMoney = Convert.ToDecimal(groupedTable.Select(m => m.Field<decimal>("F_AmountMoney")).Sum()),
-                                 F_UseAdvance = Convert.ToDecimal(groupedTable.Select(m => m.Field<decimal>("F_UseAdvance")).Sum()),
-                                 F_VoucherMoney = Convert.ToDecimal(groupedTable.Select(m => m.Field<decimal>("F_VoucherMoney")).Sum()),
+                                 F_UseAdvance = Convert.ToDecimal(groupedTable.Select(m => m.Field<decimal?>("F_UseAdvance")).Sum()),
+                                 F_VoucherMoney = Convert.ToDecimal(groupedTable.Select(m => m.Field<decimal?>("F_VoucherMoney")).Sum()),
                                  F_SubsidyMoney = Convert.ToDecimal(groupedTable.Select(m => m.Field<decimal>("F_SubsidyMoney")).Sum()),
                                  F_ExpressMoney = Convert.ToDecimal(groupedTable.Select(m => m.Field<decimal>("F_ExpressMoney")).Sum()),
                              };
@@ -589,7 +589,7 @@ namespace PrjPlay.ReportLibrary.SalerOrderReportV2
                                  F_TotalCount = Convert.ToInt64(o["F_TotalCount"]),
                                  F_TotalMoney = Convert.ToDecimal(o["F_TotalMoney"]),
                                  F_AmountMoney = Convert.ToDecimal(o["F_AmountMoney"]),
-                                 F_UseAdvance = Convert.ToDecimal(o["F_UseAdvance"]),
+                                 F_UseAdvance = o["F_UseAdvance"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(o["F_UseAdvance"]),
                                  F_VoucherMoney = o["F_VoucherMoney"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(o["F_VoucherMoney"]),
                                  F_SubsidyMoney = o["F_SubsidyMoney"] == DBNull.Value ? 0 : Convert.ToDecimal(o["F_SubsidyMoney"]),
 
