@@ -243,7 +243,7 @@ namespace PrjPlay.ReportLibrary.SalerPolicyPriceSelvaBexOneReport
             var dsRowSelectOrder = from oi in this.dsReport.Tables["Tb_Order"].Select(" F_SaleUser='" + userName.Replace("'", "''") + "'").AsEnumerable()
                                       select new
                                           {
-                                              F_UseAdvance = Convert.ToDecimal(oi["F_UseAdvance"]),//订金抵扣
+                                              F_UseAdvance = oi["F_UseAdvance"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(oi["F_UseAdvance"]),//订金抵扣
                                               F_VoucherMoney = oi["F_VoucherMoney"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(oi["F_VoucherMoney"]),//代金券抵扣
                                               F_SubsidyMoney = Convert.ToDecimal(oi["F_SubsidyMoney"]),//补贴抵扣
                                               F_SaleUser = oi["F_SaleUser"].ToString(),
