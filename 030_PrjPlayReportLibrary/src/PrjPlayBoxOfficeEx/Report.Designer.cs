@@ -15,6 +15,10 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeEx
     {
         private void detailBand1_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e) 
         {
+            xrTableTotal.Rows.Clear();
+            xrTableTotal.Rows.Add(xrTableRow2);
+            xrTableArae.Rows.Clear();
+            xrTableArae.Rows.Add(xrTableRow1);
             DataTable distinTable = new DataView(dsReport.Tables["Tb_PrjPlaySeatPicAreaSeat"]).ToTable("DistinctTable", true, "F_PriceId");
 
             if (distinTable.Rows.Count > dsReport.Tables["Tb_PrjPlayPrice"].Rows.Count)
