@@ -14,6 +14,7 @@ namespace PrjPlay.ReportLibrary.SalerReportExIncludeOnLinePay
 {
     public partial class Report : DevExpress.XtraReports.UI.XtraReport
     {
+        private int initialTotalRowCount = -1;
         private Ticket.Model.Tb_SysUser editUser = null;
         private DateTime startDate;
         private DateTime endDate;
@@ -176,10 +177,14 @@ namespace PrjPlay.ReportLibrary.SalerReportExIncludeOnLinePay
         /// <summary>
         /// Builds the footer summary: one row per show listing each saler's sale types, saler
         /// subtotals and a show subtotal, then a grand total row. dsReport and EditUser must be set
-        /// before printing.
+        /// before printing. Rows left in the table from an earlier print are removed first.
         /// </summary>
         private void Report_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
+            if (initialTotalRowCount < 0)
+                initialTotalRowCount = xrTableTotal.Rows.Count;
+            while (xrTableTotal.Rows.Count > initialTotalRowCount)
+                xrTableTotal.Rows.Remove(xrTableTotal.Rows[xrTableTotal.Rows.Count - 1]);
             // This pair of bounds stands for an open range on both ends and prints as 无限制. The
             // comparison is exact, so a bound carrying any time of day falls through to the dated
             // text.
