@@ -9,6 +9,12 @@ namespace PrjPlay.ReportLibrary.SalerQRReport {
 
     public partial class Report : DevExpress.XtraReports.UI.XtraReport {
         private void Report_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
+            this.xrTableTotal.Rows.Clear();
+            this.xrTableTotal.Rows.Add(this.xrTableRow1);
+            this.xrTableTicketPaper.Rows.Clear();
+            this.xrTableTicketPaper.Rows.Add(this.xrTableRow2);
+            this.xrTableCash.Rows.Clear();
+            this.xrTableCash.Rows.Add(this.xrTableRow3);
             if (startDate == System.DateTime.Parse("1753-01-01") && endDate == System.DateTime.Parse("9998-12-31")) {
                 this.lblReportDate.Text = "无限制";
             }
