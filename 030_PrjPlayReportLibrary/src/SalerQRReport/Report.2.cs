@@ -147,7 +147,7 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
                 {
                     // ToList is rebuilt for each price. This is fine for the small number of
                     // distinct price ids on one statement.
-                    var indexPriceId = oPriceId.ToList().FindIndex(p => p.F_PriceId.Equals(Convert.ToInt64(rowPrice["F_Id"])));
+                    var indexPriceId = oPriceId.ToList().FindIndex(p => p.F_PriceId.Equals(Convert.ToInt64(rowPrice["F_PriceGradeId"])));
                     if (indexPriceId >= 0)
                     {
                         dtPrice.ImportRow(rowPrice);
@@ -404,7 +404,7 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
                         // The grouping key is unique, so SingleOrDefault returns one group or
                         // null. Null prints as zero, so prices this policy did not sell still show
                         // a cell and keep the columns aligned.
-                        var priceAmount = amountDetails.SingleOrDefault(sd => sd.F_SalePolicyId.Equals(policy.F_CodeId) && sd.F_PriceId.Equals(Convert.ToInt64(drprice["F_Id"])));
+                        var priceAmount = amountDetails.SingleOrDefault(sd => sd.F_SalePolicyId.Equals(policy.F_CodeId) && sd.F_PriceId.Equals(Convert.ToInt64(drprice["F_PriceGradeId"])));
                         XRTableCell xrctQtyD = new XRTableCell();
                         if (priceAmount == null)
                         {
@@ -508,7 +508,7 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
                 {
                     // Summed by sale type and price from the items directly, so it matches the
                     // policy rows above only if every sold policy belongs to a listed sale type.
-                    var priceAmount = detailQtyMoney.SingleOrDefault(sp => sp.F_SaleTypeId.Equals(bigPolicy.F_SaleTypeId) && sp.F_PriceId.Equals(Convert.ToInt64(drprice["F_Id"])));
+                    var priceAmount = detailQtyMoney.SingleOrDefault(sp => sp.F_SaleTypeId.Equals(bigPolicy.F_SaleTypeId) && sp.F_PriceId.Equals(Convert.ToInt64(drprice["F_PriceGradeId"])));
                     XRTableCell xrctQtyD = new XRTableCell();
                     if (priceAmount == null)
                     {
@@ -610,7 +610,7 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
             foreach (var drprice in arrPrice)
             {
                 // Grand total per price across every sale type and policy.
-                var priceAmount = detailPrice.SingleOrDefault(sp => sp.F_PriceId.Equals(Convert.ToInt64(drprice["F_Id"])));
+                var priceAmount = detailPrice.SingleOrDefault(sp => sp.F_PriceId.Equals(Convert.ToInt64(drprice["F_PriceGradeId"])));
                 XRTableCell xrctQtyD = new XRTableCell();
                 if (priceAmount == null)
                 {
@@ -809,7 +809,7 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
                         {
                             // The match uses the payment, the price and the organisation, so each
                             // split row shows only its own organisation's sales.
-                            var priceAmount = payDetails.SingleOrDefault(sp => sp.F_PaymentId.Equals(paymentBC.F_Id) && sp.F_PriceId.Equals(Convert.ToInt64(drprice["F_Id"])) && sp.F_WebOrganId == paymnetVar.F_WebOrganId);
+                            var priceAmount = payDetails.SingleOrDefault(sp => sp.F_PaymentId.Equals(paymentBC.F_Id) && sp.F_PriceId.Equals(Convert.ToInt64(drprice["F_PriceGradeId"])) && sp.F_WebOrganId == paymnetVar.F_WebOrganId);
 
                             XRTableCell xrptQtyD = new XRTableCell();
                             if (priceAmount == null)
