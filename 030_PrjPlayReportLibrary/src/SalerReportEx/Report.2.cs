@@ -122,7 +122,7 @@ namespace PrjPlay.ReportLibrary.SalerReportEx
 					// Only prices that appear on at least one of this seller's order items get a
 					// column. For example, if the show has five price levels and the seller sold
 					// only two, the report has two price columns.
-					if (priceIDs.ToList().FindIndex(p => p.F_PriceId == System.Convert.ToInt64(_dr["F_Id"])) >= 0)
+					if (priceIDs.ToList().FindIndex(p => p.F_PriceId == System.Convert.ToInt64(_dr["F_PriceGradeId"])) >= 0)
 					{
 						newPrices.ImportRow(_dr);
 					}
@@ -370,7 +370,7 @@ namespace PrjPlay.ReportLibrary.SalerReportEx
 					{
 						// Each policy and price pair is unique in policySum because it is the
 						// grouping key, so SingleOrDefault can only return one match or null.
-						var policyPrices = policySum.SingleOrDefault(pp => pp.F_CodeId == policy.F_CodeId && pp.F_PriceId == System.Convert.ToInt64(price["F_Id"]));
+						var policyPrices = policySum.SingleOrDefault(pp => pp.F_CodeId == policy.F_CodeId && pp.F_PriceId == System.Convert.ToInt64(price["F_PriceGradeId"]));
 						var policyPricesCell = new XRTableCell();
 						if (policyPrices == null)
 						{
@@ -472,7 +472,7 @@ namespace PrjPlay.ReportLibrary.SalerReportEx
 				foreach (DataRow price in drprices)
 				{
 					//价格数量小计
-					var priceXiaoJiTCCount = pricesSummy.SingleOrDefault(p => p.F_SaleTypeId == saleType.F_SaleTypeId && p.F_PriceId == System.Convert.ToInt64(price["F_Id"]));
+					var priceXiaoJiTCCount = pricesSummy.SingleOrDefault(p => p.F_SaleTypeId == saleType.F_SaleTypeId && p.F_PriceId == System.Convert.ToInt64(price["F_PriceGradeId"]));
 					var priceXiaoJiTCCountTitleCells = new XRTableCell();
 					if (priceXiaoJiTCCount == null)
 					{
@@ -616,7 +616,7 @@ namespace PrjPlay.ReportLibrary.SalerReportEx
 			foreach (DataRow price in drprices)
 			{
 				//价格数量小计
-				var priceHeJiTCount = pricesSum.SingleOrDefault(p => p.F_PriceId == System.Convert.ToInt64(price["F_Id"]));
+				var priceHeJiTCount = pricesSum.SingleOrDefault(p => p.F_PriceId == System.Convert.ToInt64(price["F_PriceGradeId"]));
 				var priceHeJiTloanCells = new XRTableCell();
 				if (priceHeJiTCount == null)
 				{
@@ -857,7 +857,7 @@ namespace PrjPlay.ReportLibrary.SalerReportEx
 						foreach (DataRow price in drprices)
 						{
 							//收银方式下覆盖的价格
-							var paymentTableCount = paymentTableCounts.SingleOrDefault(p => p.F_PriceId == System.Convert.ToInt64(price["F_Id"]) && p.F_PaymentId == paymnetVar1.F_PaymentId && p.F_WebOrganId == paymnetVar1.F_WebOrganId);
+							var paymentTableCount = paymentTableCounts.SingleOrDefault(p => p.F_PriceId == System.Convert.ToInt64(price["F_PriceGradeId"]) && p.F_PaymentId == paymnetVar1.F_PaymentId && p.F_WebOrganId == paymnetVar1.F_WebOrganId);
 							var dataPaymentTableCell = new XRTableCell();
 							if (paymentTableCount == null)
 							{
