@@ -166,6 +166,26 @@ namespace Reports.Tests
         }
 
         /// <summary>
+        /// The same price rows, numbered on across plays, in the saler reports: play 2's items
+        /// name grades 1 and 2, so its block keeps both price columns and the document is the
+        /// one that grade-numbered rows give.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(Lib.SalerQRReport.Report))]
+        [InlineData(typeof(Lib.SalerReportEx.Report))]
+        public void SalerReportFindsPricesByGrade(Type reportType)
+        {
+            string html = Render(reportType, ds =>
+            {
+                int id = 1;
+                foreach (DataRow price in ds.Tables["Tb_PrjPlayPrice"].Rows)
+                    price["F_Id"] = id++;
+            });
+
+            Assert.Equal(Render(reportType), html);
+        }
+
+        /// <summary>
         /// The sellable row of a play without seats shows the stock left after sales: 10 less 2
         /// sold of each price, so 8 × 100 + 8 × 200 = 2400.
         /// </summary>
@@ -210,6 +230,10 @@ namespace Reports.Tests
         [InlineData(typeof(Lib.PrjSaleTicketEntryReport.Report))]
         [InlineData(typeof(Lib.SalerOrderReportV2.Report))]
         [InlineData(typeof(Lib.SalerReportEx.Report))]
+        [InlineData(typeof(Lib.PrjPlayBoxOfficeEx.Report))]
+        [InlineData(typeof(Lib.ErrorRecoveryReport.Report))]
+        [InlineData(typeof(Lib.SalerReportExIncludeOnLinePay.Report))]
+        [InlineData(typeof(Lib.SalerQRReport.Report))]
         public void ReportMadeTwiceShowsTheSameDocument(Type reportType)
         {
             XtraReport report = Prepare(reportType);
@@ -230,6 +254,14 @@ namespace Reports.Tests
         [InlineData(typeof(Lib.PrjProxyFeeGroupMonthReport.Report), "Tb_Order", "600.00")]
         [InlineData(typeof(Lib.PrjProxyFeeMonthReportEx.Report), "Tb_Order", "4")]
         [InlineData(typeof(Lib.SelfServicePrjSalerPrintTotalReport.Report), "Tb_OrderItem", "600.00")]
+        [InlineData(typeof(Lib.PrjDayReport.Report), "Tb_Order", "600.00")]
+        [InlineData(typeof(Lib.PrjCheckMonthReport.Report), "Tb_OrderItem", "600.00")]
+        [InlineData(typeof(Lib.PrjCheckMonthReportEx.Report), "Tb_OrderItem", "600.00")]
+        [InlineData(typeof(Lib.PrjCheckDayReport.Report), "Tb_OrderItem", "600.00")]
+        [InlineData(typeof(Lib.SelfServicePrjPrintDayReport.Report), "Tb_Order", "600.00")]
+        [InlineData(typeof(Lib.PrjMonthReportV4.Report), "Tb_Order", "600.00")]
+        [InlineData(typeof(Lib.PrjPolicyMonthReport.Report), "Tb_Order", "600.00")]
+        [InlineData(typeof(Lib.SalerSplitHourReport.Report), "Tb_Order", "600.00")]
         [InlineData(typeof(Lib.PrjProxyFeeDayReport.Report), "Tb_SalePolicySplitDetail", "600.00")]
         [InlineData(typeof(Lib.PrjProxyFeeGroupDayReport.Report), "Tb_SalePolicySplitDetail", "600.00")]
         [InlineData(typeof(Lib.PrjProxyFeeGroupMonthReport.Report), "Tb_SalePolicySplitDetail", "600.00")]
@@ -254,6 +286,13 @@ namespace Reports.Tests
         [InlineData(typeof(Lib.SalerPolicyPriceSelvaBexOneReport.Report), "F_VoucherMoney", null)]
         [InlineData(typeof(Lib.SalerReportEx.Report), "F_UseAdvance", null)]
         [InlineData(typeof(Lib.SalerOrderFlowReport.Report), "F_StateId", 9)]
+        [InlineData(typeof(Lib.OrganOrderFlowReport.Report), "F_UseAdvance", null)]
+        [InlineData(typeof(Lib.OrganOrderReport.Report), "F_UseAdvance", null)]
+        [InlineData(typeof(Lib.SalerOrderReport.Report), "F_UseAdvance", null)]
+        [InlineData(typeof(Lib.SalerOrderFlowReport.Report), "F_UseAdvance", null)]
+        [InlineData(typeof(Lib.SalerOrderReportV2.Report), "F_UseAdvance", null)]
+        [InlineData(typeof(Lib.SalerOrderReportV2.Report), "F_VoucherMoney", null)]
+        [InlineData(typeof(Lib.SalerPolicyPriceSelvaBexOneReport.Report), "F_UseAdvance", null)]
         public void ReportPrintsOrdersWithThisValue(Type reportType, string column, object value)
         {
             string html = Render(reportType, ds =>
