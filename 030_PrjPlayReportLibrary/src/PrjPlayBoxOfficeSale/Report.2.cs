@@ -175,8 +175,8 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                             F_NetPrice = Convert.ToDecimal(areaSeats["F_NetPrice"]), //座位单价
                             F_SaleMoney = Convert.ToDecimal(areaSeats["F_SaleMoney"]),
                             F_Count = Convert.ToInt32(areaSeats["F_Count"]),
-                            F_UseAdvance = Convert.ToDecimal(areaSeats["F_UseAdvance"]),
-                            F_VoucherMoney = Convert.ToDecimal(areaSeats["F_VoucherMoney"]),
+                            F_UseAdvance = areaSeats["F_UseAdvance"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(areaSeats["F_UseAdvance"]),
+                            F_VoucherMoney = areaSeats["F_VoucherMoney"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(areaSeats["F_VoucherMoney"]),
                             F_SubsidyMoney = Convert.ToDecimal(areaSeats["F_SubsidyMoney"])
                         });
 
