@@ -1,5 +1,5 @@
 /* Stand-in for the CYVOTOR-100 ticket printer library PrinterCYVOTOR100\x64|x86\DSPrinterLib.dll
- * that 031_PrjPlayUtils calls (PrinterHelper.ValidPrinterStatus). Not the vendor's library: only the
+ * that PrjPlay.Utils calls (PrinterHelper.ValidPrinterStatus). Not the vendor's library: only the
  * status calls the code makes. Printing goes through the system queue (CUPS), so the one printer
  * it lists opens and reports four clear status bytes (ready). */
 #include <stdint.h>

@@ -1,4 +1,4 @@
-/* Stand-in for the USB camera SDK HKUsbCameraDll\USBCameraSDK.dll that 005_CYVOTORHKUsbCamera declares.
+/* Stand-in for the USB camera SDK HKUsbCameraDll\USBCameraSDK.dll that CYVOTOR.HKUsbCamera declares.
  * Not the vendor's library: there is no camera here. The camera named in the card data file
  * (camera.name, camera.path) is listed and opened; a capture writes a blank JPEG picture. */
 #include <stdio.h>

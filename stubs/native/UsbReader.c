@@ -1,4 +1,4 @@
-/* Stand-in for the USB ID-card / M1 reader library QLRFIDDLL\UsbReader.dll that 047_UsbProxy calls.
+/* Stand-in for the USB ID-card / M1 reader library QLRFIDDLL\UsbReader.dll that UsbProxy calls.
  * Not the vendor's library: the calls the code makes, over the card data file (cardfile.h).
  * Status bytes: 0 = done, anything else = failed, as MCardHelper reads them. */
 #include <stdio.h>

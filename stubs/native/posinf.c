@@ -1,5 +1,5 @@
 /* Stand-in for the UnionPay POS terminal library UnionPay\x64|x86\posinf.dll (bankall) that
- * 022_OrderUtils calls. Not the vendor's library and no payment device: a payment stand-in, so
+ * Order.Utils calls. Not the vendor's library and no payment device: a payment stand-in, so
  * every request is answered "declined" (return code "Y1", 交易拒绝) unless a test's own call to
  * standin_posinf_approve(1) has set it to approve ("00", 交易成功).
  * Request (fixed width): apptype 2, trans 2, amount 12, old_date 8, old_reference 12, old_trace 6,

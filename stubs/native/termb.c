@@ -1,4 +1,4 @@
-/* Stand-in for the ID-card / M1 reader library termb.dll (GalvaRen\x86 and \x64) that 050_CalvaTra calls.
+/* Stand-in for the ID-card / M1 reader library termb.dll (GalvaRen\x86 and \x64) that CalvaTra calls.
  * Not the vendor's library: the calls the code makes, over the card data file (cardfile.h).
  * Return 1 = done, anything else = failed, as MCardHelper reads them. Block data travels as hex text. */
 #include <stdio.h>

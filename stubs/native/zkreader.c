@@ -1,4 +1,4 @@
-/* Stand-in for the M1 reader library reader.dll (ZKCardRfidDll\x86 and \x64) that 051_ZKCardRfidUsb calls.
+/* Stand-in for the M1 reader library reader.dll (ZKCardRfidDll\x86 and \x64) that ZKCardRfidUsb calls.
  * Not the vendor's library: the calls the code makes, over the card data file (cardfile.h).
  * Return 0 = done; on failure Buffer[0] holds the reader's error byte (0x83 no card, 0x8C key refused),
  * and -16 means the reader is not connected. The key comes in the first 6 bytes of snr. */
