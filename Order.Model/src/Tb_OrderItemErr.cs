@@ -146,17 +146,17 @@ namespace Order.Model
         public Tb_OrderItemErr(DataRow dr)
         {
             // A null F_Id becomes 0, which cannot be told apart from a real id of 0.
-            f_Id = dr.IsNull("F_Id") ? (int)0 : (int)dr["F_Id"];
-            f_OrderItemId = dr.IsNull("F_OrderItemId") ? (int)0 : (int)dr["F_OrderItemId"];
-            f_OrderId = dr.IsNull("F_OrderId") ? (int)0 : (int)dr["F_OrderId"];
-            f_PrjPlaySeatId = dr.IsNull("F_PrjPlaySeatId") ? (int)0 : (int)dr["F_PrjPlaySeatId"];
-            f_RowId = dr.IsNull("F_RowId") ? (int)0 : (int)dr["F_RowId"];
-            f_Seat = dr.IsNull("F_Seat") ? (int)0 : (int)dr["F_Seat"];
-            f_Ex1Id = dr.IsNull("F_Ex1Id") ? (int)0 : (int)dr["F_Ex1Id"];
-            f_Ex2Id = dr.IsNull("F_Ex2Id") ? (int)0 : (int)dr["F_Ex2Id"];
-            f_PrjPlayId = dr.IsNull("F_PrjPlayId") ? (int)0 : (int)dr["F_PrjPlayId"];
-            f_PrjPlaySeatPicId = dr.IsNull("F_PrjPlaySeatPicId") ? (int)0 : (int)dr["F_PrjPlaySeatPicId"];
-            f_PrjPlaySeatPicAreaId = dr.IsNull("F_PrjPlaySeatPicAreaId") ? (int)0 : (int)dr["F_PrjPlaySeatPicAreaId"];
+            f_Id = dr.IsNull("F_Id") ? 0 : (int)dr["F_Id"];
+            f_OrderItemId = dr.IsNull("F_OrderItemId") ? 0 : (int)dr["F_OrderItemId"];
+            f_OrderId = dr.IsNull("F_OrderId") ? 0 : (int)dr["F_OrderId"];
+            f_PrjPlaySeatId = dr.IsNull("F_PrjPlaySeatId") ? 0 : (int)dr["F_PrjPlaySeatId"];
+            f_RowId = dr.IsNull("F_RowId") ? 0 : (int)dr["F_RowId"];
+            f_Seat = dr.IsNull("F_Seat") ? 0 : (int)dr["F_Seat"];
+            f_Ex1Id = dr.IsNull("F_Ex1Id") ? 0 : (int)dr["F_Ex1Id"];
+            f_Ex2Id = dr.IsNull("F_Ex2Id") ? 0 : (int)dr["F_Ex2Id"];
+            f_PrjPlayId = dr.IsNull("F_PrjPlayId") ? 0 : (int)dr["F_PrjPlayId"];
+            f_PrjPlaySeatPicId = dr.IsNull("F_PrjPlaySeatPicId") ? 0 : (int)dr["F_PrjPlaySeatPicId"];
+            f_PrjPlaySeatPicAreaId = dr.IsNull("F_PrjPlaySeatPicAreaId") ? 0 : (int)dr["F_PrjPlaySeatPicAreaId"];
             // A null price or count reads as 0, so sums over loaded rows treat missing values as
             // zero.
             f_NetPrice = dr.IsNull("F_NetPrice") ? (decimal)0 : (decimal)dr["F_NetPrice"];
@@ -168,14 +168,14 @@ namespace Order.Model
             f_BarCode = dr.IsNull("F_BarCode") ? string.Empty : (string)dr["F_BarCode"];
             f_TwoDimensionalCode = dr.IsNull("F_TwoDimensionalCode") ? string.Empty : (string)dr["F_TwoDimensionalCode"];
             f_CancelUser = dr.IsNull("F_CancelUser") ? string.Empty : (string)dr["F_CancelUser"];
-            f_CanceOrgenId = dr.IsNull("F_CanceOrgenId") ? (int)0 : (int)dr["F_CanceOrgenId"];
-            f_CancelTypeId = dr.IsNull("F_CancelTypeId") ? (int)0 : (int)dr["F_CancelTypeId"];
+            f_CanceOrgenId = dr.IsNull("F_CanceOrgenId") ? 0 : (int)dr["F_CanceOrgenId"];
+            f_CancelTypeId = dr.IsNull("F_CancelTypeId") ? 0 : (int)dr["F_CancelTypeId"];
             f_EditUser = dr.IsNull("F_EditUser") ? string.Empty : (string)dr["F_EditUser"];
             // A null edit time is replaced with the local time at loading. The value then changes
             // each time the row is loaded and does not reflect the database.
             f_EditDate = dr.IsNull("F_EditDate") ? DateTime.Now : (DateTime)dr["F_EditDate"];
-            f_ClientPhysicalMediaId = dr.IsNull("F_ClientPhysicalMediaId") ? (int)0 : (int)dr["F_ClientPhysicalMediaId"];
-            f_Count = dr.IsNull("F_Count") ? (int)0 : (int)dr["F_Count"];
+            f_ClientPhysicalMediaId = dr.IsNull("F_ClientPhysicalMediaId") ? 0 : (int)dr["F_ClientPhysicalMediaId"];
+            f_Count = dr.IsNull("F_Count") ? 0 : (int)dr["F_Count"];
             // F_BackMoney is the refund amount. When absent it reads as 0, the same as the
             // constructor without it.
             f_BackMoney = dr.IsNull("F_BackMoney") ? (decimal)0 : (decimal)dr["F_BackMoney"];

@@ -82,9 +82,9 @@ namespace PrjPlay.Model
         {
             // Direct casts need exact column types: F_ReserveId and F_EditStateId must come back
             // as byte, and the ids as int. Any other type throws InvalidCastException.
-            this.f_Id = dr.IsNull("F_Id") ? (int)0 : (int)dr["F_Id"];
-            this.f_PrjPlayId = dr.IsNull("F_PrjPlayId") ? (int)0 : (int)dr["F_PrjPlayId"];
-            this.f_SeatId = dr.IsNull("F_SeatId") ? (int)0 : (int)dr["F_SeatId"];
+            this.f_Id = dr.IsNull("F_Id") ? 0 : (int)dr["F_Id"];
+            this.f_PrjPlayId = dr.IsNull("F_PrjPlayId") ? 0 : (int)dr["F_PrjPlayId"];
+            this.f_SeatId = dr.IsNull("F_SeatId") ? 0 : (int)dr["F_SeatId"];
             this.f_ReserveId = dr.IsNull("F_ReserveId") ? Convert.ToByte(0) : (byte)dr["F_ReserveId"];
             this.f_Desc = dr.IsNull("F_Desc") ? string.Empty : (string)dr["F_Desc"];
             this.f_EditStateId = dr.IsNull("F_EditStateId") ? Convert.ToByte(0) : (byte)dr["F_EditStateId"];

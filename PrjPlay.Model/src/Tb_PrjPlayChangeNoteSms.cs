@@ -152,12 +152,12 @@ namespace PrjPlay.Model
             // types to match exactly, e.g. tinyint to byte and int to int. A column of another
             // numeric type throws InvalidCastException, and a missing column throws
             // ArgumentException from IsNull.
-            this.f_Id = dr.IsNull("F_Id") ? (int)0 : (int)dr["F_Id"];
+            this.f_Id = dr.IsNull("F_Id") ? 0 : (int)dr["F_Id"];
             this.f_Name = dr.IsNull("F_Name") ? string.Empty : (string)dr["F_Name"];
-            this.f_OrganId = dr.IsNull("F_OrganId") ? (int)0 : (int)dr["F_OrganId"];
-            this.f_PrjPlayId = dr.IsNull("F_PrjPlayId") ? (int)0 : (int)dr["F_PrjPlayId"];
+            this.f_OrganId = dr.IsNull("F_OrganId") ? 0 : (int)dr["F_OrganId"];
+            this.f_PrjPlayId = dr.IsNull("F_PrjPlayId") ? 0 : (int)dr["F_PrjPlayId"];
             this.f_PrjPlayIdName = dr.IsNull("F_PrjPlayIdName") ? string.Empty : (string)dr["F_PrjPlayIdName"];
-            this.f_ETicketTempleteId = dr.IsNull("F_ETicketTempleteId") ? (int)0 : (int)dr["F_ETicketTempleteId"];
+            this.f_ETicketTempleteId = dr.IsNull("F_ETicketTempleteId") ? 0 : (int)dr["F_ETicketTempleteId"];
             this.f_ETicketTemplete = dr.IsNull("F_ETicketTemplete") ? string.Empty : (string)dr["F_ETicketTemplete"];
             // A NULL format is loaded as an empty array rather than null, so
             // F_ETicketFormat.Length can be read on any row-loaded record.
@@ -177,11 +177,11 @@ namespace PrjPlay.Model
             this.f_EditTime = dr.IsNull("F_EditTime") ? DateTime.Now : (DateTime)dr["F_EditTime"];
             this.f_CreateDate = dr.IsNull("F_CreateDate") ? DateTime.Now : (DateTime)dr["F_CreateDate"];
             this.f_CreateUser = dr.IsNull("F_CreateUser") ? string.Empty : (string)dr["F_CreateUser"];
-            this.f_SuccessCount = dr.IsNull("F_SuccessCount") ? (int)0 : (int)dr["F_SuccessCount"];
+            this.f_SuccessCount = dr.IsNull("F_SuccessCount") ? 0 : (int)dr["F_SuccessCount"];
             // A NULL success time also becomes the load time. A value here does not by itself show
             // that all sends succeeded.
             this.f_SuccessTime = dr.IsNull("F_SuccessTime") ? DateTime.Now : (DateTime)dr["F_SuccessTime"];
-            this.f_FailCount = dr.IsNull("F_FailCount") ? (int)0 : (int)dr["F_FailCount"];
+            this.f_FailCount = dr.IsNull("F_FailCount") ? 0 : (int)dr["F_FailCount"];
             this.f_SelectOrderState = dr.IsNull("F_SelectOrderState") ? string.Empty : (string)dr["F_SelectOrderState"];
         }
         #region public属性

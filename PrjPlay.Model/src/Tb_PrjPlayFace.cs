@@ -90,23 +90,23 @@ namespace PrjPlay.Model
         }
         public Tb_PrjPlayFace(DataRow dr)
         {
-            f_Id = dr.IsNull("F_Id") ? (int)0 : (int)dr["F_Id"];
+            f_Id = dr.IsNull("F_Id") ? 0 : (int)dr["F_Id"];
             f_Name = dr.IsNull("F_Name") ? string.Empty : (string)dr["F_Name"];
-            f_PrjPlayId = dr.IsNull("F_PrjPlayId") ? (int)0 : (int)dr["F_PrjPlayId"];
+            f_PrjPlayId = dr.IsNull("F_PrjPlayId") ? 0 : (int)dr["F_PrjPlayId"];
             f_Type = dr.IsNull("F_Type") ? Convert.ToByte(0) : (byte)dr["F_Type"];
             f_BlackGroundPic = dr.IsNull("F_BlackGroundPic") ? string.Empty : (string)dr["F_BlackGroundPic"];
             f_ViceTicketCount = dr.IsNull("F_ViceTicketCount") ? Convert.ToByte(0) : (byte)dr["F_ViceTicketCount"];
             f_ViceTicketPosition = dr.IsNull("F_ViceTicketPosition") ? Convert.ToByte(0) : (byte)dr["F_ViceTicketPosition"];
             f_ViceTicketSingleWidth = dr.IsNull("F_ViceTicketSingleWidth") ? Convert.ToByte(0) : (byte)dr["F_ViceTicketSingleWidth"];
-            f_TicketHeight = dr.IsNull("F_TicketHeight") ? (int)0 : (int)dr["F_TicketHeight"];
-            f_TicketWidth = dr.IsNull("F_TicketWidth") ? (int)0 : (int)dr["F_TicketWidth"];
+            f_TicketHeight = dr.IsNull("F_TicketHeight") ? 0 : (int)dr["F_TicketHeight"];
+            f_TicketWidth = dr.IsNull("F_TicketWidth") ? 0 : (int)dr["F_TicketWidth"];
             f_DrawObjects = dr.IsNull("F_DrawObjects") ? new byte[0] : (byte[])dr["F_DrawObjects"];
             f_EditStateId = dr.IsNull("F_EditStateId") ? Convert.ToByte(0) : (byte)dr["F_EditStateId"];
             f_EditMan = dr.IsNull("F_EditMan") ? string.Empty : (string)dr["F_EditMan"];
             f_EditTime = dr.IsNull("F_EditTime") ? DateTime.Now : (DateTime)dr["F_EditTime"];
-            f_OldId = dr.IsNull("F_OldId") ? (int)0 : (int)dr["F_OldId"];
+            f_OldId = dr.IsNull("F_OldId") ? 0 : (int)dr["F_OldId"];
             f_ETicketTemplete = dr.IsNull("F_ETicketTemplete") ? string.Empty : (string)dr["F_ETicketTemplete"];
-            f_CodeId = dr.IsNull("F_CodeId") ? (int)0 : (int)dr["F_CodeId"];
+            f_CodeId = dr.IsNull("F_CodeId") ? 0 : (int)dr["F_CodeId"];
             f_ClientUseId = dr.IsNull("F_ClientUseId") ? Convert.ToByte(0) : (byte)dr["F_ClientUseId"];
             f_PrintDriveId = dr.IsNull("F_PrintDriveId") ? 0 : (int)dr["F_PrintDriveId"];
             f_ETicketFormat = dr.IsNull("F_ETicketFormat") ? new byte[0] : (byte[])dr["F_ETicketFormat"];

@@ -77,10 +77,10 @@ namespace PrjPlay.Model{
 		/// </summary>
 		public Tb_PrjPlayLicense(DataRow dr)
 		{
-            this.f_Id = dr.IsNull("F_Id") ? (int)0 : (int)dr["F_Id"];
-            this.f_PrjId = dr.IsNull("F_PrjId") ? (int)0 : (int)dr["F_PrjId"];
-            this.f_PrjPlayId = dr.IsNull("F_PrjPlayId") ? (int)0 : (int)dr["F_PrjPlayId"];
-            this.f_OrganId = dr.IsNull("F_OrganId") ? (int)0 : (int)dr["F_OrganId"];
+            this.f_Id = dr.IsNull("F_Id") ? 0 : (int)dr["F_Id"];
+            this.f_PrjId = dr.IsNull("F_PrjId") ? 0 : (int)dr["F_PrjId"];
+            this.f_PrjPlayId = dr.IsNull("F_PrjPlayId") ? 0 : (int)dr["F_PrjPlayId"];
+            this.f_OrganId = dr.IsNull("F_OrganId") ? 0 : (int)dr["F_OrganId"];
             this.f_AuthorId = dr.IsNull("F_AuthorId") ? string.Empty : (string)dr["F_AuthorId"];
             this.f_License = dr.IsNull("F_License") ? string.Empty : (string)dr["F_License"];
             // Needs a byte (tinyint) column for the unbox to succeed.

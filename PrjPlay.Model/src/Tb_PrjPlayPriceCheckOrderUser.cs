@@ -127,15 +127,15 @@ namespace PrjPlay.Model
         {
             // Casts require exact column types: F_PriceGradeId as byte, F_IsLastCheckUser as bool,
             // and the ids as int. A missing column makes IsNull throw ArgumentException.
-            this.f_Id = dr.IsNull("F_Id") ? (int)0 : (int)dr["F_Id"];
-            this.f_PrjPlayId = dr.IsNull("F_PrjPlayId") ? (int)0 : (int)dr["F_PrjPlayId"];
-            this.f_PriceId = dr.IsNull("F_PriceId") ? (int)0 : (int)dr["F_PriceId"];
+            this.f_Id = dr.IsNull("F_Id") ? 0 : (int)dr["F_Id"];
+            this.f_PrjPlayId = dr.IsNull("F_PrjPlayId") ? 0 : (int)dr["F_PrjPlayId"];
+            this.f_PriceId = dr.IsNull("F_PriceId") ? 0 : (int)dr["F_PriceId"];
             this.f_PriceGradeId = dr.IsNull("F_PriceGradeId") ? Convert.ToByte(0) : (byte)dr["F_PriceGradeId"];
-            this.f_PrjPlayPolicyId = dr.IsNull("F_PrjPlayPolicyId") ? (int)0 : (int)dr["F_PrjPlayPolicyId"];
-            this.f_PrjPlayPolicyCodeId = dr.IsNull("F_PrjPlayPolicyCodeId") ? (int)0 : (int)dr["F_PrjPlayPolicyCodeId"];
+            this.f_PrjPlayPolicyId = dr.IsNull("F_PrjPlayPolicyId") ? 0 : (int)dr["F_PrjPlayPolicyId"];
+            this.f_PrjPlayPolicyCodeId = dr.IsNull("F_PrjPlayPolicyCodeId") ? 0 : (int)dr["F_PrjPlayPolicyCodeId"];
             this.f_CheckUserName = dr.IsNull("F_CheckUserName") ? string.Empty : (string)dr["F_CheckUserName"];
-            this.f_CheckOrganId = dr.IsNull("F_CheckOrganId") ? (int)0 : (int)dr["F_CheckOrganId"];
-            this.f_CheckOrderId = dr.IsNull("F_CheckOrderId") ? (int)0 : (int)dr["F_CheckOrderId"];
+            this.f_CheckOrganId = dr.IsNull("F_CheckOrganId") ? 0 : (int)dr["F_CheckOrganId"];
+            this.f_CheckOrderId = dr.IsNull("F_CheckOrderId") ? 0 : (int)dr["F_CheckOrderId"];
             this.f_IsLastCheckUser = dr.IsNull("F_IsLastCheckUser") ? false : (bool)dr["F_IsLastCheckUser"];
             // Each of the six linked-approver columns becomes an empty string on NULL, so unused
             // slots are empty and never null.

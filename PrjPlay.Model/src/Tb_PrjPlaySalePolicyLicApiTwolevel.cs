@@ -50,19 +50,19 @@ namespace PrjPlay.Model
         }
         public Tb_PrjPlaySalePolicyLicApiTwolevel(DataRow dr)
         {
-            f_Id = dr.IsNull("F_Id") ? (int)0 : (int)dr["F_Id"];
-            f_PrjPlaySalePolicyId = dr.IsNull("F_PrjPlaySalePolicyId") ? (int)0 : (int)dr["F_PrjPlaySalePolicyId"];
-            f_PrjPlaySalePolicyCodeId = dr.IsNull("F_PrjPlaySalePolicyCodeId") ? (int)0 : (int)dr["F_PrjPlaySalePolicyCodeId"];
-            f_CodeIdApi = dr.IsNull("F_CodeIdApi") ? (int)0 : (int)dr["F_CodeIdApi"];
-            f_PrjPlayId = dr.IsNull("F_PrjPlayId") ? (int)0 : (int)dr["F_PrjPlayId"];
-            f_OrganId = dr.IsNull("F_OrganId") ? (int)0 : (int)dr["F_OrganId"];
+            f_Id = dr.IsNull("F_Id") ? 0 : (int)dr["F_Id"];
+            f_PrjPlaySalePolicyId = dr.IsNull("F_PrjPlaySalePolicyId") ? 0 : (int)dr["F_PrjPlaySalePolicyId"];
+            f_PrjPlaySalePolicyCodeId = dr.IsNull("F_PrjPlaySalePolicyCodeId") ? 0 : (int)dr["F_PrjPlaySalePolicyCodeId"];
+            f_CodeIdApi = dr.IsNull("F_CodeIdApi") ? 0 : (int)dr["F_CodeIdApi"];
+            f_PrjPlayId = dr.IsNull("F_PrjPlayId") ? 0 : (int)dr["F_PrjPlayId"];
+            f_OrganId = dr.IsNull("F_OrganId") ? 0 : (int)dr["F_OrganId"];
             f_User = dr.IsNull("F_User") ? string.Empty : (string)dr["F_User"];
             f_IsUserPrintOption = dr.IsNull("F_IsUserPrintOption") ? false : (bool)dr["F_IsUserPrintOption"];
             f_IsUserDiscount = dr.IsNull("F_IsUserDiscount") ? false : (bool)dr["F_IsUserDiscount"];
             f_PriceIdList = dr.IsNull("F_PriceIdList") ? string.Empty : (string)dr["F_PriceIdList"];
             f_EditUser = dr.IsNull("F_EditUser") ? string.Empty : (string)dr["F_EditUser"];
             f_EditDate = dr.IsNull("F_EditDate") ? DateTime.Now : (DateTime)dr["F_EditDate"];
-            f_PPrjPlaySalePolicyId = dr.IsNull("F_PPrjPlaySalePolicyId") ? (int)0 : (int)dr["F_PPrjPlaySalePolicyId"];
+            f_PPrjPlaySalePolicyId = dr.IsNull("F_PPrjPlaySalePolicyId") ? 0 : (int)dr["F_PPrjPlaySalePolicyId"];
             f_PApiUser = dr.IsNull("F_PApiUser") ? string.Empty : (string)dr["F_PApiUser"];
         }
         #region 属性

@@ -123,19 +123,19 @@ namespace PrjPlay.Model{
 		{
             // The direct casts need the column types to match exactly (int, string, decimal, byte,
             // DateTime); for example a smallint or bigint column throws an InvalidCastException.
-            this.f_Id = dr.IsNull("F_Id") ? (int)0 : (int)dr["F_Id"];
-            this.f_PrjPlayId = dr.IsNull("F_PrjPlayId") ? (int)0 : (int)dr["F_PrjPlayId"];
+            this.f_Id = dr.IsNull("F_Id") ? 0 : (int)dr["F_Id"];
+            this.f_PrjPlayId = dr.IsNull("F_PrjPlayId") ? 0 : (int)dr["F_PrjPlayId"];
             this.f_PrjPlayName = dr.IsNull("F_PrjPlayName") ? string.Empty : (string)dr["F_PrjPlayName"];
-            this.f_PrjPlayPolicyId = dr.IsNull("F_PrjPlayPolicyId") ? (int)0 : (int)dr["F_PrjPlayPolicyId"];
+            this.f_PrjPlayPolicyId = dr.IsNull("F_PrjPlayPolicyId") ? 0 : (int)dr["F_PrjPlayPolicyId"];
             this.f_PrjPlayPolicyName = dr.IsNull("F_PrjPlayPolicyName") ? string.Empty : (string)dr["F_PrjPlayPolicyName"];
-            this.f_PrjPlayPolicyCodeId = dr.IsNull("F_PrjPlayPolicyCodeId") ? (int)0 : (int)dr["F_PrjPlayPolicyCodeId"];
-            this.f_PrjPlayFaceId = dr.IsNull("F_PrjPlayFaceId") ? (int)0 : (int)dr["F_PrjPlayFaceId"];
-            this.f_UnionPrjPlayId = dr.IsNull("F_UnionPrjPlayId") ? (int)0 : (int)dr["F_UnionPrjPlayId"];
+            this.f_PrjPlayPolicyCodeId = dr.IsNull("F_PrjPlayPolicyCodeId") ? 0 : (int)dr["F_PrjPlayPolicyCodeId"];
+            this.f_PrjPlayFaceId = dr.IsNull("F_PrjPlayFaceId") ? 0 : (int)dr["F_PrjPlayFaceId"];
+            this.f_UnionPrjPlayId = dr.IsNull("F_UnionPrjPlayId") ? 0 : (int)dr["F_UnionPrjPlayId"];
             this.f_UnionPrjPlayName = dr.IsNull("F_UnionPrjPlayName") ? string.Empty : (string)dr["F_UnionPrjPlayName"];
-            this.f_UnionPrjPlayPolicyId = dr.IsNull("F_UnionPrjPlayPolicyId") ? (int)0 : (int)dr["F_UnionPrjPlayPolicyId"];
+            this.f_UnionPrjPlayPolicyId = dr.IsNull("F_UnionPrjPlayPolicyId") ? 0 : (int)dr["F_UnionPrjPlayPolicyId"];
             this.f_UnionPrjPlayPolicyName = dr.IsNull("F_UnionPrjPlayPolicyName") ? string.Empty : (string)dr["F_UnionPrjPlayPolicyName"];
-            this.f_UnionPrjPlayPolicyCodeId = dr.IsNull("F_UnionPrjPlayPolicyCodeId") ? (int)0 : (int)dr["F_UnionPrjPlayPolicyCodeId"];
-            this.f_UnionPrjPlayFaceId = dr.IsNull("F_UnionPrjPlayFaceId") ? (int)0 : (int)dr["F_UnionPrjPlayFaceId"];
+            this.f_UnionPrjPlayPolicyCodeId = dr.IsNull("F_UnionPrjPlayPolicyCodeId") ? 0 : (int)dr["F_UnionPrjPlayPolicyCodeId"];
+            this.f_UnionPrjPlayFaceId = dr.IsNull("F_UnionPrjPlayFaceId") ? 0 : (int)dr["F_UnionPrjPlayFaceId"];
             this.f_AccountsMoney = dr.IsNull("F_AccountsMoney") ? (decimal)0 : (decimal)dr["F_AccountsMoney"];
             // Needs a byte column, such as a SQL tinyint; an int column fails the unbox even when
             // its value is small.

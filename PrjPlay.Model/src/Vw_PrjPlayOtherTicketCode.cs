@@ -26,15 +26,15 @@ namespace PrjPlay.Model
         {
             if (dr.Table.Columns.Contains("F_PrjPlayId"))
             {
-                f_PrjPlayId = dr.IsNull("F_PrjPlayId") ? (int)0 : (int)dr["F_PrjPlayId"];
+                f_PrjPlayId = dr.IsNull("F_PrjPlayId") ? 0 : (int)dr["F_PrjPlayId"];
             }
-            f_PrjPlaySeatPicAreaId = dr.IsNull("F_PrjPlaySeatPicAreaId") ? (int)0 : (int)dr["F_PrjPlaySeatPicAreaId"];
+            f_PrjPlaySeatPicAreaId = dr.IsNull("F_PrjPlaySeatPicAreaId") ? 0 : (int)dr["F_PrjPlaySeatPicAreaId"];
             f_GroupName = dr.IsNull("F_GroupName") ? string.Empty : (string)dr["F_GroupName"];
             if (dr.Table.Columns.Contains("F_OtherTicketCodeType"))
             {
-                f_OtherTicketCodeType = dr.IsNull("F_OtherTicketCodeType") ? (int)0 : (int)dr["F_OtherTicketCodeType"];
+                f_OtherTicketCodeType = dr.IsNull("F_OtherTicketCodeType") ? 0 : (int)dr["F_OtherTicketCodeType"];
             }
-            f_Count = dr.IsNull("F_Count") ? (int)0 : (int)dr["F_Count"];
+            f_Count = dr.IsNull("F_Count") ? 0 : (int)dr["F_Count"];
         }
         #region 属性
 

@@ -185,7 +185,7 @@ namespace Venue.Model
             this.f_EditStateId = dr.IsNull("F_EditStateId") ? (byte)System.Convert.ToByte(0) : (byte)dr["F_EditStateId"];
             this.f_EditMan = dr.IsNull("F_EditMan") ? (string)(object)System.String.Empty : (string)dr["F_EditMan"];
             // Null edit time becomes the current time at load.
-            this.f_EditTime = dr.IsNull("F_EditTime") ? (DateTime)DateTime.Now : (DateTime)dr["F_EditTime"];
+            this.f_EditTime = dr.IsNull("F_EditTime") ? DateTime.Now : (DateTime)dr["F_EditTime"];
         }
 
         #region 变量、属性集合
