@@ -2426,8 +2426,7 @@ namespace Order.Model
             sb11.Append(strTempArray[3]);
             sb11.Append(strArray[5]);
             sb11.Append(strArray[7]);
-            int orderId = DecryptCodeBase(Convert.ToInt32(sb11.ToString()));
-            return orderId;
+            return DecryptCodeBase(Convert.ToInt32(sb11.ToString()));
         }
 
 

@@ -639,8 +639,7 @@ namespace PrjPlay.Model
                 // gives (0, 3) and RowCount 1 gives (0, 0). A negative count truncates toward
                 // zero: -7 gives -3. The point is rebuilt on every read, so it follows later
                 // changes to F_RowCount.
-                System.Drawing.Point mPoint = new System.Drawing.Point(0, f_RowCount / 2);
-                return mPoint;
+                return new System.Drawing.Point(0, f_RowCount / 2);
             }
         }
         #endregion
