@@ -105,7 +105,7 @@ namespace celerity.client.mvcframework.Windows
             {
                 // The saved-password map is stored as JSON text. Bad or empty JSON leaves an empty
                 // map.
-                this.userkey = (Dictionary<string, string>)Ticket.Utils.JSON.DeserializeByJsonNet<Dictionary<string, string>>(Properties.Settings.Default.userDict);
+                this.userkey = Ticket.Utils.JSON.DeserializeByJsonNet<Dictionary<string, string>>(Properties.Settings.Default.userDict);
             }
             catch (Exception ex)
             {

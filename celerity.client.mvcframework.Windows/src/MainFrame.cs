@@ -1488,7 +1488,7 @@ namespace celerity.client.mvcframework.Windows
                         // isMenuAction is false, so an already open child of the same type is
                         // reused only when its FormAction equals this menu's action. Otherwise a
                         // new instance opens.
-                        mAH = this.OpenMDIForm(mSysMenu.F_AsseCode, mSysMenu.F_FormName, (object)EnumActionMode.View,mSysMenu.F_Action,true,false,mSysMenu.F_Name);
+                        mAH = this.OpenMDIForm(mSysMenu.F_AsseCode, mSysMenu.F_FormName, EnumActionMode.View,mSysMenu.F_Action,true,false,mSysMenu.F_Name);
 
                         if (mAH != null)
                         {

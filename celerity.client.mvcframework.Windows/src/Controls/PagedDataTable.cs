@@ -447,10 +447,10 @@ namespace celerity.client.mvcframework.Windows.Controls {
                 // then returns, so AfterPageScroll is not raised.
                 if (serverTable == null) return;
                 //返回数据行数
-                iCount = (int)serverTable.Rows.Count;
+                iCount = serverTable.Rows.Count;
                 if (iCount == 0) return;
                 //计算总页数
-                iTemp = (int)m_iRecordCount / m_iPageSize;
+                iTemp = m_iRecordCount / m_iPageSize;
                 if (iTemp * m_iPageSize < m_iRecordCount) {
                     m_iPageCount = iTemp + 1;
                 } else {
@@ -524,7 +524,7 @@ namespace celerity.client.mvcframework.Windows.Controls {
                                 if (m_oDataCache.Rows.Contains(myPri)==false) {
                                     m_oDataCache.ImportRow(myDataRow);
                                 } else {
-                                    DataRow myCacheRow=(DataRow)m_oDataCache.Rows.Find(myPri);
+                                    DataRow myCacheRow=m_oDataCache.Rows.Find(myPri);
                                     object[] myObj =myDataRow.ItemArray;
 
                                     myCacheRow.ItemArray=myObj;

@@ -150,8 +150,8 @@ namespace celerity.client.mvcframework.Windows.Controls {
             // the popup open.
             switch(hit.HitArea) {
                 case MonthCalendar.HitArea.Date:
-                    monthCalendar.SelectionStart = (DateTime)hit.Time;
-                    OnDateSelected(((DateTime)hit.Time).Add(DateTime.Now.TimeOfDay));
+                    monthCalendar.SelectionStart = hit.Time;
+                    OnDateSelected(hit.Time.Add(DateTime.Now.TimeOfDay));
                     this.Close();
                     break;
             }
