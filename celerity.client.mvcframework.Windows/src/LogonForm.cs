@@ -75,8 +75,7 @@ namespace celerity.client.mvcframework.Windows
             string strFileName1= Application.StartupPath + "\\img\\logo.ico";
             if (File.Exists(strFileName1))
             {
-                Icon ico = new Icon(strFileName1);
-                this.Icon = ico;
+                this.Icon = new Icon(strFileName1);
             }
             lblVersion.Text = "Version " + AppConfig.Version ;
             lblProductName.Text = AppConfig.ProductName;

@@ -126,8 +126,7 @@ namespace celerity.client.mvcframework.Windows
 			string LOGOFilePath = Application.StartupPath+"\\img\\logo.ico";
 			if (System.IO.File.Exists(LOGOFilePath))
 			{
-			System.Drawing.Icon LOGOIcon = new System.Drawing.Icon(LOGOFilePath);
-			this.Icon = LOGOIcon;
+			this.Icon = new System.Drawing.Icon(LOGOFilePath);
 			}
 			// The static instance is set before the menus are built, so code reached during this
 			// setup can already use MainFrameInstance.
@@ -1982,8 +1981,7 @@ namespace celerity.client.mvcframework.Windows
             return ss;
         }
         private bool IsHaveToDoList() {
-            bool r = false;
-            return r;
+            return false;
         }
 
         /// <summary>
@@ -2063,8 +2061,7 @@ namespace celerity.client.mvcframework.Windows
         /// <param name="strBillTypeCode"></param>
         /// <returns></returns>
         private string getActionByBillType(string strBillTypeCode) {
-            string sRet = "";
-            return sRet;
+            return "";
         }
 
         /// <summary>
@@ -2140,8 +2137,7 @@ namespace celerity.client.mvcframework.Windows
         /// <param name="sqlfilter"></param>
         /// <returns></returns>
         private DataSet getBillHistory(string sqlfilter) {
-            DataSet ds = new DataSet();
-            return ds;
+            return new DataSet();
         }
         #endregion
 

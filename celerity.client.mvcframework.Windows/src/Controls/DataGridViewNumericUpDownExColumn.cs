@@ -25,8 +25,7 @@ namespace celerity.client.mvcframework.Windows.Controls {
         //克隆
         public override object Clone() {
             // The column adds no fields, so the base clone already copies everything.
-            DataGridViewNumericUpDownExColumn c = (DataGridViewNumericUpDownExColumn)base.Clone();
-            return c;
+            return base.Clone();
         }
 
         // CellTemplate 属性一般用于返回列类型，但由于类型未知，只能重写属性返回类型。

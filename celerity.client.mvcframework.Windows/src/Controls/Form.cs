@@ -74,8 +74,7 @@ namespace celerity.client.mvcframework.Windows.Controls
             // icon.
             if (File.Exists(upiconpath))
             {
-                Icon ico = new Icon(upiconpath);
-                this.Icon = ico;
+                this.Icon = new Icon(upiconpath);
             }
             //设置表单的标题
             if (m_FormTitlet.Trim().Length > 0)
@@ -591,12 +590,10 @@ namespace celerity.client.mvcframework.Windows.Controls
         /// <returns></returns>
         private string GetAssemblyName(Control ctl)
         {
-            string name;
             // 获取控件所在窗体
             System.Windows.Forms.Form f = ctl.FindForm();
             //获取类名
-            name = f.ProductName + "." + f.Name;
-            return name;
+            return f.ProductName + "." + f.Name;
         }
 
         public bool ValidateData()
