@@ -44,14 +44,14 @@ namespace Build.Tests
             frame[frame.Length - 3] ^= 0x01;
             Assert.Equal(-2, OneCardHelper.ReadData(frame, out _));
             var good = Frame(Body());
-            Assert.Equal(-1, OneCardHelper.ReadData(good.AsSpanTake(good.Length - 2), out _));
+            Assert.Equal(-1, OneCardHelper.ReadData(good.Cut(good.Length - 2), out _));
             Assert.Equal(-1, OneCardHelper.ReadData(new byte[0], out _));
         }
     }
 
     static class ArrayCut
     {
-        public static byte[] AsSpanTake(this byte[] a, int n) { var r = new byte[n]; System.Array.Copy(a, r, n); return r; }
+        public static byte[] Cut(this byte[] a, int n) { var r = new byte[n]; System.Array.Copy(a, r, n); return r; }
     }
 
     public class FontsAndConfigTests
