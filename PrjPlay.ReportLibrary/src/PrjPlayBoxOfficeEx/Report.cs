@@ -2,7 +2,7 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeEx
 {
     /// <summary>
     /// Fields, constructor and data properties of the box office report; InitializeComponent in
-    /// Report.2.Designer.cs lays the controls out and hooks detailBand1_BeforePrint.
+    /// Report.InitializeComponent.cs lays the controls out and hooks detailBand1_BeforePrint.
     /// </summary>
     public partial class Report : DevExpress.XtraReports.UI.XtraReport
     {

@@ -2,7 +2,7 @@ namespace PrjPlay.ReportLibrary.SalerQRReport
 {
     /// <summary>
     /// Layout of the QR saler report: the saler summary layout with the ticket paper and cash
-    /// tables that Report_BeforePrint fills; fields are in Report1.Designer.cs.
+    /// tables that Report_BeforePrint fills; fields are in Report.Fields.cs.
     /// </summary>
     partial class Report
     {
