@@ -1,4 +1,4 @@
-// Stand-in for Spire.PDF (not the vendor's library): the members 031 TicketPrintEngine calls
+// Stand-in for Spire.PDF (not the vendor's library): the members PrjPlay.Utils' TicketPrintEngine calls
 // (a document of pages of given sizes, an image drawn on a page's canvas, saved to a file),
 // written on PDFsharp. Sizes and positions are in points, as the caller passes them.
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for System.Speech.Synthesis, which Mono does not have: the members AlvaTor.Speech (043)
+// Stand-in for System.Speech.Synthesis, which Mono does not have: the members AlvaTor.Speech
 // calls, speaking through Debian's espeak-ng. With no sound device (no /dev/snd/pcm*p), the default
 // audio device is a folder of wave files: $SPEECH_WAVE_DIR, else <temp>/speech, one file per Speak.
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for System.Printing (not the Windows library): the members 031 TicketPrintEngine calls,
+// Stand-in for System.Printing (not the Windows library): the members PrjPlay.Utils' TicketPrintEngine calls,
 // answered from the local CUPS server through libcups (queues, their state and pending jobs).
 using System.Collections;
 using System.Collections.Generic;
