@@ -24,14 +24,14 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
             // The show id drives every Select filter below. It is concatenated into the filter
             // text as a number, so it needs no quoting.
             long PrjPlayId = Convert.ToInt64(base.GetCurrentColumnValue(dsReport.PrjPlay.F_PrjPlayIdColumn.ColumnName));
-            // When flag is true the show has no seats and counts come from Tb_PrjPlayPriceNoSeat.
+            // When isNoSeat is true the show has no seats and counts come from Tb_PrjPlayPriceNoSeat.
             // When it is false, counts come from the seat-map tables. Most sections below branch
             // on this.
-            bool flag = Convert.ToBoolean(base.GetCurrentColumnValue(dsReport.PrjPlay.F_IsNoSeatColumn.ColumnName));
+            bool isNoSeat = Convert.ToBoolean(base.GetCurrentColumnValue(dsReport.PrjPlay.F_IsNoSeatColumn.ColumnName));
             // The perform-date labels are switched both ways on every row. The band is reused
             // between rows, so a value left over from the previous show must not carry into this
             // one.
-            if (flag)
+            if (isNoSeat)
             {
                 this.lblF_PerformDate.Visible = false;
                 this.lblF_PerformDateName.Visible = false;
@@ -186,7 +186,7 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
             {
                 XRTableCell totalzdNumber = new XRTableCell();
                 XRTableCell totalzdMoney = new XRTableCell();
-                if (flag)
+                if (isNoSeat)
                 {
                     // For a no-seat show the total is capacity times unit price. For example, 200
                     // tickets at 80 gives 16,000.00.
@@ -230,7 +230,7 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
             // Seated totals are recomputed here from the whole seat-map grouping. That grouping
             // includes grades with no header column, so the total can exceed the sum of the
             // visible cells.
-            if (!flag)
+            if (!isNoSeat)
             {
                 sumZDNumber = Convert.ToInt64(hallSeatGroupTable.Sum(m => m.F_Count));
                 // The money total passes through Convert.ToInt64 and is shown without the money
@@ -366,7 +366,7 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
                 XRTableCell type1 = new XRTableCell();
                 // A no-seat show has no seat map, so its sellable figure is the full capacity, the
                 // same as its total figure.
-                if (flag)
+                if (isNoSeat)
                 {
                     var priceSeat = priceNoSeatTable.SingleOrDefault(m => Convert.ToInt64(drprice["F_PriceGradeId"]) == m.F_PriceGradeId);
                     if (priceSeat == null)
@@ -406,7 +406,7 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
                 allLocationZPNumberRow.Cells.Add(type1);
             }
             // Seated totals come from the full grouping, as in the total-figures section.
-            if (!flag)
+            if (!isNoSeat)
             {
                 allLocationZPCount = Convert.ToInt64(noSaleGruoupTable.Sum(m => m.F_Count));
                 allLocationZPMoney = noSaleGruoupTable.Sum(m => m.F_TotalAmountMoney);
@@ -805,7 +805,7 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
             decimal reserveMoney = 0;
             // Both branches compute the same sums. Bookings do not depend on whether the show has
             // seats.
-            if (flag)
+            if (isNoSeat)
             {
                 reserveCount = noSeatGroupTable.Sum(m => m.F_Count);
                 reserveMoney = noSeatGroupTable.Sum(m => m.F_AmountMoney);
@@ -943,7 +943,7 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
             decimal allLZPGroupSubsidyM = 0;
             decimal allLZPGroupReceivedMoney = 0;
             // Both branches do the same work. The sales total does not depend on the seating mode.
-            if (flag)
+            if (isNoSeat)
             {
                 allLZPGroupCount = allOrderItemGroupByPriceTable.Sum(m => m.F_Count);
                 // allLZPGroupNetprice holds the F_SaleMoney sum. It is computed but not shown
@@ -1044,7 +1044,7 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
             {
                 XRTableCell allUnSaleNM1 = new XRTableCell();
                 XRTableCell allUnSaleNMU = new XRTableCell();
-                if (flag)
+                if (isNoSeat)
                 {
                     var priceSeat = priceNoSeatTable.SingleOrDefault(m => Convert.ToInt64(drprice["F_PriceGradeId"]) == m.F_PriceGradeId);
                     if (priceSeat == null)
@@ -1087,7 +1087,7 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
             }
             // Seated totals sum every grade in the remaining-seat table, including any grade
             // without a header column.
-            if (!flag)
+            if (!isNoSeat)
             {
                 allUnSaleCount = noSeatTable.Sum(m => m.F_Count);
                 allUnSaleMoney = noSeatTable.Sum(m => m.F_AmountMoney);
@@ -1141,7 +1141,7 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
             {
                 // sum stays 0 for a grade with no data, so it prints 0 and 0.00.
                 long sum = 0L;
-                if (flag)
+                if (isNoSeat)
                 {
                     var reduceQuanlity = priceNoSeatTable.SingleOrDefault(m => Convert.ToInt64(drprice["F_PriceGradeId"]) == m.F_PriceGradeId);
                     if (reduceQuanlity != null)
@@ -1192,7 +1192,7 @@ namespace PrjPlay.ReportLibrary.PrjSaleTimeTotalReport
             // The seated count total is recomputed from the full groupings. The money total above
             // covers only the header columns, so for grades outside the header the two totals can
             // disagree.
-            if (!flag)
+            if (!isNoSeat)
             {
                 allReducequanlity = hallSeatGroupTable.Sum(m => m.F_Count) - saleGroupByPriceTable.Sum(m => m.F_Count) - noSeatGroupTable.Sum(m => m.F_Count);
             }

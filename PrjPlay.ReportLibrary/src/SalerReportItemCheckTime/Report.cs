@@ -93,16 +93,16 @@ namespace PrjPlay.ReportLibrary.SalerReportItemCheckTime
         /// </summary>
         private void Detail_BeforePrint(object sender, PrintEventArgs e)
         {
-            string str = Convert.ToString(base.GetCurrentColumnValue(this.dsReport.UserPrjPlay.F_UserNameColumn.ColumnName));
-            long num2 = Convert.ToInt64(base.GetCurrentColumnValue(this.dsReport.UserPrjPlay.F_PrjPlayIdColumn.ColumnName));
+            string saleUser = Convert.ToString(base.GetCurrentColumnValue(this.dsReport.UserPrjPlay.F_UserNameColumn.ColumnName));
+            long prjPlayId = Convert.ToInt64(base.GetCurrentColumnValue(this.dsReport.UserPrjPlay.F_PrjPlayIdColumn.ColumnName));
             // Each UserPrjPlay row needs a matching Tb_PrjPlay row. An empty Select result throws
             // on the next line.
-            DataRow[] rowArray = this.dsReport.Tables["Tb_PrjPlay"].Select("F_Id=" + num2);
-            bool flag = Convert.ToBoolean(rowArray[0]["F_IsNoSeat"]);
+            DataRow[] prjPlayRows = this.dsReport.Tables["Tb_PrjPlay"].Select("F_Id=" + prjPlayId);
+            bool isNoSeat = Convert.ToBoolean(prjPlayRows[0]["F_IsNoSeat"]);
             // Performances without seats have no performance time to show, so both the value and
             // its caption are hidden. Both branches set Visible because the same label instances
             // are reused for every Detail row.
-            if (flag)
+            if (isNoSeat)
             {
                 this.lblF_PerformDate.Visible = false;
                 this.lblF_PerformDateName.Visible = false;
@@ -114,12 +114,12 @@ namespace PrjPlay.ReportLibrary.SalerReportItemCheckTime
             }
             // Price grades sorted by grade id. This order sets the column order of the header and
             // of every count and amount row below, so all of them must iterate this same array.
-            DataRow[] rowArray2 = this.dsReport.Tables["Tb_PrjPlayPrice"].Select("F_PrjPlayId=" + num2, "F_PriceGradeId Asc");
-            DataRow[] rowArray3 = this.dsReport.Tables["Tb_PrjPlaySalePolicy"].Select("F_PrjPlayId=" + num2, "F_CodeId");
+            DataRow[] priceRows = this.dsReport.Tables["Tb_PrjPlayPrice"].Select("F_PrjPlayId=" + prjPlayId, "F_PriceGradeId Asc");
+            DataRow[] policyRows = this.dsReport.Tables["Tb_PrjPlaySalePolicy"].Select("F_PrjPlayId=" + prjPlayId, "F_CodeId");
             // Single quotes are doubled because the name sits inside a quoted DataTable.Select
             // literal. The numeric id needs no quoting. Every grouping below starts from this
             // filtered set.
-            var enumerable = from oi in this.dsReport.Tables["Tb_OrderItem"].Select("F_PrjPlayId=" + num2 + " and F_SaleUser='" + str.Replace("'", "''") + "'").AsEnumerable() select new { F_PriceId = Convert.ToInt64(oi["F_PriceId"]), F_NetPrice = Convert.ToDecimal(oi["F_NetPrice"]), F_PrjPlayId = Convert.ToInt64(oi["F_PrjPlayId"]), F_SalePolicyId = Convert.ToInt64(oi["F_SalePolicyId"]), F_SaleTypeId = Convert.ToByte(oi["F_SaleTypeId"]), F_PaymentId = Convert.ToInt64(oi["F_PaymentId"]), F_Count = Convert.ToInt64(oi["F_Count"]), F_SaleUser = oi["F_SaleUser"].ToString() };
+            var orderItems = from oi in this.dsReport.Tables["Tb_OrderItem"].Select("F_PrjPlayId=" + prjPlayId + " and F_SaleUser='" + saleUser.Replace("'", "''") + "'").AsEnumerable() select new { F_PriceId = Convert.ToInt64(oi["F_PriceId"]), F_NetPrice = Convert.ToDecimal(oi["F_NetPrice"]), F_PrjPlayId = Convert.ToInt64(oi["F_PrjPlayId"]), F_SalePolicyId = Convert.ToInt64(oi["F_SalePolicyId"]), F_SaleTypeId = Convert.ToByte(oi["F_SaleTypeId"]), F_PaymentId = Convert.ToInt64(oi["F_PaymentId"]), F_Count = Convert.ToInt64(oi["F_Count"]), F_SaleUser = oi["F_SaleUser"].ToString() };
             this.tablePriceTitle.Rows.Clear();
             XRTableRow item10 = new XRTableRow();
             XRTableRow row2 = new XRTableRow();
@@ -131,8 +131,8 @@ namespace PrjPlay.ReportLibrary.SalerReportItemCheckTime
             // Price columns share the width of the price-detail header cell evenly. With the
             // designer weights that cell is about 1900 of the table's 2700, so four grades give
             // columns of about 475 each.
-            float num3 = this.tablePriceTitle.WidthF / ((float) rowArray2.Length);
-            foreach (DataRow row in rowArray2)
+            float priceCellWidth = this.tablePriceTitle.WidthF / ((float) priceRows.Length);
+            foreach (DataRow row in priceRows)
             {
                 DataRow rowprice = row;
                 XRTableCell cell = new XRTableCell();
@@ -166,26 +166,26 @@ namespace PrjPlay.ReportLibrary.SalerReportItemCheckTime
                     cell.Controls.Add(box);
                 }
                 cell.TextAlignment = TextAlignment.MiddleCenter;
-                cell.WidthF = num3;
+                cell.WidthF = priceCellWidth;
                 item10.Cells.Add(cell);
                 XRTableCell cell2 = new XRTableCell();
                 cell2.Text = Convert.ToInt64(rowprice["F_Price"]).ToString();
                 cell2.TextAlignment = TextAlignment.MiddleCenter;
-                cell2.WidthF = num3;
+                cell2.WidthF = priceCellWidth;
                 row2.Cells.Add(cell2);
             }
             this.tablePriceTitle.Rows.Add(item10);
             this.tablePriceTitle.Rows.Add(row2);
             // One category block per sale type found among this performance's policies. GroupBy
-            // keeps the order of first occurrence, and rowArray3 is sorted by F_CodeId, so blocks
+            // keeps the order of first occurrence, and policyRows is sorted by F_CodeId, so blocks
             // follow the lowest policy code of each type.
-            var enumerable2 = from groupedTable in rowArray3.AsEnumerable().GroupBy(bp => new { F_SaleTypeId = Convert.ToByte(bp["F_SaleTypeId"]) }) select new { F_SaleTypeId = groupedTable.Key.F_SaleTypeId, Count = groupedTable.Count<DataRow>() };
+            var enumerable2 = from groupedTable in policyRows.AsEnumerable().GroupBy(bp => new { F_SaleTypeId = Convert.ToByte(bp["F_SaleTypeId"]) }) select new { F_SaleTypeId = groupedTable.Key.F_SaleTypeId, Count = groupedTable.Count<DataRow>() };
             // Each grouping below has a unique key per group. That is why every SingleOrDefault
             // lookup on them returns at most one item and never throws for duplicates.
-            var enumerable4 = from groupedTable in enumerable.GroupBy(p => new { F_PriceId = p.F_PriceId }) select new { F_PriceId = groupedTable.Key.F_PriceId, F_Count = groupedTable.Sum(m => m.F_Count), F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice) };
-            var enumerable5 = from groupedTable in enumerable.GroupBy(p => new { F_PrjPlayId = p.F_PrjPlayId }) select new { F_PrjPlayId = groupedTable.Key.F_PrjPlayId, F_Count = groupedTable.Sum(m => m.F_Count), F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice) };
-            var enumerable6 = from groupedTable in enumerable.GroupBy(p => new { F_SaleTypeId = p.F_SaleTypeId, F_PriceId = p.F_PriceId }) select new { F_SaleTypeId = groupedTable.Key.F_SaleTypeId, F_PriceId = groupedTable.Key.F_PriceId, F_Count = groupedTable.Sum(m => m.F_Count), F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice) };
-            var enumerable7 = from groupedTable in enumerable.GroupBy(p => new { F_SaleTypeId = p.F_SaleTypeId }) select new { F_SaleTypeId = groupedTable.Key.F_SaleTypeId, F_Count = groupedTable.Sum(m => m.F_Count), F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice) };
+            var enumerable4 = from groupedTable in orderItems.GroupBy(p => new { F_PriceId = p.F_PriceId }) select new { F_PriceId = groupedTable.Key.F_PriceId, F_Count = groupedTable.Sum(m => m.F_Count), F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice) };
+            var enumerable5 = from groupedTable in orderItems.GroupBy(p => new { F_PrjPlayId = p.F_PrjPlayId }) select new { F_PrjPlayId = groupedTable.Key.F_PrjPlayId, F_Count = groupedTable.Sum(m => m.F_Count), F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice) };
+            var enumerable6 = from groupedTable in orderItems.GroupBy(p => new { F_SaleTypeId = p.F_SaleTypeId, F_PriceId = p.F_PriceId }) select new { F_SaleTypeId = groupedTable.Key.F_SaleTypeId, F_PriceId = groupedTable.Key.F_PriceId, F_Count = groupedTable.Sum(m => m.F_Count), F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice) };
+            var enumerable7 = from groupedTable in orderItems.GroupBy(p => new { F_SaleTypeId = p.F_SaleTypeId }) select new { F_SaleTypeId = groupedTable.Key.F_SaleTypeId, F_Count = groupedTable.Sum(m => m.F_Count), F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice) };
             foreach (var bp in enumerable2)
             {
                 XRTableRow item17 = new XRTableRow();
@@ -206,15 +206,15 @@ namespace PrjPlay.ReportLibrary.SalerReportItemCheckTime
                 cell4.WidthF = this.tableDetail.WidthF - cell3.WidthF;
                 item17.Cells.Add(cell4);
                 this.tableDetail.Rows.Add(item17);
-                var enumerable8 = rowArray3.AsEnumerable().Where(p => Convert.ToByte(p["F_SaleTypeId"]) == Convert.ToByte(bp.F_SaleTypeId)).OrderBy(p => p["F_CodeId"]).Select(p => new { F_CodeId = Convert.ToInt64(p["F_CodeId"]), F_Name = p["F_Name"].ToString() });
+                var enumerable8 = policyRows.AsEnumerable().Where(p => Convert.ToByte(p["F_SaleTypeId"]) == Convert.ToByte(bp.F_SaleTypeId)).OrderBy(p => p["F_CodeId"]).Select(p => new { F_CodeId = Convert.ToInt64(p["F_CodeId"]), F_Name = p["F_Name"].ToString() });
                 XRTable table2 = new XRTable();
                 table2.Borders = this.tablePriceTitle.Borders;
                 cell4.Controls.Add(table2);
-                var enumerable9 = from groupedTable in enumerable.GroupBy(p => new { F_SalePolicyId = p.F_SalePolicyId, F_PriceId = p.F_PriceId }) select new { F_SalePolicyId = groupedTable.Key.F_SalePolicyId, F_PriceId = groupedTable.Key.F_PriceId, F_Count = groupedTable.Sum(m => m.F_Count), F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice) };
-                var enumerable10 = from groupedTable in enumerable.GroupBy(p => new { F_SalePolicyId = p.F_SalePolicyId }) select new { F_SalePolicyId = groupedTable.Key.F_SalePolicyId, F_Count = groupedTable.Sum(m => m.F_Count), F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice) };
+                var enumerable9 = from groupedTable in orderItems.GroupBy(p => new { F_SalePolicyId = p.F_SalePolicyId, F_PriceId = p.F_PriceId }) select new { F_SalePolicyId = groupedTable.Key.F_SalePolicyId, F_PriceId = groupedTable.Key.F_PriceId, F_Count = groupedTable.Sum(m => m.F_Count), F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice) };
+                var enumerable10 = from groupedTable in orderItems.GroupBy(p => new { F_SalePolicyId = p.F_SalePolicyId }) select new { F_SalePolicyId = groupedTable.Key.F_SalePolicyId, F_Count = groupedTable.Sum(m => m.F_Count), F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice) };
                 foreach (var policy in enumerable8)
                 {
-                    DataRow[] orderItem = this.dsReport.Tables["Tb_OrderItem"].Select(string.Concat(new object[] { "F_PrjPlayId=", num2, " and F_SaleUser='", str.Replace("'", "''"), "' and F_SalePolicyId=", policy.F_CodeId }));
+                    DataRow[] orderItem = this.dsReport.Tables["Tb_OrderItem"].Select(string.Concat(new object[] { "F_PrjPlayId=", prjPlayId, " and F_SaleUser='", saleUser.Replace("'", "''"), "' and F_SalePolicyId=", policy.F_CodeId }));
                     // A policy gets a row only if this salesperson sold under it for this
                     // performance. The category's subtotal row below is added even when every
                     // policy was skipped, and it then shows zeros.
@@ -253,7 +253,7 @@ namespace PrjPlay.ReportLibrary.SalerReportItemCheckTime
                         cell8.WidthF = this.xrTableCellTitlePrice.WidthF;
                         row4.Cells.Add(cell7);
                         row5.Cells.Add(cell8);
-                        foreach (DataRow row7 in rowArray2)
+                        foreach (DataRow row7 in priceRows)
                         {
                             DataRow drprice = row7;
                             // Zero is printed when nothing was sold for this policy and grade
@@ -270,7 +270,7 @@ namespace PrjPlay.ReportLibrary.SalerReportItemCheckTime
                                 cell9.Text = policyAndPriceNumber.F_Count.ToString();
                             }
                             cell9.TextAlignment = TextAlignment.MiddleRight;
-                            cell9.WidthF = num3;
+                            cell9.WidthF = priceCellWidth;
                             row4.Cells.Add(cell9);
                             XRTableCell cell10 = new XRTableCell();
                             if (policyAndPriceNumber == null)
@@ -284,7 +284,7 @@ namespace PrjPlay.ReportLibrary.SalerReportItemCheckTime
                                 cell10.Text = policyAndPriceNumber.F_TotalAmountMoney.ToString("###,###0.00");
                             }
                             cell10.TextAlignment = TextAlignment.MiddleRight;
-                            cell10.WidthF = num3;
+                            cell10.WidthF = priceCellWidth;
                             row5.Cells.Add(cell10);
                         }
                         // Policy total across all grades, printed in the column under the header
@@ -352,7 +352,7 @@ namespace PrjPlay.ReportLibrary.SalerReportItemCheckTime
                 cell16.WidthF = this.xrTableCellTitlePrice.WidthF;
                 row8.Cells.Add(cell15);
                 row9.Cells.Add(cell16);
-                foreach (DataRow row10 in rowArray2)
+                foreach (DataRow row10 in priceRows)
                 {
                     DataRow drprice = row10;
                     var p6 = enumerable6.SingleOrDefault(m => (m.F_SaleTypeId == bp.F_SaleTypeId) && (m.F_PriceId == Convert.ToInt64(drprice["F_PriceGradeId"])));
@@ -366,7 +366,7 @@ namespace PrjPlay.ReportLibrary.SalerReportItemCheckTime
                         cell17.Text = p6.F_Count.ToString();
                     }
                     cell17.TextAlignment = TextAlignment.MiddleRight;
-                    cell17.WidthF = num3;
+                    cell17.WidthF = priceCellWidth;
                     row8.Cells.Add(cell17);
                     XRTableCell cell18 = new XRTableCell();
                     if (p6 == null)
@@ -378,7 +378,7 @@ namespace PrjPlay.ReportLibrary.SalerReportItemCheckTime
                         cell18.Text = p6.F_TotalAmountMoney.ToString("###,###0.00");
                     }
                     cell18.TextAlignment = TextAlignment.MiddleRight;
-                    cell18.WidthF = num3;
+                    cell18.WidthF = priceCellWidth;
                     row9.Cells.Add(cell18);
                 }
                 var p4 = enumerable7.SingleOrDefault(m => m.F_SaleTypeId == bp.F_SaleTypeId);
@@ -441,7 +441,7 @@ namespace PrjPlay.ReportLibrary.SalerReportItemCheckTime
             cell31.WidthF = this.xrTableCellTitlePrice.WidthF;
             row21.Cells.Add(cell30);
             row22.Cells.Add(cell31);
-            foreach (DataRow row23 in rowArray2)
+            foreach (DataRow row23 in priceRows)
             {
                 DataRow drprice = row23;
                 var priceNumber = enumerable4.SingleOrDefault(m => m.F_PriceId == Convert.ToInt64(drprice["F_PriceGradeId"]));
@@ -455,7 +455,7 @@ namespace PrjPlay.ReportLibrary.SalerReportItemCheckTime
                     cell40.Text = priceNumber.F_Count.ToString();
                 }
                 cell40.TextAlignment = TextAlignment.MiddleRight;
-                cell40.WidthF = num3;
+                cell40.WidthF = priceCellWidth;
                 row21.Cells.Add(cell40);
                 XRTableCell cell41 = new XRTableCell();
                 if (priceNumber == null)
@@ -467,12 +467,12 @@ namespace PrjPlay.ReportLibrary.SalerReportItemCheckTime
                     cell41.Text = priceNumber.F_TotalAmountMoney.ToString("###,###0.00");
                 }
                 cell41.TextAlignment = TextAlignment.MiddleRight;
-                cell41.WidthF = num3;
+                cell41.WidthF = priceCellWidth;
                 row22.Cells.Add(cell41);
             }
-            // enumerable is already limited to this performance, so this group covers all of the
+            // orderItems is already limited to this performance, so this group covers all of the
             // salesperson's sales on it. It is null when there were none, and zeros are printed.
-            var playTotal = enumerable5.SingleOrDefault(m => m.F_PrjPlayId == num2);
+            var playTotal = enumerable5.SingleOrDefault(m => m.F_PrjPlayId == prjPlayId);
             XRTableCell cell42 = new XRTableCell();
             if (playTotal == null)
             {
@@ -518,8 +518,8 @@ namespace PrjPlay.ReportLibrary.SalerReportItemCheckTime
             XRTable table8 = new XRTable();
             table8.Borders = this.tablePriceTitle.Borders;
             cell33.Controls.Add(table8);
-            var enumerable17 = from groupedTable in enumerable.GroupBy(p => new { F_PaymentId = p.F_PaymentId, F_PriceId = p.F_PriceId }) select new { F_PaymentId = groupedTable.Key.F_PaymentId, F_PriceId = groupedTable.Key.F_PriceId, F_Count = groupedTable.Sum(m => m.F_Count), F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice) };
-            var enumerable18 = from groupedTable in enumerable.GroupBy(p => new { F_PaymentId = p.F_PaymentId }) select new { F_PaymentId = groupedTable.Key.F_PaymentId, F_Count = groupedTable.Sum(m => m.F_Count), F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice) };
+            var enumerable17 = from groupedTable in orderItems.GroupBy(p => new { F_PaymentId = p.F_PaymentId, F_PriceId = p.F_PriceId }) select new { F_PaymentId = groupedTable.Key.F_PaymentId, F_PriceId = groupedTable.Key.F_PriceId, F_Count = groupedTable.Sum(m => m.F_Count), F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice) };
+            var enumerable18 = from groupedTable in orderItems.GroupBy(p => new { F_PaymentId = p.F_PaymentId }) select new { F_PaymentId = groupedTable.Key.F_PaymentId, F_Count = groupedTable.Sum(m => m.F_Count), F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice) };
             // Payment rows follow the order of PaymentIdCodeList. Methods with no sales are left
             // out, and sales under a method missing from the list appear in no payment row,
             // although they still count in the totals above.
@@ -558,7 +558,7 @@ namespace PrjPlay.ReportLibrary.SalerReportItemCheckTime
                     cell44.WidthF = this.xrTableCellTitlePrice.WidthF;
                     row31.Cells.Add(cell39);
                     row32.Cells.Add(cell44);
-                    foreach (DataRow row34 in rowArray2)
+                    foreach (DataRow row34 in priceRows)
                     {
                         DataRow drprice = row34;
                         var p7 = enumerable17.SingleOrDefault(m => (m.F_PaymentId == paymentBC.F_CodeId) && (m.F_PriceId == Convert.ToInt64(drprice["F_PriceGradeId"])));
@@ -568,7 +568,7 @@ namespace PrjPlay.ReportLibrary.SalerReportItemCheckTime
                         else
                             cell45.Text = p7.F_Count.ToString();
                         cell45.TextAlignment = TextAlignment.MiddleRight;
-                        cell45.WidthF = num3;
+                        cell45.WidthF = priceCellWidth;
                         row31.Cells.Add(cell45);
                         XRTableCell cell46 = new XRTableCell();
                         if (p7 == null)
@@ -576,7 +576,7 @@ namespace PrjPlay.ReportLibrary.SalerReportItemCheckTime
                         else
                             cell46.Text = p7.F_TotalAmountMoney.ToString("###,###0.00");
                         cell46.TextAlignment = TextAlignment.MiddleRight;
-                        cell46.WidthF = num3;
+                        cell46.WidthF = priceCellWidth;
                         row32.Cells.Add(cell46);
                     }
                     var p3 = enumerable18.SingleOrDefault(m => m.F_PaymentId == paymentBC.F_CodeId);
