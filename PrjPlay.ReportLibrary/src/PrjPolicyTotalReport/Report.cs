@@ -321,14 +321,14 @@ namespace PrjPlay.ReportLibrary.PrjPolicyTotalReport
                 // A non-blank F_Desc becomes the header text. Otherwise the header is an image:
                 // img\<grade id>.png under the startup folder if it exists, else one drawn from
                 // the grade's priceLayerList entry.
-                if (((DataRow)drprice)["F_Desc"].ToString().Trim().Length > 0)
+                if (drprice["F_Desc"].ToString().Trim().Length > 0)
                 {
-                    xrCell.Text = ((DataRow)drprice)["F_Desc"].ToString();
+                    xrCell.Text = drprice["F_Desc"].ToString();
                 }
                 else
                 {
                     XRPictureBox pic = new XRPictureBox();
-                    String imgPath = Application.StartupPath + "\\img\\" + ((DataRow)drprice)["F_PriceGradeId"].ToString() + ".png";
+                    String imgPath = Application.StartupPath + "\\img\\" + drprice["F_PriceGradeId"].ToString() + ".png";
                     Bitmap img = new Bitmap(1, 1);
                     if (File.Exists(imgPath))
                     {
@@ -339,7 +339,7 @@ namespace PrjPlay.ReportLibrary.PrjPolicyTotalReport
                         // When a grade has no description and no image file, priceLayerList must
                         // hold an entry whose F_CodeId equals the grade id. Grade ids above 255
                         // make Convert.ToByte throw OverflowException.
-                        Tb_SysBaseCode baseCode = priceLayerList.Find(m => { return m.F_CodeId == Convert.ToByte(((DataRow)drprice)["F_PriceGradeId"]); });
+                        Tb_SysBaseCode baseCode = priceLayerList.Find(m => { return m.F_CodeId == Convert.ToByte(drprice["F_PriceGradeId"]); });
                         img = PriceGradeImage.GetPriceGradeImageBig(baseCode.F_Name, baseCode.F_CodeMark);
                     }
                     pic.Image = img;
@@ -354,7 +354,7 @@ namespace PrjPlay.ReportLibrary.PrjPolicyTotalReport
 
                 XRTableCell xrCellPrice = new XRTableCell();
                 // The price row shows the grade price converted to a whole number.
-                xrCellPrice.Text = Convert.ToInt64(((DataRow)drprice)["F_Price"]).ToString();
+                xrCellPrice.Text = Convert.ToInt64(drprice["F_Price"]).ToString();
 
                 xrCellPrice.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
                 xrCellPrice.WidthF = priceCellWidth;
