@@ -209,8 +209,7 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupDayReport
             // but no split details is skipped entirely.
             foreach (DataRow licpolicyrow in licPolicys)
             {
-                DataRow licpolicy = licpolicyrow;
-                int cp = Convert.ToInt32(licpolicy["F_PrjPlaySalePolicyId"]);
+                int cp = Convert.ToInt32(licpolicyrow["F_PrjPlaySalePolicyId"]);
                 var splits = dsReport.Tables["Tb_SalePolicySplitDetail"].Select("F_PrjPlayId=" + curPrjPlayId + " and F_PrjPlaySalePolicyId=" + cp,"F_OrderId").AsEnumerable().Select(lic => new
                 {
                     F_SplitId = Convert.ToInt32(lic["F_SplitId"])

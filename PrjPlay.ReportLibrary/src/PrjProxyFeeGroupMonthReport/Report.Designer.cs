@@ -796,8 +796,7 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupMonthReport
             int maxOrdSplitCount = 0;
             foreach (DataRow licrow in dsPolicyLics)
             {
-                DataRow rowLic = licrow;
-                int policyId = Convert.ToInt32(rowLic["F_PrjPlaySalePolicyId"]);
+                int policyId = Convert.ToInt32(licrow["F_PrjPlaySalePolicyId"]);
 
                 DataRow[] dsSplits = dsReport.Tables["Tb_SalePolicySplitDetail"].Select("F_PrjPlayId=" + mydic.PrjPlayId + " and F_PrjPlaySalePolicyId=" + policyId, "F_OrderId");
                 var dtSplitId = from lic in dsSplits.AsEnumerable()
