@@ -53,7 +53,7 @@ namespace AlvaTor.Client.Engine
                 // is not mapped through a switch.
                 obj.FunctionIdCode = storSeq;
                 obj2 = GateWayClient.Services(obj);
-                result = (EnumRequestResult)obj2.EnumResult;
+                result = obj2.EnumResult;
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
@@ -154,7 +154,7 @@ namespace AlvaTor.Client.Engine
                         break;
                 }
                 obj2 = GateWayClient.Services(obj);
-                result = (EnumRequestResult)obj2.EnumResult;
+                result = obj2.EnumResult;
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
@@ -253,7 +253,7 @@ namespace AlvaTor.Client.Engine
                         break;
                 }
                 obj2 = GateWayClient.Services(obj);
-                result = (EnumRequestResult)obj2.EnumResult;
+                result = obj2.EnumResult;
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
@@ -306,7 +306,7 @@ namespace AlvaTor.Client.Engine
                 obj.ActionId = EnumActionId.Tb_ServiceApiProperty;
                 obj.FunctionId = EnumFunctionId.GetSingleObject;
                 obj2 = GateWayClient.Services(obj);
-                result = (EnumRequestResult)obj2.EnumResult;
+                result = obj2.EnumResult;
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
@@ -355,7 +355,7 @@ namespace AlvaTor.Client.Engine
                 obj2.ActionId = EnumActionId.Tb_ServiceApiProperty;
                 obj2.FunctionId = EnumFunctionId.Save;
                 obj3 = GateWayClient.Services(obj2);
-                result = (EnumRequestResult)obj3.EnumResult;
+                result = obj3.EnumResult;
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
@@ -401,7 +401,7 @@ namespace AlvaTor.Client.Engine
                 obj2.FunctionId = EnumFunctionId.SaveList;
                 obj2.FunctionIdCode = functionIdCode;
                 obj3 = GateWayClient.Services(obj2);
-                result = (EnumRequestResult)obj3.EnumResult;
+                result = obj3.EnumResult;
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
@@ -454,7 +454,7 @@ namespace AlvaTor.Client.Engine
                 obj.ActionId = EnumActionId.Tb_ServiceApiProperty;
                 obj.FunctionId = EnumFunctionId.Delete;
                 obj2 = GateWayClient.Services(obj);
-                result = (EnumRequestResult)obj2.EnumResult;
+                result = obj2.EnumResult;
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
@@ -532,7 +532,7 @@ namespace AlvaTor.Client.Engine
                 // FunctionIdCode.
                 obj.FunctionIdCode = storSeq;
                 obj2 = GateWayClient.Services(obj);
-                result = (EnumRequestResult)obj2.EnumResult;
+                result = obj2.EnumResult;
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;

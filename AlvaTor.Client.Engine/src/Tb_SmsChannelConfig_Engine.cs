@@ -54,7 +54,7 @@ namespace AlvaTor.Client.Engine
                 // FunctionId.
                 obj.FunctionIdCode = storSeq;
                 obj2 = GateWayClient.Services(obj);
-                result = (EnumRequestResult)obj2.EnumResult;
+                result = obj2.EnumResult;
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
@@ -158,7 +158,7 @@ namespace AlvaTor.Client.Engine
                         break;
                 }
                 obj2 = GateWayClient.Services(obj);
-                result = (EnumRequestResult)obj2.EnumResult;
+                result = obj2.EnumResult;
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
@@ -258,7 +258,7 @@ namespace AlvaTor.Client.Engine
                         break;
                 }
                 obj2 = GateWayClient.Services(obj);
-                result = (EnumRequestResult)obj2.EnumResult;
+                result = obj2.EnumResult;
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
@@ -311,7 +311,7 @@ namespace AlvaTor.Client.Engine
                 obj.ActionId = EnumActionId.Tb_SmsChannelConfig;
                 obj.FunctionId = EnumFunctionId.GetSingleObject;
                 obj2 = GateWayClient.Services(obj);
-                result = (EnumRequestResult)obj2.EnumResult;
+                result = obj2.EnumResult;
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
@@ -360,7 +360,7 @@ namespace AlvaTor.Client.Engine
                 obj2.ActionId = EnumActionId.Tb_SmsChannelConfig;
                 obj2.FunctionId = EnumFunctionId.Save;
                 obj3 = GateWayClient.Services(obj2);
-                result = (EnumRequestResult)obj3.EnumResult;
+                result = obj3.EnumResult;
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
@@ -406,7 +406,7 @@ namespace AlvaTor.Client.Engine
                 obj2.FunctionId = EnumFunctionId.SaveList;
                 obj2.FunctionIdCode = functionIdCode;
                 obj3 = GateWayClient.Services(obj2);
-                result = (EnumRequestResult)obj3.EnumResult;
+                result = obj3.EnumResult;
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
@@ -459,7 +459,7 @@ namespace AlvaTor.Client.Engine
                 obj.ActionId = EnumActionId.Tb_SmsChannelConfig;
                 obj.FunctionId = EnumFunctionId.Delete;
                 obj2 = GateWayClient.Services(obj);
-                result = (EnumRequestResult)obj2.EnumResult;
+                result = obj2.EnumResult;
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
@@ -538,7 +538,7 @@ namespace AlvaTor.Client.Engine
                 obj.FunctionId = EnumFunctionId.Update;
                 obj.FunctionIdCode = storSeq;
                 obj2 = GateWayClient.Services(obj);
-                result = (EnumRequestResult)obj2.EnumResult;
+                result = obj2.EnumResult;
                 if (result == EnumRequestResult.Success)
                 {
                     isSuccess = true;
@@ -614,7 +614,7 @@ namespace AlvaTor.Client.Engine
 
                 //获取当前余额
                 resqMsgObj = GateWayClient.Services(reqMsgObj);
-                resultEnum = (EnumRequestResult)resqMsgObj.EnumResult;
+                resultEnum = resqMsgObj.EnumResult;
                 if (resultEnum == EnumRequestResult.Success)
                 {
                     // The balance comes from Result, not BizObject, unlike every other call in

@@ -649,7 +649,7 @@ namespace AlvaTor.Client.Engine
                 // thrown. A missing column makes IsNull throw. Null values become 0, an empty
                 // string or false, but a null F_EditTime becomes the current local time, so the
                 // result differs between calls for the same row.
-                obj = new Tb_SysOrganPay((dr.IsNull("F_Id") ? (int)0 : (int)dr["F_Id"]),(dr.IsNull("F_Name") ? string.Empty : (string)dr["F_Name"]),(dr.IsNull("F_OrganId") ? (int)0 : (int)dr["F_OrganId"]),(dr.IsNull("F_PayParameter") ? string.Empty : (string)dr["F_PayParameter"]),((!dr.IsNull("F_IsDefault")) && ((bool)dr["F_IsDefault"])),(dr.IsNull("F_EditStateId") ? Convert.ToByte(0) : (byte)dr["F_EditStateId"]),(dr.IsNull("F_EditMan") ? string.Empty : (string)dr["F_EditMan"]),(dr.IsNull("F_EditTime") ? DateTime.Now : (DateTime)dr["F_EditTime"]));
+                obj = new Tb_SysOrganPay((dr.IsNull("F_Id") ? 0 : (int)dr["F_Id"]),(dr.IsNull("F_Name") ? string.Empty : (string)dr["F_Name"]),(dr.IsNull("F_OrganId") ? 0 : (int)dr["F_OrganId"]),(dr.IsNull("F_PayParameter") ? string.Empty : (string)dr["F_PayParameter"]),((!dr.IsNull("F_IsDefault")) && ((bool)dr["F_IsDefault"])),(dr.IsNull("F_EditStateId") ? Convert.ToByte(0) : (byte)dr["F_EditStateId"]),(dr.IsNull("F_EditMan") ? string.Empty : (string)dr["F_EditMan"]),(dr.IsNull("F_EditTime") ? DateTime.Now : (DateTime)dr["F_EditTime"]));
             }
             catch (Exception ex)
             {

@@ -453,7 +453,7 @@ namespace AlvaTor.Client.Engine
                 if (returnCode == EnumRequestResult.Success)
                 {
                     isSuccess = true;
-                    result = (object)outputMsg.BizObject;
+                    result = outputMsg.BizObject;
                 }
                 else
                 {

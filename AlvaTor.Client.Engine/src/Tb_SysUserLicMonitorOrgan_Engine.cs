@@ -480,7 +480,7 @@ namespace AlvaTor.Client.Engine
                 if (enumResult == Global.Common.Model.EnumRequestResult.Success)
                 {
                     isSuccess = true;
-                    result = (object)msgResult.BizObject;
+                    result = msgResult.BizObject;
                 }
                 else
                 {

@@ -448,7 +448,7 @@ namespace AlvaTor.Client.Engine
         {
             // Zero is returned on failure, so callers must check isSuccess rather than treat 0 as
             // a new id.
-            int result = (int)0;
+            int result = 0;
             try
             {
                 isSuccess = Boolean.FalseString.Equals("TryString");
@@ -571,7 +571,7 @@ namespace AlvaTor.Client.Engine
             out bool isSuccess,
             out string msgCode)
         {
-            int result = (int)0;
+            int result = 0;
             try
             {
                 isSuccess = Boolean.FalseString.Equals("TryString");
@@ -667,7 +667,7 @@ namespace AlvaTor.Client.Engine
             out bool isSuccess,
             out string msgCode)
         {
-            int result = (int)0;
+            int result = 0;
             try
             {
                 isSuccess = Boolean.FalseString.Equals("TryString");

@@ -320,23 +320,23 @@ namespace AlvaTor.T3Client.Proxy
             sb.AppendLine("\"zipcode\": \"" + JsonText(mOrder.F_PostCode) + "\",");
             sb.AppendLine("\"add\": \"" + JsonText(mOrder.F_Address) + "\",");
             sb.AppendLine("\"desc\": \"" + JsonText(mOrder.F_Desc) + "\",");
-            sb.AppendLine("\"expressmoney\": \"" + ((Decimal)mOrder.F_ExpressMoney).ToString() + "\",");
+            sb.AppendLine("\"expressmoney\": \"" + mOrder.F_ExpressMoney.ToString() + "\",");
             sb.AppendLine("\"email\": \"" + JsonText(mOrder.F_Email) + "\",");
-            sb.AppendLine("\"isbespeak\": \"" + ((bool)mOrder.F_IsBespeak).ToString() + "\",");
+            sb.AppendLine("\"isbespeak\": \"" + mOrder.F_IsBespeak.ToString() + "\",");
             // The date uses the current culture's default format, so the gateway must accept that
             // format.
-            sb.AppendLine("\"bespeakDate\": \"" + ((DateTime)mOrder.F_BespeakDate).ToString() + "\",");
+            sb.AppendLine("\"bespeakDate\": \"" + mOrder.F_BespeakDate.ToString() + "\",");
             sb.AppendLine("\"bespeakid\": \"" + "0" + "\",");
             sb.AppendLine("\"typeid\": \"" + ((int)(mOrder.F_TypeID)).ToString() + "\",");
             sb.AppendLine("\"tickettype\": \"" + ((int)mOrder.F_TicketTypeId).ToString() + "\",");
             sb.AppendLine("\"ticketcode\": \"" + "" + "\",");
-            sb.AppendLine("\"productid\": \"" + ((int)(mOrder.F_PrjPlayId)).ToString() + "\",");
+            sb.AppendLine("\"productid\": \"" + mOrder.F_PrjPlayId.ToString() + "\",");
             sb.AppendLine("\"orderno\": \"" + JsonText(mOrder.F_OrderNo) + "\",");
             // The "#0.00 " format keeps two decimals and a trailing space, so 12.5 becomes "12.50
             // " inside the quotes.
             sb.AppendLine("\"ordertotalmoney\": \"" + Convert.ToDecimal(mOrder.F_TotalMoney).ToString("#0.00 ") + "\",");
             sb.AppendLine("\"ordertotalAmount\": \"" + Convert.ToDecimal(mOrder.F_AmountMoney).ToString("#0.00 ") + "\",");
-            sb.AppendLine("\"policyid\": \"" + ((int)(mOrder.F_SalePolicyId)).ToString() + "\",");
+            sb.AppendLine("\"policyid\": \"" + mOrder.F_SalePolicyId.ToString() + "\",");
             sb.AppendLine("\"userlockno\": \"" + JsonText(lockUserNo) + "\",");
             sb.AppendLine("\"otheruserid\": \"" + JsonText(mOrder.F_ClinetUser) + "\",");
             sb.AppendLine("\"sourcecode\": \"" + JsonText(mOrder.F_SourceCode) + "\",");
@@ -366,10 +366,10 @@ namespace AlvaTor.T3Client.Proxy
             foreach (Tb_OrderItem item in itemList)
             {
                 sb.AppendLine("{");
-                sb.AppendLine("\"priceid\": \"" + ((int)(item.F_PriceId)).ToString() + "\",");
-                sb.AppendLine("\"seat\": \"" + ((int)(item.F_Seat)).ToString() + "\",");
-                sb.AppendLine("\"seatid\": \"" + ((int)(item.F_PrjPlaySeatId)).ToString() + "\",");
-                sb.AppendLine("\"count\": \"" + ((int)(item.F_Count)).ToString() + "\",");
+                sb.AppendLine("\"priceid\": \"" + item.F_PriceId.ToString() + "\",");
+                sb.AppendLine("\"seat\": \"" + item.F_Seat.ToString() + "\",");
+                sb.AppendLine("\"seatid\": \"" + item.F_PrjPlaySeatId.ToString() + "\",");
+                sb.AppendLine("\"count\": \"" + item.F_Count.ToString() + "\",");
                 sb.AppendLine("\"username\": \"" + JsonText(item.F_CName) + "\",");
                 sb.AppendLine("\"tel\": \"" + JsonText(item.F_Moble) + "\",");
                 sb.AppendLine("\"cardtype\": \"" + "0" + "\",");
@@ -410,7 +410,7 @@ namespace AlvaTor.T3Client.Proxy
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("\"weborderid\": \"" + webOrderId + "\",");
             sb.AppendLine("\"weborderno\": \"" + JsonText(webOrderNo) + "\",");
-            sb.AppendLine("\"orderid\": \"" +((int)payOrder.F_Id).ToString() + "\",");
+            sb.AppendLine("\"orderid\": \"" +payOrder.F_Id.ToString() + "\",");
             sb.AppendLine("\"orderno\": \"" +JsonText(payOrder.F_OrderNo) + "\",");
             sb.AppendLine("\"orderbarcode\": \"" + JsonText(payOrder.F_BarCode) + "\",");
             sb.AppendLine("\"orderqrcode\": \"" + JsonText(payOrder.F_TwoDimensionalCode) + "\",");
@@ -422,7 +422,7 @@ namespace AlvaTor.T3Client.Proxy
             // Goods money is the paid total minus express money, e.g. 105.00 paid with 5.00
             // express gives "100.00 ".
             sb.AppendLine("\"goodsmoney\": \"" + Convert.ToDecimal(payOrder.F_AmountMoney - payOrder.F_ExpressMoney).ToString("#0.00 ") + "\",");
-            sb.AppendLine("\"expressmoney\": \"" + ((Decimal)payOrder.F_ExpressMoney).ToString() + "\",");
+            sb.AppendLine("\"expressmoney\": \"" + payOrder.F_ExpressMoney.ToString() + "\",");
             sb.AppendLine("\"orderitem\": [");
             List<Tb_OrderItem> itemList = payOrder.OrderItemList;
             int len = itemList.Count;
@@ -430,7 +430,7 @@ namespace AlvaTor.T3Client.Proxy
             foreach (Tb_OrderItem item in itemList )
             {
                 sb.AppendLine("{");
-                sb.AppendLine("\"seatid\": \"" + ((int)item.F_PrjPlaySeatId).ToString() + "\",");
+                sb.AppendLine("\"seatid\": \"" + item.F_PrjPlaySeatId.ToString() + "\",");
                 sb.AppendLine("\"ticketbarcode\": \"" + JsonText(item.F_BarCode) + "\",");
                 sb.AppendLine("\"ticketqrcode\": \"" + JsonText(item.F_TwoDimensionalCode) + "\",");
                 sb.AppendLine("\"ticketqrcodeurl\": \"" + JsonText(item.F_TwoDimensionalCode) + "\"");
@@ -519,21 +519,21 @@ namespace AlvaTor.T3Client.Proxy
             sb.AppendLine("\"add\": \"" + JsonText(mOrder.F_Address) + "\",");
             sb.AppendLine("\"desc\": \"" + JsonText(mOrder.F_Desc) + "\",");
             sb.AppendLine("\"invoicetitle\": \"" + JsonText(mOrder.F_InvoiceTitle) + "\",");
-            sb.AppendLine("\"expressmoney\": \"" + ((Decimal)mOrder.F_ExpressMoney).ToString() + "\",");
+            sb.AppendLine("\"expressmoney\": \"" + mOrder.F_ExpressMoney.ToString() + "\",");
             sb.AppendLine("\"email\": \"" + JsonText(mOrder.F_Email) + "\",");
-            sb.AppendLine("\"isbespeak\": \"" + ((bool)mOrder.F_IsBespeak).ToString() + "\",");
-            sb.AppendLine("\"bespeakDate\": \"" + ((DateTime)mOrder.F_BespeakDate).ToString() + "\",");
+            sb.AppendLine("\"isbespeak\": \"" + mOrder.F_IsBespeak.ToString() + "\",");
+            sb.AppendLine("\"bespeakDate\": \"" + mOrder.F_BespeakDate.ToString() + "\",");
             sb.AppendLine("\"bespeakid\": \"" + "0" + "\",");
             sb.AppendLine("\"typeid\": \"" + ((int)(mOrder.F_TypeID)).ToString() + "\",");
             sb.AppendLine("\"tickettype\": \"" + ((int)mOrder.F_TicketTypeId).ToString() + "\",");
             sb.AppendLine("\"ticketcode\": \"" + "" + "\",");
-            sb.AppendLine("\"productid\": \"" + ((int)(mOrder.F_PrjPlayId)).ToString() + "\",");
+            sb.AppendLine("\"productid\": \"" + mOrder.F_PrjPlayId.ToString() + "\",");
             sb.AppendLine("\"orderno\": \"" + JsonText(mOrder.F_OrderNo) + "\",");
             // Unlike the web booking, these amounts are sent with the default decimal ToString, so
             // their scale follows the stored value.
             sb.AppendLine("\"ordertotalmoney\": \"" + (mOrder.F_TotalMoney).ToString() + "\",");
             sb.AppendLine("\"ordertotalAmount\": \"" + (mOrder.F_AmountMoney).ToString() + "\",");
-            sb.AppendLine("\"policyid\": \"" + ((int)(mOrder.F_SalePolicyId)).ToString() + "\",");
+            sb.AppendLine("\"policyid\": \"" + mOrder.F_SalePolicyId.ToString() + "\",");
             sb.AppendLine("\"userlockno\": \"" + JsonText(lockUserNo) + "\",");
             sb.AppendLine("\"otheruserid\": \"" + JsonText(otherUserId) + "\",");
             sb.AppendLine("\"sourcecode\": \"" + JsonText(mOrder.F_SourceCode) + "\",");
@@ -546,9 +546,9 @@ namespace AlvaTor.T3Client.Proxy
             foreach (Tb_OrderItem item in itemList)
             {
                 sb.AppendLine("{");
-                sb.AppendLine("\"priceid\": \"" + ((int)(item.F_PriceId)).ToString() + "\",");
-                sb.AppendLine("\"seatid\": \"" + ((int)(item.F_PrjPlaySeatId)).ToString() + "\",");
-                sb.AppendLine("\"count\": \"" + ((int)(item.F_Count)).ToString() + "\",");
+                sb.AppendLine("\"priceid\": \"" + item.F_PriceId.ToString() + "\",");
+                sb.AppendLine("\"seatid\": \"" + item.F_PrjPlaySeatId.ToString() + "\",");
+                sb.AppendLine("\"count\": \"" + item.F_Count.ToString() + "\",");
                 sb.AppendLine("\"username\": \"" + JsonText(item.F_CName) + "\",");
                 sb.AppendLine("\"tel\": \"" + JsonText(item.F_Moble) + "\",");
                 sb.AppendLine("\"cardtype\": \"" + "0" + "\",");
@@ -587,9 +587,9 @@ namespace AlvaTor.T3Client.Proxy
             sb.AppendLine("\"orderid\": \"" + JsonText(payOrder.F_OrderNo) + "\",");
             sb.AppendLine("\"orderno\": \"" + JsonText(payOrder.F_OrderNo) + "\",");
             sb.AppendLine("\"otheruserid\": \"" + JsonText(otherUserId) + "\",");
-            sb.AppendLine("\"orderpaytotal\": \"" + ((Decimal)payOrder.F_AmountMoney).ToString() + "\",");
-            sb.AppendLine("\"goodsmoney\": \"" + ((Decimal)(payOrder.F_AmountMoney - payOrder.F_ExpressMoney)).ToString() + "\",");
-            sb.AppendLine("\"expressmoney\": \"" + ((Decimal)payOrder.F_ExpressMoney).ToString() + "\",");
+            sb.AppendLine("\"orderpaytotal\": \"" + payOrder.F_AmountMoney.ToString() + "\",");
+            sb.AppendLine("\"goodsmoney\": \"" + (payOrder.F_AmountMoney - payOrder.F_ExpressMoney).ToString() + "\",");
+            sb.AppendLine("\"expressmoney\": \"" + payOrder.F_ExpressMoney.ToString() + "\",");
             sb.AppendLine("\"paytime\": \"" + payTime  + "\",");
             // State 1 asks the gateway to mark the order as printed ("isprint" 1); any other state
             // sends 0.

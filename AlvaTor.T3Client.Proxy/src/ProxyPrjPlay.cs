@@ -316,7 +316,7 @@ namespace AlvaTor.T3Client.Proxy
                 foreach (Dictionary<string, object> o in undertake)
                 {
                     dict2 = new Dictionary<string, object>();
-                    dict2 = (Dictionary<string, object>)o;
+                    dict2 = o;
                     prpsa = new Tb_PrjPlaySeatPicArea();
                     prpsa.F_PrjPlayId = F_PrjPlayId;
                     prpsa.F_ColorTransparent = (byte)100;

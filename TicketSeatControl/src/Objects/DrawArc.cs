@@ -141,8 +141,8 @@ namespace TicketSeatControl.Objects
         {
             // Names must match those written in GetObjectData, or deserialization throws
             // SerializationException.
-            StartAngle = (int)info.GetInt32("StartAngle");
-            SweepAngle = (int)info.GetInt32("SweepAngle");
+            StartAngle = info.GetInt32("StartAngle");
+            SweepAngle = info.GetInt32("SweepAngle");
         }
 
     }

@@ -152,7 +152,7 @@ namespace TicketSeatControl.Objects
             this.LineAlignment = (StringAlignment)info.GetValue("LineAlignment", typeof(StringAlignment));
             this.FontColor = (Color)info.GetValue("FontColor", typeof(Color));
             this.TextFont = (Font)info.GetValue("TextFont", typeof(Font));
-            this.TextFormat = (string)info.GetString("TextFormat");
+            this.TextFormat = info.GetString("TextFormat");
             this.PenWidth = info.GetInt32("PenWidth");
             this.DockId = info.GetInt32("DockId");
             this.TextRotationAngle = info.GetSingle("TextRotationAngle");
