@@ -67,7 +67,7 @@ namespace AlvaTor.Speech
                 // shared synthesizer keeps these settings.
                 if (isIni)
                 {
-                    string microphone = "";
+                    string voiceName = "";
                     ReadOnlyCollection<InstalledVoice> voices = speak.GetInstalledVoices();
                     foreach (InstalledVoice item in voices)
                     {
@@ -75,13 +75,13 @@ namespace AlvaTor.Speech
                         // are ignored.
                         if (item.VoiceInfo.Culture.Name == "zh-CN")
                         {
-                            microphone = item.VoiceInfo.Name;
+                            voiceName = item.VoiceInfo.Name;
                             break;
                         }
                     }
 
                     // Without a zh-CN voice the synthesizer keeps its default voice.
-                    if (microphone != "") speak.SelectVoice(microphone);
+                    if (voiceName != "") speak.SelectVoice(voiceName);
                     speak.Volume = 100;// 音量大小 0－100 
                     //加上这条语句，播放发音的声音既可以播到耳机，也可以播到扬声器。
                     speak.SetOutputToDefaultAudioDevice();

@@ -638,7 +638,7 @@ namespace AlvaTor.T3Client.OrderManage
         /// <returns></returns>
         private bool UnLockSeat(List<Tb_PrjPlaySeatPicAreaSeat> selectSeatList)
         {
-            bool test = false;
+            bool isUnlocked = false;
             try
             {
                 FwApplication.SetStatusBar(0, "正在解锁座位，请稍后……");
@@ -658,21 +658,21 @@ namespace AlvaTor.T3Client.OrderManage
                 FwApplication.SetStatusBar(0, "耗时：" + ((ts.TotalMilliseconds) / 1000).ToString() + "秒");
                 if (RecordCount)
                 {
-                    test = true;
+                    isUnlocked = true;
 
                 }
                 else
                 {
 
-                    test = false;
+                    isUnlocked = false;
                 }
             }
             catch (Exception)
             {
-                test = false;
+                isUnlocked = false;
             }
 
-            return test;
+            return isUnlocked;
         }
         #endregion
 
