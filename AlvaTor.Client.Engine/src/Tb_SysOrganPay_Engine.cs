@@ -817,8 +817,7 @@ namespace AlvaTor.Client.Engine
             // This builds the same descriptor as each entry of GetOrganPaymentGateWayList: organ
             // id, record id and the raw F_PayParameter string. A null organPay throws
             // NullReferenceException.
-            PayGateWay pg = new PayGateWay(organPay.F_OrganId, organPay.F_Id, organPay.F_PayParameter);
-            return pg;
+            return new PayGateWay(organPay.F_OrganId, organPay.F_Id, organPay.F_PayParameter);
         }
 
 

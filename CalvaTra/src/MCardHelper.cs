@@ -1286,8 +1286,7 @@ namespace CalvaTra
         {
             char[] arrays = new char[Encoding.Default.GetCharCount(thebyte, 0, thebyte.Length)];
             Encoding.Default.GetChars(thebyte, 0, thebyte.Length, arrays, 0);
-            string mstring = new string(arrays);
-            return mstring;
+            return new string(arrays);
         }
 
 

@@ -55,8 +55,7 @@ namespace Scanner
         /// </summary>
         public bool IsAlive(Action<string, string> action)
         {
-            bool result = true;
-            return result;
+            return true;
         }
 
         /// <summary>
@@ -64,26 +63,22 @@ namespace Scanner
         /// </summary>
         public bool ManualModel(Action<string, string> action)
         {
-            bool result = true;
-            return result;
+            return true;
         }
 
         public bool AddEnterKey(Action<string, string> action)
         {
-            bool result = false;
-            return result;
+            return false;
         }
 
         public bool CancelSuffix(Action<string, string> action)
         {
-            bool result = false;
-            return result;
+            return false;
         }
 
         public bool DefaultFactory(Action<string, string> action)
         {
-            bool result = false;
-            return result;
+            return false;
         }
 
         /// <summary>

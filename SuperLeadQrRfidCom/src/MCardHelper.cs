@@ -1045,8 +1045,7 @@ namespace SuperLeadQrRfidCom
             // text on machines with other locales.
             char[] chars = new char[Encoding.Default.GetCharCount(thebyte, 0, thebyte.Length)];
             Encoding.Default.GetChars(thebyte, 0, thebyte.Length, chars, 0);
-            string convert = new string(chars);
-            return convert;
+            return new string(chars);
         }
     }
 }

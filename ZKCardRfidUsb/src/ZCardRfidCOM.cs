@@ -970,8 +970,7 @@ namespace ZKCardRfidUsb
             // 转换方法：
             Char[] uniChars = new Char[Encoding.Default.GetCharCount(thebyte, 0, thebyte.Length)];
             Encoding.Default.GetChars(thebyte, 0, thebyte.Length, uniChars, 0);
-            var str = new string(uniChars);
-            return str;
+            return new string(uniChars);
         }
 
 

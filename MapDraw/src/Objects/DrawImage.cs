@@ -144,8 +144,7 @@ namespace MapDraw.Objects
             {
                 System.Reflection.Assembly ass = System.Reflection.Assembly.LoadFile(dllFile);
                 System.Type toType = ass.GetType("AlvaTor.Client.Prj.frmPrjPlayFaceEditImageDialog");
-                MapDraw.Objects.Editors.IDrawObjectEditor editor = (MapDraw.Objects.Editors.IDrawObjectEditor)ass.CreateInstance(toType.FullName);
-                return editor;
+                return (MapDraw.Objects.Editors.IDrawObjectEditor)ass.CreateInstance(toType.FullName);
             }
             else
                 return null;

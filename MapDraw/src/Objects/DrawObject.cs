@@ -191,8 +191,7 @@ namespace MapDraw.Objects
                         name = this._LabelFont.OriginalFontName;
                     }
                     
-                    Font d = PrivateFonts.GetFont(name, size, _LabelFont.Style);
-                    return d; 
+                    return PrivateFonts.GetFont(name, size, _LabelFont.Style);
                 }
             }
         }

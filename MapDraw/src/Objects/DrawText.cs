@@ -146,8 +146,7 @@ namespace MapDraw.Objects {
             {
                 // Casting to int truncates. A measured width of 40.9 becomes 40, so hit tests and
                 // handles can be up to a pixel inside the drawn text.
-                Rectangle r = new Rectangle((int)rectangleF.X, (int)rectangleF.Y, (int)rectangleF.Width, (int)rectangleF.Height);
-                return r;
+                return new Rectangle((int)rectangleF.X, (int)rectangleF.Y, (int)rectangleF.Width, (int)rectangleF.Height);
             }
         }
         private RectangleF rectangleF = new RectangleF(0, 0, 0, 0);
