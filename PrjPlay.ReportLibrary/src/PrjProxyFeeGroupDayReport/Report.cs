@@ -734,66 +734,29 @@ namespace PrjPlay.ReportLibrary.PrjProxyFeeGroupDayReport
 
                                 dsReport.ProxyFee.Rows.Add(proxyfee);
 
-                                XRTableCell detailpaidincell = new XRTableCell();
-                                detailpaidincell.TextAlignment = TextAlignment.MiddleCenter;
-                                detailpaidincell.WidthF = colwidth;
                                 // If F_OrderId matches no header party, every triple prints "0.00",
                                 // yet the ProxyFee row above is still recorded under that F_OrderId.
-                                detailpaidincell.Text = curspliddetailline["F_OrderId"].ToString() == "1" ? splitcp_in : curcp_in;
-                                if (spliddetaillingsCount > 0) detailcopy.Cells.Add(detailpaidincell);
-
-                                XRTableCell detailpaidpaycell = new XRTableCell();
-                                detailpaidpaycell.TextAlignment = TextAlignment.MiddleCenter;
-                                detailpaidpaycell.WidthF = colwidth;
-                                detailpaidpaycell.Text = curspliddetailline["F_OrderId"].ToString() == "1" ? splitcp_pay : curcp_pay;
-                                if (spliddetaillingsCount > 0) detailcopy.Cells.Add(detailpaidpaycell);
-
-                                XRTableCell detailpaidpaymentcell = new XRTableCell();
-                                detailpaidpaymentcell.TextAlignment = TextAlignment.MiddleCenter;
-                                detailpaidpaymentcell.WidthF = colwidth;
-                                detailpaidpaymentcell.Text = curspliddetailline["F_OrderId"].ToString() == "1" ? splitcp_cost : curcp_cost;
-                                if (spliddetaillingsCount > 0) detailcopy.Cells.Add(detailpaidpaymentcell);
-
-
-                                XRTableCell detailpaidincell2 = new XRTableCell();
-                                detailpaidincell2.TextAlignment = TextAlignment.MiddleCenter;
-                                detailpaidincell2.WidthF = colwidth;
-                                detailpaidincell2.Text = curspliddetailline["F_OrderId"].ToString() == "2" ? splitcp_in : curcp_in;
-                                if (spliddetaillingsCount > 1) detailcopy.Cells.Add(detailpaidincell2);
-
-                                XRTableCell detailpaidpaycell2 = new XRTableCell();
-                                detailpaidpaycell2.TextAlignment = TextAlignment.MiddleCenter;
-                                detailpaidpaycell2.WidthF = colwidth;
-                                detailpaidpaycell2.Text = curspliddetailline["F_OrderId"].ToString() == "2" ? splitcp_pay : curcp_pay;
-                                if (spliddetaillingsCount > 1) detailcopy.Cells.Add(detailpaidpaycell2);
-
-                                XRTableCell detailpaidpaymentcell2 = new XRTableCell();
-                                detailpaidpaymentcell2.TextAlignment = TextAlignment.MiddleCenter;
-                                detailpaidpaymentcell2.WidthF = colwidth;
-                                detailpaidpaymentcell2.Text = curspliddetailline["F_OrderId"].ToString() == "2" ? splitcp_cost : curcp_cost;
-                                if (spliddetaillingsCount > 1) detailcopy.Cells.Add(detailpaidpaymentcell2);
-
-                                for (int partyIndex = 2; partyIndex < spliddetaillingsCount; partyIndex++)
+                                for (int partyIndex = 0; partyIndex < spliddetaillingsCount; partyIndex++)
                                 {
                                     bool isSplitParty = curspliddetailline["F_OrderId"].ToString() == (partyIndex + 1).ToString();
 
-                                    XRTableCell detailpaidincelln = new XRTableCell();
-                                    detailpaidincelln.TextAlignment = TextAlignment.MiddleCenter;
-                                    detailpaidincelln.WidthF = colwidth;
-                                    detailpaidincelln.Text = isSplitParty ? splitcp_in : curcp_in;
-                                    detailcopy.Cells.Add(detailpaidincelln);
+                                    XRTableCell detailpaidincell = new XRTableCell();
+                                    detailpaidincell.TextAlignment = TextAlignment.MiddleCenter;
+                                    detailpaidincell.WidthF = colwidth;
+                                    detailpaidincell.Text = isSplitParty ? splitcp_in : curcp_in;
+                                    detailcopy.Cells.Add(detailpaidincell);
 
-                                    XRTableCell detailpaidpaycelln = new XRTableCell();
-                                    detailpaidpaycelln.TextAlignment = TextAlignment.MiddleCenter;
-                                    detailpaidpaycelln.WidthF = colwidth;
-                                    detailpaidpaycelln.Text = isSplitParty ? splitcp_pay : curcp_pay;
-                                    detailcopy.Cells.Add(detailpaidpaycelln);
+                                    XRTableCell detailpaidpaycell = new XRTableCell();
+                                    detailpaidpaycell.TextAlignment = TextAlignment.MiddleCenter;
+                                    detailpaidpaycell.WidthF = colwidth;
+                                    detailpaidpaycell.Text = isSplitParty ? splitcp_pay : curcp_pay;
+                                    detailcopy.Cells.Add(detailpaidpaycell);
 
-                                    XRTableCell detailpaidpaymentcelln = new XRTableCell();
-                                    detailpaidpaymentcelln.TextAlignment = TextAlignment.MiddleCenter;
-                                    detailpaidpaymentcelln.WidthF = colwidth;
-                                    detailpaidpaymentcelln.Text = isSplitParty ? splitcp_cost : curcp_cost;
-                                    detailcopy.Cells.Add(detailpaidpaymentcelln);
+                                    XRTableCell detailpaidpaymentcell = new XRTableCell();
+                                    detailpaidpaymentcell.TextAlignment = TextAlignment.MiddleCenter;
+                                    detailpaidpaymentcell.WidthF = colwidth;
+                                    detailpaidpaymentcell.Text = isSplitParty ? splitcp_cost : curcp_cost;
+                                    detailcopy.Cells.Add(detailpaidpaymentcell);
                                 }
                             }
                         }
