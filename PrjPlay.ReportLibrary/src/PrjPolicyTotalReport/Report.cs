@@ -202,10 +202,9 @@ namespace PrjPlay.ReportLibrary.PrjPolicyTotalReport
             }
             licPriceList=licPriceList.Distinct().ToList();
             // Keeps only order items whose sale policy has a row in Tb_PrjPlaySalePolicyLic and
-            // whose price grade is in the combined list built above. The grade is checked against
-            // its own policy's list. Every figure in
-            // the sale policy and issued total sections comes from this list.
-            var orderItems = groupOrderItems.ToList().FindAll(j => PolicyLicPrice.ToList().FindIndex(p => { return p.F_PrjPlaySalePolicyId == j.F_SalePolicyId && PolicyListHasPrice(p.F_PriceIdList, j.F_PriceId); }) >= 0).FindAll(i => licPriceList.FindIndex(o => { return o == i.F_PriceId; }) >= 0);
+            // whose price grade is in that policy's own list (so also in the combined list built
+            // above). Every figure in the sale policy and issued total sections comes from this list.
+            var orderItems = groupOrderItems.ToList().FindAll(j => PolicyLicPrice.ToList().FindIndex(p => { return p.F_PrjPlaySalePolicyId == j.F_SalePolicyId && PolicyListHasPrice(p.F_PriceIdList, j.F_PriceId); }) >= 0);
             //获取订单中涉及到的价格
             var opriecs = orderItems.Select(opriceId => new { F_PriceId = opriceId.F_PriceId }).Distinct();
             //获取订单中涉及到的政策
