@@ -1191,8 +1191,8 @@ namespace UsbProxy
                 }
             }
 
-            // After an exception the method returns false, with card holding only the fields read
-            // before it.
+            // An exception returns false in the catch above, with card holding only the fields
+            // read before it.
             return true;
         }
 
