@@ -22,7 +22,6 @@ namespace PrjPlay.ReportLibrary.PrjSaleTicketCreditReport {
         private System.Collections.Generic.List<Tb_SysBaseCode> policyCodeList = new System.Collections.Generic.List<Tb_SysBaseCode>();
         private System.Collections.Generic.List<Tb_SysBaseCode> paymentIdCodeList = new System.Collections.Generic.List<Tb_SysBaseCode>();
         private System.Collections.Generic.List<Tb_SysBaseCode> priceLayerList = new System.Collections.Generic.List<Tb_SysBaseCode>();
-        private System.Collections.Generic.List<XRTableRow> addedTotalRows = new System.Collections.Generic.List<XRTableRow>();
 
         public Report()
         {
@@ -180,11 +179,8 @@ namespace PrjPlay.ReportLibrary.PrjSaleTicketCreditReport {
             }
             // The footer shows the same period text as the header.
             lblReportDate2.Text = lblReportDate.Text;
-            foreach (var addedRow in addedTotalRows)
-            {
-                xrTableTotal.Rows.Remove(addedRow);
-            }
-            addedTotalRows.Clear();
+            xrTableTotal.Rows.Clear();
+            xrTableTotal.Rows.Add(xrTableRow1);
             lblEditUser.Text = editUser.F_CName;
 
             var saleCreditList = dsReport.Tables["Tb_PrjPlaySaleCredit"].AsEnumerable().Select(pirce => new
@@ -302,7 +298,6 @@ namespace PrjPlay.ReportLibrary.PrjSaleTicketCreditReport {
 
 
                 xrTableTotal.Rows.Add(tableRow);
-                addedTotalRows.Add(tableRow);
                 #endregion
                 #region 生成明细
 
@@ -508,7 +503,6 @@ namespace PrjPlay.ReportLibrary.PrjSaleTicketCreditReport {
             tableRowTotal.Cells.Add(cellSaleMoney);
             tableRowTotal.Cells.Add(cellTickePagesCountTotal);
             xrTableTotal.Rows.Add(tableRowTotal);
-            addedTotalRows.Add(tableRowTotal);
             #endregion
 
         }

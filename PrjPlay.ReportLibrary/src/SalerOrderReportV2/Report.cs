@@ -131,9 +131,6 @@ namespace PrjPlay.ReportLibrary.SalerOrderReportV2
 
         string orderStatus = string.Empty;
 
-        List<XRTableRow> payRowsAdded = new List<XRTableRow>();
-        List<XRTableRow> prjRowsAdded = new List<XRTableRow>();
-
         public string OrderStatus
         {
             get { return orderStatus; }
@@ -321,9 +318,8 @@ namespace PrjPlay.ReportLibrary.SalerOrderReportV2
 
             // Generated rows are appended after the designer header row. Their widths were copied
             // from the header cells, so the columns line up.
-            foreach (XRTableRow oldRow in payRowsAdded)
-                this.xrTablePay.Rows.Remove(oldRow);
-            payRowsAdded = trList;
+            this.xrTablePay.Rows.Clear();
+            this.xrTablePay.Rows.Add(this.xrTableRow1);
             this.xrTablePay.Rows.AddRange(trList.ToArray());
 
 
@@ -532,9 +528,8 @@ namespace PrjPlay.ReportLibrary.SalerOrderReportV2
             tRow2_2.Cells.Add(cell6_2);
 
 
-            foreach (XRTableRow oldRow in prjRowsAdded)
-                this.xrTableProject.Rows.Remove(oldRow);
-            prjRowsAdded = trList2;
+            this.xrTableProject.Rows.Clear();
+            this.xrTableProject.Rows.Add(this.xrTableRow2);
             this.xrTableProject.Rows.AddRange(trList2.ToArray());
 
         }

@@ -15,8 +15,6 @@ namespace PrjPlay.ReportLibrary.SalerReportEx
 {
     public partial class Report : DevExpress.XtraReports.UI.XtraReport
     {
-        private int initialTotalRowCount = -1;
-
         /// <summary>
         /// Fills the summary labels, then builds one block per show inside xrTableTotal, ending
         /// with a grand total row. Rows are added at print time; rows left in the table from an
@@ -24,10 +22,8 @@ namespace PrjPlay.ReportLibrary.SalerReportEx
         /// </summary>
         private void Report_BeforePrint(object sender, PrintEventArgs e)
         {
-            if (initialTotalRowCount < 0)
-                initialTotalRowCount = xrTableTotal.Rows.Count;
-            while (xrTableTotal.Rows.Count > initialTotalRowCount)
-                xrTableTotal.Rows.Remove(xrTableTotal.Rows[xrTableTotal.Rows.Count - 1]);
+            xrTableTotal.Rows.Clear();
+            xrTableTotal.Rows.Add(xrTableRow1);
             // These two dates mark an unbounded period. Only an exact match on both bounds shows
             // the "no limit" text; any other pair is printed as a range.
             if (startDate == DateTime.Parse("1753-01-01") && endDate == DateTime.Parse("9998-12-31"))
