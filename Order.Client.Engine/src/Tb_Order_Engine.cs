@@ -520,7 +520,7 @@ namespace Order.Client.Engine
                             // The check barcode is derived from the order id through
                             // Tb_Order.EncryptCode and overwrites whatever the query returned, as
                             // Tb_Order.F_BarCode does, for ids of 7 or more digits only.
-                            if (Convert.ToInt32(dr["F_Id"]) >= 1000000)
+                            if (Convert.ToInt32(dr["F_Id"]) >= Order.Model.Tb_Order.EncryptCodeMinId)
                             {
                                 string F_BarCode = Order.Model.Tb_Order.EncryptCode(Convert.ToInt32(dr["F_Id"])).ToString();
                                 dr["F_BarCode"] = F_BarCode;

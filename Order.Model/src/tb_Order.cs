@@ -1394,7 +1394,7 @@ namespace Order.Model
                 // Once the order has an id of 7 or more digits, the barcode is always derived from
                 // it and any value set through the setter is ignored. Otherwise the stored value is
                 // returned, since EncryptCode needs an id of at least 7 digits.
-                if (this.f_Id >= 1000000)
+                if (this.f_Id >= EncryptCodeMinId)
                 {
                     return EncryptCode(this.f_Id)+"";
                 }
@@ -2312,6 +2312,11 @@ namespace Order.Model
             return tempVal;
         }
 
+
+        /// <summary>
+        /// The smallest order id (7 digits) that EncryptCode turns into a barcode.
+        /// </summary>
+        public const int EncryptCodeMinId = 1000000;
 
         /// <summary>
         /// 条形码加密
