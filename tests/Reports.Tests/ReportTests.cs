@@ -155,12 +155,7 @@ namespace Reports.Tests
         [Fact]
         public void OrganizerExSettlementFindsPricesByGrade()
         {
-            string html = Render(typeof(Lib.PrjPlayOrganizerExSettlementReport.Report), ds =>
-            {
-                int id = 1;
-                foreach (DataRow price in ds.Tables["Tb_PrjPlayPrice"].Rows)
-                    price["F_Id"] = id++;
-            });
+            string html = Render(typeof(Lib.PrjPlayOrganizerExSettlementReport.Report), NumberPricesAcrossPlays);
 
             Assert.Contains(Cell("演出2[2]"), html);
         }
@@ -175,12 +170,7 @@ namespace Reports.Tests
         [InlineData(typeof(Lib.SalerReportEx.Report))]
         public void SalerReportFindsPricesByGrade(Type reportType)
         {
-            string html = Render(reportType, ds =>
-            {
-                int id = 1;
-                foreach (DataRow price in ds.Tables["Tb_PrjPlayPrice"].Rows)
-                    price["F_Id"] = id++;
-            });
+            string html = Render(reportType, NumberPricesAcrossPlays);
 
             Assert.Equal(Render(reportType), html);
         }
@@ -303,6 +293,14 @@ namespace Reports.Tests
             });
 
             Assert.Contains(Cell(ReportData.NetPrice), html);
+        }
+
+        /// <summary>Numbers the price rows on across plays, as the server stores them.</summary>
+        static void NumberPricesAcrossPlays(DataSet ds)
+        {
+            int id = 1;
+            foreach (DataRow price in ds.Tables["Tb_PrjPlayPrice"].Rows)
+                price["F_Id"] = id++;
         }
 
         static XtraReport Prepare(Type reportType, Action<DataSet> change = null)
