@@ -295,6 +295,31 @@ namespace Reports.Tests
             Assert.Contains(Cell(ReportData.NetPrice), html);
         }
 
+        /// <summary>
+        /// The split hour report prints a saler's day whose items were sold under policies of two
+        /// sale types (play 1's grade 2 under a policy of type 2), or under no defined policy.
+        /// </summary>
+        [Theory]
+        [InlineData(2)]
+        [InlineData(9)]
+        public void SplitHourReportPrintsItemsOfAnyPolicy(int policyId)
+        {
+            string html = Render(typeof(Lib.SalerSplitHourReport.Report), ds =>
+            {
+                DataRow policy = ds.Tables["Tb_PrjPlaySalePolicy"].Select("F_PrjPlayId=1")[0];
+                DataRow second = ds.Tables["Tb_PrjPlaySalePolicy"].Rows.Add(policy.ItemArray);
+                second["F_CodeId"] = 2;
+                second["F_SaleTypeId"] = 2;
+                foreach (DataRow item in ds.Tables["Tb_OrderItem"].Select(policyId == 2 ? "F_PrjPlayId=1 and F_PriceId=2" : ""))
+                {
+                    item["F_SalePolicyId"] = policyId;
+                    item["F_SaleTypeId"] = policyId == 2 ? 2 : 1;
+                }
+            });
+
+            Assert.Contains(Cell(ReportData.NetPrice), html);
+        }
+
         /// <summary>Numbers the price rows on across plays, as the server stores them.</summary>
         static void NumberPricesAcrossPlays(DataSet ds)
         {

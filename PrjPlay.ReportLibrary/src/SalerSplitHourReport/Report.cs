@@ -175,9 +175,9 @@ namespace PrjPlay.ReportLibrary.SalerSplitHourReport
 
         /// <summary>
         /// Builds the whole grid for the current saler and show. First comes a header of sold
-        /// grades with group subtotal columns. Then, for each sale date, there is one count row and
-        /// one amount row per sold policy, followed by a daily subtotal. A grand-total row comes
-        /// last.
+        /// grades with group subtotal columns. Then, for each sale date and sale type, there is one
+        /// count row and one amount row per sold policy of that type, followed by a daily subtotal.
+        /// A grand-total row comes last.
         /// </summary>
         private void Detail_BeforePrint(object sender, PrintEventArgs e)
         {
@@ -454,132 +454,267 @@ namespace PrjPlay.ReportLibrary.SalerSplitHourReport
                 select groupedTable;
             foreach (var saleday in salerDayOrder)
             {
-                // rows groups the sold policies by F_SaleTypeId. SingleOrDefault needs them all to
-                // share one sale type: two types throw InvalidOperationException, and none gives
-                // null. So at least one sold policy must exist before saleType.F_SaleTypeId is
-                // read below.
-                var saleType = rows.SingleOrDefault();
-                //按销售日期分组统计
-                var expr2SalerDayforType = expr2.ToList().FindAll(m => m.F_SaleDate == saleday.F_SaleDate);
-                //销售日期
-                XRTableRow rowScheme = new XRTableRow();
-                // There is one block per sale date. The date cell takes the date-column width, and
-                // cellDayDesc takes the rest of the table width and holds a nested table with one
-                // row per policy plus the subtotal row.
-                XRTableCell cellDay = new XRTableCell();
-                cellDay.WidthF = this.xrTableCellTitleBigPolicy.WidthF;
-                cellDay.Text = saleday.F_SaleDate;
-                cellDay.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                rowScheme.Cells.Add(cellDay);
-                XRTableCell cellDayDesc = new XRTableCell();
-                cellDayDesc.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                cellDayDesc.WidthF = this.tableDetail.WidthF - cellDay.WidthF;
-                rowScheme.Cells.Add(cellDayDesc);
-                this.tableDetail.Rows.Add(rowScheme);
-                var policySortQuery = from p in drArryPolicySort.AsEnumerable()
-                                      where Convert.ToByte(p["F_SaleTypeId"]) == Convert.ToByte(saleType.F_SaleTypeId)
-                                      orderby p["F_CodeId"]
-                                      select new
-                                      {
-                                          F_CodeId = Convert.ToInt64(p["F_CodeId"]),
-                                          F_Name = p["F_Name"].ToString()
-                                      };
-                XRTable tablePrice = new XRTable();
-                tablePrice.Borders = this.tablePriceTitle.Borders;
-                cellDayDesc.Controls.Add(tablePrice);
+                // rows groups the sold policies by F_SaleTypeId. Each sale type gets its own
+                // block for the day; a day whose items match no defined policy gets none.
+                foreach (var saleType in rows)
+                {
+                    //按销售日期分组统计
+                    var expr2SalerDayforType = expr2.ToList().FindAll(m => m.F_SaleDate == saleday.F_SaleDate);
+                    //销售日期
+                    XRTableRow rowScheme = new XRTableRow();
+                    // There is one block per sale date and sale type. The date cell takes the
+                    // date-column width, and cellDayDesc takes the rest of the table width and holds a
+                    // nested table with one row per policy plus the subtotal row.
+                    XRTableCell cellDay = new XRTableCell();
+                    cellDay.WidthF = this.xrTableCellTitleBigPolicy.WidthF;
+                    cellDay.Text = saleday.F_SaleDate;
+                    cellDay.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+                    rowScheme.Cells.Add(cellDay);
+                    XRTableCell cellDayDesc = new XRTableCell();
+                    cellDayDesc.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+                    cellDayDesc.WidthF = this.tableDetail.WidthF - cellDay.WidthF;
+                    rowScheme.Cells.Add(cellDayDesc);
+                    this.tableDetail.Rows.Add(rowScheme);
+                    var policySortQuery = from p in drArryPolicySort.AsEnumerable()
+                                          where Convert.ToByte(p["F_SaleTypeId"]) == Convert.ToByte(saleType.F_SaleTypeId)
+                                          orderby p["F_CodeId"]
+                                          select new
+                                          {
+                                              F_CodeId = Convert.ToInt64(p["F_CodeId"]),
+                                              F_Name = p["F_Name"].ToString()
+                                          };
+                    XRTable tablePrice = new XRTable();
+                    tablePrice.Borders = this.tablePriceTitle.Borders;
+                    cellDayDesc.Controls.Add(tablePrice);
 
-                // expr3 is keyed by policy and grade for this day only, so the SingleOrDefault
-                // below finds at most one match.
-                var expr3 = from m in expr2SalerDayforType
-                            group m by new { m.F_SalePolicyId, m.F_PriceId } into groupedTable
-                            select new
-                            {
-                                groupedTable.Key.F_SalePolicyId,
-                                groupedTable.Key.F_PriceId,
-                                F_Count = groupedTable.Sum(m => m.F_Count),
-                                F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice)
-                            };
-                var expr4 = from m in expr2SalerDayforType
-                            group m by new { m.F_SalePolicyId }
-                                into groupedTable
+                    // expr3 is keyed by policy and grade for this day only, so the SingleOrDefault
+                    // below finds at most one match.
+                    var expr3 = from m in expr2SalerDayforType
+                                group m by new { m.F_SalePolicyId, m.F_PriceId } into groupedTable
                                 select new
                                 {
                                     groupedTable.Key.F_SalePolicyId,
+                                    groupedTable.Key.F_PriceId,
                                     F_Count = groupedTable.Sum(m => m.F_Count),
                                     F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice)
                                 };
-                foreach (var policy in policySortQuery)
-                {
-                    //内容行
-                    XRTableRow rowContentTmp = new XRTableRow();
-                    XRTableCell cellContentType = new XRTableCell();
-                    cellContentType.Text = policy.F_Name.ToString();
-                    cellContentType.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                    cellContentType.WidthF = this.xrTableCellTitlePolicy.WidthF;
-                    XRTableCell cellSpace = new XRTableCell();
-                    cellSpace.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                    cellSpace.WidthF = cellDayDesc.WidthF - cellContentType.WidthF;
-                    rowContentTmp.Cells.Add(cellContentType);
-                    rowContentTmp.Cells.Add(cellSpace);
-                    tablePrice.Rows.Add(rowContentTmp);
-                    XRTable priceTable = new XRTable();
-                    priceTable.Borders = tablePriceTitle.Borders;
-                    cellSpace.Controls.Add(priceTable);
-                    XRTableRow rownum = new XRTableRow();
-                    // Row heights are in report units. With Dpi 254 and tenths-of-a-millimetre
-                    // units, 60 is 6 mm.
-                    rownum.HeightF = 60;
-                    XRTableRow rowmoney = new XRTableRow();
-                    rowmoney.HeightF = 60;
-                    XRTableCell cellnum = new XRTableCell();
-                    cellnum.Text = "数量";
-                    cellnum.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                    cellnum.WidthF = this.xrTableCellTitlePrice.WidthF;
-                    XRTableCell cellnummoney = new XRTableCell();
-                    cellnummoney.Text = "金额";
-                    cellnummoney.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                    cellnummoney.WidthF = this.xrTableCellTitlePrice.WidthF;
-                    rownum.Cells.Add(cellnum);
-                    rowmoney.Cells.Add(cellnummoney);
-                    // i restarts at 0 for every row, so the group positions in dicGroup match this
-                    // row's columns as they did the header's.
+                    var expr4 = from m in expr2SalerDayforType
+                                group m by new { m.F_SalePolicyId }
+                                    into groupedTable
+                                    select new
+                                    {
+                                        groupedTable.Key.F_SalePolicyId,
+                                        F_Count = groupedTable.Sum(m => m.F_Count),
+                                        F_TotalAmountMoney = groupedTable.Sum(m => m.F_NetPrice)
+                                    };
+                    foreach (var policy in policySortQuery)
+                    {
+                        //内容行
+                        XRTableRow rowContentTmp = new XRTableRow();
+                        XRTableCell cellContentType = new XRTableCell();
+                        cellContentType.Text = policy.F_Name.ToString();
+                        cellContentType.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+                        cellContentType.WidthF = this.xrTableCellTitlePolicy.WidthF;
+                        XRTableCell cellSpace = new XRTableCell();
+                        cellSpace.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+                        cellSpace.WidthF = cellDayDesc.WidthF - cellContentType.WidthF;
+                        rowContentTmp.Cells.Add(cellContentType);
+                        rowContentTmp.Cells.Add(cellSpace);
+                        tablePrice.Rows.Add(rowContentTmp);
+                        XRTable priceTable = new XRTable();
+                        priceTable.Borders = tablePriceTitle.Borders;
+                        cellSpace.Controls.Add(priceTable);
+                        XRTableRow rownum = new XRTableRow();
+                        // Row heights are in report units. With Dpi 254 and tenths-of-a-millimetre
+                        // units, 60 is 6 mm.
+                        rownum.HeightF = 60;
+                        XRTableRow rowmoney = new XRTableRow();
+                        rowmoney.HeightF = 60;
+                        XRTableCell cellnum = new XRTableCell();
+                        cellnum.Text = "数量";
+                        cellnum.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+                        cellnum.WidthF = this.xrTableCellTitlePrice.WidthF;
+                        XRTableCell cellnummoney = new XRTableCell();
+                        cellnummoney.Text = "金额";
+                        cellnummoney.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+                        cellnummoney.WidthF = this.xrTableCellTitlePrice.WidthF;
+                        rownum.Cells.Add(cellnum);
+                        rowmoney.Cells.Add(cellnummoney);
+                        // i restarts at 0 for every row, so the group positions in dicGroup match this
+                        // row's columns as they did the header's.
+                        i = 0;
+                        long totalnum = 0;
+                        decimal totalmoney = 0;
+                        foreach (DataRow drprice in drArrayPriceSort)
+                        {
+                            var ordersitem = expr3.SingleOrDefault(p => p.F_SalePolicyId == policy.F_CodeId && p.F_PriceId == Convert.ToInt64(drprice["F_PriceGradeId"]));
+                            XRTableCell cell = new XRTableCell();
+                            if (ordersitem == null)
+                            {
+                                cell.Text = "0";
+                            }
+                            else
+                            {
+                                cell.Text = ordersitem.F_Count.ToString();
+                                totalnum += ordersitem.F_Count;
+                            }
+                            cell.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+                            cell.WidthF = pwidth;
+                            rownum.Cells.Add(cell);
+                            XRTableCell cellmoney = new XRTableCell();
+                            if (ordersitem == null)
+                            {
+                                cellmoney.Text = "0.00";
+                            }
+                            else
+                            {
+                                cellmoney.Text = ordersitem.F_TotalAmountMoney.ToString("###,###0.00");
+                                totalmoney += ordersitem.F_TotalAmountMoney;
+                            }
+                            cellmoney.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+                            cellmoney.WidthF = pwidth;
+                            rowmoney.Cells.Add(cellmoney);
+                            i++;
+                            // This is the same position walk as the header, so each count and amount
+                            // cell stays under its title. totalnum and totalmoney hold only the grades
+                            // since the last group column, so a group column shows that group's own
+                            // subtotal; both are reset after it.
+                            if (dicGroup.Count > 0)
+                            {
+                                if (dicGroup.ContainsValue(i))
+                                {
+                                    string priceName = string.Empty;
+                                    var etor = dicGroup.GetEnumerator();
+                                    while (etor.MoveNext())
+                                    {
+                                        if (etor.Current.Value == i)
+                                        {
+                                            priceName = etor.Current.Key;
+                                        }
+                                    }
+                                    i++;
+                                    XRTableCell cellTotalAmtCount = new XRTableCell();
+                                    cellTotalAmtCount.Text = totalnum.ToString();
+                                    cellTotalAmtCount.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+                                    cellTotalAmtCount.WidthF = pwidth;
+                                    rownum.Cells.Add(cellTotalAmtCount);
+                                    XRTableCell cellTotalAmtMoney = new XRTableCell();
+                                    cellTotalAmtMoney.Text = totalmoney.ToString("###,###0.00");
+                                    cellTotalAmtMoney.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+                                    cellTotalAmtMoney.WidthF = pwidth;
+                                    rowmoney.Cells.Add(cellTotalAmtMoney);
+                                    totalnum = 0;
+                                    totalmoney = 0;
+                                }
+                            }
+                        }
+                        // The last column is the policy's whole-day total from expr4, not the running
+                        // totalnum. totalnum was reset at each group column and leaves out any grades
+                        // after the last group.
+                        var policyTotalData = expr4.SingleOrDefault(m => m.F_SalePolicyId == policy.F_CodeId);
+                        XRTableCell celltotalnum = new XRTableCell();
+                        if (policyTotalData == null)
+                        {
+                            celltotalnum.Text = "0";
+                        }
+                        else
+                        {
+                            celltotalnum.Text = policyTotalData.F_Count.ToString();
+                        }
+                        celltotalnum.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+                        celltotalnum.WidthF = this.xrTableCellTitleTotal.WidthF;
+                        rownum.Cells.Add(celltotalnum);
+                        XRTableCell celltotalmoney = new XRTableCell();
+                        if (policyTotalData == null)
+                        {
+                            celltotalmoney.Text = "0.00";
+                        }
+                        else
+                        {
+                            celltotalmoney.Text = policyTotalData.F_TotalAmountMoney.ToString("###,###0.00");
+                        }
+                        celltotalmoney.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+                        celltotalmoney.WidthF = this.xrTableCellTitleTotal.WidthF;
+                        rowmoney.Cells.Add(celltotalmoney);
+                        priceTable.Rows.Add(rownum);
+                        priceTable.Rows.Add(rowmoney);
+                        // The width is cellDayDesc minus the policy column. That leaves room for the
+                        // label column, the price and group columns, and the total column under their
+                        // title cells.
+                        priceTable.WidthF = cellDayDesc.WidthF - this.xrTableCellTitlePolicy.WidthF;
+                    }
+                    //当日小计
+                    var rowRow = new XRTableRow();
+                    XRTableCell cellRowTitle = new XRTableCell();
+                    cellRowTitle.Text = "小计";
+                    cellRowTitle.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+                    cellRowTitle.WidthF = this.xrTableCellTitlePolicy.WidthF;
+                    XRTableCell cellRowCount = new XRTableCell();
+                    cellRowCount.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+                    cellRowCount.WidthF = cellDayDesc.WidthF - this.xrTableCellTitlePolicy.WidthF;
+                    rowRow.Cells.Add(cellRowTitle);
+                    rowRow.Cells.Add(cellRowCount);
+                    tablePrice.Rows.Add(rowRow);
+                    XRTable tableGroupCountPrice = new XRTable();
+                    tableGroupCountPrice.Borders = this.tablePriceTitle.Borders;
+                    tableGroupCountPrice.StylePriority.UseBorders = this.tablePriceTitle.StylePriority.UseBorders;
+                    cellRowCount.Controls.Add(tableGroupCountPrice);
+                    //计算当日小计
+                    XRTableRow rowRowCount = new XRTableRow();
+                    rowRowCount.HeightF = 60;
+                    XRTableRow rowRowPrice = new XRTableRow();
+                    rowRowPrice.HeightF = 60;
+                    XRTableCell cellRCount = new XRTableCell();
+                    cellRCount.Text = "数量";
+                    cellRCount.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+                    cellRCount.WidthF = this.xrTableCellTitlePrice.WidthF;
+                    XRTableCell cellRPrice = new XRTableCell();
+                    cellRPrice.Text = "金额";
+                    cellRPrice.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+                    cellRPrice.WidthF = this.xrTableCellTitlePrice.WidthF;
+                    rowRowCount.Cells.Add(cellRCount);
+                    rowRowPrice.Cells.Add(cellRPrice);
+
+                    // Same reset as the policy rows: positions start over and the running subtotals
+                    // start at zero.
                     i = 0;
-                    long totalnum = 0;
-                    decimal totalmoney = 0;
+                    long totalRCount = 0;
+                    decimal totalRPrice = 0;
+
+
                     foreach (DataRow drprice in drArrayPriceSort)
                     {
-                        var ordersitem = expr3.SingleOrDefault(p => p.F_SalePolicyId == policy.F_CodeId && p.F_PriceId == Convert.ToInt64(drprice["F_PriceGradeId"]));
-                        XRTableCell cell = new XRTableCell();
-                        if (ordersitem == null)
+                        // The daily subtotal counts only items whose own F_SaleTypeId equals
+                        // saleType's, keyed by grade and this sale date. It uses the same group-column
+                        // walk as the policy rows.
+                        var groupedStation = expr7.SingleOrDefault(p => p.F_SaleTypeId == saleType.F_SaleTypeId && p.F_PriceId == Convert.ToInt64(drprice["F_PriceGradeId"]) && p.F_SaleDate == saleday.F_SaleDate);
+                        XRTableCell cellRStation = new XRTableCell();
+                        if (groupedStation == null)
                         {
-                            cell.Text = "0";
+                            cellRStation.Text = "0";
                         }
                         else
                         {
-                            cell.Text = ordersitem.F_Count.ToString();
-                            totalnum += ordersitem.F_Count;
+                            cellRStation.Text = groupedStation.F_Count.ToString();
+                            totalRCount += groupedStation.F_Count;
                         }
-                        cell.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-                        cell.WidthF = pwidth;
-                        rownum.Cells.Add(cell);
-                        XRTableCell cellmoney = new XRTableCell();
-                        if (ordersitem == null)
+                        cellRStation.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+                        cellRStation.WidthF = pwidth;
+                        rowRowCount.Cells.Add(cellRStation);
+                        XRTableCell cellRStationMoney = new XRTableCell();
+                        if (groupedStation == null)
                         {
-                            cellmoney.Text = "0.00";
+                            cellRStationMoney.Text = "0.00";
                         }
                         else
                         {
-                            cellmoney.Text = ordersitem.F_TotalAmountMoney.ToString("###,###0.00");
-                            totalmoney += ordersitem.F_TotalAmountMoney;
+                            cellRStationMoney.Text = groupedStation.F_TotalAmountMoney.ToString("###,###0.00");
+                            totalRPrice += groupedStation.F_TotalAmountMoney;
                         }
-                        cellmoney.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-                        cellmoney.WidthF = pwidth;
-                        rowmoney.Cells.Add(cellmoney);
+                        cellRStationMoney.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+                        cellRStationMoney.WidthF = pwidth;
+                        rowRowPrice.Cells.Add(cellRStationMoney);
                         i++;
-                        // This is the same position walk as the header, so each count and amount
-                        // cell stays under its title. totalnum and totalmoney hold only the grades
-                        // since the last group column, so a group column shows that group's own
-                        // subtotal; both are reset after it.
                         if (dicGroup.Count > 0)
                         {
                             if (dicGroup.ContainsValue(i))
@@ -594,190 +729,55 @@ namespace PrjPlay.ReportLibrary.SalerSplitHourReport
                                     }
                                 }
                                 i++;
-                                XRTableCell cellTotalAmtCount = new XRTableCell();
-                                cellTotalAmtCount.Text = totalnum.ToString();
-                                cellTotalAmtCount.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-                                cellTotalAmtCount.WidthF = pwidth;
-                                rownum.Cells.Add(cellTotalAmtCount);
-                                XRTableCell cellTotalAmtMoney = new XRTableCell();
-                                cellTotalAmtMoney.Text = totalmoney.ToString("###,###0.00");
-                                cellTotalAmtMoney.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-                                cellTotalAmtMoney.WidthF = pwidth;
-                                rowmoney.Cells.Add(cellTotalAmtMoney);
-                                totalnum = 0;
-                                totalmoney = 0;
+                                XRTableCell cellRStationTotalCount = new XRTableCell();
+                                cellRStationTotalCount.Text = totalRCount.ToString();
+                                cellRStationTotalCount.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+                                cellRStationTotalCount.WidthF = pwidth;
+                                rowRowCount.Cells.Add(cellRStationTotalCount);
+                                XRTableCell cellRStationMoneyTotal = new XRTableCell();
+                                cellRStationMoneyTotal.Text = totalRPrice.ToString("###,###0.00");
+                                cellRStationMoneyTotal.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+                                cellRStationMoneyTotal.WidthF = pwidth;
+                                rowRowPrice.Cells.Add(cellRStationMoneyTotal);
+                                totalRCount = 0;
+                                totalRPrice = 0;
                             }
                         }
                     }
-                    // The last column is the policy's whole-day total from expr4, not the running
-                    // totalnum. totalnum was reset at each group column and leaves out any grades
-                    // after the last group.
-                    var policyTotalData = expr4.SingleOrDefault(m => m.F_SalePolicyId == policy.F_CodeId);
-                    XRTableCell celltotalnum = new XRTableCell();
-                    if (policyTotalData == null)
+
+                    // expr8 is keyed by sale type and date, so at most one entry matches. The day
+                    // total comes from it, not from the running counters reset at group columns.
+                    var expr11 = expr8.SingleOrDefault(m => m.F_SaleTypeId == saleType.F_SaleTypeId && m.F_SaleDate == saleday.F_SaleDate);
+                    XRTableCell cellRStationTotalNum = new XRTableCell();
+                    if (expr11 == null)
                     {
-                        celltotalnum.Text = "0";
+                        cellRStationTotalNum.Text = "0";
                     }
                     else
                     {
-                        celltotalnum.Text = policyTotalData.F_Count.ToString();
+                        cellRStationTotalNum.Text = expr11.F_Count.ToString();
                     }
-                    celltotalnum.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-                    celltotalnum.WidthF = this.xrTableCellTitleTotal.WidthF;
-                    rownum.Cells.Add(celltotalnum);
-                    XRTableCell celltotalmoney = new XRTableCell();
-                    if (policyTotalData == null)
+                    cellRStationTotalNum.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+                    cellRStationTotalNum.WidthF = this.xrTableCellTitleTotal.WidthF;
+                    rowRowCount.Cells.Add(cellRStationTotalNum);
+                    XRTableCell cellRStationTotalMoney = new XRTableCell();
+                    if (expr11 == null)
                     {
-                        celltotalmoney.Text = "0.00";
+                        cellRStationTotalMoney.Text = "0.00";
                     }
                     else
                     {
-                        celltotalmoney.Text = policyTotalData.F_TotalAmountMoney.ToString("###,###0.00");
+                        cellRStationTotalMoney.Text = expr11.F_TotalAmountMoney.ToString("###,###0.00");
                     }
-                    celltotalmoney.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-                    celltotalmoney.WidthF = this.xrTableCellTitleTotal.WidthF;
-                    rowmoney.Cells.Add(celltotalmoney);
-                    priceTable.Rows.Add(rownum);
-                    priceTable.Rows.Add(rowmoney);
-                    // The width is cellDayDesc minus the policy column. That leaves room for the
-                    // label column, the price and group columns, and the total column under their
-                    // title cells.
-                    priceTable.WidthF = cellDayDesc.WidthF - this.xrTableCellTitlePolicy.WidthF;
-                }
-                //当日小计
-                var rowRow = new XRTableRow();
-                XRTableCell cellRowTitle = new XRTableCell();
-                cellRowTitle.Text = "小计";
-                cellRowTitle.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                cellRowTitle.WidthF = this.xrTableCellTitlePolicy.WidthF;
-                XRTableCell cellRowCount = new XRTableCell();
-                cellRowCount.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                cellRowCount.WidthF = cellDayDesc.WidthF - this.xrTableCellTitlePolicy.WidthF;
-                rowRow.Cells.Add(cellRowTitle);
-                rowRow.Cells.Add(cellRowCount);
-                tablePrice.Rows.Add(rowRow);
-                XRTable tableGroupCountPrice = new XRTable();
-                tableGroupCountPrice.Borders = this.tablePriceTitle.Borders;
-                tableGroupCountPrice.StylePriority.UseBorders = this.tablePriceTitle.StylePriority.UseBorders;
-                cellRowCount.Controls.Add(tableGroupCountPrice);
-                //计算当日小计
-                XRTableRow rowRowCount = new XRTableRow();
-                rowRowCount.HeightF = 60;
-                XRTableRow rowRowPrice = new XRTableRow();
-                rowRowPrice.HeightF = 60;
-                XRTableCell cellRCount = new XRTableCell();
-                cellRCount.Text = "数量";
-                cellRCount.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                cellRCount.WidthF = this.xrTableCellTitlePrice.WidthF;
-                XRTableCell cellRPrice = new XRTableCell();
-                cellRPrice.Text = "金额";
-                cellRPrice.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-                cellRPrice.WidthF = this.xrTableCellTitlePrice.WidthF;
-                rowRowCount.Cells.Add(cellRCount);
-                rowRowPrice.Cells.Add(cellRPrice);
+                    cellRStationTotalMoney.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+                    cellRStationTotalMoney.WidthF = this.xrTableCellTitleTotal.WidthF;
+                    rowRowPrice.Cells.Add(cellRStationTotalMoney);
 
-                // Same reset as the policy rows: positions start over and the running subtotals
-                // start at zero.
-                i = 0;
-                long totalRCount = 0;
-                decimal totalRPrice = 0;
-
-
-                foreach (DataRow drprice in drArrayPriceSort)
-                {
-                    // The daily subtotal counts only items whose own F_SaleTypeId equals
-                    // saleType's, keyed by grade and this sale date. It uses the same group-column
-                    // walk as the policy rows.
-                    var groupedStation = expr7.SingleOrDefault(p => p.F_SaleTypeId == saleType.F_SaleTypeId && p.F_PriceId == Convert.ToInt64(drprice["F_PriceGradeId"]) && p.F_SaleDate == saleday.F_SaleDate);
-                    XRTableCell cellRStation = new XRTableCell();
-                    if (groupedStation == null)
-                    {
-                        cellRStation.Text = "0";
-                    }
-                    else
-                    {
-                        cellRStation.Text = groupedStation.F_Count.ToString();
-                        totalRCount += groupedStation.F_Count;
-                    }
-                    cellRStation.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-                    cellRStation.WidthF = pwidth;
-                    rowRowCount.Cells.Add(cellRStation);
-                    XRTableCell cellRStationMoney = new XRTableCell();
-                    if (groupedStation == null)
-                    {
-                        cellRStationMoney.Text = "0.00";
-                    }
-                    else
-                    {
-                        cellRStationMoney.Text = groupedStation.F_TotalAmountMoney.ToString("###,###0.00");
-                        totalRPrice += groupedStation.F_TotalAmountMoney;
-                    }
-                    cellRStationMoney.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-                    cellRStationMoney.WidthF = pwidth;
-                    rowRowPrice.Cells.Add(cellRStationMoney);
-                    i++;
-                    if (dicGroup.Count > 0)
-                    {
-                        if (dicGroup.ContainsValue(i))
-                        {
-                            string priceName = string.Empty;
-                            var etor = dicGroup.GetEnumerator();
-                            while (etor.MoveNext())
-                            {
-                                if (etor.Current.Value == i)
-                                {
-                                    priceName = etor.Current.Key;
-                                }
-                            }
-                            i++;
-                            XRTableCell cellRStationTotalCount = new XRTableCell();
-                            cellRStationTotalCount.Text = totalRCount.ToString();
-                            cellRStationTotalCount.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-                            cellRStationTotalCount.WidthF = pwidth;
-                            rowRowCount.Cells.Add(cellRStationTotalCount);
-                            XRTableCell cellRStationMoneyTotal = new XRTableCell();
-                            cellRStationMoneyTotal.Text = totalRPrice.ToString("###,###0.00");
-                            cellRStationMoneyTotal.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-                            cellRStationMoneyTotal.WidthF = pwidth;
-                            rowRowPrice.Cells.Add(cellRStationMoneyTotal);
-                            totalRCount = 0;
-                            totalRPrice = 0;
-                        }
-                    }
+                    tableGroupCountPrice.Rows.Add(rowRowCount);
+                    tableGroupCountPrice.Rows.Add(rowRowPrice);
+                    tableGroupCountPrice.WidthF = cellDayDesc.WidthF - this.xrTableCellTitlePolicy.WidthF;
+                    tablePrice.WidthF = cellDayDesc.WidthF;
                 }
-
-                // expr8 is keyed by sale type and date, so at most one entry matches. The day
-                // total comes from it, not from the running counters reset at group columns.
-                var expr11 = expr8.SingleOrDefault(m => m.F_SaleTypeId == saleType.F_SaleTypeId && m.F_SaleDate == saleday.F_SaleDate);
-                XRTableCell cellRStationTotalNum = new XRTableCell();
-                if (expr11 == null)
-                {
-                    cellRStationTotalNum.Text = "0";
-                }
-                else
-                {
-                    cellRStationTotalNum.Text = expr11.F_Count.ToString();
-                }
-                cellRStationTotalNum.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-                cellRStationTotalNum.WidthF = this.xrTableCellTitleTotal.WidthF;
-                rowRowCount.Cells.Add(cellRStationTotalNum);
-                XRTableCell cellRStationTotalMoney = new XRTableCell();
-                if (expr11 == null)
-                {
-                    cellRStationTotalMoney.Text = "0.00";
-                }
-                else
-                {
-                    cellRStationTotalMoney.Text = expr11.F_TotalAmountMoney.ToString("###,###0.00");
-                }
-                cellRStationTotalMoney.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-                cellRStationTotalMoney.WidthF = this.xrTableCellTitleTotal.WidthF;
-                rowRowPrice.Cells.Add(cellRStationTotalMoney);
-
-                tableGroupCountPrice.Rows.Add(rowRowCount);
-                tableGroupCountPrice.Rows.Add(rowRowPrice);
-                tableGroupCountPrice.WidthF = cellDayDesc.WidthF - this.xrTableCellTitlePolicy.WidthF;
-                tablePrice.WidthF = cellDayDesc.WidthF;
             }
             //合计
             XRTableRow rowTypeRow = new XRTableRow();
