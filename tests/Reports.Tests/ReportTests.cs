@@ -320,6 +320,28 @@ namespace Reports.Tests
             Assert.Contains(Cell(ReportData.NetPrice), html);
         }
 
+        /// <summary>
+        /// Each play's orders on two sale dates (grade 2 on the second): each date's total row
+        /// counts that date's 2 tickets, not the 4 of both dates.
+        /// </summary>
+        [Fact]
+        public void ProxyFeeMonthTotalsEachSaleDateAlone()
+        {
+            string html = Render(typeof(Lib.PrjProxyFeeMonthReportEx.Report), ds =>
+            {
+                string day2 = ReportData.SaleDay.AddDays(1).ToString("yyyy-MM-dd");
+                foreach (DataRow o in ds.Tables["Tb_Order"].Select())
+                {
+                    DataRow c = ds.Tables["Tb_Order"].Rows.Add(o.ItemArray);
+                    c["F_SaleDate"] = day2;
+                }
+                foreach (DataRow i in ds.Tables["Tb_OrderItem"].Select("F_PriceId=2"))
+                    i["F_SaleDate"] = day2;
+            });
+
+            Assert.DoesNotContain(Cell("4"), html);
+        }
+
         /// <summary>Numbers the price rows on across plays, as the server stores them.</summary>
         static void NumberPricesAcrossPlays(DataSet ds)
         {
