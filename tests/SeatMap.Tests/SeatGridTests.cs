@@ -126,6 +126,24 @@ namespace SeatMap.Tests
         }
 
         [Fact]
+        public void SelectedPointerBandSelectsAndHandleDragResizes()
+        {
+            var grid = NewGrid();
+            grid.ActiveTool = new ToolSelectedPointer();
+            var shape = new DrawRectangle(140, 140, 40, 40, grid.CellSize);
+            grid.LableDocument.Items.Add(shape);
+
+            grid.Drag(new Point(25, 25), new Point(150, 150));
+            Assert.True(shape.Selected);
+            Assert.Contains("2,2 2,4", Selected(grid));
+            Assert.False(grid.DrawNetRectangle);
+
+            // Handle 5 is the lower right corner; a corner grows both sides by the smaller step.
+            grid.Drag(new Point(180, 180), new Point(195, 190));
+            Assert.Equal(new Rectangle(140, 140, 50, 50), shape.Rectangle);
+        }
+
+        [Fact]
         public void PastedLineKeepsItsLengthAndFollowsTheCellSize()
         {
             var doc = new Document { CellSize = new Size(20, 20) };

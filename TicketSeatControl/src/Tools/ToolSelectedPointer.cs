@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using TicketSeatControl.Objects;
@@ -51,12 +52,20 @@ namespace TicketSeatControl.Tools
                 // alone.
                 if(nHandle > 0)
                 {
+                    selectMode = SelectedMode.Selection;
                     resizedObject = o;
                     resizedObjectHandle = nHandle;
                     drawArea.LableDocument.Items.UnselectAll();
                     o.SetSelectedState(true);
                     break;
                 }
+            }
+
+            // A press that hits no shape starts the rubber band.
+            if (selectMode == SelectedMode.None && !drawArea.LableDocument.Items.Any(o => o.HitTest(point) >= 0))
+            {
+                selectMode = SelectedMode.NetSelection;
+                drawArea.DrawNetRectangle = true;
             }
 
             lastPoint.X = e.X;
@@ -105,6 +114,19 @@ namespace TicketSeatControl.Tools
                     cursor = Cursors.Default;
 
                 drawArea.Cursor = cursor;
+            }
+            else if (e.Button == MouseButtons.Left)
+            {
+                lastPoint = point;
+                // A resize follows the pointer with the handle; the band spans press and pointer.
+                if (selectMode == SelectedMode.Selection && resizedObject != null)
+                {
+                    resizedObject.MoveHandleTo(point, resizedObjectHandle);
+                    drawArea.LableDocument.SetDirtyFlag(true);
+                }
+                if (selectMode == SelectedMode.NetSelection)
+                    drawArea.NetRectangle = TicketSeatControl.Objects.DrawRectangle.GetNormalizedRectangle(startPoint, lastPoint);
+                drawArea.Refresh();
             }
         }
 
