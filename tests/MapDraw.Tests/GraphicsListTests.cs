@@ -116,6 +116,26 @@ namespace MapDraw.Tests
         }
 
         [Fact]
+        public void The_selected_pointer_band_selects_and_a_handle_drag_resizes()
+        {
+            Area area = new Area();
+            area.ActiveTool = new ToolSelectedPointer();
+            DrawRectangleText box = new DrawRectangleText(100, 100, 40, 40);
+            area.Document.Items.Add(box);
+
+            area.Mouse("down", 10, 10);
+            area.Mouse("move", 110, 110);
+            area.Mouse("up", 110, 110);
+            Assert.True(box.Selected);
+            Assert.False(area.DrawNetRectangle);
+
+            area.Mouse("down", 140, 140);
+            area.Mouse("move", 160, 160);
+            area.Mouse("up", 160, 160);
+            Assert.Equal(new Rectangle(100, 100, 60, 60), box.Rectangle);
+        }
+
+        [Fact]
         public void A_zoomed_area_hands_the_tools_document_coordinates()
         {
             Area area = new Area();

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Runtime.InteropServices; 
 using System.Drawing;
 using System.Windows.Forms;
@@ -9,8 +10,8 @@ using MapDraw.Attributes;
 namespace MapDraw.Tools
 {    
     /// <summary>
-    /// Hover and click tool: dragging neither moves nor resizes objects here. Mouse down only
-    /// narrows the selection to an object whose handle was hit, and hovering sets the cursor.
+    /// Hover and click tool: dragging a handle of a selected object resizes it, and a drag that
+    /// starts off every object draws a rubber band that selects; objects are not moved here.
     /// </summary>
     [ComVisible(true)]
     [ToolAtribute("Pointer", "Resources.cursor.png", Order = 1)]
@@ -56,6 +57,7 @@ namespace MapDraw.Tools
                 int handle = o.HitTest(currentPoint);
                 if (handle > 0)
                 {                                        
+                    selectMode = SelectedMode.Selection;
                     resizedObject = o;
                     resizedObjectHandle = handle;
                     // Clearing first leaves the hit object as the only selected one.
@@ -64,6 +66,13 @@ namespace MapDraw.Tools
                    
                     break;
                 }
+            }
+
+            // A press that hits no object starts the rubber band.
+            if (selectMode == SelectedMode.None && !drawArea.Document.Items.Any(o => o.HitTest(currentPoint) >= 0))
+            {
+                selectMode = SelectedMode.NetSelection;
+                drawArea.DrawNetRectangle = true;
             }
           
             lastPoint.X = e.X;
@@ -117,6 +126,19 @@ namespace MapDraw.Tools
                 drawArea.Cursor = cossur;
 
             }        
+            else if (e.Button == MouseButtons.Left)
+            {
+                lastPoint = currentPoint;
+                // A resize follows the pointer with the handle; the band spans press and pointer.
+                if (selectMode == SelectedMode.Selection && resizedObject != null)
+                {
+                    resizedObject.MoveHandleTo(currentPoint, resizedObjectHandle);
+                    drawArea.Document.SetDirtyFlag(true);
+                }
+                if (selectMode == SelectedMode.NetSelection)
+                    drawArea.NetRectangle = DrawRectangle.GetNormalizedRectangle(startPoint, lastPoint);
+                drawArea.Refresh();
+            }
         }
 
         
