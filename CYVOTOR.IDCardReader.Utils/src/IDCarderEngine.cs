@@ -211,9 +211,9 @@ namespace CYVOTOR.IDCardReader.Utils
         private bool IniIdCarder(Action<string, string> actionLog)
         {
 
-            // The device is opened by the branch for the configured type. Each branch sets isOpen
-            // only when it attempts an open in this call, so a part that was already started
-            // leaves isOpen false.
+            // The device is opened by the branch for the configured type. The identity-card
+            // branches set isOpen only when they attempt an open in this call; the RFID branches
+            // (5 and 7) also count an M1 side that OpenRfid already started as open.
             bool isOpen = false;
             switch (this.iDCarderTypeId)
             {
@@ -263,8 +263,8 @@ namespace CYVOTOR.IDCardReader.Utils
                     if (!m1Started)
                     {
                         m1Started = ZKCardRfidUsb.MCardHelper.OpenMCARDCom(authKey, actionLog);
-                        isOpen = m1Started;
                     }
+                    isOpen = m1Started;
                     break;
                 // 机械封印
                 case 6:
@@ -278,8 +278,8 @@ namespace CYVOTOR.IDCardReader.Utils
                     if (!m1Started)
                     {
                         m1Started = superLeadCardHelper.OpenMCARDCom(comName, authKey, actionLog);
-                        isOpen = m1Started;
                     }
+                    isOpen = m1Started;
                     break;
                 // 使用喜屏设备不存在
                 default:

@@ -90,6 +90,26 @@ namespace Devices.Tests
         }
 
         [Fact]
+        public void Rfid_readers_opened_for_the_chip_first_open_as_their_own_type()
+        {
+            using (var card = new CardFile())
+            using (var device = new SerialDevice("superlead", card))
+            using (var superLead = new IDCarderEngine(7, device.PortName, "A1A2A3A4A5A6"))
+            {
+                Assert.True(superLead.OpenRfid(card.Action), string.Join("\n", card.Log));
+                Assert.True(superLead.OpenCarder(card.Action));
+                Assert.Equal(7, superLead.IDCarderTypeId);
+            }
+            using (var card = new CardFile())
+            using (var zk = new IDCarderEngine(5, "COM1", "FFFFFFFFFFFF"))
+            {
+                Assert.True(zk.OpenRfid(card.Action), string.Join("\n", card.Log));
+                Assert.True(zk.OpenCarder(card.Action));
+                Assert.Equal(5, zk.IDCarderTypeId);
+            }
+        }
+
+        [Fact]
         public void SuperLead_reader_rekeys_writes_and_reads_the_barcode_and_scans_a_qr_code_over_serial()
         {
             using (var card = new CardFile())
