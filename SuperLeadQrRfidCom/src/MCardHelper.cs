@@ -247,11 +247,11 @@ namespace SuperLeadQrRfidCom
             {
                 if (serialPort.IsOpen == true)
                 {
-                    // These strings go through SerialPort's text encoding, so characters above
-                    // 0x7F may not arrive as single raw bytes.
-                    serialPort.Write("\x02" + "\xF0" + "\u0308" + "\x30" + "\x34" + "\x30" + "\x30" + "\x39" + "\x39" + "\x30" + "\x32" + "\x30" + "\x31" + ".");
-                    serialPort.Write("\x02" + "\xF0" + "\u0303" + "\x31" + "\x31" + "\x30" + "\x39" + "\x30" + ".");
-                      serialPort.Write("\x02" + "\xF0" + "\u030E" + "\x30" + "\x31" + "\x30" + "\x30" + "\x30"+ ".");//设置扫描键为触发按键
+                    // The frames are sent as raw bytes, like IniDefaultScan: 02 F0 03, the
+                    // command in ASCII, then 2E.
+                    serialPort.Write(new byte[] { 0x02, 0xF0, 0x03, 0x30, 0x38, 0x30, 0x34, 0x30, 0x30, 0x39, 0x39, 0x30, 0x32, 0x30, 0x31, 0x2E }, 0, 16);
+                    serialPort.Write(new byte[] { 0x02, 0xF0, 0x03, 0x30, 0x33, 0x31, 0x31, 0x30, 0x39, 0x30, 0x2E }, 0, 11);
+                      serialPort.Write(new byte[] { 0x02, 0xF0, 0x03, 0x30, 0x45, 0x30, 0x31, 0x30, 0x30, 0x30, 0x2E }, 0, 11);//设置扫描键为触发按键
                     isSucess = true;
                 }
             }

@@ -1,4 +1,6 @@
 using System.IO.Ports;
+using System.Linq;
+using System.Reflection;
 using OneCardPass;
 using Scanner;
 using Xunit;
@@ -37,6 +39,23 @@ namespace Devices.Tests
                 scanner.ReadCode(log.Action);
                 System.Threading.Thread.Sleep(300);
                 Assert.Equal("QR-0003\n", scanner.Read());
+            }
+        }
+
+        [Fact]
+        public void SuperLead_reader_scan_set_up_frames_reach_the_scanner_as_bytes()
+        {
+            using (var log = new CardFile())
+            using (var device = new SerialDevice("scanner"))
+            {
+                var reader = new SuperLeadQrRfidCom.MCardHelper();
+                Assert.True(reader.OpenMCARDCom(device.PortName, "FFFFFFFFFFFF", log.Action), string.Join("\n", log.Log));
+                Assert.True(reader.IniScan());
+                System.Threading.Thread.Sleep(300);
+                // the scanner acknowledges each set-up frame (02 F0 03 ... 2E) with 06
+                var port = (SerialPort)typeof(SuperLeadQrRfidCom.MCardHelper).GetField("serialPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(reader);
+                Assert.Equal(3, (port.BytesToRead > 0 ? port.ReadExisting() : "").Count(c => c == '\x06'));
+                reader.CloseCom();
             }
         }
 
