@@ -298,6 +298,11 @@ namespace UsbProxy
                         // here, so the card is found again before the second Auth_M1.
                         MCardHelper.UpdateKey(MCardHelper.defalutKey, MCardHelper.authKey, log);
                         MCard.Find_M1();
+                        // UpdateKey rekeys sectors 3 and 15 only; the code goes to sectors 0 to 2.
+                        for (byte sector = 0; sector < 3; sector++)
+                        {
+                            MCardHelper.UpdateKey(MCardHelper.defalutKey, MCardHelper.authKey, sector);
+                        }
                     }
                     if (MCard.Auth_M1(0, 0, MCardHelper.authKey) == 0)
                     {
@@ -999,6 +1004,23 @@ namespace UsbProxy
             }
             // An exception is caught and logged, and still gives true.
             return true;
+        }
+
+        /// <summary>
+        /// 更改一个扇区的密钥A、密钥B，存取控制位不变
+        /// </summary>
+        /// <param name="sector">扇区</param>
+        /// <returns>是否成功</returns>
+        private static bool UpdateKey(byte[] oldKey, byte[] newKey, byte sector)
+        {
+            int[] byteLen = new int[1];
+            if (MCard.Auth_M1(sector, 0, oldKey) != 0 || MCard.Read_M1_Data(sector, 3, byteLen, MCardHelper.readSnapArea) > 0)
+            {
+                return false;
+            }
+            Buffer.BlockCopy(newKey, 0, MCardHelper.readSnapArea, 0, newKey.Length);
+            Buffer.BlockCopy(newKey, 0, MCardHelper.readSnapArea, 10, newKey.Length);
+            return MCard.Write_M1_Data(sector, 3, (byte)MCardHelper.readSnapArea.Length, MCardHelper.readSnapArea) == 0;
         }
 
         /// <summary>

@@ -90,6 +90,21 @@ namespace Devices.Tests
         }
 
         [Fact]
+        public void Usb_reader_writes_and_reads_the_qr_code_of_a_factory_card_under_its_own_key()
+        {
+            string qr = "https://t.example/p/1?" + new string('7', 55);
+            using (var card = new CardFile())
+            using (var engine = new IDCarderEngine(3, "USB", "A1A2A3A4A5A6"))
+            {
+                Assert.True(engine.OpenRfid(card.Action));
+                Assert.True(UsbProxy.MCardHelper.WriteTwoDimensionCode(qr, card.Action), string.Join("\n", card.Log));
+                Assert.True(UsbProxy.MCardHelper.ReadTwoDimensionCode(out string back, card.Action), string.Join("\n", card.Log));
+                Assert.Equal(qr, back);
+                Assert.StartsWith("A1A2A3A4A5A6", card.Read("m1.block.03"));
+            }
+        }
+
+        [Fact]
         public void Rfid_readers_opened_for_the_chip_first_open_as_their_own_type()
         {
             using (var card = new CardFile())
