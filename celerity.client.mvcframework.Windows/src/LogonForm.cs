@@ -405,6 +405,7 @@ namespace celerity.client.mvcframework.Windows
 
 
                                 bw.RunWorkerAsync();
+                                while (bw.IsBusy) Application.DoEvents();
                             }
                         }
 
@@ -417,8 +418,8 @@ namespace celerity.client.mvcframework.Windows
 
                     if (boSucess == true)
                     {
-                        // The session is created only after the menu loads. Function points are
-                        // filled in on the worker thread.
+                        // The session is created only after the menu and the function points
+                        // load; the wait above runs the worker to its end.
                         FwApplication.AppInstance.CreateSessionContext(userSession);
                         GateWayClient.SysUser = FwApplication.AppInstance.SessionContext.UserInfo;
 

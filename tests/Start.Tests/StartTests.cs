@@ -14,6 +14,13 @@ namespace Start.Tests
     [Collection("start")]
     public class LogonTests
     {
+        private readonly StartFixture fixture;
+
+        public LogonTests(StartFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
         internal static LogonForm NewLogon(string user, string password)
         {
             LogonForm logon = new LogonForm();
@@ -78,6 +85,37 @@ namespace Start.Tests
 
                 Assert.Equal(new[] { FwApplication.GetMessage("FK0008") }, modals);
                 Assert.Equal(DialogResult.OK, result);
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void Sign_in_waits_for_the_function_points_and_stops_when_they_fail(bool fail)
+        {
+            Dictionary<string, Func<GateWayServer.MessageCall, MessageObject>> handlers = Ui.Field<Dictionary<string, Func<GateWayServer.MessageCall, MessageObject>>>(fixture.Host.Messages, "handlers");
+            Func<GateWayServer.MessageCall, MessageObject> funcPoints = handlers["EmpGetFuncPoint"];
+            handlers["EmpGetFuncPoint"] = call =>
+            {
+                System.Threading.Thread.Sleep(500);
+                return fail ? GateWayServer.MessageHandlers.Fail(call.Request, EnumRequestResult.ServerFail, "FK9004", "down") : funcPoints(call);
+            };
+            try
+            {
+                FwApplication.AppInstance.SessionContext = null;
+                using (LogonForm logon = NewLogon("admin", "admin123"))
+                {
+                    List<string> modals = Ui.CloseModals(() => Ui.Invoke(logon, "btnOK_Click"));
+
+                    Assert.Equal(fail ? new[] { FwApplication.GetMessage("FK2026") } : new string[0], modals);
+                    Assert.Equal(!fail, logon.DialogResult == DialogResult.OK);
+                }
+                Assert.Equal(fail, FwApplication.AppInstance.SessionContext == null);
+                Assert.True(fail || FwApplication.AppInstance.SessionContext.Tb_SysFuncPointList != null);
+            }
+            finally
+            {
+                handlers["EmpGetFuncPoint"] = funcPoints;
             }
         }
 
