@@ -581,15 +581,15 @@ namespace Order.WebProxy
             sbBookWebOrderBeforePay.AppendLine("\"dlurl\": \"" + "" + "\",");
             sbBookWebOrderBeforePay.AppendLine("\"dlname\": \"" + "" + "\",");
             sbBookWebOrderBeforePay.AppendLine("\"othersystemcodeid\": \"0\",");
-            sbBookWebOrderBeforePay.AppendLine("\"tel\": \"" + mOrder.F_Mobile + "\",");
-            sbBookWebOrderBeforePay.AppendLine("\"username\": \"" + mOrder.F_CName + "\",");
+            sbBookWebOrderBeforePay.AppendLine("\"tel\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(mOrder.F_Mobile) + "\",");
+            sbBookWebOrderBeforePay.AppendLine("\"username\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(mOrder.F_CName) + "\",");
             sbBookWebOrderBeforePay.AppendLine("\"cardtype\": \"" + mOrder.F_CardType + "\",");
-            sbBookWebOrderBeforePay.AppendLine("\"cardidno\": \"" + mOrder.F_CardNumber + "\",");
-            sbBookWebOrderBeforePay.AppendLine("\"zipcode\": \"" + mOrder.F_PostCode + "\",");
-            sbBookWebOrderBeforePay.AppendLine("\"add\": \"" + mOrder.F_Address + "\",");
-            sbBookWebOrderBeforePay.AppendLine("\"desc\": \"" + mOrder.F_Desc + "\",");
+            sbBookWebOrderBeforePay.AppendLine("\"cardidno\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(mOrder.F_CardNumber) + "\",");
+            sbBookWebOrderBeforePay.AppendLine("\"zipcode\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(mOrder.F_PostCode) + "\",");
+            sbBookWebOrderBeforePay.AppendLine("\"add\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(mOrder.F_Address) + "\",");
+            sbBookWebOrderBeforePay.AppendLine("\"desc\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(mOrder.F_Desc) + "\",");
             sbBookWebOrderBeforePay.AppendLine("\"expressmoney\": \"" + mOrder.F_ExpressMoney + "\",");
-            sbBookWebOrderBeforePay.AppendLine("\"email\": \"" + mOrder.F_Email + "\",");
+            sbBookWebOrderBeforePay.AppendLine("\"email\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(mOrder.F_Email) + "\",");
             sbBookWebOrderBeforePay.AppendLine("\"isbespeak\": \"" + mOrder.F_IsBespeak + "\",");
             sbBookWebOrderBeforePay.AppendLine("\"bespeakDate\": \"" + mOrder.F_BespeakDate + "\",");
             sbBookWebOrderBeforePay.AppendLine("\"bespeakid\": \"0\",");
@@ -602,7 +602,7 @@ namespace Order.WebProxy
             sbBookWebOrderBeforePay.AppendLine("\"ordertotalsalemoney\": \"" + mOrder.F_TotalSaleMoney.ToString("#0.00 ") + "\",");
             sbBookWebOrderBeforePay.AppendLine("\"policyid\": \"" + mOrder.F_SalePolicyId + "\",");
             sbBookWebOrderBeforePay.AppendLine("\"userlockno\": \"" + lockUserNo + "\",");
-            sbBookWebOrderBeforePay.AppendLine("\"otheruserid\": \"" + mOrder.F_ClinetUser + "\",");
+            sbBookWebOrderBeforePay.AppendLine("\"otheruserid\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(mOrder.F_ClinetUser) + "\",");
             sbBookWebOrderBeforePay.AppendLine("\"sourcecode\": \"" + mOrder.F_SourceCode + "\",");
             sbBookWebOrderBeforePay.AppendLine("\"islocalsystemorder\": \"1\",");//云端接单
             sbBookWebOrderBeforePay.AppendLine("\"remark\": \"" + "" + "\",");
@@ -618,9 +618,9 @@ namespace Order.WebProxy
             sbBookWebOrderBeforePay.AppendLine("\"invoicebankofdeposit\": \"" + "" + "\",");
             sbBookWebOrderBeforePay.AppendLine("\"invoiceparenttype\": \"0\",");
             sbBookWebOrderBeforePay.AppendLine("\"invoicephone\": \"" + "" + "\",");
-            sbBookWebOrderBeforePay.AppendLine("\"invoicetitle\": \"" + mOrder.F_InvoiceTitle + "\",");
+            sbBookWebOrderBeforePay.AppendLine("\"invoicetitle\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(mOrder.F_InvoiceTitle) + "\",");
             sbBookWebOrderBeforePay.AppendLine("\"invoicetype\": \"0\",");
-            sbBookWebOrderBeforePay.AppendLine("\"taxpayerno\": \"" + mOrder.F_Taxpayerno + "\",");
+            sbBookWebOrderBeforePay.AppendLine("\"taxpayerno\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(mOrder.F_Taxpayerno) + "\",");
             sbBookWebOrderBeforePay.AppendLine("\"orderitem\": [");
             var orderItems = mOrder.OrderItemList;
             int wII = orderItems.Count;
@@ -634,15 +634,15 @@ namespace Order.WebProxy
                 sbBookWebOrderBeforePay.AppendLine("\"count\": \"" + item.F_Count + "\",");
                 if (item.F_TicketTypeId == 5)
                 {
-                    sbBookWebOrderBeforePay.AppendLine("\"username\": \"" + item.F_ClinetUser + "\",");
-                    sbBookWebOrderBeforePay.AppendLine("\"tel\": \"" + mOrder.F_Mobile + "\",");
+                    sbBookWebOrderBeforePay.AppendLine("\"username\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(item.F_ClinetUser) + "\",");
+                    sbBookWebOrderBeforePay.AppendLine("\"tel\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(mOrder.F_Mobile) + "\",");
                     sbBookWebOrderBeforePay.AppendLine("\"cardtype\": \"1\",");
                     sbBookWebOrderBeforePay.AppendLine("\"cardidno\": \"" + item.F_TwoDimensionalCode + "\"");
                 }
                 else
                 {
-                    sbBookWebOrderBeforePay.AppendLine("\"username\": \"" + item.F_CName + "\",");
-                    sbBookWebOrderBeforePay.AppendLine("\"tel\": \"" + item.F_Moble + "\",");
+                    sbBookWebOrderBeforePay.AppendLine("\"username\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(item.F_CName) + "\",");
+                    sbBookWebOrderBeforePay.AppendLine("\"tel\": \"" + System.Web.HttpUtility.JavaScriptStringEncode(item.F_Moble) + "\",");
                     sbBookWebOrderBeforePay.AppendLine("\"cardtype\": \"0\",");
                     sbBookWebOrderBeforePay.AppendLine("\"cardidno\": \"" + item.F_BarCode + "\"");
                 }

@@ -154,5 +154,18 @@ namespace Proxies.Tests
             user.F_AccessKey = "wrong";
             Assert.False(WebOrderProxy.GetPrjPlayWebMemberInfo(user, url, "13900000001", "", "", 1, "演示票务网", 1, out info, out comment));
         }
+
+        [Fact]
+        public void WebChannel_BookingBody_KeepsQuotesInTheCustomersText()
+        {
+            Tb_Order order = new Tb_Order();
+            order.F_CName = "王\"小\"明";
+            order.F_Address = "人民路1号\"金座\"大厦";
+            order.F_Desc = "送到\"前台\"";
+            order.OrderItemList = new List<Tb_OrderItem> { new Tb_OrderItem { F_CName = "李\"四\"" } };
+            Dictionary<string, object> body = WebOrderProxy.JsonToDictionary("{" + WebOrderProxy.GetBookWebOrderBeforePayBodyJson(order, "", "", 501, 1, 1) + "}");
+            Assert.Equal(new object[] { order.F_CName, order.F_Address, order.F_Desc }, new[] { body["username"], body["add"], body["desc"] });
+            Assert.Equal("李\"四\"", ((Dictionary<string, object>)((System.Collections.ArrayList)body["orderitem"])[0])["username"]);
+        }
     }
 }
