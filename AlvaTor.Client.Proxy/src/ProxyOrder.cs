@@ -535,9 +535,9 @@ namespace AlvaTor.Client.Proxy
             else
             {
                 success = false;
-                // orderid is read on failure too, so a failure response without it throws
-                // KeyNotFoundException instead of returning false.
-                webOrderId = Convert.ToInt32(resultDict["orderid"]);
+                // A failed call (the gateway not reached) answers without orderid.
+                if (resultDict.Keys.Contains("orderid"))
+                    webOrderId = Convert.ToInt32(resultDict["orderid"]);
                 if (resultDict.Keys.Contains("comment"))
                     comment = resultDict["comment"].ToString();
             }

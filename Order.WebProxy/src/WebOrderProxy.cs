@@ -562,7 +562,8 @@ namespace Order.WebProxy
             else
             {
                 isSuccess = false;
-                webOrderId = Convert.ToInt32(bodyDict["orderid"]);
+                if (bodyDict.Keys.Contains("orderid"))
+                    webOrderId = Convert.ToInt32(bodyDict["orderid"]);
                 if (bodyDict.Keys.Contains("comment"))
                     comment = bodyDict["comment"].ToString();
             }

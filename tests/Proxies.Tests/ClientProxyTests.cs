@@ -167,5 +167,17 @@ namespace Proxies.Tests
             Assert.Equal(new object[] { order.F_CName, order.F_Address, order.F_Desc }, new[] { body["username"], body["add"], body["desc"] });
             Assert.Equal("李\"四\"", ((Dictionary<string, object>)((System.Collections.ArrayList)body["orderitem"])[0])["username"]);
         }
+
+        [Fact]
+        public void WebChannel_Booking_ReportsFailureWhenTheGatewayIsNotReached()
+        {
+            Tb_Order order = new Tb_Order();
+            order.OrderItemList = new List<Tb_OrderItem>();
+            int webOrderId;
+            string webOrderNo, comment;
+            Assert.False(WebOrderProxy.BookWebOrderBeforePay(new Tb_SysUser(), "http://127.0.0.1:9/", order, "", "", "", 501, 1, 1,
+                out webOrderId, out webOrderNo, out comment));
+            Assert.NotEqual("", comment);
+        }
     }
 }
