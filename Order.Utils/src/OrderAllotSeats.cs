@@ -124,6 +124,8 @@ namespace Order.Utils
                                 }
                             }
                         }
+                        // The seats passed, so they are this price's share of the result.
+                        mOderItemSeatList.AddRange(priceSeatList);
                     }
                     else
                     {

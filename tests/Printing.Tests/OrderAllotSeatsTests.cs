@@ -79,6 +79,30 @@ namespace Printing.Tests
         }
 
         [Theory]
+        [InlineData(true)]
+        public void A_price_with_as_many_free_seats_as_tickets_gets_them_beside_the_other_prices_seats(bool continuous)
+        {
+            List<Tb_PrjPlaySeatPicAreaSeat> hall = Hall();
+            // Row 3 is price 4, with only x 1 and 2 free.
+            foreach (Tb_PrjPlaySeatPicAreaSeat seat in hall.Where(s => s.F_Y == 3))
+            {
+                seat.F_PriceId = 4;
+                seat.F_EditStateId = (byte)(seat.F_X <= 2 ? 1 : 4);
+            }
+            List<Tb_OrderItem> items = Items(2);
+            items.AddRange(Items(2));
+            items[2].F_PriceId = items[3].F_PriceId = 4;
+            bool ok;
+
+            List<Tb_PrjPlaySeatPicAreaSeat> got = OrderAllotSeats.GetOrderAllotSeats(new Point(4, -2), hall, items,
+                new List<Tb_PrjPlayAdvanceLic>(), continuous, out ok);
+
+            Assert.True(ok);
+            Assert.Equal(2, got.Count(s => s.F_PriceId == 3));
+            Assert.Equal(new[] { 301, 302 }, got.Where(s => s.F_PriceId == 4).Select(s => s.F_Id).OrderBy(id => id));
+        }
+
+        [Theory]
         [InlineData(8, -3, StateDirection.Top, 4)]
         [InlineData(4, 2, StateDirection.Left, 1)]
         [InlineData(15, 2, StateDirection.Right, 3)]
