@@ -129,11 +129,10 @@ namespace Order.Utils
                     }
                     else
                     {
-                        // The free seats of this price become the whole result and the loop ends
-                        // here.
+                        // The free seats of this price are added to the result, and the next
+                        // price is looked at.
                         isSuccess = true;
-                        mOderItemSeatList = priceSeatList;
-                        break;
+                        mOderItemSeatList.AddRange(priceSeatList);
                     }
                 }
                 else

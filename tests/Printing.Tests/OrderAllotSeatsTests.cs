@@ -80,6 +80,7 @@ namespace Printing.Tests
 
         [Theory]
         [InlineData(true)]
+        [InlineData(false)]
         public void A_price_with_as_many_free_seats_as_tickets_gets_them_beside_the_other_prices_seats(bool continuous)
         {
             List<Tb_PrjPlaySeatPicAreaSeat> hall = Hall();
