@@ -186,8 +186,13 @@ namespace Order.Utils
             Document currentDocument,Tb_PrjPlaySeatPicAreaSeat mSeat,Order.Model.Tb_Order morder,Order.Model.Tb_OrderItem mItem,
             bool isPrintTicket, int printType,int printAngle, bool isBinaryImage)
         {
-            // printerModel must not be null here; the string Print overload passes whatever it
-            // found by name, and that is null when no entry in PrinterList matches printerName.
+            // The string Print overload passes whatever it found by name, and that is null when
+            // no entry in PrinterList matches printerName: then nothing is printed and "0" is
+            // returned, as for any failure below.
+            if (printerModel == null)
+            {
+                return "0";
+            }
             int printDpi = printerModel.PrinterDpi;
             string strErrXML = "1";
             if (printDpi == 0)

@@ -74,6 +74,17 @@ namespace Printing.Tests
         }
 
         [Fact]
+        public void A_ticket_for_a_printer_not_in_the_users_list_fails_without_throwing()
+        {
+            Scene s = new Scene();
+
+            bool printed = OrderPrintEngine.Print(new List<Ticket.Model.Tb_SysOrgan> { s.Organ }, s.BaseCodes, s.User, s.Printers, s.Play, s.Venue,
+                s.Area, s.Price, s.Policy, false, false, s.CardType, s.Face, s.Seats[0], s.Order, s.Order.OrderItemList[0], true, "Missing");
+
+            Assert.False(printed);
+        }
+
+        [Fact]
         public void A_voucher_takes_one_tickets_share_off_the_face_price_of_a_line_of_two()
         {
             Scene s = new Scene();
