@@ -2328,7 +2328,8 @@ namespace Order.Model
             // base value 12340567, whose digits are split into 1025 (positions 0,4,1,5), 3
             // (position 2) and 647 (positions 6,3,7). The result is (1025 - 647) + "3" + "647" =
             // "3783647". The base value must have at least 8 digits, or the indexing below throws
-            // IndexOutOfRangeException. In practice the id needs 7 or more digits.
+            // IndexOutOfRangeException. In practice the id needs 7 or more digits. An 8-digit id
+            // gives a 9-digit base value, whose last digit ends the code.
             int y = EncryptCodeBase(code);
             string str = y.ToString();
             char[] strArray = str.ToCharArray();
@@ -2345,8 +2346,13 @@ namespace Order.Model
             sb3.Append(strArray[7]);
             // The difference can be shorter than 4 digits, as 378 is in the example. The barcode
             // is then 7 characters instead of 8, and DecryptCode pads it back with a leading zero.
+            // With a 9-digit base value it is kept at 4 digits, so its code has 9 characters.
             string tempCode1 = (Convert.ToInt32(sb1.ToString()) - Convert.ToInt32(sb3.ToString())).ToString();
-            return (tempCode1 + sb2.ToString() + sb3.ToString());
+            if (str.Length > 8)
+            {
+                tempCode1 = tempCode1.PadLeft(4, '0');
+            }
+            return (tempCode1 + sb2.ToString() + sb3.ToString() + str.Substring(8));
         }
 
         /// <summary>
@@ -2398,9 +2404,10 @@ namespace Order.Model
         public static int DecryptCode(string enCode)
         {
             // Reverses EncryptCode for an 8-digit code, or a 7-digit one whose leading zero was
-            // lost. Worked example: "3783647" is padded to "03783647". That gives 0378 + 647 =
-            // 1025, and interleaving yields 12340567, which decodes to 1234567. Shorter input
-            // throws IndexOutOfRangeException, and non-digits throw FormatException.
+            // lost, or the 9-digit code of an 8-digit id. Worked example: "3783647" is padded to
+            // "03783647". That gives 0378 + 647 = 1025, and interleaving yields 12340567, which
+            // decodes to 1234567. Shorter input throws IndexOutOfRangeException, and non-digits
+            // throw FormatException.
             string enCodeTemp = enCode;
             if (enCode.Length < 8)
             {
@@ -2431,6 +2438,8 @@ namespace Order.Model
             sb11.Append(strTempArray[3]);
             sb11.Append(strArray[5]);
             sb11.Append(strArray[7]);
+            // A 9-character code (an 8-digit id) carries the base value's last digit at the end.
+            sb11.Append(enCodeTemp.Substring(8));
             return DecryptCodeBase(Convert.ToInt32(sb11.ToString()));
         }
 
