@@ -2345,7 +2345,7 @@ namespace Order.Model
             sb3.Append(strArray[3]);
             sb3.Append(strArray[7]);
             // The difference can be shorter than 4 digits, as 378 is in the example. The barcode
-            // is then 7 characters instead of 8, and DecryptCode pads it back with a leading zero.
+            // is then shorter than 8 characters, and DecryptCode pads it back with leading zeros.
             // With a 9-digit base value it is kept at 4 digits, so its code has 9 characters.
             string tempCode1 = (Convert.ToInt32(sb1.ToString()) - Convert.ToInt32(sb3.ToString())).ToString();
             if (str.Length > 8)
@@ -2403,15 +2403,14 @@ namespace Order.Model
         /// </summary>
         public static int DecryptCode(string enCode)
         {
-            // Reverses EncryptCode for an 8-digit code, or a 7-digit one whose leading zero was
+            // Reverses EncryptCode for an 8-digit code, or a shorter one whose leading zeros were
             // lost, or the 9-digit code of an 8-digit id. Worked example: "3783647" is padded to
             // "03783647". That gives 0378 + 647 = 1025, and interleaving yields 12340567, which
-            // decodes to 1234567. Shorter input throws IndexOutOfRangeException, and non-digits
-            // throw FormatException.
+            // decodes to 1234567. Non-digits throw FormatException.
             string enCodeTemp = enCode;
             if (enCode.Length < 8)
             {
-                enCodeTemp = "0" + enCode;
+                enCodeTemp = enCode.PadLeft(8, '0');
             }
             char[] strArray = enCodeTemp.ToCharArray();
             StringBuilder sb1 = new StringBuilder();

@@ -8,6 +8,7 @@ namespace Models.Tests
     {
         [Theory]
         [InlineData(1234567)]
+        [InlineData(1000093)]
         [InlineData(10000120)]
         [InlineData(10000123)]
         [InlineData(23456789)]
