@@ -200,6 +200,7 @@ namespace PrjPlay.Model
                         {
                             Stream msStream = new MemoryStream(f_Document);
                             IFormatter formatter = new BinaryFormatter();
+                            formatter.Binder = new TicketSeatControl.IO.DocumentBinder();
                             Document objDocument = (Document)formatter.Deserialize(msStream);
                             DrawObject objDrawObject = objDocument.Items.Find(delegate(DrawObject obj) { return obj.TypeEnum == DrawObjectTypeEnum.RECTANGLE_STAGE; });
                             if (objDrawObject != null)

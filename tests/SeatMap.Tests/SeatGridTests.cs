@@ -1,6 +1,9 @@
+using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using TicketSeatControl;
 using TicketSeatControl.Core;
@@ -209,6 +212,26 @@ namespace SeatMap.Tests
                 Assert.Equal(3, items.Count);
                 Assert.Equal(new Rectangle(20, 70, 30, 10), items[0].Rectangle);
                 Assert.Equal("A区", items[0].Text);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void SavedDocumentKeepsItsImageAndAFileOfAnotherTypeIsRefused()
+        {
+            var doc = new Document { CellSize = new Size(20, 20) };
+            doc.Items.Add(new DrawImage(0, 0, 40, 40, doc.CellSize) { BackGroundImage = new Bitmap(4, 3) });
+            string file = Path.GetTempFileName();
+            try
+            {
+                DocumentManager.Save(doc, file);
+                Assert.Equal(new Size(4, 3), ((DrawImage)DocumentManager.Load(file).Items[0]).BackGroundImage.Size);
+                using (FileStream fs = File.Create(file))
+                    new BinaryFormatter().Serialize(fs, new Hashtable());
+                Assert.Throws<SerializationException>(() => DocumentManager.Load(file));
             }
             finally
             {

@@ -19,6 +19,7 @@ namespace TicketSeatControl.IO
                     fileName));
 
             BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new DocumentBinder();
             FileStream fs = File.OpenRead(fileName);
             Document doc = formatter.Deserialize(fs) as Document;
             doc.SetDirtyFlag(false);
