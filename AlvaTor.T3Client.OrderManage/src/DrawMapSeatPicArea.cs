@@ -57,7 +57,7 @@ namespace AlvaTor.T3Client.OrderManage
             {
                 using (MemoryStream stream = new MemoryStream(geometry))
                 {
-                    return new BinaryFormatter().Deserialize(stream) as DrawObject;
+                    return new BinaryFormatter { Binder = new MapDraw.IO.DocumentBinder() }.Deserialize(stream) as DrawObject;
                 }
             }
             catch (Exception)

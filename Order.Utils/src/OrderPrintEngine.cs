@@ -306,6 +306,7 @@ namespace Order.Utils
             {
                 Stream stream = new MemoryStream(mF_DrawObjects);
                 IFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new MapDraw.IO.DocumentBinder();
                 document = (Document)formatter.Deserialize(stream);
                 document.SetDirtyFlag(false);              
                 foreach (DrawObject drawObject in document.Items)

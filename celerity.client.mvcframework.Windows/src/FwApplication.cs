@@ -546,7 +546,7 @@ namespace celerity.client.mvcframework.Windows
             byOrgan.Add(new Ticket.Model.Parameter.Tb_SysOrganExpessFaceParameter().F_OrganId_2, AppInstance.SessionContext.UserInfo.F_OrganId);
             List<Tb_SysOrganExpessFace> faces = AlvaTor.Client.Engine.Tb_SysOrganExpessFace_Engine.SelectAll(byOrgan, 0);
             Tb_SysOrganExpessFace face = faces == null ? null : faces.Find(m => m.F_IsDefault && m.F_DrawObjects.Length > 0);
-            OrderExpressDocument = face == null ? null : (MapDraw.Core.Document)new BinaryFormatter().Deserialize(new MemoryStream(face.F_DrawObjects));
+            OrderExpressDocument = face == null ? null : (MapDraw.Core.Document)new BinaryFormatter { Binder = new MapDraw.IO.DocumentBinder() }.Deserialize(new MemoryStream(face.F_DrawObjects));
         }
 
         private static List<T> SelectAll<T>(EnumActionId actionId)

@@ -1,8 +1,11 @@
+using System.Collections;
 using System.Drawing;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Serialization;
 using MapDraw.Core;
+using MapDraw.IO;
 using MapDraw.Objects;
 using Xunit;
 
@@ -60,7 +63,7 @@ namespace MapDraw.Tests
             MemoryStream ms = new MemoryStream();
             new BinaryFormatter().Serialize(ms, doc);
             ms.Position = 0;
-            return (Document)new BinaryFormatter().Deserialize(ms);
+            return (Document)new BinaryFormatter { Binder = new DocumentBinder() }.Deserialize(ms);
         }
 
         [Fact]
@@ -85,6 +88,28 @@ namespace MapDraw.Tests
                 int modules = DarkPixels(bmp, new Rectangle(200, 10, 90, 90));
                 Assert.True(modules > 1000 && modules < 90 * 90 - 1000, "qr code has modules");
                 Assert.Equal(0, DarkPixels(bmp, new Rectangle(180, 120, 130, 70)));
+            }
+        }
+
+        [Fact]
+        public void A_face_file_keeps_its_picture_and_a_file_of_another_type_is_refused()
+        {
+            Document doc = new Document();
+            DrawImage image = new DrawImage(10, 10, 20, 20);
+            image.Picture = new Bitmap(4, 3);
+            doc.Items.Add(image);
+            string file = Path.GetTempFileName();
+            try
+            {
+                DocumentManager.Save(doc, file);
+                Assert.Equal(new Size(4, 3), ((DrawImage)DocumentManager.Load(file).Items[0]).Picture.Size);
+                using (FileStream fs = File.Create(file))
+                    new BinaryFormatter().Serialize(fs, new Hashtable());
+                Assert.Throws<SerializationException>(() => DocumentManager.Load(file));
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
 

@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using Global.Common.Model;
@@ -107,6 +109,14 @@ namespace Printing.Tests
 
             // The line of 100 bears 30 * 100 / 300 = 10 of the voucher: 5 for each of its tickets.
             Assert.Contains("<LabelText>45</LabelText>", Encoding.UTF8.GetString(Convert.FromBase64String(xml)));
+        }
+
+        [Fact]
+        public void A_ticket_face_of_another_type_is_refused()
+        {
+            MemoryStream ms = new MemoryStream();
+            new BinaryFormatter().Serialize(ms, new Hashtable());
+            Assert.Throws<SerializationException>(() => OrderPrintEngine.GetTicketFaceDocument(ms.ToArray()));
         }
 
         private static int Dark(Bitmap bmp, Rectangle r)

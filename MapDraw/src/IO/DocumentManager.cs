@@ -16,6 +16,7 @@ namespace MapDraw.IO
                 throw new FileNotFoundException(string.Format("没有找到文件{0}", fileName));
 
             BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new DocumentBinder();
             using (FileStream fs = File.OpenRead(fileName))
             {
                 Document doc = formatter.Deserialize(fs) as Document;
