@@ -547,6 +547,7 @@ namespace AlvaTor.Client.Proxy
                     byte[] bytes = Convert.FromBase64String(outFaceBase64String);
                     Stream stream = new MemoryStream(bytes);
                     IFormatter formatter = new BinaryFormatter();
+                    formatter.Binder = new Tb_PrjPlayFaceBinder();
                     outTicketFaceList = (List<Tb_PrjPlayFace>)formatter.Deserialize(stream);
 
                     foreach (Tb_PrjPlayFace faceInfo in outTicketFaceList)

@@ -506,6 +506,7 @@ namespace AlvaTor.T3Client.Proxy
                     byte[] b = Convert.FromBase64String(ticketFaceBase64);
                     Stream stream = new MemoryStream(b);
                     IFormatter formatter = new BinaryFormatter();
+                    formatter.Binder = new Tb_PrjPlayFaceBinder();
                     outTicketFaceList = (List<Tb_PrjPlayFace>)formatter.Deserialize(stream);                    
                     foreach (Tb_PrjPlayFace model in outTicketFaceList)
                     {

@@ -895,6 +895,7 @@ namespace Order.Utils
                 {
                     FileStream fs = System.IO.File.OpenRead(rfidErrorFaceFilePath);
                     System.Runtime.Serialization.IFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    bf.Binder = new Tb_PrjPlayFaceBinder();
                     rfidErrorFace = (Tb_PrjPlayFace)bf.Deserialize(fs);
                     fs.Close();
                 }
@@ -957,6 +958,7 @@ namespace Order.Utils
                 {
                     FileStream fs = System.IO.File.OpenRead(positionPaperFaceFilePath);
                     System.Runtime.Serialization.IFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    bf.Binder = new Tb_PrjPlayFaceBinder();
                     positionPaperFace = (Tb_PrjPlayFace)bf.Deserialize(fs);
                     fs.Close();
                 }

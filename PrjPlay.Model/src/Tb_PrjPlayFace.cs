@@ -297,6 +297,7 @@ namespace PrjPlay.Model
                         {
                             System.IO.Stream stream = new System.IO.MemoryStream(f_ETicketFormat);
                             System.Runtime.Serialization.IFormatter iFormatter = new BinaryFormatter();
+                            iFormatter.Binder = new Tb_PrjPlayNoteTemplete.ETicketFormatBinder();
                             f_ETicketFormatDict = ((Dictionary<string, string>)iFormatter.Deserialize(stream));
                         }
                         catch (Exception)
@@ -347,6 +348,7 @@ namespace PrjPlay.Model
                     {
                         System.IO.Stream stream = new System.IO.MemoryStream(f_DrawObjects);
                         System.Runtime.Serialization.IFormatter iFormatter = new BinaryFormatter();
+                        iFormatter.Binder = new MapDraw.IO.DocumentBinder();
                         f_DrawObjectsDocument = iFormatter.Deserialize(stream);
                     }
                     else

@@ -419,7 +419,7 @@ namespace PrjPlay.Model
         /// <summary>
         /// Limits BinaryFormatter to types from the core library that make up a string dictionary.
         /// </summary>
-        private sealed class ETicketFormatBinder : SerializationBinder
+        internal sealed class ETicketFormatBinder : SerializationBinder
         {
             public override Type BindToType(string assemblyName, string typeName)
             {

@@ -1,8 +1,13 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 using AlvaTor.T3Client.Proxy;
 using CyveVo.Oracle.Model;
+using GateWayServer;
 using Order.Model;
 using PrjPlay.Model;
 using Ticket.GateWayClient;
@@ -273,6 +278,30 @@ namespace Proxies.Tests
             MapDraw.Core.Document document = (MapDraw.Core.Document)face.F_DrawObjectsDocument;
             Assert.Equal(200, document.Width);
             Assert.Equal(80, document.Height);
+        }
+
+        [Fact]
+        public void TicketFaces_OfAnotherTypeAreRefusedByBothProxies()
+        {
+            var services = (Dictionary<string, Func<JsonCall, bool>>)typeof(JsonServices)
+                .GetField("services", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fixture.Host.Json);
+            Func<JsonCall, bool> served = services["GetPrjPlayTicketFace"];
+            MemoryStream ms = new MemoryStream();
+            new BinaryFormatter().Serialize(ms, new Hashtable());
+            fixture.Host.Json.Register("GetPrjPlayTicketFace", call => { call.Reply["ticketface"] = Convert.ToBase64String(ms.ToArray()); return true; });
+            try
+            {
+                List<Tb_PrjPlayFace> faces;
+                string comment;
+                Assert.False(ProxyPrjPlay.GetPrjPlayTicketFaceList(1, out faces, out comment));
+                Assert.Contains("Type not allowed: System.Collections.Hashtable", comment);
+                Assert.False(AlvaTor.Client.Proxy.ProxyPrjPlay.GetPrjPlayTicketFaceList(1, out faces, out comment));
+                Assert.Contains("Type not allowed: System.Collections.Hashtable", comment);
+            }
+            finally
+            {
+                fixture.Host.Json.Register("GetPrjPlayTicketFace", served);
+            }
         }
     }
 }
