@@ -41,6 +41,7 @@ namespace UniversalLog.Log.Utils
 
 
             IFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new MessageBinder();
             try
             {
                 Stream stream = new MemoryStream(logModel.F_Business);

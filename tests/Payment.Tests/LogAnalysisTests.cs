@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.IO.Compression;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -70,6 +71,15 @@ namespace Payment.Tests
             LogAnalysis.AnalysisLog(Log("offline sale", "done", "Tb_Order;Save;S9"), out post, out back, out table, out function, out code);
             Assert.Equal(new[] { "Tb_Order", "Save", "S9" }, new[] { table, function, code });
             Assert.Contains("offline sale", post);
+        }
+
+        [Fact]
+        public void AStoredObjectOfAnotherTypeIsRefused()
+        {
+            string post, back;
+            LogAnalysis.AnalysisLog(Log(new Hashtable(), new Hashtable()), out post, out back);
+            Assert.Contains("Type not allowed: System.Collections.Hashtable", post);
+            Assert.Contains("Type not allowed: System.Collections.Hashtable", back);
         }
     }
 }
