@@ -23,7 +23,7 @@ namespace AlvaTor.Client.Log.Utils
             StringBuilder returnStrMsg = new StringBuilder();
 
             IFormatter _formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-            _formatter.Binder = new MessageBinder();
+            _formatter.Binder = new AllowedTypesBinder();
 
             try
             {

@@ -64,7 +64,7 @@ namespace Ticket.GateWayClient
                 byte[] reply = Post(AppConfig.ServiceURI, "application/octet-stream", request);
                 using (MemoryStream ms = new MemoryStream(reply))
                 {
-                    return (MessageObject)new BinaryFormatter { Binder = new MessageBinder() }.Deserialize(ms);
+                    return (MessageObject)new BinaryFormatter { Binder = new AllowedTypesBinder() }.Deserialize(ms);
                 }
             }
             catch (Exception ex)

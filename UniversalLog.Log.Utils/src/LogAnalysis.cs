@@ -41,7 +41,7 @@ namespace UniversalLog.Log.Utils
 
 
             IFormatter formatter = new BinaryFormatter();
-            formatter.Binder = new MessageBinder();
+            formatter.Binder = new AllowedTypesBinder();
             try
             {
                 Stream stream = new MemoryStream(logModel.F_Business);

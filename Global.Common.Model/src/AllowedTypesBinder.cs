@@ -2,16 +2,29 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Reflection;
 using System.Runtime.Serialization;
 
 namespace Global.Common.Model
 {
     /// <summary>
-    /// 请求、应答消息反序列化时只允许的类型：本程序自身程序集中的消息和业务对象，以及它们携带的值、
-    /// 集合、DataSet、DataTable（及其写入的版本号）、字体和图片
+    /// 反序列化时只允许的类型：本程序的类型，以及它们携带的值、集合、字体和图片。
+    /// 请求、应答消息和日志（无参构造）：本程序所有程序集的类型，另加 DataSet、DataTable（及其写入的版本号）；
+    /// 文档（指定程序集）：只有该程序集的类型
     /// </summary>
-    public sealed class MessageBinder : SerializationBinder
+    public class AllowedTypesBinder : SerializationBinder
     {
+        private readonly Assembly ownAssembly;
+
+        public AllowedTypesBinder()
+        {
+        }
+
+        public AllowedTypesBinder(Assembly ownAssembly)
+        {
+            this.ownAssembly = ownAssembly;
+        }
+
         public override Type BindToType(string assemblyName, string typeName)
         {
             Type type = Type.GetType(typeName + ", " + assemblyName, false);
@@ -22,7 +35,7 @@ namespace Global.Common.Model
             throw new SerializationException("Type not allowed: " + typeName);
         }
 
-        private static bool IsAllowedType(Type type)
+        private bool IsAllowedType(Type type)
         {
             if (type.IsArray)
             {
@@ -46,14 +59,21 @@ namespace Global.Common.Model
                 }
                 return true;
             }
-            if (type.IsPrimitive || type.IsEnum || type == typeof(object) || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime)
-                || type == typeof(TimeSpan) || type == typeof(Guid) || type == typeof(DataSet) || type == typeof(DataTable) || type == typeof(Version))
+            if (type.IsPrimitive || type.IsEnum || type == typeof(object) || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime))
             {
                 return true;
             }
             if (type.Assembly == typeof(Color).Assembly)
             {
                 return type.IsValueType || type == typeof(Font) || typeof(Image).IsAssignableFrom(type);
+            }
+            if (ownAssembly != null)
+            {
+                return type.Assembly == ownAssembly;
+            }
+            if (type == typeof(TimeSpan) || type == typeof(Guid) || type == typeof(DataSet) || type == typeof(DataTable) || type == typeof(Version))
+            {
+                return true;
             }
             // The program's own assemblies carry no public key; every framework assembly does.
             byte[] publicKeyToken = type.Assembly.GetName().GetPublicKeyToken();
