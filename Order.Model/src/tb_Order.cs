@@ -1393,8 +1393,9 @@ namespace Order.Model
             {
                 // Once the order has an id of 7 or more digits, the barcode is always derived from
                 // it and any value set through the setter is ignored. Otherwise the stored value is
-                // returned, since EncryptCode needs an id of at least 7 digits.
-                if (this.f_Id >= EncryptCodeMinId)
+                // returned, since EncryptCode needs a base value of at least 8 digits, which ids
+                // just above one million whose front part loses a digit do not give.
+                if (this.f_Id >= EncryptCodeMinId && EncryptCodeBase(this.f_Id) >= 10000000)
                 {
                     return EncryptCode(this.f_Id)+"";
                 }

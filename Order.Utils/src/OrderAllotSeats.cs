@@ -515,14 +515,14 @@ namespace Order.Utils
             else if (statePoint.Y > minY && statePoint.Y < maxY && statePoint.X > minX && statePoint.X < maxX)
             {
                 stateDirection = StateDirection.Center;
-                // For the centre and no-match cases the stage Y itself is returned as the starting
-                // radius.
-                result = statePoint.Y;
+                // For the centre and no-match cases the search starts from radius 0, which is never
+                // beyond the farthest corner.
+                result = 0;
             }
             else
             {
                 stateDirection = StateDirection.None;
-                result = statePoint.Y;
+                result = 0;
             }
 
             return result;

@@ -1102,7 +1102,7 @@ namespace Order.WebProxy
             {
                 var appKey = "<MAOYAN_APP_KEY>";
                 string signKey = orderSaleUser.F_SignKey;
-                string postUrl = string.Format(orderSaleUser.F_PostUrl5, 12345);
+                string postUrl = string.Format(orderSaleUser.F_PostUrl5, orderNo);
                 // 设置参数
                 string postData = string.Empty;
                 string sign = HmacSHA256(orderNo, signKey);

@@ -108,11 +108,14 @@ namespace Printing.Tests
         [InlineData(4, 2, StateDirection.Left, 1)]
         [InlineData(15, 2, StateDirection.Right, 3)]
         [InlineData(8, 7, StateDirection.Buttom, 4)]
+        [InlineData(8, 2, StateDirection.Center, 0)]
+        [InlineData(15, 7, StateDirection.None, 0)]
         public void The_first_radius_is_the_stage_distance_to_the_nearest_edge_of_the_seats(int x, int y, StateDirection side, int radius)
         {
             StateDirection direction;
 
-            // Seats span x 5..12 and y 1..3.
+            // Seats span x 5..12 and y 1..3. A stage inside them, or off a corner, starts from 0, not
+            // from its Y, which can lie beyond the farthest corner.
             int r = OrderAllotSeats.GetMinRadius(new Point(x, y), 5, 12, 1, 3, out direction);
 
             Assert.Equal(side, direction);

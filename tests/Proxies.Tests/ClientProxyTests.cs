@@ -179,5 +179,31 @@ namespace Proxies.Tests
                 out webOrderId, out webOrderNo, out comment));
             Assert.NotEqual("", comment);
         }
+
+        [Fact]
+        public void WebChannel_MaoyanPayState_IsAskedForTheOrdersOwnNumber()
+        {
+            string url = "http://127.0.0.1:" + global::Tests.Shared.FreePort.Next() + "/";
+            System.Net.HttpListener listener = new System.Net.HttpListener();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            string asked = null;
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                System.Net.HttpListenerContext context = listener.GetContext();
+                asked = context.Request.Url.AbsolutePath;
+                byte[] body = System.Text.Encoding.UTF8.GetBytes("{\"code\":200,\"data\":6}");
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            });
+            Tb_SysUser user = new Tb_SysUser { F_UserName = "maoyan", F_SignKey = "key", F_PostUrl5 = url + "order/{0}/state" };
+            string comment;
+
+            int state = WebOrderProxy.PostCheckWebOrderPayState(user, null, "1", new Tb_Order { F_OrderNo = "WO20261217" }, null, null, out comment);
+            listener.Stop();
+
+            Assert.Equal("/order/WO20261217/state", asked);
+            Assert.Equal(1, state);
+        }
     }
 }
