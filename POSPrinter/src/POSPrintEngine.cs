@@ -413,9 +413,9 @@ namespace POSPrinter
 
                             string imagefilename = contenttext;
 
-                            // The content is a placeholder key; when it is not found TryGetValue
-                            // sets the name to null, leaving only the path prefix.
-                            itemsContentDic.TryGetValue(contenttext, out imagefilename);
+                            // The content is a placeholder key or, when the data has no such key,
+                            // the file name itself.
+                            if (!itemsContentDic.TryGetValue(contenttext, out imagefilename)) imagefilename = contenttext;
 
                             imagefilename = AppPath + @"\" + imagefilename;
 
@@ -469,7 +469,7 @@ namespace POSPrinter
 
                             string qrvalue = contenttext;
 
-                            itemsContentDic.TryGetValue(contenttext, out qrvalue);
+                            if (!itemsContentDic.TryGetValue(contenttext, out qrvalue)) qrvalue = contenttext;
 
                             Image qrimage = qr.Encode(qrvalue);
 
@@ -564,15 +564,15 @@ namespace POSPrinter
                                         }
                                         // Characters are added one at a time until the measured
                                         // width exceeds the limit; the row is then cut before the
-                                        // last character. If even one character is too wide, an
-                                        // empty row is added and the loop restarts on the same
-                                        // text.
+                                        // last character. If even one character is too wide, it
+                                        // stands alone on its row.
                                         cutstr = beforestr.Substring(0, cutchar);
                                         rowwidth = (int)e.Graphics.MeasureString(cutstr, font).Width;
                                         if (rowwidth > printerwidthlasttemp)
                                         {
-                                            beforestr = beforestr.Substring(cutchar - 1);
-                                            rows.Add(cutstr.Substring(0, cutchar - 1));
+                                            int keep = cutchar > 1 ? cutchar - 1 : 1;
+                                            beforestr = beforestr.Substring(keep);
+                                            rows.Add(cutstr.Substring(0, keep));
                                             cutchar = 0;
                                         }
                                         cutchar++;

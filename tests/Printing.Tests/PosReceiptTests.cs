@@ -57,5 +57,32 @@ namespace Printing.Tests
             Assert.Contains("Note: Please keep", first);
             Assert.Equal(first, second);
         }
+
+        [Fact]
+        public void Literal_image_and_qr_contents_print_and_a_text_with_no_room_for_one_character_ends()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "receipt-literals");
+            Directory.CreateDirectory(dir);
+            using (System.Drawing.Bitmap logo = new System.Drawing.Bitmap(60, 30))
+            {
+                System.Drawing.Graphics.FromImage(logo).Clear(System.Drawing.Color.Black);
+                // The engine looks for the image at appPath + "\\" + name.
+                logo.Save(dir + "\\logo.png", System.Drawing.Imaging.ImageFormat.Png);
+            }
+            // Contents that are no key in the data: a QR text, an image file name; and a text
+            // whose 70 mm left offset leaves it no room on the 70 mm between the margins.
+            string file = Path.Combine(dir, "template.json");
+            File.WriteAllText(file, Template.Replace(@"""content"": ""#ticketbarcode#"" }", @"""content"": ""SHOP-QR"" },
+        { ""type"": ""image"", ""left"": 0, ""content"": ""logo.png"" },
+        { ""type"": ""text"", ""left"": 70, ""content"": ""XY"" }"));
+            HashSet<string> before = PrintQueue.Snapshot();
+            System.Threading.Tasks.Task print = System.Threading.Tasks.Task.Run(() => new POSPrintEngine(file, dir).Print(new Dictionary<string, string>(), "literals"));
+            Assert.True(print.Wait(TimeSpan.FromSeconds(10)), "the print did not end");
+            string pdf = PrintQueue.WaitForNew(before, 1)[0];
+            // The 60 x 30 logo is printed, and the QR code holds the template's text.
+            Assert.Matches(@"image +60 +30 ", PrintQueue.Run("pdfimages", "-list \"" + pdf + "\"").Item2);
+            PrintQueue.Run("pdfimages", "-png \"" + pdf + "\" " + dir + "/img");
+            Assert.Contains("QR-Code:SHOP-QR", PrintQueue.Run("zbarimg", "-q " + dir + "/img-000.png").Item2);
+        }
     }
 }
