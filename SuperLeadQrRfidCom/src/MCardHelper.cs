@@ -975,9 +975,18 @@ namespace SuperLeadQrRfidCom
                 // verifying read.
                 Thread.Sleep(200);
                 bool isReadSucss = false;
-                // The read-back uses authKeyArray, not newKey. A true result therefore means the
-                // card now accepts the configured key, whatever newKey held.
-                ReadSector(sector, out isReadSucss, log);
+                // The read-back is made under newKey, so a true result means the card now
+                // accepts newKey. authKeyArray is restored afterwards.
+                byte[] savedKeyArray = authKeyArray;
+                authKeyArray = StrUtils.FromHexString(newKey);
+                try
+                {
+                    ReadSector(sector, out isReadSucss, log);
+                }
+                finally
+                {
+                    authKeyArray = savedKeyArray;
+                }
 
                 if (isReadSucss)
                 {

@@ -351,35 +351,38 @@ namespace ZKCardRfidUsb
         {
             var ret = false;
             barCode = string.Empty;
-            // errMsg is cleared first so that a message after the read can only come from this
-            // read.
-            errMsg = string.Empty;
+            lock (Locker1)
+            {
+                // errMsg is cleared first so that a message after the read can only come from this
+                // read.
+                errMsg = string.Empty;
 
-            barCode = ReadBarCode();
-            isEmptyCard = IsEmptyMCard;
-            if (barCode.Length > 0)
-            {
-                ret = true;
-                log("ReadBarCode 读取成功", barCode);
-            }
-            else
-            {
-                if (errMsg.Length > 0)
+                barCode = ReadBarCode();
+                isEmptyCard = IsEmptyMCard;
+                if (barCode.Length > 0)
                 {
-                    log("ReadBarCode 读取条码 ", errMsg);
+                    ret = true;
+                    log("ReadBarCode 读取成功", barCode);
                 }
                 else
                 {
-                    // A blank card is logged but still returns false, because no barcode is
-                    // present.
-                    if (isEmptyCard)
+                    if (errMsg.Length > 0)
                     {
-                        log("ReadBarCode 读取成功 ", "空白卡");
+                        log("ReadBarCode 读取条码 ", errMsg);
                     }
-                }
+                    else
+                    {
+                        // A blank card is logged but still returns false, because no barcode is
+                        // present.
+                        if (isEmptyCard)
+                        {
+                            log("ReadBarCode 读取成功 ", "空白卡");
+                        }
+                    }
 
+                }
+                return ret;
             }
-            return ret;
         }
 
         /// <summary>
@@ -522,95 +525,99 @@ namespace ZKCardRfidUsb
         /// <returns></returns>
         public static string ReadSector(int sector, out bool isSuccess, out string recvBuffer)
         {
-            recvBuffer = "未知";
-
-            var barCode = string.Empty;
-            var dataLen = 0;
-            // IsEmptyMCard and errMsg are static and are read by callers right after this returns.
-            // Concurrent reads can therefore see each other's values.
-            IsEmptyMCard = false;
-            isSuccess = false;
-            try
+            lock (Locker1)
             {
-                var snr = new byte[20];
-                var buffer = new byte[2048];
-                byte mode = 0;
-                var blk_Addr = Convert.ToByte(sector * 4);
-                byte num_blk = 1;
-                Buffer.BlockCopy(authKeyArray, 0, snr, 0, 6);
-                int status = Commmon.API_PCDRead(hComm, devAddr, mode, blk_Addr, num_blk, ref snr[0], ref buffer[0]);
-                if (status == 0)
+                recvBuffer = "未知";
+
+                var barCode = string.Empty;
+                var dataLen = 0;
+                // IsEmptyMCard and errMsg are static and are read by callers right after this returns.
+                // Locker1 keeps a read left running by a timed-out caller from overlapping another
+                // read or write; callers that read these values hold Locker1 until they have.
+                IsEmptyMCard = false;
+                isSuccess = false;
+                try
                 {
-                    isSuccess = true;
-                    // One block is 16 bytes. The text is cut at the first NUL, so a block of all
-                    // zeros gives an empty string and marks the card as blank.
-                    dataLen = num_blk * 16;
-                    barCode = System.Text.Encoding.Default.GetString(buffer, 0, dataLen);
-                    for (int i = 0; i < barCode.Length; i++)
+                    var snr = new byte[20];
+                    var buffer = new byte[2048];
+                    byte mode = 0;
+                    var blk_Addr = Convert.ToByte(sector * 4);
+                    byte num_blk = 1;
+                    Buffer.BlockCopy(authKeyArray, 0, snr, 0, 6);
+                    int status = Commmon.API_PCDRead(hComm, devAddr, mode, blk_Addr, num_blk, ref snr[0], ref buffer[0]);
+                    if (status == 0)
                     {
-                        if (barCode[i] == '\0')
+                        isSuccess = true;
+                        // One block is 16 bytes. The text is cut at the first NUL, so a block of all
+                        // zeros gives an empty string and marks the card as blank.
+                        dataLen = num_blk * 16;
+                        barCode = System.Text.Encoding.Default.GetString(buffer, 0, dataLen);
+                        for (int i = 0; i < barCode.Length; i++)
                         {
-                            barCode = barCode.Substring(0, i);
-                            break;
+                            if (barCode[i] == '\0')
+                            {
+                                barCode = barCode.Substring(0, i);
+                                break;
+                            }
                         }
-                    }
-                    if (barCode.Length == 0)
-                    {
-                        IsEmptyMCard = true;
+                        if (barCode.Length == 0)
+                        {
+                            IsEmptyMCard = true;
+                        }
+                        else
+                        {
+
+                        }
+                        isNewOrReCard = true;
                     }
                     else
                     {
+                        // On failure the reader's first buffer byte is mapped to a message; if the
+                        // code is unknown to falsereason, the numeric status is used instead.
+                        recvBuffer = falsereason(StrUtils.ToHexString(buffer, 1));
+                        if (recvBuffer.Length == 0)
+                        {
+                            recvBuffer = status.ToString();
+                        }
+
+                        // Status -16 is treated as a reader connection problem and 1 as a ticket
+                        // problem. OpenMCARDCom relies on these same codes.
+                        switch (status)
+                        {
+                            case -16:
+                                {
+                                    errMsg = "请检查读卡器连接，" + sector + "失败：" + recvBuffer;
+                                    break;
+                                }
+                            case 1:
+                                {
+                                    errMsg = "请检查票纸，失败" + sector + "失败：" + recvBuffer;
+                                    break;
+                                }
+                            default:
+                                {
+                                    errMsg = "读取扇区" + sector + "失败：" + recvBuffer;
+                                    break;
+                                }
+                        }
 
                     }
-                    isNewOrReCard = true;
+
+
+
                 }
-                else
+                catch (Exception ex)
                 {
-                    // On failure the reader's first buffer byte is mapped to a message; if the
-                    // code is unknown to falsereason, the numeric status is used instead.
-                    recvBuffer = falsereason(StrUtils.ToHexString(buffer, 1));
-                    if (recvBuffer.Length == 0)
-                    {
-                        recvBuffer = status.ToString();
-                    }
-
-                    // Status -16 is treated as a reader connection problem and 1 as a ticket
-                    // problem. OpenMCARDCom relies on these same codes.
-                    switch (status)
-                    {
-                        case -16:
-                            {
-                                errMsg = "请检查读卡器连接，" + sector + "失败：" + recvBuffer;
-                                break;
-                            }
-                        case 1:
-                            {
-                                errMsg = "请检查票纸，失败" + sector + "失败：" + recvBuffer;
-                                break;
-                            }
-                        default:
-                            {
-                                errMsg = "读取扇区" + sector + "失败：" + recvBuffer;
-                                break;
-                            }
-                    }
+                    errMsg = ex.ToString();
+                    throw ex;
+                }
+                finally
+                {
 
                 }
 
-
-
+                return barCode;
             }
-            catch (Exception ex)
-            {
-                errMsg = ex.ToString();
-                throw ex;
-            }
-            finally
-            {
-
-            }
-
-            return barCode;
         }
 
 
@@ -623,31 +630,34 @@ namespace ZKCardRfidUsb
         {
             var ret = false;
             barCode = string.Empty;
-            errMsg = string.Empty;
+            lock (Locker1)
+            {
+                errMsg = string.Empty;
 
-            barCode = ReadCheckedMark();
-            isEmptyCard = IsEmptyMCard;
-            if (barCode.Length > 0)
-            {
-                ret = true;
-                log("ReadBarCode 读取成功", barCode);
-            }
-            else
-            {
-                if (errMsg.Length > 0)
+                barCode = ReadCheckedMark();
+                isEmptyCard = IsEmptyMCard;
+                if (barCode.Length > 0)
                 {
-                    log("ReadBarCode 读取条码 ", errMsg);
+                    ret = true;
+                    log("ReadBarCode 读取成功", barCode);
                 }
                 else
                 {
-                    if (isEmptyCard)
+                    if (errMsg.Length > 0)
                     {
-                        log("ReadBarCode 读取成功 ", "空白卡");
+                        log("ReadBarCode 读取条码 ", errMsg);
                     }
-                }
+                    else
+                    {
+                        if (isEmptyCard)
+                        {
+                            log("ReadBarCode 读取成功 ", "空白卡");
+                        }
+                    }
 
+                }
+                return ret;
             }
-            return ret;
 
 
         }
@@ -809,28 +819,32 @@ namespace ZKCardRfidUsb
                 // Authentication for the trailer write uses oldKey, so this only succeeds while
                 // the card still answers to oldKey.
                 Buffer.BlockCopy(StrUtils.FromHexString(oldKey), 0, bufWrite_KeyA_File, 0, 6);
-                int status = Commmon.API_PCDWrite(hComm, devAddr, mode, blk_Addr, num_blk, ref bufWrite_KeyA_File[0], ref bufKey[0]);
-                if (status == 0)
+                // Locker1 keeps the write and the blank check from overlapping another read or write.
+                lock (Locker1)
                 {
-                    ret = true;
-                }
-                else
-                {
-                    // When the write fails, a blank sector still counts as success. ReadSector
-                    // here authenticates with authKeyArray, not with oldKey.
-                    var isEmptyCard = false;
-                    string str = "";
-                    // This call also sets IsEmptyMCard and may overwrite the shared errMsg as a
-                    // side effect.
-                    ReadSector(sector, out isEmptyCard, out str);
-                    if (isEmptyCard)
+                    int status = Commmon.API_PCDWrite(hComm, devAddr, mode, blk_Addr, num_blk, ref bufWrite_KeyA_File[0], ref bufKey[0]);
+                    if (status == 0)
                     {
                         ret = true;
                     }
                     else
                     {
-                        var hexStr = StrUtils.ToHexString(bufKey, 1);
-                        log("修改扇区"+ sector +"密码失败", falsereason(hexStr));
+                        // When the write fails, a blank sector still counts as success. ReadSector
+                        // here authenticates with authKeyArray, not with oldKey. Its out flag only
+                        // says the read succeeded; the IsEmptyMCard it sets says the sector is blank.
+                        var isEmptyCard = false;
+                        string str = "";
+                        // This call may also overwrite the shared errMsg as a side effect.
+                        ReadSector(sector, out isEmptyCard, out str);
+                        if (IsEmptyMCard)
+                        {
+                            ret = true;
+                        }
+                        else
+                        {
+                            var hexStr = StrUtils.ToHexString(bufKey, 1);
+                            log("修改扇区"+ sector +"密码失败", falsereason(hexStr));
+                        }
                     }
                 }
             }

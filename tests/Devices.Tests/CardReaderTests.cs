@@ -90,6 +90,18 @@ namespace Devices.Tests
         }
 
         [Fact]
+        public void Zk_reader_does_not_report_a_rekey_of_a_sector_that_holds_data_under_its_key()
+        {
+            var trailer = "A1A2A3A4A5A6FF078069A1A2A3A4A5A6";
+            using (var card = new CardFile("m1.block.12=" + CardFile.Block("OLD"), "m1.block.15=" + trailer))
+            using (var engine = new IDCarderEngine(5, "COM1", "A1A2A3A4A5A6"))
+            {
+                Assert.True(engine.OpenCarder(card.Action), string.Join("\n", card.Log));
+                Assert.False(ZKCardRfidUsb.MCardHelper.UpdateKey("FFFFFFFFFFFF", "A1A2A3A4A5A6", 3, card.Action));
+            }
+        }
+
+        [Fact]
         public void Usb_reader_writes_and_reads_the_qr_code_of_a_factory_card_under_its_own_key()
         {
             string qr = "https://t.example/p/1?" + new string('7', 55);

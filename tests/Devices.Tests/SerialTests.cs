@@ -60,6 +60,19 @@ namespace Devices.Tests
         }
 
         [Fact]
+        public void SuperLead_reader_reports_a_key_change_to_a_key_other_than_its_own()
+        {
+            using (var card = new CardFile())
+            using (var device = new SerialDevice("superlead", card))
+            {
+                var reader = new SuperLeadQrRfidCom.MCardHelper();
+                Assert.True(reader.OpenMCARDCom(device.PortName, "FFFFFFFFFFFF", card.Action), string.Join("\n", card.Log));
+                Assert.True(reader.UpdateKey("FFFFFFFFFFFF", "A1A2A3A4A5A6", card.Action), string.Join("\n", card.Log));
+                reader.CloseCom();
+            }
+        }
+
+        [Fact]
         public void OneCardPass_reads_the_card_number_of_a_swiped_card()
         {
             using (var log = new CardFile())
