@@ -99,6 +99,30 @@ namespace Reports.Tests
         }
 
         /// <summary>
+        /// Play 1's seats held in reserve state X (8: 3 of grade 1) and J (10: 5 of grade 2): the area
+        /// table's X and J cells (after the paid amount) count them on each grade's row, the
+        /// subtotal and the total.
+        /// </summary>
+        [Fact]
+        public void BoxOfficeSaleAreaTableCountsReserveStatesXAndJ()
+        {
+            string html = Render(typeof(Lib.PrjPlayBoxOfficeSale.Report), ds =>
+            {
+                foreach (DataRow seat in ds.Tables["Tb_PrjPlaySeatPicAreaSeat"].Select("F_PrjPlayId=1"))
+                {
+                    seat["F_ReserveId"] = 6 + 2 * Convert.ToInt32(seat["F_PriceId"]);
+                    seat["F_Count"] = 2 * Convert.ToInt32(seat["F_PriceId"]) + 1;
+                }
+            });
+            string[] lines = Lines(html);
+
+            Assert.Contains(lines, l => l.StartsWith("名称1 1 100 3 300 2 200 3 0 "));
+            Assert.Contains(lines, l => l.StartsWith("2 200 5 1000 2 400 0 5 "));
+            Assert.Contains(lines, l => l.StartsWith("小计 8 1300 4 600 3 5 "));
+            Assert.Contains(lines, l => l.StartsWith("合计 8 1300 4 600 3 5 "));
+        }
+
+        /// <summary>
         /// The two plays' blocks of the saler report fill two pages: each page ends with the page
         /// footer and its number of the count, and the second page holds the rest of the blocks.
         /// </summary>
@@ -375,6 +399,15 @@ namespace Reports.Tests
         static string Cell(string text)
         {
             return ">" + text + "</div>";
+        }
+
+        /// <summary>The texts of each line of text boxes, left to right, joined by spaces.</summary>
+        static string[] Lines(string html)
+        {
+            return Regex.Matches(html, @"left:([\d.]+)in;top:([\d.]+)in;[^>]*>(<img[^>]*>)?<div[^>]*>([^<]*)</div>").Cast<Match>()
+                .GroupBy(m => m.Groups[2].Value)
+                .Select(g => string.Join(" ", g.OrderBy(m => float.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture)).Select(m => m.Groups[4].Value)))
+                .ToArray();
         }
 
         /// <summary>Where the first text box holding exactly this text is placed, in inches.</summary>

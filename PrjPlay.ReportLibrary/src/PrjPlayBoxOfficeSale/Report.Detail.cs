@@ -685,13 +685,13 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                     {
                         Borders = BorderSide.Top | BorderSide.Right,
                         WidthF = xrTableAreaCellWidth,
-                        Text = psaQuery.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId&& m.F_PriceGradeId==11).Sum(m => m.F_Count).ToString()
+                        Text = psaQuery.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId && m.F_PrjPlaySeatPicAreaId == area.F_Id && m.F_ReserveId == 8).Sum(m => m.F_Count).ToString()
                     });//X
                     tr1.Cells.Add(new XRTableCell
                     {
                         Borders = BorderSide.Top | BorderSide.Right,
                         WidthF = xrTableAreaCellWidth,
-                        Text = psaQuery.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId&& m.F_PriceGradeId==12).Sum(m => m.F_Count).ToString()
+                        Text = psaQuery.ToList().FindAll(m => m.F_PriceGradeId == price.F_PriceGradeId && m.F_PrjPlaySeatPicAreaId == area.F_Id && m.F_ReserveId == 10).Sum(m => m.F_Count).ToString()
                     });//J
 
 
@@ -850,13 +850,13 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
                 {
                     Borders = BorderSide.Top | BorderSide.Right,
                     WidthF = xrTableAreaCellWidth,
-                    Text = psaQuery.ToList().FindAll(m => m.F_PriceGradeId == 11 && m.F_PrjPlaySeatPicAreaId == area.F_Id).Sum(m => m.F_Count).ToString()
+                    Text = psaQuery.ToList().FindAll(m => m.F_ReserveId == 8 && m.F_PrjPlaySeatPicAreaId == area.F_Id).Sum(m => m.F_Count).ToString()
                 });//X列
                 tr2.Cells.Add(new XRTableCell
                 {
                     Borders = BorderSide.Top | BorderSide.Right,
                     WidthF = xrTableAreaCellWidth,
-                    Text = psaQuery.ToList().FindAll(m => m.F_PriceGradeId == 12 && m.F_PrjPlaySeatPicAreaId == area.F_Id).Sum(m => m.F_Count).ToString()
+                    Text = psaQuery.ToList().FindAll(m => m.F_ReserveId == 10 && m.F_PrjPlaySeatPicAreaId == area.F_Id).Sum(m => m.F_Count).ToString()
                 });//J列
 
                 decimal totalCountSeat = 0;
@@ -972,13 +972,13 @@ namespace PrjPlay.ReportLibrary.PrjPlayBoxOfficeSale
             {
                 Borders = BorderSide.Top | BorderSide.Right | BorderSide.Bottom,
                 WidthF = xrTableAreaCellX.WidthF,
-                Text = psaQuery.Where(m => m.F_PriceGradeId == 11).Sum(m => m.F_Count).ToString()
+                Text = psaQuery.Where(m => m.F_ReserveId == 8).Sum(m => m.F_Count).ToString()
             });
             totalArea.Cells.Add(new XRTableCell
             {
                 Borders = BorderSide.Top | BorderSide.Right | BorderSide.Bottom,
                 WidthF = xrTableAreaCellSalesCount.WidthF,
-                Text = psaQuery.Where(m => m.F_PriceGradeId == 12).Sum(m => m.F_Count).ToString()
+                Text = psaQuery.Where(m => m.F_ReserveId == 10).Sum(m => m.F_Count).ToString()
             });
             decimal totalOfCanSaleCount =
                 qpqGetWhenIsSale.Sum(m => m.F_Count);
